@@ -20,7 +20,6 @@ using C1.Win.C1SuperTooltip;
 using MelvaRo.Classes;
 using MelvaRo.Forms;
 using melvoLin;
-using melvoLin.Classes;
 using System.Net.Mail;
 using SPLPDFMerger;
 using System.Net.NetworkInformation;

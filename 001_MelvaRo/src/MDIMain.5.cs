@@ -13,7 +13,6 @@ using MelvaRo.Properties;
 using Microsoft.Reporting.WinForms;
 using Microsoft.Win32;
 using OleDb = System.Data.OleDb;
-using Settings = MelvaRo.Properties.Settings;
 using OfficeExcel = Microsoft.Office.Interop.Excel;
 using melvoLin;
 

@@ -17,7 +17,6 @@ using System.Drawing.Printing;
 
 using System.Xml.XPath;
 using C1.Win.C1Ribbon;
-using MelvaRo.BO;
 
 namespace MelvaRo
 {

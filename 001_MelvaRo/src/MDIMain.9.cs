@@ -10,14 +10,11 @@ using System.Data.Odbc;
 using System.Data.SqlClient;
 using MelvaRo.Forms;
 
-using MelvaRo.SPL.Report;
 using MelvaRo.Classes;
 using SPLPDFMerger;
 using melvoLin;
-using MelvaRo.CostEstimate;
 using MelvaRo.Properties;
 using System.Globalization;
-using MelvaRo.SSizing_AppSettings;
 
 namespace MelvaRo
 {

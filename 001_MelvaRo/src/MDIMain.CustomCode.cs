@@ -2,15 +2,12 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using melvoLin;
-using melvoLin.ObjQry;
-using melvoLin.Queries;
 using MelvaRo.Classes;
 using System.Data.OleDb;
 using System.Drawing;
 using System.IO;
 using C1.Win.C1Input;
 using MelvaRo.Forms;
-using MelvaRo.UserControl;
 using C1.Win.C1Chart;
 using C1.Win.C1Command;
 using C1.Win.C1FlexGrid;
@@ -273,16 +270,16 @@ namespace MelvaRo
             // Writing the revision date above may mark item info as changed, so the flag is reset
             // afterwards.
             ValveConfigStore.Instance().IsItemInfoValueChanged = false;
-            //Assign the Child form (MDI forms)
-            clsObjectClass.objfrmProjectInfo.MdiParent = this;
-            clsObjectClass.objfrmActuator.MdiParent = this;
-            clsObjectClass.objfrmSizingSelection.MdiParent = this;
-            clsObjectClass.objfrmAccessories.MdiParent = this;
-            clsObjectClass.objfrmProjectInfo.MdiParent = this;
-            clsObjectClass.objfrmMaterial.MdiParent = this;
-            clsObjectClass.objfrmUserPreferences.MdiParent = this;
-            clsObjectClass.objfrmItemFactoryNotes.MdiParent = this;
-            clsObjectClass.objfrmItemInfo.MdiParent = this;
+            //Assign the Child form (child windows of the right-hand panel; import stays an MDI child)
+            clsObjectClass.objfrmProjectInfo.TopLevel = false;
+            clsObjectClass.objfrmActuator.TopLevel = false;
+            clsObjectClass.objfrmSizingSelection.TopLevel = false;
+            clsObjectClass.objfrmAccessories.TopLevel = false;
+            clsObjectClass.objfrmProjectInfo.TopLevel = false;
+            clsObjectClass.objfrmMaterial.TopLevel = false;
+            clsObjectClass.objfrmUserPreferences.TopLevel = false;
+            clsObjectClass.objfrmItemFactoryNotes.TopLevel = false;
+            clsObjectClass.objfrmItemInfo.TopLevel = false;
             clsObjectClass.objfrmImport.MdiParent = this;
 
             clmelvoLinVeriables.objclmelvoLinVariables.G_bIsNavigating = true;

@@ -5,13 +5,10 @@ using System.Linq;
 using System.Windows.Forms;
 using System.IO;
 using MelvaRo.Forms;
-using SPL;
 using melvoLin;
-using sSizing;
 using C1.Win.C1Command;
 using OVT.CustomControls;
 using MelvaRo.Classes;
-using MelvaRo.DataAccess;
 
 namespace MelvaRo
 {
@@ -136,24 +133,24 @@ namespace MelvaRo
                             break;
                         case 3:
 
-                            // Only material, factory notes and item info get their MDI parent set
-                            // here. The other screens are shown with whatever parent they already
-                            // have.
-                            clsObjectClass.objfrmMaterial.MdiParent = this;
+                            // Only material, factory notes and item info are made child windows
+                            // again here. The other screens are shown with whatever parent they
+                            // already have.
+                            clsObjectClass.objfrmMaterial.TopLevel = false;
                             clsObjectClass.objfrmMaterial.StartPosition = FormStartPosition.Manual;
                             clsObjectClass.objfrmMaterial.Location = new Point(0, 0);
                             clsObjectClass.objfrmMaterial.Show();
                             clsObjectClass.objfrmMaterial.BringToFront();
                             break;
                         case 4:
-                            clsObjectClass.objfrmItemFactoryNotes.MdiParent = this;                            
+                            clsObjectClass.objfrmItemFactoryNotes.TopLevel = false;                            
                             clsObjectClass.objfrmItemFactoryNotes.StartPosition = FormStartPosition.Manual;
                             clsObjectClass.objfrmItemFactoryNotes.Location = new Point(0, 0);
                             clsObjectClass.objfrmItemFactoryNotes.Show();
                             clsObjectClass.objfrmItemFactoryNotes.BringToFront();
                             break;
                         case 5:
-                            clsObjectClass.objfrmItemInfo.MdiParent = this;
+                            clsObjectClass.objfrmItemInfo.TopLevel = false;
                             clsObjectClass.objfrmItemInfo.StartPosition = FormStartPosition.Manual;
                             clsObjectClass.objfrmItemInfo.Location = new Point(0, 0);
                             clsObjectClass.objfrmItemInfo.Show();

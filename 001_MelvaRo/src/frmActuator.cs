@@ -1,17 +1,11 @@
 using MelvaRo.Classes;
-using MelvaRo.CalrivanForms.frmDisplayActnVlvConfSettings;
 using Excel = Microsoft.Office.Interop.Excel;
-using MS.GTCustomControls;
 using melvoLin;
 using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
-using MelvaRo.Forms.frmDisplayOpts;
-using MelvaRo.Classes.frmDisplayOpts;
-using MelvaRo.Classes.frmDisplayLfe;
-using MelvaRo.Classes.frmEstimatedWeights;
 namespace MelvaRo
 {
 	namespace Forms

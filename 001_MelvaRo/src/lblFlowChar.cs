@@ -813,8 +813,8 @@ namespace MelvaRo
                 }
                 SSizing.Sizing_GetDataFromDatabase objInterpolate = new SSizing.Sizing_GetDataFromDatabase();
                 // The assignment happens after the call returns, so the returned value replaces
-                // whatever the out argument wrote.
-                Interpolated = objInterpolate.Interpolate(travel, x1, y2, y1, x2, out Interpolated);
+                // whatever the ref argument wrote.
+                Interpolated = objInterpolate.Interpolate(travel, x1, y2, y1, x2, ref Interpolated);
                
                 // Custom curves are turned into a percentage of the rated Cv so they match the
                 // chart's scale; e.g. an interpolated 45 with a rated Cv of 90 gives 50. The rated

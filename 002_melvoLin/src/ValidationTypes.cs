@@ -19,6 +19,7 @@ namespace melvoLin
         DatesDD_MMM_YYYY,
         Email,
         IPAddress,
-        URL
+        URL,
+        Numeric
     }
 }

@@ -197,7 +197,6 @@ namespace melvoLin
             }
             finally
             {
-                objOledbCon.Close();
                 cmd.Dispose();
             }
             return iRetVal;
@@ -326,16 +325,17 @@ namespace melvoLin
         /// </summary>
         public DataTable FillDataTable(string sql, string conString, OleDbTransaction oleTrans)
         {
-            OleDbConnection objConnection = new OleDbConnection(conString);
+            OleDbConnection objConnection = oleTrans.Connection;
             try
             {
                 DisposeFillDataTable();
                 dt = new DataTable();
-                objOledbCon.Open();
-                cmd.Connection = objOledbCon;
+                cmd = new OleDbCommand();
+                cmd.Connection = objConnection;
                 cmd.CommandType = CommandType.Text;
                 cmd.CommandText = sql;
                 cmd.Transaction = oleTrans;
+                da = new OleDbDataAdapter();
                 da.SelectCommand = cmd;
                 da.Fill(dt);
             }
@@ -348,7 +348,6 @@ namespace melvoLin
             {
                 cmd.Dispose();
                 da.Dispose();
-                objOledbCon.Close();
             }
             return dt.Copy();
         }

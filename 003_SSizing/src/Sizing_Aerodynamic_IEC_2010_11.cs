@@ -1,7 +1,7 @@
 using System;
 using Excel = Microsoft.Office.Interop.Excel;
 using System.IO;
-using clsExcel;
+using static SSizing.clsExcel;
 using System.Windows.Forms;
 
 namespace SSizing

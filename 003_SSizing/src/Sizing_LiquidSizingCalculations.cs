@@ -2109,9 +2109,9 @@ namespace SSizing
                 // Area comes from the user's raw OD and wall thickness, not the database ID. 3.14
                 // is used for π, so the result is about 0.05 % low.
                 area = 3.14 * (Math.Pow((_sizingDataFromUserInput.inletPipeOD - (_sizingDataFromUserInput.inletPipeWallThickness * 2)) / 2, 2));
-                vf1 = melvoLin.clmelvoLinVeriables.V1BP(ref p2_MPa);
+                vf1 = objUnitsConversion.convertSpecVolFromMetric(melvoLin.clmelvoLinVeriables.V1BP(ref p2_MPa), "ft3/lb");
                 Console.Write(" vf2" + vg1.ToString());
-                vg1 = melvoLin.clmelvoLinVeriables.V2BP(ref p2_MPa);
+                vg1 = objUnitsConversion.convertSpecVolFromMetric(melvoLin.clmelvoLinVeriables.V2BP(ref p2_MPa), "ft3/lb");
                 Console.Write(" vg2" + vg1.ToString());
                 // x is the flashed vapour fraction after an isenthalpic drop: (inlet liquid
                 // enthalpy − saturated liquid enthalpy at P2) / latent heat at P2. Example: hf1 =

@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using System.Data;
 using C1.Win.C1Input;
 using melvoLin;
-using melvoLin.PowerPack;
-using melvoLin.PowerPack.Process;
 namespace MelvaRo.Classes
 {
     partial class clsActuator

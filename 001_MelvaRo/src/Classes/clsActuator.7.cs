@@ -12,7 +12,7 @@ namespace MelvaRo.Classes
     /// Picks a pneumatic actuator from S92_93ActTorque whose torque, interpolated at the given air
     /// supply, covers every valve torque value, and looks up valve model names by ID.
     /// </summary>
-    class clsActuator
+    partial class clsActuator
     {
         #region Enums
 
@@ -64,6 +64,41 @@ namespace MelvaRo.Classes
             SingleCylinder = 101,
             DualCylinder = 102
 
+        }
+
+        /// <summary>
+        /// [Actuator types by their ActType_Ref ids, as the actuator screen groups them.]
+        /// </summary>
+        public enum ActuatorType
+        {
+            Manual = 101,
+            Electric = 104,
+            ElectricModel = 104,
+            Pneumatic_SpringDiaphram = 105,
+            Pneumatic_RackPinion = 106,
+            Pneumatic_PistonDA = 107,
+            Pneumatic_PistonSpringReturn = 108,
+            HydraulicAccumulator = 109,
+            ElectricHydraulicHighTorque = 110,
+            HydraulicSelfContained = 111,
+            HydraulicAndElectric = 112
+        }
+
+        /// <summary>
+        /// [Torque unit of the actuator (ActTorqueUnits_Ref ids).]
+        /// </summary>
+        public enum ActuatorTorqueUnit
+        {
+            ImperialUnit = 101,
+            MetricUnit = 102
+        }
+
+        /// <summary>
+        /// [Fail position ids used by the actuator screen.]
+        /// </summary>
+        public enum FailPosition
+        {
+            FailAsIs = 103
         }
 
         /// <summary>
@@ -127,7 +162,6 @@ namespace MelvaRo.Classes
         public bool IsMastLessAvailable = false;
         public bool IsNotInManufacturing = false;
         #endregion 
-        public static double dValveTorquOpen, dRun1, dvalveEndOpen, dBreakOut, dRun2, dSeatingActuator;
         private string sQuery = "";
 
 

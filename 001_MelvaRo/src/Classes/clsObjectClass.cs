@@ -9,6 +9,11 @@ namespace MelvaRo.Classes
     /// </summary>
     class clsObjectClass
     {
+        #region Enums
+        // Globe valve series (ValveModelID) and trim type (TrimTypeID) ids the sizing screen tests.
+        public enum enGVSeries { SERIES_4 = 301, SERIES_11 = 302, SERIES_16 = 303, SERIES_20 = 304, SERIES_21 = 305, SERIES_49 = 306, SERIES_50 = 307, SERIES_210 = 308, SERIES_2500 = 309, SERIES_869C = 310 }
+        public enum enGVTrimType { Slotted = 103 }
+        #endregion
         #region Objects
         public static clsCommon objclsCommon;
         public static clmelvoLinVeriables objclmelvoLinVeriables;

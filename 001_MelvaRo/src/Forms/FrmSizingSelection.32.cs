@@ -2,18 +2,12 @@ using System;
 using System.Linq;
 using System.Data;
 using System.Drawing;
-using Eltatec.OVTControls.Common;
 using System.Web;
 using System.Windows.Forms;
 using MelvaRo.Classes;
-using TelleRio;
 using C1.Win.C1Input;
 using static MelvaRo.Classes.clsObjectClass;
 using melvoLin;
-using Eltatec.OVTControls.Common.Valves;
-using static Eltatec.OVTControls.Common.Valves.USP.Pipe;
-using Eltatec.OVTControls.Common.Valves.USP;
-using Eltatec.OVTControls.Common.Valves.Rotary;
 
 namespace MelvaRo.Forms
 {
@@ -40,11 +34,11 @@ namespace MelvaRo.Forms
 
                 // The brand decides which selector is reset to its first entry. Each reset is
                 // skipped when that combo has no data source.
-                if (ValveConfigStore.Instance().BrandID == Convert.ToInt16(clmelvoLinVeriables.e_Brand.Fenretix)) {
+                if (ValveConfigStore.Instance().BrandID == Convert.ToInt16(clmelvoLinVeriables.e_Brand.ElsaTo)) {
                     if (cboValveSeries.DataSource != null) cboValveSeries.SelectedIndex = 0;
                 }
                 else {
-                    if (cboPelreTo.DataSource != null) cboPelreTo.SelectedIndex = 0;
+                    if (cboCalrivanValveSeries.DataSource != null) cboCalrivanValveSeries.SelectedIndex = 0;
                 }
                 // IsDataLoading stays true while saved values are pushed into controls. It is
                 // cleared only at the end of the try block, so an exception leaves it set.

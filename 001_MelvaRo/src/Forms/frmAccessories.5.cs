@@ -375,50 +375,6 @@ namespace MelvaRo.Forms
 		#endregion
 		#endregion
 		
-		#region Public Variables
-		    public System.Windows.Forms.ComboBox cboMfgandModel_Pstnr;
-        public System.Windows.Forms.ComboBox cboMfgandModel_Airset;
-        public System.Windows.Forms.ComboBox cboMfgandModel_LmtSw;
-        public System.Windows.Forms.ComboBox cboMfgandModel_Slnd;        
-        public System.Windows.Forms.ComboBox cboMfgandModel_PosInd;
-        public System.Windows.Forms.ComboBox cboHVDisplay_PosInd;
-        public System.Windows.Forms.ComboBox cboAdjPosTarget_PosInd;
-        public System.Windows.Forms.ComboBox cboEnclosure_PosInd;
-
-         public System.Windows.Forms.ComboBox cboLimitSwitch_Pstnr;
-        public System.Windows.Forms.ComboBox cboPosition_LmtSw;
-
-        public System.Windows.Forms.ComboBox cboType_Slnd;
-        private System.Windows.Forms.ComboBox cboMfgandModel_ServoCtrl;
-        private System.Windows.Forms.ComboBox cboType_ServoCtrl;
-        private System.Windows.Forms.ComboBox cboMfgandModel_TorqueLmtSw;
-        private System.Windows.Forms.ComboBox cboMfgandModel_Heater;
-        private System.Windows.Forms.ComboBox cboMfgandModel_CtrlStn;
-        private System.Windows.Forms.ComboBox cboMfgandModel_DCS;
-        private System.Windows.Forms.ComboBox cboEnclosure_DCS;
-        private System.Windows.Forms.ComboBox cboSolenoidType_DCS;
-        private System.Windows.Forms.ComboBox cboMfgandModel_LkupValve;
-        private System.Windows.Forms.ComboBox cboRange_LkupValve;
-        private System.Windows.Forms.ComboBox cboConnection_LkupValve;
-        private System.Windows.Forms.ComboBox cboMfgandModel_VolBstr;
-        private System.Windows.Forms.ComboBox cboMfgandModel_VolTank;
-        private System.Windows.Forms.ComboBox cboConnection_Airset;
-
-        public C1.Win.C1Command.C1DockingTab tabAccessory;
-        /// <summary>
-        /// Set only at the end of a LoadAccessory branch that finished without an exception. A
-        /// failed load leaves it at its previous value.
-        /// </summary>
-        public bool IsPagedLoaded = false;
-        public int ActTypeId;
-        private System.Windows.Forms.TextBox txtConnection_Airset;
-		/// <summary>
-		/// These tables are static, so every instance of this form shares them. They must be loaded
-		/// before any dependent combo is populated.
-		/// </summary>
-		public static DataTable dtAttribute = null;
-        public static DataTable dtAccDependency = null;
-		#endregion
 		
         #region LoadAccessory
         /// <summary>

@@ -12,8 +12,6 @@ namespace MelvaRo.Forms
     {
         #region Variable Declarations
 
-        public static DataSet dsMainAttributes;
-        public static DataTable dtAttribute, dtAccDependency, dtAccessory;
 
         #endregion
         

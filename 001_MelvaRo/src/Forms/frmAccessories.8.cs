@@ -15,7 +15,6 @@ namespace MelvaRo.Forms
 	using System.Windows.Forms;
 	using melvoLin;
 	using clmelvoLinVariables = melvoLin.clmelvoLinVeriables;
-	using MelvaRo.Interface;
 
 	#endregion
 

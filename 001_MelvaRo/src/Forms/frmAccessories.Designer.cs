@@ -8,7 +8,6 @@ namespace MelvaRo.Forms
     using OVT.CustomControls;
     using C1.Win.C1TrueDBGrid;
     using C1.Win.C1Command;
-    using OVT.Classes;
 
     public partial class frmAccessories : Form
     {

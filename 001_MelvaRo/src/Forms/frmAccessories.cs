@@ -186,7 +186,6 @@ namespace MelvaRo.Forms
         public ComboBox cboEnclosure_LmtSw;
         private Label lblEnclosure_LmtSwitch;
         public TextBox txtFilter_Airset;
-        public static DataTable dtAccDependency;
 
         public frmAccessories()
         {

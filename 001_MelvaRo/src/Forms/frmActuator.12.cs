@@ -2,12 +2,9 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 
-using Model;
-using MelvaRo.BusinessTire;
 using MelvaRo.Classes;
 using MelvaRo.Forms;
 using SSizing;
-using OVT.ChildForms.MDIParent.Menu;
 using melvoLin;
 
 

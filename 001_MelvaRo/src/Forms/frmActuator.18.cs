@@ -4,9 +4,7 @@ using C1.Win.C1TrueDBGrid;
 using System.Data.SqlClient;
 using MelvaRo.Classes;
 using melvoLin;
-using melvoLin.Classes;
 using Microsoft.Win32;
-using melvoLin.API;
 
 namespace MelvaRo.Forms
 {

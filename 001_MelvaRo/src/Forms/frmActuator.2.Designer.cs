@@ -1042,7 +1042,7 @@ namespace MelvaRo.Forms
                     else if (iValveModelID == 0)
                     {
 
-                        if (melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_iProductType == melvoLin.ProductType.Actuator)
+                        if (melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_iProductType == Convert.ToInt16(melvoLin.clmelvoLinVeriables.EnumProductType.Actuator))
                         {
                             bPoponceValue = true;
                             clsObjectClass.objclsSizingSelection.PopPressureUOMTable(ref cboMinAirSupplyUom);

@@ -10,7 +10,6 @@ using OVT.CustomControls;
 using MelvaRo;
 using MelvaRo.Classes;
 using melvoLin;
-using SSizing.Classes;
 
 
 #endregion
@@ -21,9 +20,7 @@ namespace MelvaRo.Forms
     {
 
 
-      public   double dMast = 0;
 
-        public bool bPopActSizeCondition = false;
 
 
         public void PopSelectionData()

@@ -4,47 +4,6 @@ namespace MelvaRo.Forms
 {
     public partial class frmActuator : System.Windows.Forms.Form
     {
-        #region "RP - DECLARATIONS"
-        private System.Windows.Forms.ComboBox cboActuatorType;
-        private System.Windows.Forms.ComboBox cboActTorqueUnit;
-        public System.Windows.Forms.ComboBox cboRPDisplay;
-        private System.Windows.Forms.Label lblRPBTOAvlTqr;
-        private System.Windows.Forms.Label lblRPETOAvlTrq;
-        private System.Windows.Forms.Label lblRPBTCAvlTrq;
-        private System.Windows.Forms.Label lblRPRTOAvlTrq;
-        private System.Windows.Forms.Label lblRPETCAvlTrq;
-        private System.Windows.Forms.Label lblRPRTCAvlTrq;
-        private System.Windows.Forms.TextBox txtRPRTCReqTorqueWithSF;
-        private System.Windows.Forms.TextBox txtRPETCReqTorqueWithSF;
-        private System.Windows.Forms.TextBox txtRPBTCReqTorqueWithSF;
-        private System.Windows.Forms.TextBox txtRPRTCAvailActTorque;
-        private System.Windows.Forms.TextBox txtRPETCAvailActTorque;
-        private System.Windows.Forms.TextBox txtRPBTCAvailActTorque;
-        private System.Windows.Forms.TextBox txtRPRTOReqTorqueWithSF;
-        private System.Windows.Forms.TextBox txtRPRTOAvailActTorque;
-        private System.Windows.Forms.TextBox txtRPETOAvailActTorque;
-        private System.Windows.Forms.TextBox txtRPBTOSafetyFactor;
-        private System.Windows.Forms.TextBox txtRPBTOAvailActTorque;
-        private System.Windows.Forms.TextBox txtRPETOReqTorqueWithSF;
-        private System.Windows.Forms.TextBox txtRPETOSafetyFactor;
-        private System.Windows.Forms.TextBox txtRPRTCSafetyFactor;
-        private System.Windows.Forms.TextBox txtRPRTOSafetyFactor;
-        private System.Windows.Forms.TextBox txtRPETCSafetyFactor;
-        private System.Windows.Forms.TextBox txtRPBTCSafetyFactor;
-        private System.Windows.Forms.TextBox txtRPBTOReqTorqueWithSF;
-        public System.Windows.Forms.ComboBox cboFailPosition;
-        public bool bIsUnitChanged;
-        private double dBTOAvailActTorque = 0.0d;
-        private double dETOAvailActTorque = 0.0d;
-        private double dRTOAvailActTorque = 0.0d;
-        private double dBTCAvailActTorque = 0.0d;
-        private double dETCAvailActTorque = 0.0d;
-        private double dRTCAvailActTorque = 0.0d;
-        #endregion
-        /// <summary> 
-        /// Required designer variable.
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
         #region "METHODS - SCOCTH YOKE"
         public void AvilableTorqueRP(System.Data.DataTable dtAvilableTorqueSY)
         {

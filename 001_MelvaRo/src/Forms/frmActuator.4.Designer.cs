@@ -7,7 +7,6 @@ using System.Resources;
 using System.Data.SqlClient;
 using C1.Win.C1TrueDBGrid;
 using System.Collections.Generic;
-using MelvaRo.Resources;
 using System.Reflection.Emit;
 
 namespace MelvaRo.Forms

@@ -1,7 +1,3 @@
-using CalrivanControlLibrary;
-using OfflineValve.Properties;
-using OVT.MelvaRo.Forms;
-using OVT.MelvaRo.OVTControls;
 using melvoLin;
 using System;
 using System.Windows.Forms;

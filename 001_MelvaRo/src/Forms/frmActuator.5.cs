@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using melvoLin;
-using MelvaRo.Classes.Validations;
 using MelvaRo.Classes;
 
 namespace MelvaRo.Forms

@@ -2,9 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
-using SPD.Actuator;
 using melvoLin;
-using melvoLin.Valves;
 using System.Data.SqlClient;
 using C1.Win.C1TrueDBGrid;
 

@@ -5,7 +5,6 @@ namespace MelvaRo.Forms
     using System;
     using System.Data;
     using System.Windows.Forms;
-    using MelvaRo.Enumerations;
 
     #endregion
 

@@ -6,11 +6,8 @@ using C1.Win.C1FlexGrid;
 using C1.Win.C1Input;
 using System.Data.SqlClient;
 using melvoLin;
-using DbOperation;
 
-using clsMessageBox;
 
-using MelvaRo.BLL;
 using Microsoft.Reporting.WinForms;
 using SPLPDFMerger;
 

@@ -4,29 +4,17 @@ using System.Drawing;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1Input;
-using OV.Tools;
 using melvoLin;
-using sForms;
 using System.Data.OleDb;
 using Microsoft.Reporting.WinForms;
-using SDMS.Common.DataServices;
 using SPLPDFMerger;
-using sValidation;
-using sMessageBox;
-using SiliconPersistenceManager;
 using System.Runtime.Remoting.Messaging;
-using C1.Win.C1FlexGrid.Util;
-using sAuthenticator;
-using OV.CustomControls;
-using MelvaRo.BelreDex;
 using Excel = Microsoft.Office.Interop.Excel;
 using MelvaRo.Classes;
-using MelvaRo.StaticClasses;
 using System.Security;
 using System.Media;
 using System.Diagnostics;
 using SSizing;
-using CuttingAngles;
 
 namespace MelvaRo.Forms
 {

@@ -16,8 +16,6 @@ using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using System.Threading;
 using System.Globalization;
-using MelvaRo.clsData;
-using CalrivanControlLibrary.clsAll;
 
 namespace MelvaRo.Forms
 {

@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using C1.Win.C1TrueDBGrid;
 
-using sSizing;
 using melvoLin;
 using MelvaRo.Forms;
 

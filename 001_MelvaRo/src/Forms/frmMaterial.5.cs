@@ -244,7 +244,7 @@ namespace MelvaRo.Forms
                                 dtTemp = objclsSizingSelection.AvailableMaterials(dtTemp, dt,
                                                     ValveConfigStore.Instance().ValveSeriesID,
                                                     Convert.ToInt16(sAttributeID), dMAXTemperatureInF, dMINTemperatureInF,
-                                                    ValveConfigStore.Instance().DesignPressure);
+                                                    ValveConfigStore.Instance().DesignPressure, -1);
                         }
                     }
 

@@ -3,7 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using MelvaRo.Classes;
-using MelvaRo.DesignCode;
 using C1.Win.C1SuperTooltip;
 using melvoLin;
 using System.Linq;

@@ -7,7 +7,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using MelvaRo.Classes;
-using MelvaRo.Validations;
 using static melvoLin.clmelvoLinVeriables;
 using melvoLin;
 

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using C1.Win.C1Command;
 using C1.Win.C1SuperTooltip;
-using OVTDB;
 
 
 

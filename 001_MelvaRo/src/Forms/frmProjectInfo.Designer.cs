@@ -1281,7 +1281,6 @@ namespace MelvaRo.Forms
                 newRow["IndustryID"] = 0;
                 dtIndustryDetails.Rows.InsertAt(newRow, 0);
 
-                this.cboIndustry.DataSource = dtIndustryDetails;
                 clsObjectClass.objclsCommon.BindComboBox(ref this.cboIndustry, dtIndustryDetails);
             }
             catch (Exception ex)

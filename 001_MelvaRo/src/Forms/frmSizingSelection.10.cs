@@ -548,7 +548,7 @@ namespace MelvaRo.Forms
                             }
                             string customSeatMaterial = ValveConfigStore.Instance().CustomSeatMaterial;
                             DataTable dtTempSeat = clsObjectClass.objclsCommon.FillDataTable(this.sSeatMaterialQuery, MelvaRo.Classes.clsObjectClass.objclmelvoLinVeriables.sInputConnString);
-                            dtTempSeat = clsObjectClass.objclsSizingSelection.AvailableMaterials(dtTempSeat, this.dtAttribute, System.Convert.ToInt16(this.cboValveSeries.SelectedValue), 113, this.dMAXTemperatureInF, this.dMINTemperatureInF, this.Pressure, this.iFluidTypeID);
+                            dtTempSeat = clsObjectClass.objclsSizingSelection.AvailableMaterials(dtTempSeat, dtAttribute, System.Convert.ToInt16(this.cboValveSeries.SelectedValue), 113, this.dMAXTemperatureInF, this.dMINTemperatureInF, this.Pressure, this.iFluidTypeID);
                             this.cboSeatMaterial.DisplayMember = dtTempSeat.Columns[0].Caption;
                             this.cboSeatMaterial.ValueMember = dtTempSeat.Columns[1].Caption;
                             cboSeatMaterial.DataSource = dtTempSeat.Copy().DefaultView;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using MelvaRo.Classes;
 using melvoLin;
-using melvoLin.DataProvider;
 
 namespace MelvaRo.Forms
 {

@@ -5,7 +5,6 @@ using melvoLin;
 using System.Drawing;
 using System.Drawing.Printing;
 using C1.Win.C1FlexGrid;
-using C1.Win.C1FlexGrid.Util;
 using MelvaRo.Classes;
 using SSizing;
 namespace MelvaRo.Forms

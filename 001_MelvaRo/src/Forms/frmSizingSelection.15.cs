@@ -7,7 +7,7 @@ using C1.Win.C1Input;
 using SSizing;
 using melvoLin;
 using OVT.CustomControls;
-using SSizing.Sizing_DataStructures;
+using static SSizing.Sizing_DataStructures;
 
 namespace MelvaRo.Forms
 {

@@ -9,7 +9,7 @@ using MelvaRo.Classes;
 using melvoLin;
 using C1.Win.C1Input;
 using C1.Win.C1TrueDBGrid;
-using SSizing.Sizing_DataStructures;
+using static SSizing.Sizing_DataStructures;
 using System.Data;
 using System.CodeDom.Compiler;
 using System.Data.SqlClient;

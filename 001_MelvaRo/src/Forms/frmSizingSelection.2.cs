@@ -4,12 +4,9 @@ using System.Diagnostics;
 using System.Windows.Forms;
 using C1.Win.C1Input;
 using C1.Win.C1Command;
-using SsizingNewLogic.Validation;
 using System.Drawing;
 using System.Linq;
-using MelvaRo.DataLayer;
 using melvoLin;
-using MelvaRo.Model;
 using MelvaRo.Classes;
 using static melvoLin.clmelvoLinVeriables;
 
@@ -525,7 +522,7 @@ namespace MelvaRo.Forms
             }
             catch (Exception Ex)
             {
-                SsizingNewLogic.Validation.frmMsgBox.Show(Ex.Message + " ValidateRatingStdCalrivan ", frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
+                frmMsgBox.Show(Ex.Message + " ValidateRatingStdCalrivan ", frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
             }
             return dtTemp;
         }

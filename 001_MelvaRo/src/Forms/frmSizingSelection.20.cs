@@ -4,14 +4,11 @@ using System.Drawing;
 using System.Windows.Forms;
 using C1.Win.C1Chart;
 using C1.Win.C1TrueDBGrid;
-using Common;
 using OVT.CustomControls;
 using Microsoft.Office.Interop.Excel;
 using Excel = Microsoft.Office.Interop.Excel;
-using ControlLibrary;
 using C1.Win.C1FlexGrid;
 using SSizing;
-using StringProcessingDll;
 using SPLPDFMerger;
 
 namespace MelvaRo.Forms

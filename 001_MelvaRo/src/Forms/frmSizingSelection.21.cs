@@ -6,18 +6,10 @@ using System.Data;
 using System.Windows.Forms;
 using C1.Win.C1Input;
 using MelvaRo.Classes;
-using melvoLin.Oracle;
-using VASizing;
-using ModCalculations;
 using C1.Win.C1FlexGrid;
 using melvoLin;
-using VLSizing;
-using MelvaRo.Dashboard;
 using Excel = Microsoft.Office.Interop.Excel;
-using C1.C1Preview;
-using Prodeh_Graph_Control;
 using System.Linq;
-using SIL;
 using MelvaRo.Forms;
 using System.Resources;
 
@@ -815,11 +807,6 @@ namespace MelvaRo.Forms
             SaveServiceAttributes(ref txtFlowrate1, sColName);
         }
 
-        /// <summary>
-        /// When false, saves update the service record but skip the recalculation and the grid
-        /// refill.
-        /// </summary>
-        bool bRecalculate = true;
         /// <summary>
         /// This method helps to save the Service Attributes value
         /// </summary>

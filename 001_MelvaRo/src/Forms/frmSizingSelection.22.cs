@@ -1,4 +1,3 @@
-using Calrivan;
 using MelvaRo.Classes;
 using C1.Win.C1Chart;
 using System;

@@ -20,65 +20,6 @@ namespace MelvaRo.Forms
 {
     public partial class frmSizingSelection : Form
     {
-        #region "VARIABLE DECLARATIONS"
-
-        public TextBox txtShutOffPress;
-        private TextBox txtDesignPress;
-        private TextBox txtSpecificHeat5;
-        private TextBox txtSpecificHeat4;
-        private TextBox txtLiquidGF5;
-        private TextBox txtLiquidGF4;
-        private TextBox txtViscosity5;
-        private TextBox txtViscosity4;
-        private TextBox txtCriticalPressure5;
-        private TextBox txtCriticalPressure4;
-        private TextBox txtVapourPressure5;
-        private TextBox txtTemperature5;
-        private TextBox txtOutletPressure5;
-        private TextBox txtInletPressure5;
-        private TextBox txtFlowrate5;
-        private TextBox txtTotalFlowrate5;
-        private Label lblUnCorrectedCv;
-        private TextBox txtPipeInOD;
-        private TextBox txtPipeOutOD;
-        private TextBox txtPipeOutWall;
-        private TextBox txtPipeInWall;
-        private C1Button btnWarning;
-        public ComboBox cboValveSize;
-        public TextBox txtRatedCv;
-        private CheckBox chkCustomFl;
-        public TextBox txtPressureDrop5;
-        public TextBox txtPressureDrop4;
-        public TextBox txtPressureDrop3;
-        public TextBox txtPressureDrop2;
-        public TextBox txtPressureDrop1;
-        public ComboBox cboInletPressureUnit;
-        public TextBox txtMinDesignTemperature;
-        public TextBox txtMaxDesignTemperature;
-        private TextBox txtPressureDropOriginalValue5;
-        private TextBox txtPressureDropOriginalValue3;
-        private TextBox txtPressureDropOriginalValue4;
-        private TextBox txtPressureDropOriginalValue2;
-        private TextBox txtPressureDropOriginalValue1;
-        public C1Button btnCalculate;
-        private TextBox txtTwoPhaseCompFact4;
-
-        public CollapsiblePanel pnlServiceCondition;
-        public bool IstxtDesignPressLeave;
-        private double Pressure;
-     
-
-        double CalculatedCV;
-
-        double[,,] arrServicePara;
-        public DataTable dtWarning;
-        private bool isServiceConditionClear;
-        private bool bRecalculate;
-        string FisrtPressUnit;
-        bool PressureDropValueChanged;
-
-
-        #endregion
 
         #region "USER CONTROL"
 

@@ -5,7 +5,6 @@ using System.Data;
 using C1.Win.C1Input;
 using MelvaRo.Classes;
 using melvoLin;
-using Ovation.Extentions;
 using C1.Win.C1Command;
 using System.Linq;
 

@@ -852,7 +852,7 @@ namespace MelvaRo.Forms
 
             SaveServiceAttributes(ref this.cboPipeInSize, "PipeInSizeID");
 
-            if (cboPipeInSize.DataSource !=null)
+            if (cboPipeInSize.DataSource !=null && cboPipeInSize.SelectedValue != null)
                 {
                 if (Convert.ToInt32(cboPipeInSize.SelectedValue.ToString()) == melvoLin.clmelvoLinVeriables.OtherValveSize)
                 {

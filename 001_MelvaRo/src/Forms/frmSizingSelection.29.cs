@@ -6,7 +6,6 @@ using System.Data.OleDb;
 using System.Drawing;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
-using C1.Win.C1FlexGrid.Util;
 using C1.Win.C1TrueDBGrid;
 using C1.Win.C1Command;
 using C1.Win.C1Ribbon;

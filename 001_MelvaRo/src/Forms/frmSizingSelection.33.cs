@@ -4,9 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using MelvaRo.Classes;
-using MelvaRo.Utility;
 
-using melvoLin.Classes;
 using melvoLin;
 
 namespace MelvaRo.Forms
@@ -454,12 +452,12 @@ namespace MelvaRo.Forms
                                 {
                                     if (PressureUnit == "kPa a" || PressureUnit == "cmH2O g" || PressureUnit == "inH2O g" || PressureUnit == "inHg g")
                                     {
-                                        OutletValueToPSI = Math.Round((objUnitconv.convertPressureFromBarA(objUnitconv.convertPressureToBarA(OutletPressConvertedint, cboInletPressureUnit.SelectedValue.ToString())), "psi g"),1);
+                                        OutletValueToPSI = Math.Round((objUnitconv.convertPressureFromBarA(objUnitconv.convertPressureToBarA(OutletPressConvertedint, cboInletPressureUnit.SelectedValue.ToString()), "psi g")),1);
                                     }
                                     else if (PressureUnit == "psi a")
                                     {
                                         OutletValueToPSI = Math.Round((objUnitconv.convertPressureFromBarA(objUnitconv.convertPressureToBarA((Convert.ToDouble(
-                                        this.pnlServiceCondition.Controls[ControlNameArray[2] + i.ToString()].Text)), cboInletPressureUnit.SelectedValue.ToString())), "psi g"), 1);
+                                        this.pnlServiceCondition.Controls[ControlNameArray[2] + i.ToString()].Text)), cboInletPressureUnit.SelectedValue.ToString()), "psi g")), 1);
                                     }
                                     else if (PressureUnit == "MPa a" || PressureUnit == "MPa g" || PressureUnit == "bar g" || PressureUnit == "kgf/cm2 g")
                                     {

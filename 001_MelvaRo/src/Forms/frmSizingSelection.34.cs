@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using C1.Win.C1TrueDBGrid;
-using SPAXS;
 
 
 namespace MelvaRo.Forms

@@ -7,10 +7,8 @@ using System.Data.OleDb;
 using System.Timers;
 using SSizing;
 using C1.Win.C1TrueDBGrid;
-using MelvaRo.Libraries;
 using MelvaRo.Classes;
 using OVT.CustomControls;
-using SSizing.Calculation;
 using System.Data.SqlClient;
 using C1.Win.C1Command;
 using melvoLin;
@@ -19,54 +17,6 @@ namespace MelvaRo.Forms
 {
     public partial class frmSizingSelection : Form
     {
-        #region " Declaraton "
-
-        public C1TrueDBGrid grdSizing;
-
-        private C1SuperTooltip supValvetooltip;
-        private ComboBox cboCalrivanPainting;
-        private ComboBox cboCalrivanRatedCV;
-        private ComboBox cboCalrivanRating;
-        private ComboBox cboCalrivanLeakageClass;
-        public TextBox txtCalrivanCode;
-        private TextBox txtCalrivanPainting;
-        private CheckBox chkCustomFl;
-        private ComboBox cboCalrivanFlangeConnection;
-        public ComboBox cboFluidType;
-        private TextBox txtCalrivanFlangeConn;
-        private TextBox txtCalrivanLeakageClass;
-        private TextBox txtCalrivanRating;
-        private ComboBox cboCalrivanValveMountingCode;
-        public ComboBox cboCalrivanBodyMaterial;
-        public TextBox txtCalrivanBodyMaterial;
-        public ComboBox cboCalrivanValveSeries;
-        public ComboBox cboCalrivanValveSize;
-        public TextBox txtCalrivanRatedCv;
-        public TextBox txtCalrivanFlowCharacteristics;
-        private ComboBox cboCalrivanExtensionBonnet;
-        public ComboBox cboCalrivanService;
-        public ComboBox cboCalrivanFlowCharacteristics;
-        public ComboBox cboCalrivanFlowDirection;
-        private TextBox txtCalrivanExtBonnet;
-        public ComboBox cboCalrivanSeatType;
-
-        public CollapsiblePanel pnlServiceCondition;
-        public bool isFromTemperaturePressure;
-        #endregion
-        #region " Form Load "
-
-        private ToolTip ToolTip1;
-        private clsUnitsConversion objUnitconv = new clsUnitsConversion();
-        public DataTable dtWarning;
-        public bool isServiceCheck = false;
-        public bool bIsCustomfl;
-        public Double Fl_Xt1;
-        public Double Fl_Xt2;
-        public Double Fl_Xt3;
-        public Double Fl_Xt4;
-        public Double Fl_Xt5;
-        public bool bIsProcessing = false;
-        #endregion
 
         #region " Cmb Rating Selected Changed "
 

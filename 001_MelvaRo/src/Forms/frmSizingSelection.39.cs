@@ -11,7 +11,6 @@ using System;
 using System.Windows.Forms;
 using melvoLin;
 using MelvaRo.Classes;
-using sCommon;
 using C1.Win.C1Input;
 
 namespace MelvaRo.Forms

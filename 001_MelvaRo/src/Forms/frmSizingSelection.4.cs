@@ -2,9 +2,7 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using MyMessageBox;
 using MelvaRo.Classes;
-using DC = MelvaRo.Classes.DataConstants;
 using System.Data.OleDb;
 using melvoLin;
 using static MelvaRo.Classes.clsObjectClass;
@@ -129,18 +127,18 @@ namespace MelvaRo.Forms
                                 // column counts as "any value" and matches every selection. When
                                 // it is true, only exact matches are accepted.
                                 if (!bCheckForMinus)
-                                    sQuery += "(" + row["AttributeIDColName"] + " = " + (((ComboBox)collapsiblePanel4.Controls.Find("cbo" + sOperator, true))[0]).SelectedValue.ToString() + " OR " + row["AttributeIDColName"] + "= -1 )  AND ";
+                                    sQuery += "(" + row["AttributeIDColName"] + " = " + (((ComboBox)collapsiblePanel4.Controls.Find("cbo" + sOperator, true)[0])).SelectedValue.ToString() + " OR " + row["AttributeIDColName"] + "= -1 )  AND ";
                                 else
-                                    sQuery += "(" + row["AttributeIDColName"] + " = " + (((ComboBox)collapsiblePanel4.Controls.Find("cbo" + sOperator, true))[0]).SelectedValue.ToString() + " )" + "AND ";
+                                    sQuery += "(" + row["AttributeIDColName"] + " = " + (((ComboBox)collapsiblePanel4.Controls.Find("cbo" + sOperator, true)[0])).SelectedValue.ToString() + " )" + "AND ";
                             }
                             else if (ValveConfigStore.Instance().BrandID == (Int16)clmelvoLinVeriables.e_Brand.Calrivan)
                             {
-                                if (((ComboBox)collapsiblePanel5.Controls.Find("cboCalrivan" + sOperator, true))[0].SelectedValue == null)
+                                if (((ComboBox)collapsiblePanel5.Controls.Find("cboCalrivan" + sOperator, true)[0]).SelectedValue == null)
                                     return;
                                 if (!bCheckForMinus)
-                                    sQuery += "(" + row["AttributeIDColName"] + " = " + (((ComboBox)collapsiblePanel5.Controls.Find("cboCalrivan" + sOperator, true))[0]).SelectedValue.ToString() + " OR " + row["AttributeIDColName"] + "= -1 )  AND ";
+                                    sQuery += "(" + row["AttributeIDColName"] + " = " + (((ComboBox)collapsiblePanel5.Controls.Find("cboCalrivan" + sOperator, true)[0])).SelectedValue.ToString() + " OR " + row["AttributeIDColName"] + "= -1 )  AND ";
                                 else
-                                    sQuery += "(" + row["AttributeIDColName"] + " = " + (((ComboBox)collapsiblePanel5.Controls.Find("cboCalrivan" + sOperator, true))[0]).SelectedValue.ToString() + " )" + "AND ";
+                                    sQuery += "(" + row["AttributeIDColName"] + " = " + (((ComboBox)collapsiblePanel5.Controls.Find("cboCalrivan" + sOperator, true)[0])).SelectedValue.ToString() + " )" + "AND ";
                             }
 
                         }
@@ -245,9 +243,9 @@ namespace MelvaRo.Forms
                                     if (((ComboBox)collapsiblePanel4.Controls.Find("cbo" + sOperator, true)[0]).SelectedValue == null)
                                         return;
                                     if (!bCheckForMinus)
-                                        sQuery += "(" + row["AttributeIDColName"] + " = " + (((ComboBox)collapsiblePanel4.Controls.Find("cbo" + sOperator, true))[0]).SelectedValue.ToString() + " OR " + row["AttributeIDColName"] + "= -1 )  AND ";
+                                        sQuery += "(" + row["AttributeIDColName"] + " = " + (((ComboBox)collapsiblePanel4.Controls.Find("cbo" + sOperator, true)[0])).SelectedValue.ToString() + " OR " + row["AttributeIDColName"] + "= -1 )  AND ";
                                     else
-                                        sQuery += "(" + row["AttributeIDColName"] + " = " + (((ComboBox)collapsiblePanel4.Controls.Find("cbo" + sOperator, true))[0]).SelectedValue.ToString() + " )" + "AND ";
+                                        sQuery += "(" + row["AttributeIDColName"] + " = " + (((ComboBox)collapsiblePanel4.Controls.Find("cbo" + sOperator, true)[0])).SelectedValue.ToString() + " )" + "AND ";
                                 }
                                 else
                                 {
@@ -281,7 +279,7 @@ namespace MelvaRo.Forms
                                 }
                                 else
                                 {
-                                    if (((ComboBox)collapsiblePanel5.Controls.Find("cboCalrivan" + sOperator, true))[0].SelectedValue == null)
+                                    if (((ComboBox)collapsiblePanel5.Controls.Find("cboCalrivan" + sOperator, true)[0]).SelectedValue == null)
                                         return;
                                 }
                             }
@@ -296,22 +294,22 @@ namespace MelvaRo.Forms
                                 {
                                     if (strNameColumn == "RatedCv" && ValveConfigStore.Instance().ValveSeriesID == 230 && sOperator == "EndConnection")
                                     {
-                                        sQuery += "(" + row["AttributeIDColName"] + " = " + ((ComboBox)collapsiblePanel1.Controls.Find("cboSelCalrivan" + sOperator, true))[0].SelectedValue.ToString() + " OR " + row["AttributeIDColName"] + "= -1 )  AND ";
+                                        sQuery += "(" + row["AttributeIDColName"] + " = " + ((ComboBox)collapsiblePanel1.Controls.Find("cboSelCalrivan" + sOperator, true)[0]).SelectedValue.ToString() + " OR " + row["AttributeIDColName"] + "= -1 )  AND ";
                                     }
                                     else
                                     {
-                                        sQuery += "(" + row["AttributeIDColName"] + " = " + ((ComboBox)collapsiblePanel5.Controls.Find("cboCalrivan" + sOperator, true))[0].SelectedValue.ToString() + " OR " + row["AttributeIDColName"] + "= -1 )  AND ";
+                                        sQuery += "(" + row["AttributeIDColName"] + " = " + ((ComboBox)collapsiblePanel5.Controls.Find("cboCalrivan" + sOperator, true)[0]).SelectedValue.ToString() + " OR " + row["AttributeIDColName"] + "= -1 )  AND ";
                                     }
                                 }
                                 else
                                 {
                                     if (strNameColumn == "RatedCv" && ValveConfigStore.Instance().ValveSeriesID == 230 && sOperator == "EndConnection")
                                     {
-                                        sQuery += "(" + row["AttributeIDColName"] + " = " + ((ComboBox)collapsiblePanel1.Controls.Find("cboSelCalrivan" + sOperator, true))[0].SelectedValue.ToString() + " )" + "AND ";
+                                        sQuery += "(" + row["AttributeIDColName"] + " = " + ((ComboBox)collapsiblePanel1.Controls.Find("cboSelCalrivan" + sOperator, true)[0]).SelectedValue.ToString() + " )" + "AND ";
                                     }
                                     else
                                     {
-                                        sQuery += "(" + row["AttributeIDColName"] + " = " + ((ComboBox)collapsiblePanel5.Controls.Find("cboCalrivan" + sOperator, true))[0].SelectedValue.ToString() + " )" + "AND ";
+                                        sQuery += "(" + row["AttributeIDColName"] + " = " + ((ComboBox)collapsiblePanel5.Controls.Find("cboCalrivan" + sOperator, true)[0]).SelectedValue.ToString() + " )" + "AND ";
                                     }
                                 }
                             }

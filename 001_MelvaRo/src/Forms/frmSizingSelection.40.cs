@@ -3,7 +3,6 @@ using C1.Win.C1TrueDBGrid;
 using System;
 using System.Data;
 using System.Windows.Forms;
-using SizingDLL;
 using melvoLin;
 using MelvaRo;
 

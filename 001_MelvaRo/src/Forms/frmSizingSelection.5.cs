@@ -6,7 +6,6 @@ using System.Data.OleDb;
 using System.Linq;
 using System.Windows.Forms;
 using melvoLin;
-using melvoLin.GlobalToolTipHandling;
 
 namespace MelvaRo.Forms
 {
@@ -55,7 +54,7 @@ namespace MelvaRo.Forms
                         return;
                     }
 
-                    if (sAttibuteColumnName == "RatedCv" && Convert.ToInt16(cboSelTrimType.SelectedValue) != Convert.ToInt16(MelvaRo.SizingGlobal.clmelvoLinVeriables.ee_TrimType.Equal_Percent) && melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt16(melvoLin.clmelvoLinVeriables.e_Brand.SPL))
+                    if (sAttibuteColumnName == "RatedCv" && Convert.ToInt16(cboSelTrimType.SelectedValue) != Convert.ToInt16(melvoLin.clmelvoLinVeriables.ee_TrimType.Equal_Percent) && melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt16(melvoLin.clmelvoLinVeriables.e_Brand.SPL))
                     {
                         sQuery = " SELECT " + sAttibuteColumnName + "&  (SELECT portAngle FROM " +
                                         sTableName.Substring(0, sTableName.Length - 3) + "L WHERE ";

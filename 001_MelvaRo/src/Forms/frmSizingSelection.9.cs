@@ -7,7 +7,6 @@ using OVT;
 using MelvaRo.Classes;
 using SSizing;
 using System.Linq;
-using MGControls;
 using melvoLin;
 using System.Xml.Serialization;
 using C1.Win.C1Chart;

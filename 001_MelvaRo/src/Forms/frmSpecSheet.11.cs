@@ -16,15 +16,8 @@ using System.Drawing;
 using System.Data.SqlClient;
 using System.Text;
 using C1.Win.C1TrueDBGrid;
-using OVT.BU.DataAccess;
-using SSTool;
-using OVT.Bu31.Model;
-using MelvaRo.CalrivanForms;
-using MelvaRo.CalrivanClasses;
 using MelvaRo.Classes;
-using MelvaRo.SPLUtilities;
 using Microsoft.Reporting.WinForms;
-using MelvaRo.CalrivanReport;
 #endregion NameSpaces
 
 namespace MelvaRo.Forms

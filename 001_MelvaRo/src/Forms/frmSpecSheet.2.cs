@@ -17,26 +17,13 @@ namespace MelvaRo.Forms
     {
         #region VARIABLES
 
-        //Instantiate CalrivanXLS class
-        CalrivanXLS objCalrivanXLS = new CalrivanXLS();
-
         List<int> iLItemList = new List<int>();
-        DataRow[] drServiceCond = null;
-        DataRow[] drSelection = null;
-        DataRow[] drActuator = null;
-        DataRow drGraph = null;
-        DataRow dr = null;
 
-        int iValveSizeID = 0, iRatedCvId = 0, iValveModelId = 0, iTrimTypeId = 0, iFlowcharID = 0, iPosTypeID = 0,
-            iSeatTypeID = 0, iPortTypeId = 0, iRatingID = 0, iFlowDirectionID = 0;
+        int iPosTypeID = 0;
 
-        string sValveSeries = "", sRatedCV = "", sFlowCharacteristic = "", sValveSize = "",
-            sFlowDirection = "", sPosType = "", sTrimType = "", sAcutorModel = "";
+        string sFlowDirection = "", sPosType = "", sAcutorModel = "";
 
-        Decimal sSheetOf = 1;
         bool bSizingCalDataTable = false;
-        double iRatedCv = 10;
-        DataTable dtCustomCvAndTravel = new DataTable();
 
         #endregion VARIABLES
 

@@ -5,13 +5,9 @@ using System.Data;
 using System.IO;
 using C1.Win.C1FlexGrid;
 using MelvaRo.Classes;
-using MelvaRo.CalrivanUOM;
 using C1.Win.C1Ribbon;
-using Models = MelvaRo.GeneralCuttingEdgeModel.Models;
 using C1.Win.C1Chart;
 using melvoLin;
-using DirectoryOps;
-using Directory_Operation;
 using DAO = Microsoft.Office.Interop.Excel;
 using System.Threading;
 

@@ -113,7 +113,7 @@ namespace MelvaRo.Forms
                 // The temporary folder must already exist under SelectedFilePath, because
                 // FileStream does not create directories. ".pdf" is appended here, so
                 // sTempFileName is passed without an extension.
-                string sPath = this.SelectedFilePath + "\\CALRIVAN_TEMP_DIR\\" + sTempFileName + ".pdf";
+                string sPath = this.SelectedFilePath + "\\REPORT_TEMP_DIR\\" + sTempFileName + ".pdf";
 
                 // Deleting first means a file held open elsewhere fails here with an exception,
                 // which the handler below reports. That happens before any bytes are written.

@@ -6,8 +6,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using CalrivanCom;
-using CalrivanData;
 #endregion
 
 namespace MelvaRo.Forms

@@ -20,7 +20,6 @@ using System.Linq;
 using MelvaRo.Classes;
 using static MelvaRo.Classes.clsObjectClass;
 using OVT.CustomControls;
-using ResultsBase;
 #region Class frmUserPreferences
 
 namespace MelvaRo.Forms
@@ -645,7 +644,7 @@ namespace MelvaRo.Forms
                     strTotString = txtAllowSpl.Text.Insert(txtAllowSpl.SelectionStart, e.KeyChar.ToString());
                 // validateDecimal gets the prospective text, the current text, the caret position,
                 // 9 and 3. Its return value goes straight to e.Handled, so true rejects the key.
-                e.Handled = objclsCommon.validateDecimal(strTotString, txtAllowSpl.Text, txtAllowSpl.SelectionStart, 9, 3, (int)e.KeyChar);
+                e.Handled = objclsCommon.validateDecimal(strTotString, txtAllowSpl.Text, txtAllowSpl.SelectionStart, 9, 3, (int)e.KeyChar, false);
             }
             catch (Exception ex)
             {

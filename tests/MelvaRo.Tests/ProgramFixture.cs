@@ -1,0 +1,163 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using melvoLin;
+using MelvaRo.Classes;
+using MelvaRo.Forms;
+
+// The program's windows and shared forms allow one test at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace MelvaRo.Tests
+{
+    /// <summary>
+    /// Starts the program as Program.Main does with a project path on the command line, so the
+    /// main window opens that project without the modal start dialog. All window work runs on one
+    /// UI thread (Run). Message boxes are answered from Answers (OK when empty) and their texts
+    /// are kept in Messages.
+    /// </summary>
+    public static class ProgramFixture
+    {
+        public static readonly Queue<DialogResult> Answers = new Queue<DialogResult>();
+        public static readonly List<string> Messages = new List<string>();
+        /// <summary>Done, in turn, to the other modal windows (start dialog, file dialogs, ...).</summary>
+        public static readonly Queue<Action<Form>> DialogActions = new Queue<Action<Form>>();
+
+        private static Control uiControl;
+
+        /// <summary>Runs the action on the UI thread and passes its exception on.</summary>
+        public static void Run(Action action)
+        {
+            if (uiControl == null)
+            {
+                ManualResetEvent ready = new ManualResetEvent(false);
+                Thread ui = new Thread(() =>
+                {
+                    uiControl = new Control();
+                    uiControl.CreateControl();
+                    System.Windows.Forms.Timer answerer = new System.Windows.Forms.Timer { Interval = 50 };
+                    answerer.Tick += (s, e) => AnswerDialogs();
+                    answerer.Start();
+                    ready.Set();
+                    Application.Run();
+                });
+                ui.IsBackground = true;
+                ui.SetApartmentState(ApartmentState.STA);
+                ui.Start();
+                ready.WaitOne();
+            }
+            Exception error = null;
+            uiControl.Invoke((MethodInvoker)(() => { try { action(); } catch (Exception ex) { error = ex; } }));
+            if (error != null) throw new Exception(error.Message, error);
+        }
+
+        private static void AnswerDialogs()
+        {
+            if (frmMsgBox.objMessageBox.Visible)
+            {
+                Label lblMessage = (Label)typeof(frmMsgBox).GetField("lblMessage", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                Messages.Add(lblMessage.Text);
+                frmMsgBox.msgBoxResult = Answers.Count > 0 ? Answers.Dequeue() : DialogResult.OK;
+                frmMsgBox.objMessageBox.Close();
+                return;
+            }
+            if (DialogActions.Count == 0) return;
+            for (int i = Application.OpenForms.Count - 1; i >= 0; i--)
+            {
+                Form frm = Application.OpenForms[i];
+                if (frm.Visible && frm.Modal)
+                {
+                    Action<Form> action = DialogActions.Dequeue();
+                    frm.BeginInvoke((MethodInvoker)(() => action(frm)));
+                    return;
+                }
+            }
+        }
+
+        /// <summary>Types a file name into an open or save dialog and presses its button.</summary>
+        public static void ChooseFile(Form frmFileDialog, string sPath)
+        {
+            foreach (Control ctl in AllControls(frmFileDialog))
+                if (ctl is ComboBox && ((ComboBox)ctl).DropDownStyle == ComboBoxStyle.DropDown && ctl.GetType() == typeof(ComboBox))
+                    ctl.Text = sPath;
+            foreach (Control ctl in AllControls(frmFileDialog))
+                if (ctl is Button && (ctl.Text.Contains("Save") || ctl.Text.Contains("Open")))
+                {
+                    ((Button)ctl).PerformClick();
+                    return;
+                }
+        }
+
+        private static IEnumerable<Control> AllControls(Control parent)
+        {
+            foreach (Control ctl in parent.Controls)
+            {
+                yield return ctl;
+                foreach (Control child in AllControls(ctl))
+                    yield return child;
+            }
+        }
+
+        /// <summary>A new project file copied from the installed template.</summary>
+        public static string NewProjectFile()
+        {
+            string sFolder = Path.Combine(Path.GetTempPath(), "MelvaRoTests", Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(sFolder);
+            string sFile = Path.Combine(sFolder, "Plant.ssp");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "CalrivanTemplate.mdb"), sFile);
+            return sFile;
+        }
+
+        /// <summary>
+        /// Program.Main with the project path as its argument, or without one (the start dialog
+        /// then opens: queue its DialogActions first). Call inside Run.
+        /// </summary>
+        public static MDIMain Start(string sProjectPath)
+        {
+            Stop();
+            Messages.Clear();
+            clmelvoLinVeriables.GetclmelvoLinVariablesInstance();
+            clsObjectClass.clmelvoLinVeriables_Instance();
+            clmelvoLinVeriables.objclmelvoLinVariables.bIsOpenExtProject = false;
+            clmelvoLinVeriables.objclmelvoLinVariables.bIsCreateProject = false;
+            clsObjectClass.frmMain_Instance();
+            if (sProjectPath != null)
+                clsObjectClass.objfrmmain.OpenProjectOnDoubleClick(sProjectPath);
+            clsObjectClass.objMDIMain = new MDIMain();
+            clsObjectClass.objMDIMain.WindowState = FormWindowState.Normal;
+            clsObjectClass.objMDIMain.Show();
+            Application.DoEvents();
+            return clsObjectClass.objMDIMain;
+        }
+
+        /// <summary>Closes the main window and forgets the shared forms (call inside Run).</summary>
+        public static void Stop()
+        {
+            if (clsObjectClass.objMDIMain != null)
+                clsObjectClass.objMDIMain.Dispose();
+            foreach (FieldInfo field in typeof(clsObjectClass).GetFields(BindingFlags.Public | BindingFlags.Static))
+            {
+                if (field.FieldType != typeof(clsCommon) && field.GetValue(null) is Form)
+                    ((Form)field.GetValue(null)).Dispose();
+                field.SetValue(null, null);
+            }
+            ValveConfigStore.Instance().GlobalDataSet.Tables.Clear();
+            ValveConfigStore.Instance().CurrentFormName = string.Empty;
+        }
+
+        /// <summary>Calls a private member of the program, as its menus and links do.</summary>
+        public static object Call(object target, string sMethod, params object[] args)
+        {
+            return target.GetType().GetMethod(sMethod, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
+        }
+
+        /// <summary>A private control or field of a form.</summary>
+        public static T Get<T>(object target, string sField)
+        {
+            return (T)target.GetType().GetField(sField, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
+        }
+    }
+}

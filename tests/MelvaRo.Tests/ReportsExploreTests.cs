@@ -1,0 +1,47 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Data;
+using System.Windows.Forms;
+using melvoLin;
+using MelvaRo.Classes;
+using MelvaRo.Forms;
+using Xunit;
+using static MelvaRo.Tests.ProgramFixture;
+
+namespace MelvaRo.Tests
+{
+    public class ReportsExploreTests
+    {
+        [Fact]
+        public void ExploreExport()
+        {
+            StringBuilder sb = new StringBuilder();
+            string sPath = NewProjectFile();
+            string sXml = Path.Combine(Path.GetDirectoryName(sPath), "Plant.xml");
+            try {
+            Run(() =>
+            {
+                MDIMain objMain = Start(sPath);
+                Call(objMain, "butterflyValveToolStripMenuItem_Click", null, EventArgs.Empty);
+                Call(objMain, "save_Project_Info_ToolStripMenuItem_Click", null, EventArgs.Empty);
+                Call(objMain, "ballValveToolStripMenuItem_Click", null, EventArgs.Empty);
+                Call(objMain, "save_Project_Info_ToolStripMenuItem_Click", null, EventArgs.Empty);
+                sb.AppendLine("MSG1: " + string.Join(" | ", Messages));
+                if (clsObjectClass.objfrmExport == null) clsObjectClass.frmExport_Instance();
+                frmExportNew frm = clsObjectClass.objfrmExport;
+                frm.fillDataGrid();
+                DialogActions.Enqueue(f => ChooseFile(f, sXml));
+                Call(frm, "btnBwose_Click", null, EventArgs.Empty);
+                sb.AppendLine("txt=" + Get<Control>(frm, "txtFileName").Text);
+                Call(frm, "btnExport_Click", null, EventArgs.Empty);
+                sb.AppendLine("MSG2: " + string.Join(" | ", Messages));
+                Stop();
+            });
+            } catch (Exception ex) { sb.AppendLine("EX " + ex); }
+            sb.AppendLine(File.Exists(sXml) ? File.ReadAllText(sXml) : "no xml");
+            File.WriteAllText("/tmp/reports-out/export.txt", sb.ToString());
+        }
+    }
+}
