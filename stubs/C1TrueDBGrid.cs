@@ -489,7 +489,7 @@ namespace C1.Win.C1TrueDBGrid
 
         private void MoveCurrent()
         {
-            if (painting || Table == null || row < 0 || row >= View.Rows.Count || View.Columns.Count == 0) return;
+            if (painting || Table == null || row < 0 || row >= RowCount || row >= View.Rows.Count || View.Columns.Count == 0) return;
             DataGridViewColumn target = col >= 0 && col < View.Columns.Count && View.Columns[col].Visible
                 ? View.Columns[col] : View.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
             if (target == null) return;

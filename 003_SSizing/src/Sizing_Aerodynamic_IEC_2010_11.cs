@@ -723,10 +723,10 @@ namespace SSizing
         }
 
         /// <summary>
-        /// Single-stage noise prediction that also logs each step to the worksheet in excel. The
-        /// excel field is not created here, so the caller must set it, otherwise the exports are
-        /// skipped without error. SL returns the level after insulation reduction, and SLInitial
-        /// the level before it, but only when a reduction is applied.
+        /// Single-stage noise prediction that also logs each step to a workbook, saved in the
+        /// user's Documents folder as ServiceConditionName.xlsx. SL returns the level after
+        /// insulation reduction, and SLInitial the level before it, but only when a reduction is
+        /// applied.
         /// </summary>
         public void aerodynamicNoise_IEC60534_8_3_Excel(
                                         double Fp, double Flp, string str_ValveLine, double lValveModel_ID,
@@ -839,6 +839,7 @@ namespace SSizing
 
                 Calculate_PressureRatios(P1, P2, Flp, Fp, k, out X, out Pvc, out Xvcc, out Xc, out Alpha, out XB, out XCE);
 
+                excel = new clsExcelBase();
                 int iRowIndex = 1;
                 ExportData(iRowIndex, "Aerodynamic Noise Calculation IEC 2010_2011");
                 ExportData(++iRowIndex, "ValveModel:" + str_ValveLine);
@@ -1063,6 +1064,11 @@ namespace SSizing
                 ExportData(++iRowIndex, "LpAe1m", "10 * Log10(10^((Lpe1m_fi[i, 0] + DeltaLA_fi[i]) / 10))", LpAe1m);
                 ExportData(++iRowIndex, "Reduction", "", reduction);
                 ExportData(++iRowIndex, "Predicted Noise Level", "", SL);
+                excel.workbook.SaveAs(Environment.GetFolderPath(System.Environment.SpecialFolder.Personal) + "\\" + ServiceConditionName + ".xlsx",
+                    System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value,
+                    System.Reflection.Missing.Value, Excel.XlSaveAsAccessMode.xlNoChange, System.Reflection.Missing.Value, System.Reflection.Missing.Value,
+                    System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value);
+                excel.workbook.Close(System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value);
             }
             catch (Exception ex)
             {

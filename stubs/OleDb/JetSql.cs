@@ -3,7 +3,7 @@
 // SELECT TOP n, DELETE * / DELETE cols FROM, IIF with one-argument ISNULL, Mid, Len, Val, UCase,
 // #date# and "text" literals, & (and + beside a text literal) as concatenation, TRUE/FALSE/No as
 // -1/0, numbers glued to a keyword (1AND), ALTER TABLE ADD with the program's type names,
-// CREATE INDEX ... WITH PRIMARY and DROP INDEX ... ON.
+// CREATE INDEX ... WITH PRIMARY and DROP INDEX ... ON, ORDER BY closing a subquery.
 using System.Collections.Generic;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -77,6 +77,8 @@ namespace System.Data.OleDb
             s = Regex.Replace(s, @"\bLEN\s*\(", "length(", Opt);
             s = Regex.Replace(s, @"\bISNULL\s*\(", IsNullMark + "(", Opt);
             s = Regex.Replace(s, @"\bVAL\s*\(", ValMark + "(", Opt);
+            // ORDER BY on one column at the end of a subquery (Jet allows an outer column there).
+            s = Regex.Replace(s, @"\s+ORDER\s+BY\s+[\w.]+\s*\)", ")", Opt);
             return Regex.Replace(s, @"(?<![\w.])(\d+(?:\.\d+)?)(AND|OR|ORDER|GROUP|FROM|WHERE)\b", "$1 $2", Opt);
         }
 

@@ -26,22 +26,45 @@ namespace MelvaRo.Tests
         }
 
         [Fact]
+        public void ExploreForms()
+        {
+            StringBuilder sb = new StringBuilder();
+            Run(() =>
+            {
+                foreach (Func<Form> f in new Func<Form>[] { () => new frmActuator(), () => new frmAccessories(), () => new frmMaterial(), () => new frmExceedingMOP(), () => new Accessories() })
+                {
+                    try { Form frm = f(); sb.AppendLine(frm.Name + " ok " + frm.Controls.Count); frm.Dispose(); }
+                    catch (Exception ex) { sb.AppendLine("FAIL " + ex); }
+                }
+            });
+            File.WriteAllText("/tmp/actuator/forms.txt", sb.ToString());
+        }
+
+        [Fact]
         public void Explore()
         {
             StringBuilder sb = new StringBuilder();
-            AppDomain.CurrentDomain.FirstChanceException += (o, a) => { lock (sb) sb.AppendLine("FCE: " + a.Exception.GetType().Name + ": " + a.Exception.Message + "\n" + new System.Diagnostics.StackTrace(1, true).ToString().Split('\n').Take(12).Aggregate((x, y) => x + "\n" + y)); };
+            try
+            {
             Run(() =>
             {
                 string sPath = NewProjectFile();
                 MDIMain objMain = Start(sPath);
-                if (string.IsNullOrEmpty(clmelvoLinVeriables.objclmelvoLinVariables.sTempConnString))
-                    clmelvoLinVeriables.objclmelvoLinVariables.sTempConnString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + sPath + ";";
-                Call(objMain, "butterflyValveToolStripMenuItem_Click", null, EventArgs.Empty);
-                sb.AppendLine("MSG: " + string.Join(" | ", Messages));
-                File.WriteAllText("/tmp/actuator/explore.txt", sb.ToString());
-                Dump(sb, clsObjectClass.objfrmSizingSelection ?? (Control)objMain, "");
+                sb.AppendLine("MSG0: " + string.Join(" | ", Messages));
+                ValveConfigStore st = ValveConfigStore.Instance();
+                st.BrandID = 102; st.ValveSeriesID = 230; st.ValveSize = 105; st.SeatMaterialID = 101; st.PortTypeID = 0;
+                st.TrimTypeID = 0; st.ServiceID = 101; st.RatingID = 101; st.McuID = 0; st.StemMaterialID = 118; st.CurrentLineItem = 1;
+                clsObjectClass.objclmelvoLinVeriables.iValveSeriesId = 230;
+                frmSizingSelection fs = clsObjectClass.objfrmSizingSelection;
+                fs.txtShutOffPress.Text = "150";
+                sb.AppendLine("inletunit items=" + fs.cboInletPressureUnit.Items.Count + " val=" + fs.cboInletPressureUnit.SelectedValue);
+                Call(objMain, "Act_llbl_LinkClicked_1", null, null);
+                sb.AppendLine("MSG1: " + string.Join(" | ", Messages));
+                Dump(sb, clsObjectClass.objfrmActuator, "");
                 Stop();
             });
+            }
+            catch (Exception ex) { sb.AppendLine("EX " + ex); }
             sb.AppendLine("END");
             File.WriteAllText("/tmp/actuator/explore.txt", sb.ToString());
         }

@@ -29,6 +29,9 @@ namespace MelvaRo.Tests
                 Call(objMain, "ballValveToolStripMenuItem_Click", null, EventArgs.Empty);
                 Call(objMain, "save_Project_Info_ToolStripMenuItem_Click", null, EventArgs.Empty);
                 sb.AppendLine("MSG1: " + string.Join(" | ", Messages));
+                DataTable dtq = clsObjectClass.objclsCommon.FillDataTable("SELECT '',ConfigStatus,LineItemID,ProductID,'' as ProductType,LineItemDescription,LineItemGUID,Revision,BrandID, BrandID ,StatusChars,Rank  FROM LineIndex maxrevision WHERE maxrevision.Revision=(SELECT MAX(rt.Revision) FROM LineIndex rt WHERE rt.LineItemID = maxrevision.LineItemID ORDER BY  maxrevision.LineItemID) ORDER BY  maxrevision.LineItemID ", clmelvoLinVeriables.objclmelvoLinVariables.sProjectConnString);
+                foreach (DataColumn c in dtq.Columns) sb.Append("[" + c.ColumnName + ":" + c.DataType.Name + "]");
+                sb.AppendLine(" rows=" + dtq.Rows.Count);
                 if (clsObjectClass.objfrmExport == null) clsObjectClass.frmExport_Instance();
                 frmExportNew frm = clsObjectClass.objfrmExport;
                 frm.fillDataGrid();

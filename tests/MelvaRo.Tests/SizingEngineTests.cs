@@ -1,3 +1,191 @@
+using System;
+using System.Data;
+using System.IO;
+using melvoLin;
+using SSizing;
+using Xunit;
+using static SSizing.Sizing_DataStructures;
+
 namespace MelvaRo.Tests
 {
+    /// <summary>
+    /// The sizing engine's entry points on the seed data, with the inputs filled the way
+    /// frmSizingSelection fills them for one service condition (SetDataFromUserSelection), and the
+    /// Cv worked out by hand after IEC 60534-2-1. Pressures in bar a, temperatures in deg C (the
+    /// engine adds 273.2), a 4" schedule 40 line.
+    /// </summary>
+    public class SizingEngineTests
+    {
+        private sizingDataFromUserInput ui;
+        private sizingDataFromDatabase db;
+        private sizingParameters sp;
+        private defaultData dd = new defaultData { defaultPreliminaryFL = 0.75, language = "English", languageID = 1 };
+        private readonly clsGetObjectsClass engine = new clsGetObjectsClass();
+
+        public SizingEngineTests()
+        {
+            clmelvoLinVeriables.GetclmelvoLinVariablesInstance();
+            clmelvoLinVeriables.objclmelvoLinVariables.ExceptionMessage = string.Empty;
+            clmelvoLinVeriables.objclmelvoLinVariables.sProjectFilePath = Path.Combine(Path.GetTempPath(), "SizingEngineTests.ssp");
+            clmelvoLinVeriables.objclmelvoLinVariables.dtExcel = new DataTable();
+            clmelvoLinVeriables.objclmelvoLinVariables.iConditionCount = 1;
+            clmelvoLinVeriables.bISNISTChecked = false;
+            clmelvoLinVeriables.bISPulpChecked = false;
+        }
+
+        /// <summary>
+        /// A Cv sizing of condition 1. An empty valve line is the initial calculation (FL 0.75,
+        /// xT 0.4); "Series 248" is the seeded 4" ball valve, rated Cv 800.
+        /// </summary>
+        private void Condition(string sFluidType, string sFluidName, double dFluidId, string sValveLine, double P1, double P2, double T1, double flow, string sFlowUnit)
+        {
+            ui = new sizingDataFromUserInput
+            {
+                ServiceoCondition = 1, ServiceCondName = "Max", calculationType = "Cv", calculationTypeID = 101, isCalculatePressureDrop = true,
+                brandID = 101, valveLine = sValveLine, trimType = "Equal Percentage", trimTypeID = 102, rating = "150", ratingID = 101,
+                bodyMaterial = "WCB", bodyMaterialID = 101, fluidType = sFluidType, fluidName = sFluidName,
+                pressureUnit = "bar a", vaporPressureUnit = "bar a", temperatureUnit = "deg C", velocityUnit = "m/s", densityUnit = "MW",
+                valveSizeUnit = "in", OdWalluom = "in", inletPipeSize = 4, outletPipeSize = 4, inletPipeSizeId = 105, outletPipeSizeId = 105,
+                inletPipeOD = 4.5, outletPipeOD = 4.5, inletPipeWallThickness = 0.237, outletPipeWallThickness = 0.237,
+                inletPipeScheduleId = 102, outletPipeScheduleId = 102
+            };
+            if (sValveLine != "")
+            {
+                ui.valveLineID = ui.valveModelID = 248;
+                ui.valveSize = 4;
+                ui.valveSizeID = 105;
+                ui.ratedCV = 800;
+            }
+            db = new sizingDataFromDatabase { fluidID = dFluidId };
+            db.flowType = engine.clsGetLiquidDataFromDatabase_Instance().GetFlowType_FromDatabase(sFlowUnit, sFluidType == "Liquid" ? "LIQUIDFLOW" : "GASFLOW");
+            sp = new sizingParameters { P1 = P1, P2 = P2, T1 = T1, Q = flow, W = flow, QUnit = sFlowUnit, WUnit = sFlowUnit };
+        }
+
+        /// <summary>Water from the steam tables, as the screen fills the property boxes.</summary>
+        private void Water()
+        {
+            engine.clsPvCalculation_Instance().Calculate_ThermoDynamicProperties("Water", 38, "deg C", "bar a", 5, sp.P1, sp.T1, ref sp.Pv, ref sp.Pc, ref sp.Gf, ref sp.Viscosity, false);
+        }
+
+        /// <summary>Gas properties typed in by molecular weight (cboGasProperty index 0).</summary>
+        private void TypedGas(double Mw, double k, double Z)
+        {
+            sp.IsMolecularWeightAvail = true;
+            sp.Mw = sp.Gg = sp.rho = Mw;
+            sp.k = k;
+            sp.Z = Z;
+        }
+
+        [Fact]
+        public void LiquidCvOfTheSeededValveReadsTravelAndFlFromItsCurves()
+        {
+            Condition("Liquid", "Water", 38, "Series 248", 10, 9, 20, 100, "m3/h");
+            Water();
+            engine.clsLiquidSizingCalculations_Instance().CalculateSizingParameters(ref ui, ref db, ref sp, ref dd);
+            // Gf 0.9986 (steam tables, 20 C); not choked: Cv = Q/N1 * sqrt(Gf/dP) = 100/0.865 * sqrt(0.9986/1) = 115.5.
+            Assert.Equal(115.5, sp.Cv, 1);
+            Assert.False(sp.IsChoked);
+            // 115.5/800 = 14.4 % of rated Cv: curve 1 gives 40 + 10*(14.44-13)/(20-13) = 42.1 % travel, FL 0.83 - 0.03*0.21 = 0.824.
+            Assert.Equal(42.1, sp.PctTravel, 1);
+            Assert.Equal(0.824, sp.FL, 3);
+            Assert.Equal(string.Empty, clmelvoLinVeriables.objclmelvoLinVariables.ExceptionMessage);
+        }
+
+        [Fact]
+        public void ChokedLiquidUsesTheVapourPressureLimit()
+        {
+            Condition("Liquid", "Water", 38, "", 10, 1, 20, 100, "m3/h");
+            Water();
+            engine.clsLiquidSizingCalculations_Instance().CalculateSizingParameters(ref ui, ref db, ref sp, ref dd);
+            // Ff = 0.96 - 0.28*sqrt(0.0235/220.6) = 0.957; dPmax = 0.75^2*(10 - 0.957*0.0235) = 5.61 < 9 bar: choked,
+            // Cv = Q/(N1*FL) * sqrt(Gf/(P1 - Ff*Pv)) = 100/(0.865*0.75) * sqrt(0.9986/9.978) = 48.8.
+            Assert.True(sp.IsChoked);
+            Assert.Equal(48.8, sp.Cv, 1);
+        }
+
+        [Fact]
+        public void GasCvWithRevisedNoiseWritesTheNoiseWorkbook()
+        {
+            string sWorkbook = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "1.xlsx");
+            File.Delete(sWorkbook);
+            Condition("Gas", "Air", 21, "", 10, 8, 20, 5000, "kg/h");
+            TypedGas(28.97, 1.4, 1);
+            ui.isRevisedNoiseCalculation = true;
+            engine.clsGasSizingCalculations_Instance().CalculateSizingParameters(ref ui, ref db, ref sp, ref dd, false);
+            // rho1 = 28.97/8.314 * 1000/293.2 = 11.884 kg/m3; x = 0.2 < Fk*xT = 0.4: Y = 1 - 0.2/(3*0.4) = 0.8333,
+            // Cv = W/(N6*Y*sqrt(x*P1*rho1)) = 5000/(27.3*0.8333*sqrt(0.2*10*11.884)) = 45.1 (the engine's N6 = 27.3).
+            Assert.False(sp.IsChoked);
+            Assert.Equal(45.1, sp.Cv, 1);
+            Assert.InRange(sp.SL, 40, 120);
+            Assert.True(File.Exists(sWorkbook));
+        }
+
+        [Fact]
+        public void ChokedGasTakesTheTerminalPressureRatio()
+        {
+            Condition("Gas", "Air", 21, "", 10, 4, 20, 5000, "kg/h");
+            TypedGas(28.97, 1.4, 1);
+            engine.clsGasSizingCalculations_Instance().CalculateSizingParameters(ref ui, ref db, ref sp, ref dd, false);
+            // x = 0.6 > Fk*xT = 0.4: choked, Y = 0.667, Cv = 5000/(0.667*27.3*sqrt(0.4*10*11.884)) = 39.8.
+            Assert.True(sp.IsChoked);
+            Assert.Equal(39.8, sp.Cv, 1);
+        }
+
+        [Fact]
+        public void SteamCvTakesItsDensityFromTheSteamTables()
+        {
+            Condition("Steam", "Steam", 39, "", 10, 8, 250, 5000, "kg/h");
+            engine.clsGasSizingCalculations_Instance().CalculateSizingParameters(ref ui, ref db, ref sp, ref dd, false);
+            // IF97 at 1 MPa, 523.2 K: v = 0.2328 m3/kg, rho1 = 4.296; superheated: k = 1.315, Fk = 0.939;
+            // Y = 1 - 0.2/(3*0.939*0.4) = 0.8226, Cv = 5000/(27.3*0.8226*sqrt(0.2*10*4.296)) = 76.0.
+            Assert.Equal(4.296, sp.rho1, 3);
+            Assert.Equal(76.0, sp.Cv, 1);
+        }
+
+        [Fact]
+        public void TwoPhaseCvAddsThePhasesCvsTimesTheVolumeRatioCorrection()
+        {
+            // The liquid and gas runs of condition 1 stored Cv 20 and 30 (frmSizingSelection.15/.16).
+            clmelvoLinVeriables._SizingInputLiquidCVForTwoPhase[0] = 20;
+            clmelvoLinVeriables._SizingInputGasCVForTwoPhase[0] = 30;
+            Condition("Two Phase", null, 0, "", 100, 80, 60, 500, "scfh");
+            ui.pressureUnit = ui.vaporPressureUnit = "psi a";
+            ui.temperatureUnit = "deg F";
+            db.flowType = engine.clsGetLiquidDataFromDatabase_Instance().GetFlowType_FromDatabase("gpm", "STEAMFLOW");
+            sp.TwoPhaseLiqFluidName = "Water";
+            sp.TwoPhaseGasFluidName = "Air";
+            sp.QUnit = sp.FlowWliqUnit = "gpm";
+            sp.FlowWgasUnit = "scfh";
+            sp.FlowWgas = 500;
+            sp.FlowWliq = 10;
+            sp.FlowWtotal = 510;
+            sp.Pv = 0.26;
+            sp.Pc = 3200;
+            sp.Gf = 1;
+            sp.Gg = sp.Mw = 28.97;
+            sp.Z = 1;
+            sp.k = 1.4;
+            sp.IsMolecularWeightAvail = true;
+            engine.clsTwoPhaseSizingCalculations_Instance().CalculateSizingParameters(ref ui, ref db, ref sp, ref dd, 0);
+            // Vr = 500 scfh/(284*10 gpm*100 psia/519.76 R + 500) = 0.4778; Fm between 0.4 (0.18) and 0.5 (0.17) = 0.1722;
+            // Cv = (20 + 30)*(1 + 0.1722) = 58.6.
+            Assert.Equal(0.4778, sp.Vr, 4);
+            Assert.Equal(58.6, sp.Cv, 1);
+        }
+
+        [Fact]
+        public void CustomPipeScheduleIsReportedAndTheTypedDimensionsUsed()
+        {
+            Condition("Liquid", "Water", 38, "", 10, 9, 20, 100, "m3/h");
+            ui.inletPipeScheduleId = ui.outletPipeScheduleId = 100;
+            ui.inletPipeOD = ui.outletPipeOD = 4.6;
+            Water();
+            engine.clsLiquidSizingCalculations_Instance().CalculateSizingParameters(ref ui, ref db, ref sp, ref dd);
+            // The custom schedule has no inside diameter in Piping_L: the look-up is rejected into
+            // ExceptionMessage and the pipe is taken as OD - 2 walls = 4.6 - 0.474 = 4.126 in.
+            Assert.Contains("GetFlowType_FromDatabase()", clmelvoLinVeriables.objclmelvoLinVariables.ExceptionMessage);
+            Assert.Equal(4.126, sp.InletPipeID_IN, 3);
+            Assert.Equal(115.5, sp.Cv, 1);
+        }
+    }
 }

@@ -45,7 +45,7 @@ namespace MelvaRo.Tests
             Run(() =>
             {
                 MDIMain objMain = Start(NewProjectFile());
-                Call(objMain, "ballValveToolStripMenuItem_Click", null, EventArgs.Empty);
+                Call(objMain, "butterflyValveToolStripMenuItem_Click", null, EventArgs.Empty);
                 sb.AppendLine("MSG1: " + string.Join(" | ", Messages));
                 frmSizingSelection frm = clsObjectClass.objfrmSizingSelection;
                 File.WriteAllText("/tmp/sizing/explore.txt", sb.ToString() + " frm=" + (frm == null ? "null" : "ok"));

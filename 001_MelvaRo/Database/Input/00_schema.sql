@@ -154,7 +154,7 @@ CREATE TABLE [SeatRingDia_Ref] ([SeatRingDia] TEXT COLLATE NOCASE, [SeatRingDiaI
 CREATE TABLE [SeatType_Ref] ([SeatTypeID] INT, [SeatType] TEXT COLLATE NOCASE, [SeatTypePrintDesc] TEXT COLLATE NOCASE, [Rank] INT, [LanguageID] INT);
 CREATE TABLE [Segment_Ref] ([SegmentID] INT, [Segment] TEXT COLLATE NOCASE, [SegmentPrintDesc] TEXT COLLATE NOCASE, [Rank] INT, [LanguageID] INT);
 CREATE TABLE [Service_Ref] ([Rank] INT, [Service] TEXT COLLATE NOCASE, [ServiceID] INT, [ServicePrintDesc] TEXT COLLATE NOCASE);
-CREATE TABLE [services_L] ([BodyMaterialID] INT, [BrandID] INT, [FluidType] TEXT COLLATE NOCASE, [FluidTypeid] INT, [serviceid] INT, [ValveModelId] INT, [Velocitylimit] DOUBLE);
+CREATE TABLE [services_L] ([BodyMaterialID] INT, [BrandID] INT, [FluidType] TEXT COLLATE NOCASE, [FluidTypeid] INT, [serviceid] INT, [ValveModelId] INT, [Velocitylimit] DOUBLE, [VelocityLimit_Fts] DOUBLE);
 CREATE TABLE [sizingdatalinks_c] ([cvcurveid] INT, [fdid] INT, [flid] INT, [FLOWDIRECTIONID] INT, [KcLimitID] INT, [porttypeid] INT, [RatingClassID] INT, [rw] DOUBLE, [SeatTypeID] INT, [size_id] INT, [sizingdata_id] INT, [SLOTWIDTHID] INT, [TrimCharid] INT, [trimtypeid] INT, [ValveModelID] INT, [ValveTypeID] INT, [VPortAngleId] INT, [xtid] INT);
 CREATE TABLE [Spring_Ref] ([SpringID] INT, [Spring] TEXT COLLATE NOCASE, [SpringPrintDesc] TEXT COLLATE NOCASE, [Rank] INT, [LanguageID] INT);
 CREATE TABLE [StdDsgnInnerDia_C] ([InnerDiameter] DOUBLE, [PipeSizeId] INT, [RatingClassId] INT, [RatingStdId] INT, [RefY] INT);

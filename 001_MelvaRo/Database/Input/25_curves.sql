@@ -41,16 +41,18 @@ INSERT INTO sizingdatalinks_c (sizingdata_id, ValveModelID, ValveTypeID, TrimCha
  (2301, 230, -1, -1, -1, -1, -1, 1000, -1, -1, -1, -1, 2, 2, 2, 2, 2, 0.5),
  (10000, -1, -1, -1, -1, -1, -1, 1000, -1, -1, -1, -1, 0, 0, 0, 0, 0, 0);
 
--- Flow states the calculations report: 0 normal, 1 choked (critical), 3 flashing.
+-- Flow states the calculations report (Sizing_DataStructures.FlowStateCondition): 0 and 1 normal
+-- (turbulent, subcritical), 2 cavitating, 3 flashing, 13 choked (critical).
 INSERT INTO flowstatecondition_ref (flowstateid, flowcondition, flowcondition_longdesc, languageid) VALUES
  (0, 'Normal', 'Turbulent flow, not choked', 1),
- (1, 'Choked', 'Choked (critical) flow', 1),
+ (1, 'Normal', 'Turbulent flow, subcritical', 1),
  (2, 'Cavitation', 'Cavitation expected', 1),
- (3, 'Flashing', 'Flashing: outlet pressure at or below the vapour pressure', 1);
--- Limits by body material (-1 = any): outlet Mach number, and velocity (ft/s) by fluid type.
+ (3, 'Flashing', 'Flashing: outlet pressure at or below the vapour pressure', 1),
+ (13, 'Choked', 'Choked (critical) flow', 1);
+-- Limits by body material (-1 = any): outlet Mach number. Two-phase velocity limits by brand,
+-- series and service, in m/s (Velocitylimit) and ft/s; the engine's query appends a space to the
+-- fluid type, so the rows hold 'Two Phase '.
 INSERT INTO MachNumber_C (BodyMaterialID, MachNumber) VALUES (101, 0.3), (102, 0.33), (103, 0.3);
-INSERT INTO services_L (BrandID, ValveModelId, serviceid, BodyMaterialID, FluidType, FluidTypeid, Velocitylimit) VALUES
- (101, 248, -1, -1, 'Liquid', 1, 30), (101, 248, -1, -1, 'Gas', 2, 400), (101, 248, -1, -1, 'Steam', 3, 300),
- (101, 248, -1, -1, 'Two Phase', 4, 50), (101, 248, -1, -1, 'Water', 5, 30),
- (102, 230, -1, -1, 'Liquid', 1, 25), (102, 230, -1, -1, 'Gas', 2, 350), (102, 230, -1, -1, 'Steam', 3, 250),
- (102, 230, -1, -1, 'Two Phase', 4, 45), (102, 230, -1, -1, 'Water', 5, 25);
+INSERT INTO services_L (BrandID, ValveModelId, serviceid, BodyMaterialID, FluidType, FluidTypeid, Velocitylimit, VelocityLimit_Fts) VALUES
+ (101, 248, 101, -1, 'Two Phase ', 4, 15.24, 50), (101, 248, 102, -1, 'Two Phase ', 4, 9.14, 30),
+ (102, 230, 101, -1, 'Two Phase ', 4, 13.72, 45), (102, 230, 102, -1, 'Two Phase ', 4, 9.14, 30);

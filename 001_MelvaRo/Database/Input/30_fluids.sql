@@ -14,13 +14,14 @@ INSERT INTO FluidName_Ref (FluidID, FluidName, FluidNamePrintDesc, Languageid, M
  (39, 'Steam', 'Steam', 1, 18.02, 1.33, 0.950, 22064, 647.1, 0.344),
  (41, 'Other', 'Other', 1, 0, 0, 0, 0, 0, 0);
 
--- For* are Jet yes/no values (-1 = yes). Viscosities in cP between the two temperatures (deg F).
+-- For* are Jet yes/no values (-1 = yes). Viscosities in Pa s at the two temperatures (K), the
+-- units of the sizing engine's viscosity fits (it returns cP).
 INSERT INTO FluidListName_L (Fluidid, Symbol, Mw, k, Fk, pc, tc, Acentricfactor, ZRA, SoundSpeed,
   MinTempVisc, MaxTempVisc, minVisc, maxVisc, ForLiquid, ForGas, ForSteam, ForTwoPhase, ForWater) VALUES
- (21, 'Air', 28.96, 1.40, 1.000, 3786, 132.5, 0.035, 0.2905, 1125, 32, 400, 0.017, 0.026, 0, -1, 0, -1, 0),
- (30, 'C3H8', 44.10, 1.13, 0.807, 4248, 369.8, 0.152, 0.2766, 846, -40, 200, 0.21, 0.06, -1, -1, 0, -1, 0),
- (38, 'H2O', 18.02, 1.33, 0.950, 22064, 647.1, 0.344, 0.2338, 4860, 32, 400, 1.79, 0.14, -1, 0, 0, -1, -1),
- (39, 'H2O', 18.02, 1.33, 0.950, 22064, 647.1, 0.344, 0.2338, 1600, 212, 1000, 0.012, 0.038, 0, 0, -1, 0, 0),
+ (21, 'Air', 28.96, 1.40, 1.000, 3786, 132.5, 0.035, 0.2905, 1125, 273.15, 477.6, 0.0000171, 0.000026, 0, -1, 0, -1, 0),
+ (30, 'C3H8', 44.10, 1.13, 0.807, 4248, 369.8, 0.152, 0.2766, 846, 233.15, 366.5, 0.00021, 0.00006, -1, -1, 0, -1, 0),
+ (38, 'H2O', 18.02, 1.33, 0.950, 22064, 647.1, 0.344, 0.2338, 4860, 273.15, 477.6, 0.00179, 0.00014, -1, 0, 0, -1, -1),
+ (39, 'H2O', 18.02, 1.33, 0.950, 22064, 647.1, 0.344, 0.2338, 1600, 373.15, 810.9, 0.000012, 0.000038, 0, 0, -1, 0, 0),
  (41, '', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, -1, -1, 0, -1, 0);
 
 -- The fluids of the property library, by state (Pc in MPa).
@@ -28,8 +29,10 @@ INSERT INTO NISTFluidList_Ref (FluidID, FluidName, FluidNamePrintDesc, FluidStat
  (1, 'Water', 'Water', 'Liquid', 22.064, 18.02), (2, 'Propane', 'Propane', 'Liquid', 4.248, 44.10),
  (3, 'Air', 'Air', 'Gas', 3.786, 28.96), (4, 'Methane', 'Methane', 'Gas', 4.599, 16.04);
 
--- Gas volume ratio and the two-phase flow multiplier.
-INSERT INTO TwoPhaseFMData_Ref (Vr, fm) VALUES (0, 1.0), (0.2, 0.92), (0.4, 0.81), (0.6, 0.68), (0.8, 0.52), (1.0, 0.35);
+-- Gas volume ratio and the two-phase correction Fm (two-phase Cv = (liquid Cv + gas Cv)(1 + Fm)):
+-- none for a single phase, largest when both phases share the volume.
+INSERT INTO TwoPhaseFMData_Ref (Vr, fm) VALUES (0, 0), (0.1, 0.08), (0.2, 0.14), (0.3, 0.17), (0.4, 0.18),
+ (0.5, 0.17), (0.6, 0.15), (0.7, 0.12), (0.8, 0.08), (0.9, 0.04), (1.0, 0);
 INSERT INTO ApplicationData (AppID, Application, Rank) VALUES
  (101, 'Level Control', 1), (102, 'Pressure Control', 2), (103, 'Flow Control', 3), (104, 'Temperature Control', 4), (100, 'Other', 99);
 

@@ -63,12 +63,12 @@ namespace MelvaRo.Forms
             // The calculation type is reset after the units and before the fluid combos. Selecting
             // the fluid values then fires their change handlers against the reset mode.
             objMDIMain.ChangeCalculationtype();
-            this.cboApplication.SelectedValue = "1";
-            this.cboFluidType.SelectedValue = "1";
+            this.cboApplication.SelectedValue = 1;
+            this.cboFluidType.SelectedValue = 1;
             // Fluid ID 38 is the default fluid. Any ID other than 41 keeps the custom-name box
             // hidden.
-            this.cboFluidName.SelectedValue = "38";
-            this.cboPipeInSize.SelectedValue = "0";
+            this.cboFluidName.SelectedValue = 38;
+            this.cboPipeInSize.SelectedValue = 0;
 
             txtMinDesignTemperature.Text = "0";
             // The flag is left alone while saved data is loading, so a reload does not lose its

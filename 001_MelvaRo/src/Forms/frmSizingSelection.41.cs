@@ -49,9 +49,38 @@ namespace MelvaRo.Forms
             }
             catch (Exception ex)
             {
-                Console.WriteLine("DEBUGSIZING " + ex);
+                Console.Error.WriteLine("DEBUGSIZING " + ex);
                 frmMsgBox.Show(ex.Message + "SaveServiceAttributes(ref ComboBox,sColName)", frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
             }
+        }
+
+        /// <summary>
+        /// The butterfly selection criteria: the valve type narrows the end connections and, with
+        /// the end connection, the series list (as the body design, port and trim do for the ball
+        /// valves); the series chosen before is kept when it is still offered.
+        /// </summary>
+        private void cboSelCalrivanValveType_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (cboSelCalrivanValveType.SelectedIndex == -1) return;
+            ToolTip1.SetToolTip(cboSelCalrivanValveType, cboSelCalrivanValveType.Text);
+            ValveConfigStore.Instance().SelValveTypeID = Convert.ToInt32(cboSelCalrivanValveType.SelectedValue);
+            clsObjectClass.objclsSizingSelection.FnSelEndConnection(ref cboSelCalrivanEndConnection);
+            cboSelCalrivanEndConnection_SelectedIndexChanged(sender, e);
+        }
+
+        private void cboSelCalrivanEndConnection_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (cboSelCalrivanEndConnection.SelectedIndex == -1 || cboSelCalrivanValveType.SelectedIndex == -1 || bFormLoading) return;
+            ToolTip1.SetToolTip(cboSelCalrivanEndConnection, cboSelCalrivanEndConnection.Text);
+            int iPreSelValveSeries = ValveConfigStore.Instance().ValveSeriesID;
+            isFromTemperaturePressure = true;
+            clsObjectClass.objclsSizingSelection.fn_FillCalrivanValveModel(ref cboCalrivanValveSeries, Convert.ToInt16(cboSelCalrivanValveType.SelectedValue));
+            clsObjectClass.objclsSizingSelection.PopValveModel(Convert.ToInt32(clmelvoLinVeriables.e_Brand.Calrivan), ref cboCalrivanValveSeries, dtAttribute, dMAXTemperatureInF, dMINTemperatureInF, Pressure, iFluidTypeID, iTrimTypeID, CalculatedCV);
+            if (FindInCombo(ref cboCalrivanValveSeries, iPreSelValveSeries))
+                setLastSelectedValues();
+            else
+                SetValveConfigStore();
+            isFromTemperaturePressure = false;
         }
 
         /// <summary>

@@ -696,7 +696,7 @@ namespace MelvaRo.Forms
             catch (Exception exp)
             {
 
-                frmMsgBox.Show(exp.Message + " PopulateNonDepSelCombo ", frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
+                Console.Error.WriteLine("DEBUGSIZING " + exp); frmMsgBox.Show(exp.Message + " PopulateNonDepSelCombo ", frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
             }
             finally
             {

@@ -2649,6 +2649,7 @@ namespace MelvaRo.Forms
             this.cboSelCalrivanValveType.Size = new System.Drawing.Size(200, 21);
             this.cboSelCalrivanValveType.TabIndex = 1;
             this.cboSelCalrivanValveType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboSelCalrivanValveType.SelectedIndexChanged += new System.EventHandler(this.cboSelCalrivanValveType_SelectedIndexChanged);
             // lblEndConnection
             this.lblEndConnection.AutoSize = true;
             this.lblEndConnection.Location = new System.Drawing.Point(8, 49);
@@ -2661,6 +2662,7 @@ namespace MelvaRo.Forms
             this.cboSelCalrivanEndConnection.Size = new System.Drawing.Size(200, 21);
             this.cboSelCalrivanEndConnection.TabIndex = 3;
             this.cboSelCalrivanEndConnection.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboSelCalrivanEndConnection.SelectedIndexChanged += new System.EventHandler(this.cboSelCalrivanEndConnection_SelectedIndexChanged);
             // label7
             this.label7.AutoSize = true;
             this.label7.Location = new System.Drawing.Point(8, 77);
