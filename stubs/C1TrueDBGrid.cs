@@ -342,6 +342,8 @@ namespace C1.Win.C1TrueDBGrid
             get { return View.RowTemplate.Height; }
             set
             {
+                // Mono's text cell draws no text in a row lower than the line plus 4 pixels.
+                value = Math.Max(value, TextRenderer.MeasureText("0", View.Font).Height + 4);
                 View.RowTemplate.Height = value;
                 foreach (DataGridViewRow r in View.Rows) r.Height = value;
             }

@@ -786,7 +786,7 @@ namespace MelvaRo
             txtQuatity.Text = drLine["Quantity"].ToString();
             clmelvoLinVeriables.objclmelvoLinVariables.G_bIsNavigating = true;
             cboBrand.SelectedIndex = -1;
-            cboBrand.SelectedValue = drLine["BrandID"].ToString();
+            cboBrand.SelectedValue = drLine["BrandID"];
             clmelvoLinVeriables.objclmelvoLinVariables.G_bIsNavigating = false;
             clmelvoLinVeriables.objclmelvoLinVariables.StatusChar = drLine["StatusChars"].ToString();
             AssignValuesToForm(objStore.GlobalDataSet.Tables["SERVICECONDITION"]);

@@ -297,7 +297,7 @@ namespace MelvaRo
                 {
                     IsChangeCancel = true;
                     melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_bIsNavigating = true;
-                    cboBrand.SelectedValue = spreviousbrand;
+                    cboBrand.SelectedValue = Convert.ToInt32(spreviousbrand);
                     melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_bIsNavigating = false;
 
                     return;
@@ -306,7 +306,7 @@ namespace MelvaRo
                 {
                     IsChangeCancel = true;
                     melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_bIsNavigating = true;
-                    cboBrand.SelectedValue = spreviousbrand;
+                    cboBrand.SelectedValue = Convert.ToInt32(spreviousbrand);
                     melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_bIsNavigating = false;
 
                     return;

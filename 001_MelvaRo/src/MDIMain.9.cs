@@ -206,7 +206,7 @@ namespace MelvaRo
                     // G_bIsNavigating is held true around each programmatic brand change so
                     // brand-change handlers can tell navigation from a user edit.
                     clmelvoLinVeriables.objclmelvoLinVariables.G_bIsNavigating = true;
-                    cboBrand.SelectedValue = melvoLin.ValveConfigStore.Instance().GlobalDataSet.Tables["LineIndex"].Rows[i]["BrandID"].ToString();
+                    cboBrand.SelectedValue = melvoLin.ValveConfigStore.Instance().GlobalDataSet.Tables["LineIndex"].Rows[i]["BrandID"];
                     clmelvoLinVeriables.objclmelvoLinVariables.G_bIsNavigating = false;
 
                     // The image index is ConfigStatus + 1. For example, a ConfigStatus of 0 shows
@@ -233,7 +233,7 @@ namespace MelvaRo
                     // The index is reset to -1 first so that assigning the same BrandID again
                     // still registers as a selection change.
                     cboBrand.SelectedIndex = -1;
-                    cboBrand.SelectedValue = melvoLin.ValveConfigStore.Instance().GlobalDataSet.Tables["LineIndex"].Rows[0]["BrandID"].ToString();
+                    cboBrand.SelectedValue = melvoLin.ValveConfigStore.Instance().GlobalDataSet.Tables["LineIndex"].Rows[0]["BrandID"];
                     clmelvoLinVeriables.objclmelvoLinVariables.G_bIsNavigating = false;
 
                     //============================

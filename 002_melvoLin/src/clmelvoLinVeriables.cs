@@ -346,7 +346,8 @@ namespace melvoLin
         private static string _G_sEmployeeType = "Engineer";
         public string G_sEmployeeType { get => _G_sEmployeeType; set => _G_sEmployeeType = value; }
         private static string _G_sProjectFileName = string.Empty;
-        public string G_sProjectFileName { get => _G_sProjectFileName; set => _G_sProjectFileName = value; }
+        // The callers cut the name after the last '\'; a path from this system's file dialogs has '/'.
+        public string G_sProjectFileName { get => _G_sProjectFileName; set => _G_sProjectFileName = value?.Substring(value.LastIndexOf('/') + 1); }
         private static string _G_sStyleApplied = "Blue";
         public string G_sStyleApplied { get => _G_sStyleApplied; set => _G_sStyleApplied = value; }
         private static int _G_UOMOrder = (int)e_OrderOfUom.UOMSystemCheck;

@@ -1673,8 +1673,8 @@ namespace SSizing
                 // in mm. The Cv, Ki and d units must match that constant.
                 Xtp = Xt / Math.Pow(Fp, 2) * (0.00214 * (Math.Pow(ValveInletDia, 4)) / ((Xt * Ki * (Math.Pow(Cv, 2))) + 0.00214 * (Math.Pow(ValveInletDia, 4))));
                 X = (P1 - P2) / P1;
-                if (X > Xtp * k / 1.4)
-                    X = Xtp * k / 1.4;
+                if (X > k / 1.4 * Xtp)
+                    X = k / 1.4 * Xtp;
             }
             catch (Exception exp)
             {

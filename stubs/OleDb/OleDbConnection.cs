@@ -63,7 +63,9 @@ namespace System.Data.OleDb
         {
             if (Inner == null)
                 throw new InvalidOperationException("BeginTransaction requires an open connection.");
-            return new OleDbTransaction(this, Inner.BeginTransaction());
+            // Deferred, as Jet locks nothing when a transaction begins: another connection may
+            // still write until this one does.
+            return new OleDbTransaction(this, Inner.BeginTransaction(true));
         }
         protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel) { return BeginTransaction(); }
         protected override DbCommand CreateDbCommand() { return new OleDbCommand("", this); }

@@ -41,7 +41,7 @@ namespace MelvaRo.Tests
                     Call(frm, "lnkRecentProject1_LinkClicked_1", lnk, null);
                 });
                 MDIMain objMain = Start(null);
-                Assert.Contains("Plant", sLinkText);
+                Assert.EndsWith("Plant.ssp", sLinkText);
                 Assert.Contains(sPath, objMain.Text);
                 Stop();
             });
@@ -107,7 +107,8 @@ namespace MelvaRo.Tests
             Run(() =>
             {
                 Start(NewProjectFile());
-                Get<ComboBox>(clsObjectClass.objfrmProjectInfo, "cboMarketSegment").SelectedValue = "100";
+                ComboBox cboCustomerType = Get<ComboBox>(clsObjectClass.objfrmProjectInfo, "cboMarketSegment");
+                cboCustomerType.SelectedValue = Convert.ChangeType(100, cboCustomerType.SelectedValue.GetType());
                 Get<TextBox>(clsObjectClass.objfrmProjectInfo, "txtcustommarketsegment").Text = "";
                 Assert.False(clsObjectClass.objfrmProjectInfo.ValidateProjectInfoData());
                 Stop();

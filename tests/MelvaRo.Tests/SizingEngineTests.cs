@@ -77,6 +77,20 @@ namespace MelvaRo.Tests
         }
 
         [Fact]
+        public void LiquidPropertiesComeFromTheDatabaseCorrelations()
+        {
+            double Pv = 0, Pc = 0, Gf = 0, viscosity = 0;
+            engine.clsPvCalculation_Instance().Calculate_ThermoDynamicProperties("Propane", 30, "deg C", "bar a", 1, 10, 20, ref Pv, ref Pc, ref Gf, ref viscosity, false);
+            // Propane (Tc 369.8 K, Pc 4248 kPa, omega 0.152, ZRA 0.2766) at Tr = 293.2/369.8 = 0.7929:
+            // Lee-Kesler Pv = Pc*exp(f0 + omega*f1) = 8.42 bar; Rackett rho = Pc*Mw/(R*Tc)*ZRA^-(1+(1-Tr)^(2/7)) = 500 kg/m3;
+            // viscosity A*exp(B/T) through 0.21 cP at 233.15 K and 0.06 cP at 366.5 K = 0.104 cP.
+            Assert.Equal(8.42, Pv, 2);
+            Assert.Equal(42.48, Pc, 2);
+            Assert.Equal(0.500, Gf, 3);
+            Assert.Equal(0.104, viscosity, 3);
+        }
+
+        [Fact]
         public void LiquidCvOfTheSeededValveReadsTravelAndFlFromItsCurves()
         {
             Condition("Liquid", "Water", 38, "Series 248", 10, 9, 20, 100, "m3/h");

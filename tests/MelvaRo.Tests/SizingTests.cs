@@ -56,6 +56,8 @@ namespace MelvaRo.Tests
                 sb.AppendLine("MSG2: " + string.Join(" | ", Messages));
                 Call(frm, "btnCalculate_Click", null, EventArgs.Empty);
                 sb.AppendLine("MSG3: " + string.Join(" | ", Messages));
+                for (int r = 0; r < 8; r++) { for (int c = 0; c < 4; c++) sb.Append(frm.grdSizing[r, c] + " | "); sb.AppendLine(); }
+                for (int r = 0; r < 5; r++) { for (int c = 0; c < 15; c++) sb.Append(frm.strarrGridvalues[r, c] + " | "); sb.AppendLine(); }
                 Dump(sb, frm, "");
                 Stop();
             });

@@ -54,8 +54,9 @@ namespace MelvaRo.Forms
         }
         #endregion
 
-        public void FillSizingGrid()
+        public void FillSizingGrid() //DEBUGTMP
         {
+            Console.Error.WriteLine("DEBUGFILL " + Environment.StackTrace);
 
             try
             {

@@ -1777,7 +1777,7 @@ namespace MelvaRo.Forms
             // grdSizing
             this.grdSizing.Location = new System.Drawing.Point(150, 298);
             this.grdSizing.Name = "grdSizing";
-            this.grdSizing.Size = new System.Drawing.Size(305, 160);
+            this.grdSizing.Size = new System.Drawing.Size(305, 172);
             this.grdSizing.TabIndex = 114;
             this.grdSizing.AfterColEdit += new C1.Win.C1TrueDBGrid.ColEventHandler(this.grdSizing_AfterColEdit);
             this.grdSizing.FetchCellStyle += new C1.Win.C1TrueDBGrid.FetchCellStyleEventHandler(this.grdSizing_FetchCellStyle);
@@ -1803,28 +1803,28 @@ namespace MelvaRo.Forms
             this.lblv.Text = "v";
             this.lblv.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F);
             // lblRatedCV
-            this.lblRatedCV.Location = new System.Drawing.Point(4, 338);
+            this.lblRatedCV.Location = new System.Drawing.Point(4, 339);
             this.lblRatedCV.Name = "lblRatedCV";
             this.lblRatedCV.Size = new System.Drawing.Size(142, 17);
             this.lblRatedCV.TabIndex = 118;
             this.lblRatedCV.Text = "Rated Cv";
             this.lblRatedCV.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // lblTravelPercent
-            this.lblTravelPercent.Location = new System.Drawing.Point(4, 355);
+            this.lblTravelPercent.Location = new System.Drawing.Point(4, 357);
             this.lblTravelPercent.Name = "lblTravelPercent";
             this.lblTravelPercent.Size = new System.Drawing.Size(142, 17);
             this.lblTravelPercent.TabIndex = 119;
             this.lblTravelPercent.Text = "Opening %";
             this.lblTravelPercent.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // lblPredSPL
-            this.lblPredSPL.Location = new System.Drawing.Point(4, 372);
+            this.lblPredSPL.Location = new System.Drawing.Point(4, 375);
             this.lblPredSPL.Name = "lblPredSPL";
             this.lblPredSPL.Size = new System.Drawing.Size(142, 17);
             this.lblPredSPL.TabIndex = 120;
             this.lblPredSPL.Text = "Pred. SPL dB(A)";
             this.lblPredSPL.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // lblFlorXt
-            this.lblFlorXt.Location = new System.Drawing.Point(4, 389);
+            this.lblFlorXt.Location = new System.Drawing.Point(4, 393);
             this.lblFlorXt.Name = "lblFlorXt";
             this.lblFlorXt.Size = new System.Drawing.Size(142, 17);
             this.lblFlorXt.TabIndex = 121;
@@ -1832,34 +1832,34 @@ namespace MelvaRo.Forms
             this.lblFlorXt.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblFlorXt.Visible = false;
             // lblF
-            this.lblF.Location = new System.Drawing.Point(130, 389);
+            this.lblF.Location = new System.Drawing.Point(130, 393);
             this.lblF.Name = "lblF";
             this.lblF.Size = new System.Drawing.Size(10, 17);
             this.lblF.TabIndex = 122;
             this.lblF.Text = "F";
             // lblFL
             this.lblFL.AutoSize = true;
-            this.lblFL.Location = new System.Drawing.Point(139, 392);
+            this.lblFL.Location = new System.Drawing.Point(139, 396);
             this.lblFL.Name = "lblFL";
             this.lblFL.TabIndex = 123;
             this.lblFL.Text = "L";
             this.lblFL.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F);
             // lblValveVelocity
-            this.lblValveVelocity.Location = new System.Drawing.Point(4, 406);
+            this.lblValveVelocity.Location = new System.Drawing.Point(4, 411);
             this.lblValveVelocity.Name = "lblValveVelocity";
             this.lblValveVelocity.Size = new System.Drawing.Size(142, 17);
             this.lblValveVelocity.TabIndex = 124;
             this.lblValveVelocity.Text = "Valve Velocity";
             this.lblValveVelocity.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // lblBodyVelocity
-            this.lblBodyVelocity.Location = new System.Drawing.Point(4, 423);
+            this.lblBodyVelocity.Location = new System.Drawing.Point(4, 429);
             this.lblBodyVelocity.Name = "lblBodyVelocity";
             this.lblBodyVelocity.Size = new System.Drawing.Size(142, 17);
             this.lblBodyVelocity.TabIndex = 125;
             this.lblBodyVelocity.Text = "Outlet Pipe Vel.";
             this.lblBodyVelocity.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // lblMachNumber
-            this.lblMachNumber.Location = new System.Drawing.Point(4, 423);
+            this.lblMachNumber.Location = new System.Drawing.Point(4, 429);
             this.lblMachNumber.Name = "lblMachNumber";
             this.lblMachNumber.Size = new System.Drawing.Size(142, 17);
             this.lblMachNumber.TabIndex = 126;
@@ -1867,7 +1867,7 @@ namespace MelvaRo.Forms
             this.lblMachNumber.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblMachNumber.Visible = false;
             // lblWarning
-            this.lblWarning.Location = new System.Drawing.Point(90, 440);
+            this.lblWarning.Location = new System.Drawing.Point(90, 447);
             this.lblWarning.Name = "lblWarning";
             this.lblWarning.Size = new System.Drawing.Size(56, 17);
             this.lblWarning.TabIndex = 127;
@@ -1875,47 +1875,47 @@ namespace MelvaRo.Forms
             this.lblWarning.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // cboCvKv
             this.cboCvKv.Items.AddRange(new object[] { "Cv", "Kv" });
-            this.cboCvKv.Location = new System.Drawing.Point(456, 336);
+            this.cboCvKv.Location = new System.Drawing.Point(456, 337);
             this.cboCvKv.Name = "cboCvKv";
             this.cboCvKv.Size = new System.Drawing.Size(76, 21);
             this.cboCvKv.TabIndex = 128;
             this.cboCvKv.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             // chkCustomFl
-            this.chkCustomFl.Location = new System.Drawing.Point(456, 387);
+            this.chkCustomFl.Location = new System.Drawing.Point(456, 391);
             this.chkCustomFl.Name = "chkCustomFl";
             this.chkCustomFl.Size = new System.Drawing.Size(76, 20);
             this.chkCustomFl.TabIndex = 129;
             this.chkCustomFl.Text = "Custom";
             this.chkCustomFl.Click += new System.EventHandler(this.chkCustomFl_Click);
             // cboValveOutletUnit
-            this.cboValveOutletUnit.Location = new System.Drawing.Point(456, 404);
+            this.cboValveOutletUnit.Location = new System.Drawing.Point(456, 409);
             this.cboValveOutletUnit.Name = "cboValveOutletUnit";
             this.cboValveOutletUnit.Size = new System.Drawing.Size(76, 21);
             this.cboValveOutletUnit.TabIndex = 130;
             this.cboValveOutletUnit.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             // lblvisible
             this.lblvisible.AutoSize = true;
-            this.lblvisible.Location = new System.Drawing.Point(456, 440);
+            this.lblvisible.Location = new System.Drawing.Point(456, 447);
             this.lblvisible.Name = "lblvisible";
             this.lblvisible.TabIndex = 131;
             this.lblvisible.Text = "Calculated";
             this.lblvisible.Visible = false;
             // chkRevisedNoiseCalc
-            this.chkRevisedNoiseCalc.Location = new System.Drawing.Point(456, 421);
+            this.chkRevisedNoiseCalc.Location = new System.Drawing.Point(456, 427);
             this.chkRevisedNoiseCalc.Name = "chkRevisedNoiseCalc";
             this.chkRevisedNoiseCalc.Size = new System.Drawing.Size(76, 20);
             this.chkRevisedNoiseCalc.TabIndex = 132;
             this.chkRevisedNoiseCalc.Text = "Revised";
             this.chkRevisedNoiseCalc.Visible = false;
             // lblTwoPhaseNotes
-            this.lblTwoPhaseNotes.Location = new System.Drawing.Point(45, 460);
+            this.lblTwoPhaseNotes.Location = new System.Drawing.Point(45, 472);
             this.lblTwoPhaseNotes.Name = "lblTwoPhaseNotes";
             this.lblTwoPhaseNotes.Size = new System.Drawing.Size(420, 17);
             this.lblTwoPhaseNotes.TabIndex = 133;
             this.lblTwoPhaseNotes.Text = "Two-phase: enter the liquid flow, the gas flow and both fluids.";
             this.lblTwoPhaseNotes.Visible = false;
             // lblSevegeMessage
-            this.lblSevegeMessage.Location = new System.Drawing.Point(150, 460);
+            this.lblSevegeMessage.Location = new System.Drawing.Point(150, 472);
             this.lblSevegeMessage.Name = "lblSevegeMessage";
             this.lblSevegeMessage.TabIndex = 134;
             this.lblSevegeMessage.Text = "";
@@ -1923,7 +1923,7 @@ namespace MelvaRo.Forms
             this.lblSevegeMessage.ForeColor = System.Drawing.Color.Red;
             this.lblSevegeMessage.Size = new System.Drawing.Size(380, 30);
             // lblAstericTip
-            this.lblAstericTip.Location = new System.Drawing.Point(4, 478);
+            this.lblAstericTip.Location = new System.Drawing.Point(4, 481);
             this.lblAstericTip.Name = "lblAstericTip";
             this.lblAstericTip.Size = new System.Drawing.Size(470, 17);
             this.lblAstericTip.TabIndex = 135;

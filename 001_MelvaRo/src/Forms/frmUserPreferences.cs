@@ -273,15 +273,15 @@ namespace MelvaRo.Forms
                 cboInletPressure.SelectedValue = dt.Rows[0].ItemArray[4].ToString();
                 cboTemperature.SelectedValue = dt.Rows[0].ItemArray[5].ToString();
                 cboViscosity.SelectedValue = dt.Rows[0].ItemArray[6].ToString();
-                cboUserInterfaceLanguage.SelectedValue = dt.Rows[0].ItemArray[7].ToString();
-                cboProductBrand.SelectedValue = dt.Rows[0].ItemArray[8].ToString();
+                cboUserInterfaceLanguage.SelectedValue = dt.Rows[0].ItemArray[7];
+                cboProductBrand.SelectedValue = dt.Rows[0].ItemArray[8];
                 txtFirstHeading.Text = dt.Rows[0].ItemArray[9].ToString();
                 txtSecondHeading.Text = dt.Rows[0].ItemArray[10].ToString();
                 txtThirdHeading.Text = dt.Rows[0].ItemArray[11].ToString();
                 txtFourthHeading.Text = dt.Rows[0].ItemArray[12].ToString();
                 txtFifthHeading.Text = dt.Rows[0].ItemArray[13].ToString();
                 txtAllowSpl.Text = dt.Rows[0].ItemArray[14].ToString();
-                cboOpening.SelectedValue = dt.Rows[0].ItemArray[15].ToString();
+                cboOpening.SelectedValue = dt.Rows[0].ItemArray[15];
                 txtUserName.Text = dt.Rows[0].ItemArray[16].ToString();
                 txtCompanyName.Text = dt.Rows[0].ItemArray[17].ToString();
                 txtUserPhone.Text = dt.Rows[0].ItemArray[18].ToString();
@@ -300,7 +300,7 @@ namespace MelvaRo.Forms
                 // An empty stored unit leaves the combo on whatever PopUom selected, instead of
                 // asking for a value that is not in its list.
                 if (dt.Rows[0].ItemArray[21].ToString() != string.Empty) cboPipeSizeUnit.SelectedValue = Convert.ToString(dt.Rows[0].ItemArray[21]);
-                if (dt.Rows[0].ItemArray[22].ToString() != string.Empty) cboActuatorUnit.SelectedValue = Convert.ToString(dt.Rows[0].ItemArray[22]);
+                if (dt.Rows[0].ItemArray[22].ToString() != string.Empty) cboActuatorUnit.SelectedValue = dt.Rows[0].ItemArray[22];
                 // Written after the country is selected: choosing any country other than '100'
                 // clears this box, so setting the text first would have lost it.
                 txtCustomLocation.Text = dt.Rows[0].ItemArray[23].ToString();
@@ -397,15 +397,15 @@ namespace MelvaRo.Forms
                     cboInletPressure.SelectedValue = dt1.Rows[0].ItemArray[4].ToString();
                     cboTemperature.SelectedValue = dt1.Rows[0].ItemArray[5].ToString();
                     cboViscosity.SelectedValue = dt1.Rows[0].ItemArray[6].ToString();
-                    cboUserInterfaceLanguage.SelectedValue = dt1.Rows[0].ItemArray[7].ToString();
-                    cboProductBrand.SelectedValue = dt1.Rows[0].ItemArray[8].ToString();
+                    cboUserInterfaceLanguage.SelectedValue = dt1.Rows[0].ItemArray[7];
+                    cboProductBrand.SelectedValue = dt1.Rows[0].ItemArray[8];
                     txtFirstHeading.Text = dt1.Rows[0].ItemArray[9].ToString();
                     txtSecondHeading.Text = dt1.Rows[0].ItemArray[10].ToString();
                     txtThirdHeading.Text = dt1.Rows[0].ItemArray[11].ToString();
                     txtFourthHeading.Text = dt1.Rows[0].ItemArray[12].ToString();
                     txtFifthHeading.Text = dt1.Rows[0].ItemArray[13].ToString();
                     txtAllowSpl.Text = dt1.Rows[0].ItemArray[14].ToString();
-                    cboOpening.SelectedValue = dt1.Rows[0].ItemArray[15].ToString();
+                    cboOpening.SelectedValue = dt1.Rows[0].ItemArray[15];
                     // Unlike the user load, these two units are assigned without an empty check;
                     // an empty string just fails to match any list entry.
                     cboPipeSizeUnit.SelectedValue = dt1.Rows[0].ItemArray[16].ToString();
