@@ -39,7 +39,7 @@ namespace melvoLin
         #region Paths and connection strings
 
         /// <summary>The folder of the program; its Database subfolder holds the master databases.</summary>
-        private static string AppFolder => AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
+        private static string AppFolder => Path.GetDirectoryName(typeof(clmelvoLinVeriables).Assembly.Location);
 
         /// <summary>The user's folder of working copies (Documents\CalrivanDefault, made by MDIMain_Load).</summary>
         private static string UserFolder => Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\CalrivanDefault";

@@ -137,6 +137,7 @@ namespace SSizing
                     _sizingParameters.P1_InPa = 0;
 
                     Calculate_P1(ref _sizingDataFromUserInput, ref _sizingDataFromDatabase, ref _sizingParameters);
+                    _sizingParameters.P1_InPa = objUnitsConversion.convertPressureToPaA(_sizingParameters.P1_InStandardUnit, "bar a");
 
                     Calculate_Cv(ref _sizingDataFromUserInput, ref _sizingDataFromDatabase, ref _sizingParameters);
                 }
@@ -167,6 +168,7 @@ namespace SSizing
                         P2LoopCount++;
                         if (P2LoopCount == 25) { break; }
                     }
+                    _sizingParameters.P2_InPa = objUnitsConversion.convertPressureToPaA(_sizingParameters.P2_InStandardUnit, "bar a");
                 }
 
                 double valveInDiameter = _sizingParameters.InletPipeDia_InStandardUnit / 1000;

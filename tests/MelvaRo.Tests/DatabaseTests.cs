@@ -23,7 +23,7 @@ namespace MelvaRo.Tests
         string Copy(string file, string name)
         {
             string path = Path.Combine(dir, name);
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", file), path);
+            File.Copy(Path.Combine(Path.GetDirectoryName(typeof(clsCommon).Assembly.Location), "Database", file), path);
             return "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + path + ";User Id=;Password=;";
         }
 

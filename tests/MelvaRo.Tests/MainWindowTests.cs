@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using melvoLin;
 using MelvaRo.Classes;
@@ -32,6 +34,7 @@ namespace MelvaRo.Tests
             string sPath = NewProjectFile();
             Run(() =>
             {
+                Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(@"SOFTWARE\CALRIVAN\MRU", false);
                 new frmMain().BuildMruRegistry(sPath);
                 string sLinkText = null;
                 DialogActions.Enqueue(frm =>
@@ -155,6 +158,87 @@ namespace MelvaRo.Tests
                 Stop();
             });
             Assert.Equal(1L, Convert.ToInt64(Query("SELECT MAX(Revision) FROM LineIndex WHERE LineItemID = 1", sPath)));
+        }
+        [Fact]
+        public void UserPreferencesApplyToUserAndProject()
+        {
+            string sPath = NewProjectFile();
+            string sUserDb = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "CalrivanDefault", "Default.mdb");
+            Run(() =>
+            {
+                MDIMain objMain = Start(sPath);
+                Call(objMain, "userPreferencesToolStripMenuItem_Click", null, EventArgs.Empty);
+                ComboBox cboTemperature = Get<ComboBox>(clsObjectClass.objfrmUserPreferences, "cboTemperature");
+                object oBefore = cboTemperature.SelectedValue;
+                cboTemperature.SelectedValue = "deg C";
+                Call(clsObjectClass.objfrmUserPreferences, "btnUserPrefChange_Click", null, EventArgs.Empty);
+                Assert.Equal("deg C", Query("SELECT UP_TemperatureUOM FROM ProjectPreferences", sPath));
+                Assert.Equal("deg C", Query("SELECT UP_TemperatureUOM FROM UserPreferences", sUserDb));
+                cboTemperature.SelectedValue = oBefore;
+                Call(clsObjectClass.objfrmUserPreferences, "btnUserPrefChange_Click", null, EventArgs.Empty);
+                Stop();
+            });
+        }
+
+        [Fact]
+        public void CustomerIsAddedEditedAndDeleted()
+        {
+            string sName = "Acme " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            string sUserDb = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "CalrivanDefault", "Default.mdb");
+            Run(() =>
+            {
+                MDIMain objMain = Start(NewProjectFile());
+                DialogActions.Enqueue(frm =>
+                {
+                    Call(frm, "btnAdd_Click_1", null, EventArgs.Empty);
+                    Get<TextBox>(frm, "txtCustomerName").Text = sName;
+                    Get<TextBox>(frm, "txtEmail").Text = "buyer@acme.example";
+                    Call(frm, "btnSave_Click", null, EventArgs.Empty);
+                    Call(frm, "btnClose_Click_1", null, EventArgs.Empty);
+                });
+                Call(objMain, "customerManagementToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.Equal("buyer@acme.example", Query("SELECT Email FROM Customer_Info WHERE CustomerName = '" + sName + "'", sUserDb));
+                ComboBox cboCustomer = Get<ComboBox>(clsObjectClass.objfrmProjectInfo, "cboCustomerName");
+                Assert.Contains(sName, ((DataView)cboCustomer.DataSource).Cast<DataRowView>().Select(r => r[0].ToString()));
+
+                DialogActions.Enqueue(frm =>
+                {
+                    C1.Win.C1TrueDBGrid.C1TrueDBGrid grdCustomer = Get<C1.Win.C1TrueDBGrid.C1TrueDBGrid>(frm, "grdCustomer");
+                    for (int i = 0; i < grdCustomer.RowCount; i++)
+                        if (grdCustomer[i, 1].ToString() == sName) grdCustomer.Row = i;
+                    Call(frm, "grdCustomer_Click", null, EventArgs.Empty);
+                    Get<TextBox>(frm, "txtEmail").Text = "orders@acme.example";
+                    Call(frm, "btnSave_Click", null, EventArgs.Empty);
+                    Call(frm, "grdCustomer_Click", null, EventArgs.Empty);
+                    Answers.Enqueue(DialogResult.Yes);
+                    Call(frm, "btnDelete_Click_1", null, EventArgs.Empty);
+                    Call(frm, "btnClose_Click_1", null, EventArgs.Empty);
+                });
+                Call(objMain, "customerManagementToolStripMenuItem_Click", null, EventArgs.Empty);
+                Stop();
+            });
+            Assert.Contains("Saved successfully.", Messages);
+            Assert.Equal(0L, Convert.ToInt64(Query("SELECT COUNT(*) FROM Customer_Info WHERE CustomerName = '" + sName + "'", sUserDb)));
+        }
+
+        [Fact]
+        public void FactoryNoteAttachedToAnItemIsSavedWithIt()
+        {
+            string sPath = NewProjectFile();
+            Run(() =>
+            {
+                MDIMain objMain = Start(sPath);
+                Call(objMain, "butterflyValveToolStripMenuItem_Click", null, EventArgs.Empty);
+                C1.Win.C1Command.C1TopicLink lnkFactoryNotes = Get<C1.Win.C1Command.C1TopicBar>(objMain, "TopicBar").Pages[1].Links[4];
+                Call(objMain, "TopicBar_LinkClick_1", null, new C1.Win.C1Command.C1TopicBarClickEventArgs(lnkFactoryNotes));
+                C1.Win.C1TrueDBGrid.C1TrueDBGrid grdNotes = Get<C1.Win.C1TrueDBGrid.C1TrueDBGrid>(clsObjectClass.objfrmItemFactoryNotes, "grdItemFactoryNotes");
+                grdNotes.Row = 0;
+                grdNotes[0, 2] = true;
+                Call(clsObjectClass.objfrmItemFactoryNotes, "grdItemFactoryNotes_AfterColEdit", grdNotes, null);
+                Call(objMain, "save_Project_Info_ToolStripMenuItem_Click", null, EventArgs.Empty);
+                Stop();
+            });
+            Assert.Equal(1L, Convert.ToInt64(Query("SELECT COUNT(*) FROM ItemFactoryNotes WHERE LineItemID = 1", sPath)));
         }
     }
 }

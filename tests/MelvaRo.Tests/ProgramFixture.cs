@@ -44,6 +44,8 @@ namespace MelvaRo.Tests
                     ready.Set();
                     Application.Run();
                 });
+                // The test runner unloads its domain at the end: the message loop ends first.
+                AppDomain.CurrentDomain.DomainUnload += (s, e) => uiControl.Invoke((MethodInvoker)Application.ExitThread);
                 ui.IsBackground = true;
                 ui.SetApartmentState(ApartmentState.STA);
                 ui.Start();

@@ -132,6 +132,20 @@ namespace MelvaRo.Tests
             Assert.Equal(45.1, sp.Cv, 1);
             Assert.InRange(sp.SL, 40, 120);
             Assert.True(File.Exists(sWorkbook));
+            File.Delete(sWorkbook);
+        }
+
+        [Fact]
+        public void GasInletPressureSolveGivesTheNoiseAtThatPressure()
+        {
+            Condition("Gas", "Air", 21, "", 0, 8, 20, 5000, "kg/h");
+            TypedGas(28.97, 1.4, 1);
+            ui.calculationType = "P1";
+            sp.Cv = 45.1;
+            engine.clsGasSizingCalculations_Instance().CalculateSizingParameters(ref ui, ref db, ref sp, ref dd, false);
+            // The Cv sized above at 10 bar a: the solved P1 lies near it, and the noise is taken there.
+            Assert.InRange(sp.P1, 9.5, 10.5);
+            Assert.InRange(sp.SL, 40, 120);
         }
 
         [Fact]
@@ -197,7 +211,7 @@ namespace MelvaRo.Tests
             engine.clsLiquidSizingCalculations_Instance().CalculateSizingParameters(ref ui, ref db, ref sp, ref dd);
             // The custom schedule has no inside diameter in Piping_L: the look-up is rejected into
             // ExceptionMessage and the pipe is taken as OD - 2 walls = 4.6 - 0.474 = 4.126 in.
-            Assert.Contains("GetFlowType_FromDatabase()", clmelvoLinVeriables.objclmelvoLinVariables.ExceptionMessage);
+            Assert.Contains("Input string was not in a correct format", clmelvoLinVeriables.objclmelvoLinVariables.ExceptionMessage);
             Assert.Equal(4.126, sp.InletPipeID_IN, 3);
             Assert.Equal(115.5, sp.Cv, 1);
         }

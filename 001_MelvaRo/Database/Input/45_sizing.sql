@@ -100,3 +100,7 @@ INSERT INTO OrderCode_ref (ValveModelID, ValveSizeID, OrderCode) VALUES
 INSERT INTO OrderCode_ref (ValveModelID, EndConnectionID, OrderCode) VALUES (105, 101, 'RF'), (105, 102, 'RJ'), (105, 105, 'BW');
 INSERT INTO OrderCode_ref (ValveModelID, BodyMaterialID, OrderCode) VALUES (105, 101, 'C'), (105, 102, 'S'), (105, 103, 'L');
 INSERT INTO OrderCode_ref (ValveModelID, SeatMaterialID, OrderCode) VALUES (105, 101, 'T'), (105, 102, 'P'), (105, 104, 'M');
+
+-- Application: cboApplication_SelectedIndexChanged selects AppID 33, the "Other" entry whose
+-- free-text name (OtherApplicationName) is kept, and loading a saved item reads that id back.
+UPDATE ApplicationData SET AppID = 33 WHERE AppID = 100;

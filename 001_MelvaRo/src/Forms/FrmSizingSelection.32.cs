@@ -84,8 +84,8 @@ namespace MelvaRo.Forms
                     }
                     chkUseNISTFluid.Checked = dr["IsNISTFluidChecked"].ToString() == string.Empty ? false : (bool)dr["IsNISTFluidChecked"];
 
-                    cboFluidType.SelectedValue = dr["FluidTypeID"].ToString();                                        
-                    cboFluidType.SelectedValue = dr["FluidTypeID"].ToString();
+                    cboFluidType.SelectedValue = dr["FluidTypeID"];                                        
+                    cboFluidType.SelectedValue = dr["FluidTypeID"];
 
                     sQuery = "SELECT * FROM ServiceCondition WHERE 1 = 0";
                     clmelvoLinVeriables.objclmelvoLinVariables.dtServiceCondition = objclsCommon.FillDataTable(sQuery, clmelvoLinVeriables.objclmelvoLinVariables.sTempConnString);
@@ -116,27 +116,27 @@ namespace MelvaRo.Forms
                     btnWarning.BackColor = Color.FromArgb(224, 235, 252);
                     btnWarning.Enabled = false;
 
-                    cboApplication.SelectedValue = dr["ApplicationID"].ToString();
+                    cboApplication.SelectedValue = dr["ApplicationID"];
                     // Only the application ID "33" reloads a free-text application name.
                     if (cboApplication.SelectedValue.ToString() == "33") txtOtherApplication.Text = dr["OtherApplicationName"].ToString();
 
-                    cboFluidType.SelectedValue = dr["FluidTypeID"].ToString();
-                    cmbPulpType.SelectedValue = dr["PulpTypeID"].ToString();
-                    cmbConsistency.SelectedValue = dr["ConsistencyID"].ToString();
+                    cboFluidType.SelectedValue = dr["FluidTypeID"];
+                    cmbPulpType.SelectedValue = dr["PulpTypeID"];
+                    cmbConsistency.SelectedValue = dr["ConsistencyID"];
 
                     // Fluid type 4 takes its fluid names from the two-phase liquid and gas combos
                     // instead of cboFluidName.
                     if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4) {
                     }
                     else {
-                        cboFluidName.SelectedValue = dr["FluidNameID"].ToString();
+                        cboFluidName.SelectedValue = dr["FluidNameID"];
                     }
 
                     OutletVelocityUnit = dr["OutletVelocityUnit"].ToString();
 
                     if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4) {
-                        cboTwoPhaseLiqFluidName.SelectedValue = dr["TotalFlowrateFluidNameID"].ToString();
-                        cboTwoPhaseGasFluidName.SelectedValue = dr["TwoPhaseGasFluidNameID"].ToString();
+                        cboTwoPhaseLiqFluidName.SelectedValue = dr["TotalFlowrateFluidNameID"];
+                        cboTwoPhaseGasFluidName.SelectedValue = dr["TwoPhaseGasFluidNameID"];
                     }
 
 
@@ -651,7 +651,7 @@ namespace MelvaRo.Forms
 
             }
             catch (Exception ex) {
-                frmMsgBox.Show("FrmSizingSelection->SetServiceCondition" + ex.Message, frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
+                Console.Error.WriteLine("DEBUGSIZING " + ex); frmMsgBox.Show("FrmSizingSelection->SetServiceCondition" + ex.Message, frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
             }
             // This runs even after an exception. Loading saved data leaves the screen unchanged,
             // and any other caller marks the sizing values as changed.

@@ -157,6 +157,7 @@ namespace MelvaRo.Forms
                     // The flag is held for the duration of this handler and cleared at its end;
                     // other handlers can read it while the recalculation runs.
                     bIsFromFluidname = true;
+                    sColName = "FluidNameID";
                     SaveServiceAttributes(ref cboFluidName, sColName);
 
                     // Fluid ID 41 is the custom-name entry: it swaps the combo for a free-text box

@@ -56,10 +56,12 @@ namespace MelvaRo.Forms
 			else if (Parameter == "MaxOpening")
 			{
                 clmelvoLinVeriables.objclmelvoLinVariables.dtServiceCondition.Rows[0][Parameter] = Value;
+                ValveConfigStore.Instance().TravelMaxOpening = Value;
 			}
 			else if (Parameter == "MinOpening")
 			{
                 clmelvoLinVeriables.objclmelvoLinVariables.dtServiceCondition.Rows[0][Parameter] = Value;
+                ValveConfigStore.Instance().TravelMinOpening = Value;
 			}
             // Values written while saved data is loading must not mark the item dirty.
             if (!clmelvoLinVeriables.objclmelvoLinVariables.G_IsSavedDataLoading) ValveConfigStore.Instance().IsSizingSelectionValuesChanged = true;

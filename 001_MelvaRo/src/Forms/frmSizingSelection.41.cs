@@ -20,6 +20,7 @@ namespace MelvaRo.Forms
             try
             {
                 DataTable dtService = clmelvoLinVeriables.objclmelvoLinVariables.dtServiceCondition;
+                Console.Error.WriteLine("DEBUGSAVE " + sColName + "=" + cboBox.SelectedValue + " " + cboBox.Name); //DEBUGTMP
                 if (cboBox.SelectedValue != null && !(cboBox.SelectedValue is DataRowView) && cboBox.Text != string.Empty)
                     dtService.Rows[0][sColName] = cboBox.SelectedValue;
                 else
@@ -339,13 +340,14 @@ namespace MelvaRo.Forms
             strarrGridvalues[c, 14] = sFlow;
 
             DataTable dtWarn = clmelvoLinVeriables.objclmelvoLinVariables.dtWarning;
+            // Rows follow CreateWarningTable: RequiredCV, RatedCv, Travel, SoundLVL, FL, CalcVelocity.
             string[] sWarnings = {
+                InfiniteCv[c] ? "Cv could not be calculated" : "",
                 _sizingParameters.IsRatedCvLess || (dRatedCv > 0 && dCv > dRatedCv) ? "Required Cv exceeds the rated Cv" : "",
                 ValveConfigStore.Instance().TravelMaxOpening > 0 && (dTravel < ValveConfigStore.Instance().TravelMinOpening || dTravel > ValveConfigStore.Instance().TravelMaxOpening) ? "Opening outside " + ValveConfigStore.Instance().TravelMinOpening + " - " + ValveConfigStore.Instance().TravelMaxOpening : "",
                 _sizingParameters.IsSoundExceed ? "Noise exceeds the allowable SPL" : "",
-                _sizingParameters.IsVelocityExceed ? "Velocity exceeds the limit" : "",
                 sFlow,
-                InfiniteCv[c] ? "Cv could not be calculated" : "" };
+                _sizingParameters.IsVelocityExceed ? "Velocity exceeds the limit" : "" };
             for (int r = 0; r < sWarnings.Length && dtWarn != null && r < dtWarn.Rows.Count; r++)
             {
                 dtWarn.Rows[r][c] = sWarnings[r];

@@ -33,14 +33,14 @@ namespace MelvaRo.Forms
             this.grdWarnings.Name = "grdWarnings";
             this.grdWarnings.ReadOnly = true;
             this.grdWarnings.RowHeadersVisible = false;
-            this.grdWarnings.Size = new System.Drawing.Size(600, 190);
+            this.grdWarnings.Size = new System.Drawing.Size(900, 190);
             this.grdWarnings.TabIndex = 0;
             // 
             // btnClose
             // 
             this.btnClose.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.btnClose.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btnClose.Location = new System.Drawing.Point(537, 210);
+            this.btnClose.Location = new System.Drawing.Point(837, 210);
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new System.Drawing.Size(75, 23);
             this.btnClose.TabIndex = 1;
@@ -52,7 +52,7 @@ namespace MelvaRo.Forms
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.btnClose;
-            this.ClientSize = new System.Drawing.Size(624, 245);
+            this.ClientSize = new System.Drawing.Size(924, 245);
             this.Controls.Add(this.btnClose);
             this.Controls.Add(this.grdWarnings);
             this.MaximizeBox = false;
