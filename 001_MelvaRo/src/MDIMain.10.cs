@@ -308,17 +308,11 @@ namespace MelvaRo
         }
 
         /// <summary>
-        /// The page on screen has no blank custom fields.
+        /// Before the Project menu opens (the page's own leave check follows): a project is open.
         /// </summary>
         private bool IsOtherFormsValid()
         {
-            switch (ValveConfigStore.Instance().CurrentFormName)
-            {
-                case "frmSizingSelection": return clsObjectClass.objfrmSizingSelection.CheakCustom();
-                case "frmMaterial": return IsMaterialValid();
-                case "frmItemInfo": return clsObjectClass.objfrmItemInfo.CheckCustomItemInfo();
-            }
-            return true;
+            return CheckBeforeSaving2();
         }
         #endregion
 
@@ -460,7 +454,7 @@ namespace MelvaRo
                 if (tColumn == typeof(string)) dr[sColumn] = oValue == null || oValue == DBNull.Value ? string.Empty : oValue.ToString();
                 else if (tColumn == typeof(bool)) dr[sColumn] = false;
                 else if (tColumn == typeof(DateTime)) dr[sColumn] = DBNull.Value;
-                else dr[sColumn] = Convert.ChangeType(0, tColumn);
+                else dr[sColumn] = oValue == DBNull.Value ? DBNull.Value : Convert.ChangeType(0, tColumn);
             }
         }
 

@@ -229,9 +229,10 @@ namespace melvoLin
         public enum ActuatorCylinderCode { DOUBLE = 102, QUAD = 103 }
         public enum ActFailPositionCode { CW = 101, CCW = 102, FL = 103 }
 
-        /// <summary>ActTorqueUnits_Ref ids.</summary>
-        public enum e_Torque_Units { lbfin = 101, Nm = 102 }
-        public enum e_TorqueUnit { Lb_in = 101, Nm = 102 }
+        /// <summary>ActTorqueUnits_Ref ids (101 lbs-in, 102 Nm) as the actuator screen compares them:
+        /// each member names the unit its values are converted from for display.</summary>
+        public enum e_Torque_Units { lbfin = 102, Nm = 101 }
+        public enum e_TorqueUnit { Lb_in = 102, Nm = 101 }
         public enum enumTorqueUnit { NewtonMetre = 102 }
         public enum Torquemeasurement { Nm = 102 }
         public enum ValveBodyTorqueUnit { lbsIn = 101 }

@@ -40,6 +40,20 @@ namespace MelvaRo.Tests
             File.WriteAllText("/tmp/actuator/forms.txt", sb.ToString());
         }
 
+        static void Pick(object frm, string sCombo, object value)
+        {
+            ComboBox cbo = Get<ComboBox>(frm, sCombo);
+            typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(cbo, new object[] { EventArgs.Empty });
+            cbo.SelectedValue = value;
+        }
+
+        static void Leave(object frm, string sBox, string sText)
+        {
+            Get<TextBox>(frm, sBox).Text = sText;
+            var m = frm.GetType().GetMethod(sBox + "_Leave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
+            if (m != null) m.Invoke(frm, new object[] { null, EventArgs.Empty });
+        }
+
         [Fact]
         public void Explore()
         {
@@ -50,17 +64,27 @@ namespace MelvaRo.Tests
             {
                 string sPath = NewProjectFile();
                 MDIMain objMain = Start(sPath);
-                sb.AppendLine("MSG0: " + string.Join(" | ", Messages));
-                ValveConfigStore st = ValveConfigStore.Instance();
-                st.BrandID = 102; st.ValveSeriesID = 230; st.ValveSize = 105; st.SeatMaterialID = 101; st.PortTypeID = 0;
-                st.TrimTypeID = 0; st.ServiceID = 101; st.RatingID = 101; st.McuID = 0; st.StemMaterialID = 118; st.CurrentLineItem = 1;
-                clsObjectClass.objclmelvoLinVeriables.iValveSeriesId = 230;
+                Call(objMain, "butterflyValveToolStripMenuItem_Click", null, EventArgs.Empty);
                 frmSizingSelection fs = clsObjectClass.objfrmSizingSelection;
-                fs.txtShutOffPress.Text = "150";
-                sb.AppendLine("inletunit items=" + fs.cboInletPressureUnit.Items.Count + " val=" + fs.cboInletPressureUnit.SelectedValue);
+                fs.cboCalrivanValveSeries.SelectedValue = 230;
+                fs.cboCalrivanValveSize.SelectedValue = 105;
+                Leave(fs, "txtShutOffPress", "150");
                 Call(objMain, "Act_llbl_LinkClicked_1", null, null);
+                frmActuator fa = clsObjectClass.objfrmActuator;
+                Pick(fa, "cboActuatorType", 106);
+                Pick(fa, "cboFailPosition", 102);
+                Leave(fa, "txtSafetyFactor", "1.5");
+                Dump(sb, fa, "S0 ");
+                Messages.Clear();
+                Call(objMain, "save_Project_Info_ToolStripMenuItem_Click", null, EventArgs.Empty);
                 sb.AppendLine("MSG1: " + string.Join(" | ", Messages));
-                Dump(sb, clsObjectClass.objfrmActuator, "");
+                objMain = Start(sPath);
+                sb.AppendLine("MSG2: " + string.Join(" | ", Messages) + " nodes=" + objMain.tvw_ProjInfo.Nodes[0].Nodes.Count);
+                objMain.tvw_ProjInfo.SelectedNode = objMain.tvw_ProjInfo.Nodes[0].Nodes[0];
+                sb.AppendLine("MSG3: " + string.Join(" | ", Messages));
+                Call(objMain, "Act_llbl_LinkClicked_1", null, null);
+                sb.AppendLine("MSG4: " + string.Join(" | ", Messages));
+                Dump(sb, clsObjectClass.objfrmActuator, "R0 ");
                 Stop();
             });
             }

@@ -240,5 +240,27 @@ namespace MelvaRo.Tests
             });
             Assert.Equal(1L, Convert.ToInt64(Query("SELECT COUNT(*) FROM ItemFactoryNotes WHERE LineItemID = 1", sPath)));
         }
+        [Fact]
+        public void FactoryNoteMasterListAddsANote()
+        {
+            string sTitle = "Cleaning " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            string sUserDb = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "CalrivanDefault", "Default.mdb");
+            Run(() =>
+            {
+                MDIMain objMain = Start(NewProjectFile());
+                DialogActions.Enqueue(frm =>
+                {
+                    Call(frm, "btnAdd_Click", null, EventArgs.Empty);
+                    Get<ComboBox>(frm, "cboAssignedCategory").SelectedIndex = 0;
+                    Get<TextBox>(frm, "txtTitle").Text = sTitle;
+                    Get<TextBox>(frm, "txtNoteDescription").Text = "Oxygen cleaning of wetted parts.";
+                    Call(frm, "btnSave_Click", null, EventArgs.Empty);
+                    Call(frm, "btnClose_Click_2", null, EventArgs.Empty);
+                });
+                Call(clsObjectClass.objfrmItemFactoryNotes, "btnManageFactoryNotes_Click", null, EventArgs.Empty);
+                Stop();
+            });
+            Assert.Equal("Oxygen cleaning of wetted parts.", Query("SELECT Description FROM FactoryNotes WHERE Title = '" + sTitle + "'", sUserDb));
+        }
     }
 }

@@ -103,9 +103,9 @@ INSERT INTO ActFilterActuaterSize_L (ActTypeID, ActModelID, ActSizeID, ServiceID
 -- and end torque (about twice the mid torque on a symmetric yoke), for one or two cylinders;
 -- the canted yoke gives more torque at the start of the opening stroke.
 INSERT INTO ActSize_Ref (ActSizeID, ActSize, ActSizePrintDesc, Rank) VALUES
- (201, '12E2-3.5-SR0', '12E2-3.5-SR0', 11), (202, '45E2-5.5-SR0', '45E2-5.5-SR0', 12), (203, '14E3-8-SR0', '14E3-8-SR0', 13);
+ (201, '45E1-2.5-SR0', '45E1-2.5-SR0', 11), (202, '12E2-3.5-SR0', '12E2-3.5-SR0', 12), (203, '45E2-5.5-SR0', '45E2-5.5-SR0', 13);
 WITH z(id, rank, startt, midt, maxt, piston, rod, arm) AS (VALUES
-  (201, 1, 109.5, 61.2, 10621, 5, 1.25, 3.5), (202, 2, 440.6, 246.2, 39830, 8, 2, 5.5), (203, 3, 1442, 805.8, 123914, 12, 3, 8)),
+  (201, 1, 37.6, 21.0, 3983, 3.5, 1, 2.5), (202, 2, 109.5, 61.2, 10621, 5, 1.25, 3.5), (203, 3, 440.6, 246.2, 39830, 8, 2, 5.5)),
  c(id, f) AS (VALUES (101, 1), (102, 2)),
  y(id, f1, f2) AS (VALUES (101, 1.0, 1.0), (102, 1.2, 0.8))
 INSERT INTO ActSize_L (ActTypeID, ActSizeID, ActCylinderID, ActYokeTypeID, AvailableAirSupplyLowLimit, AvailableAirSupplyUpperLimit,
@@ -115,13 +115,13 @@ INSERT INTO ActSize_L (ActTypeID, ActSizeID, ActCylinderID, ActYokeTypeID, Avail
   z.startt * c.f * y.f2, z.midt * c.f, z.startt * c.f * y.f1, z.maxt, z.maxt, z.maxt, z.maxt, z.maxt, z.maxt,
   z.rank, z.piston, z.rod, z.arm, 0 FROM z, c, y;
 INSERT INTO ActPrModData (ActModel, ActSize, PM, Piston1Dia, RodDia, MomentArm) VALUES
- ('S982', '12E2', '3.5', 5, 1.25, 3.5), ('S984', '45E2', '5.5', 8, 2, 5.5), ('S986', '14E3', '8', 12, 3, 8);
+ ('S981', '45E1', '2.5', 3.5, 1, 2.5), ('S982', '12E2', '3.5', 5, 1.25, 3.5), ('S984', '45E2', '5.5', 8, 2, 5.5);
 -- Mechanical efficiency over the stroke, 0 to 90 degrees in 5 degree steps (rank 1 to 19; rank
--- 0 is a placeholder), for the model groups 102 (12E2), 104 (45E2) and 106 (14E3).
+-- 0 is a placeholder), for the model groups 101 (45E1), 102 (12E2) and 104 (45E2).
 WITH e(rank, eff) AS (VALUES (0, 0), (1, 0.85), (2, 0.85), (3, 0.87), (4, 0.89), (5, 0.90), (6, 0.91), (7, 0.93),
   (8, 0.94), (9, 0.95), (10, 0.95), (11, 0.95), (12, 0.94), (13, 0.93), (14, 0.91), (15, 0.90), (16, 0.89),
   (17, 0.87), (18, 0.85), (19, 0.85)),
- g(id) AS (VALUES (102), (104), (106))
+ g(id) AS (VALUES (101), (102), (104))
 INSERT INTO ActEfficiencyFactorForScothYoke (ActSizeId, Rank, EfficiencyFactor, SpringEfficiency)
  SELECT g.id, e.rank, e.eff, e.eff FROM g, e;
 

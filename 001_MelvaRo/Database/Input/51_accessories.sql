@@ -4,12 +4,13 @@
 -- 100 "Other" (typed in). Attribute ids 210 to 214 are the accessory attributes.
 ALTER TABLE AccType_Ref ADD COLUMN LanguageID INT;
 CREATE TABLE [AccPstnFb_Ref] ([PstnFbID] INT, [PstnFb] TEXT COLLATE NOCASE, [PstnFbPrintDesc] TEXT COLLATE NOCASE, [Rank] INT, [LanguageID] INT);
+CREATE TABLE [AccMfgandModel_L] ([MfgandModelID] INT, [AccessoryID] INT, [BrandID] INT, [PstnFbID] INT);
 CREATE TABLE [AccType_L] ([TypeID] INT, [AccessoryID] INT, [BrandID] INT, [MfgandModelID] INT);
 CREATE TABLE [AccEnclosure_L] ([EnclosureID] INT, [AccessoryID] INT, [BrandID] INT, [MfgandModelID] INT);
 CREATE TABLE [AccVoltage_L] ([VoltageID] INT, [AccessoryID] INT, [BrandID] INT, [MfgandModelID] INT);
 
 INSERT INTO Accessory_Ref (AccessoryID, Accessory, AccessoryDesc, Rank) VALUES
- (101, 'Pstnr', 'Positioner', 1), (102, 'Slnd', 'Solenoid Valve', 2), (110, 'LmtSw', 'Limit Switch', 3),
+ (101, 'Pstnr', 'Positioner', 1), (102, 'Slnd', 'Solenoid Valve', 2), (110, 'LmtSw', 'Limit Switch', 3), (104, 'PosInd', 'Position Indicator', 6),
  (111, 'TorqueLmtSw', 'Torque Limit Switch', 4), (113, 'Heater', 'Heater', 5);
 INSERT INTO Attributes (AttributeID, AttributeColName, AttributeIDColName, AttributeDesc, ResourceName) VALUES
  (210, 'MfgandModel', 'MfgandModelID', 'Manufacturer and Model', 'MfgandModel'),
@@ -24,7 +25,7 @@ WITH d(acc, attr, dep, depcol) AS (VALUES
   (101, 210, -1, NULL), (101, 211, 210, 'MfgandModelID'), (101, 212, 210, 'MfgandModelID'), (101, 213, -1, NULL),
   (102, 210, -1, NULL), (102, 211, 210, 'MfgandModelID'), (102, 214, 210, 'MfgandModelID'),
   (110, 210, -1, NULL), (110, 211, 210, 'MfgandModelID'), (110, 212, 210, 'MfgandModelID'),
-  (111, 210, -1, NULL), (113, 210, -1, NULL)),
+  (111, 210, -1, NULL), (113, 210, -1, NULL), (104, 210, 213, 'PstnFbID')),
  b(id) AS (VALUES (101), (102))
 INSERT INTO Acc_Dependency (AccessoryID, AttributeID, BrandID, DependentAttrID, DependentAttrIDColName)
  SELECT d.acc, d.attr, b.id, d.dep, d.depcol FROM d, b;
@@ -37,6 +38,8 @@ INSERT INTO AccMfgandModel_Ref (MfgandModelID, MfgandModel, MfgandModelPrintDesc
  (108, 'SV-3 3/2-way solenoid', 'SV-3 3/2-way solenoid valve', 6, 1),
  (109, 'SV-5 5/2-way solenoid', 'SV-5 5/2-way solenoid valve', 7, 1),
  (110, 'Integral torque switches', 'Integral torque switches', 8, 1),
+ (114, 'PT-4 position transmitter', 'PT-4 position transmitter 4-20 mA', 10, 1),
+ (115, 'PI-1 dome indicator', 'PI-1 dome position indicator', 11, 1),
  (103, 'Space heater 30 W', 'Anti-condensation space heater, 30 W', 9, 1),
  (100, 'Other', 'Other', 99, 1);
 WITH v(acc, model) AS (VALUES
@@ -53,6 +56,9 @@ INSERT INTO AccNonDependentAttr (AccessoryID, AttributeID, BrandID, AttrValueID)
  (101, 213, 101, 101), (101, 213, 101, 102), (101, 213, 101, 103),
  (101, 213, 102, 101), (101, 213, 102, 102), (101, 213, 102, 103);
 
+-- The position indicator's models follow the positioner's position feedback (any feedback here).
+INSERT INTO AccMfgandModel_L (AccessoryID, BrandID, PstnFbID, MfgandModelID) VALUES
+ (104, -1, -1, 101), (104, -1, -1, 114), (104, -1, -1, 115), (104, -1, -1, 100);
 INSERT INTO AccType_Ref (TypeID, Type, TypePrintDesc, Rank, LanguageID) VALUES
  (101, 'Single acting', 'Single acting', 1, 1), (102, 'Double acting', 'Double acting', 2, 1),
  (103, 'SPDT mechanical', 'SPDT mechanical switches', 3, 1), (104, 'Inductive proximity', 'Inductive proximity sensors', 4, 1),

@@ -1,8 +1,9 @@
 -- The material screen's data. Its lists are the series' attributes marked IsMaterial: the body
 -- and trim (seat) materials of the sizing screen, and the parts below. Series 230 (brand 102)
 -- shows them on the Calrivan panel, filtered by the design temperature (Temperature, deg F);
--- series 248 (brand 101) on the ball valve panel. The material code of series 230 is the last
--- part of its order code. Stem materials 118 (standard) and 119 (NACE) are the ids the NACE
+-- series 248 and 105 (brand 101) on the ball valve panel. The material code of series 230 is the
+-- last part of its order code; the ball, ball stem and body seals of series 105 give parts of its
+-- order code (OrderCode_ref). Stem materials 118 (standard) and 119 (NACE) are the ids the NACE
 -- rules select; 100 is "Other" (typed in).
 CREATE TABLE [MaterialCode_Ref] ([MaterialCodeID] INT, [MaterialCode] TEXT COLLATE NOCASE, [MaterialCodePrintDesc] TEXT COLLATE NOCASE, [Rank] INT);
 INSERT INTO Attributes (AttributeID, AttributeColName, AttributeIDColName, AttributeTableName, AttributeDesc, ResourceName) VALUES
@@ -17,10 +18,12 @@ INSERT INTO Attributes (AttributeID, AttributeColName, AttributeIDColName, Attri
 UPDATE ModelConfig SET IsMaterial = -1 WHERE ValveModelID IN (230, 248) AND AttributeID IN (107, 113);
 INSERT INTO ModelConfig (ValveModelID, AttributeID, Sequence, IsMaterial, IsVisible) VALUES
  (230, 113, 20, -1, -1), (230, 140, 21, -1, -1), (230, 141, 22, -1, -1), (230, 142, 23, -1, -1), (230, 143, 24, -1, -1),
- (248, 144, 20, -1, -1), (248, 145, 21, -1, -1), (248, 146, 22, -1, -1), (248, 142, 23, -1, -1);
+ (248, 144, 20, -1, -1), (248, 145, 21, -1, -1), (248, 146, 22, -1, -1), (248, 142, 23, -1, -1),
+ (105, 144, 20, -1, -1), (105, 145, 21, -1, -1), (105, 146, 22, -1, -1), (105, 142, 23, -1, -1);
 INSERT INTO Dependency (ValveModelID, AttributeID, DependentAttrID) VALUES
  (230, 113, -1), (230, 140, -1), (230, 141, -1), (230, 142, -1), (230, 143, -1),
- (248, 144, -1), (248, 145, -1), (248, 146, -1), (248, 142, -1);
+ (248, 144, -1), (248, 145, -1), (248, 146, -1), (248, 142, -1),
+ (105, 144, -1), (105, 145, -1), (105, 146, -1), (105, 142, -1);
 
 INSERT INTO DiscMaterial_Ref (DiscMaterialID, DiscMaterial, DiscMaterialPrintDesc, Rank, LanguageID) VALUES
  (101, 'CF8M', 'Stainless steel ASTM A351 CF8M', 1, -1), (102, 'WCB + ENP', 'Carbon steel WCB, nickel plated', 2, -1),
@@ -49,6 +52,12 @@ WITH v(model, type, attr, id) AS (VALUES
   (248, 101, 145, 100), (248, 101, 146, 101), (248, 101, 146, 102), (248, 101, 146, 100),
   (248, 101, 142, 101), (248, 101, 142, 102), (248, 101, 142, 100))
 INSERT INTO NonDependentAttr (ValveModelID, ValveTypeID, AttributeID, AttrvalueID) SELECT * FROM v;
+INSERT INTO NonDependentAttr (ValveModelID, ValveTypeID, AttributeID, AttrvalueID)
+ SELECT 105, 101, AttributeID, AttrvalueID FROM NonDependentAttr WHERE ValveModelID = 248 AND AttributeID IN (142, 144, 145, 146);
+ALTER TABLE OrderCode_ref ADD COLUMN BodySealsID INT;
+INSERT INTO OrderCode_ref (ValveModelID, BallID, BallSteamID, OrderCode) VALUES
+ (105, 101, 101, 'B1'), (105, 101, 102, 'B2'), (105, 102, 101, 'H1'), (105, 102, 102, 'H2');
+INSERT INTO OrderCode_ref (ValveModelID, BodySealsID, OrderCode) VALUES (105, 101, 'G'), (105, 102, 'T');
 
 -- Temperature range (deg F) of the parts of series 230; "Other" is never filtered out.
 INSERT INTO Temperature (ValveModelID, AttributeID, AttributeValueid, FluidTypeID, MinTemp, MaxTemp) VALUES

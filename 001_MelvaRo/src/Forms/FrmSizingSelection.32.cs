@@ -181,20 +181,20 @@ namespace MelvaRo.Forms
                     cboPipesizeuom.SelectedValue = dr["PipeSizeuom"].ToString();
                     cboOdWalluom.SelectedValue = dr["PipeODWalluom"].ToString();
                     cboValveOutletUnit.SelectedValue = dr["OutletVelocityUnit"].ToString();
-                    cboPipeInSize.SelectedValue = dr["PipeInSizeID"].ToString();
+                    cboPipeInSize.SelectedValue = IdValue(dr["PipeInSizeID"]);
 
                     // A custom pipe size text is restored only when the size ID equals
                     // OtherValveSize. cboPipeInSize.SelectedValue must be non-null here, or the
                     // ToString call throws.
                     if (Convert.ToInt32(cboPipeInSize.SelectedValue.ToString()) == clmelvoLinVeriables.OtherValveSize) txtPipeInSize.Text = dr["CustomPipeInSize"].ToString();
-                    cboPipeOutSize.SelectedValue = dr["PipeOutSizeID"].ToString();
+                    cboPipeOutSize.SelectedValue = IdValue(dr["PipeOutSizeID"]);
                     if (Convert.ToInt32(cboPipeOutSize.SelectedValue.ToString()) == clmelvoLinVeriables.OtherValveSize) txtPipeOutSize.Text = dr["CustomPipeOutSize"].ToString();
 
                     // Schedule ID "100" carries a custom schedule text. When the combo has no
                     // selection, the custom text is restored directly.
                     if (cboPipeInSch.SelectedValue != null)
                     {
-                        cboPipeInSch.SelectedValue = dr["PipeInschID"].ToString();
+                        cboPipeInSch.SelectedValue = IdValue(dr["PipeInschID"]);
                         if (cboPipeInSch.SelectedValue.ToString() == "100") txtPipeInSch.Text = dr["CustomPipeInsch"].ToString();
                     }
                     else
@@ -204,7 +204,7 @@ namespace MelvaRo.Forms
 
                     if (cboPipeOutSch.SelectedValue!=null)
                     {
-                        cboPipeOutSch.SelectedValue = dr["PipeOutschID"].ToString();
+                        cboPipeOutSch.SelectedValue = IdValue(dr["PipeOutschID"]);
                         if (cboPipeOutSch.SelectedValue.ToString() == "100") txtpipeOutSch.Text = dr["CustomPipeOutsch"].ToString();
                     }
                     else
@@ -235,7 +235,7 @@ namespace MelvaRo.Forms
                     // converted through barA and rounded to a whole number. An empty box counts as
                     // 0. A value already in Psig, or equal to 0, is stored without rounding.
                     if (txtShutOffPress.Text != "" && txtShutOffPress.Text != "0" && cboInletPressureUnit.Text != "Psig") { ValveConfigStore.Instance().PrevShutoffPressure = Math.Round(objUnitconv.convertPressureFromBarA(objUnitconv.convertPressureToBarA(Convert.ToDouble(txtShutOffPress.Text == string.Empty ? "0" : txtShutOffPress.Text), cboInletPressureUnit.Text), "Psig"), 0); } else { ValveConfigStore.Instance().PrevShutoffPressure = Convert.ToDouble(txtShutOffPress.Text == string.Empty ? "0" : txtShutOffPress.Text); }
-                    cboCalculationType.SelectedValue = dr["CalculationType"].ToString();
+                    cboCalculationType.SelectedValue = IdValue(dr["CalculationType"]);
 
                     cboFlowRateUnit.SelectedValue = dr["FlowRateUom"].ToString();
                     cboViscosityUOM.SelectedValue = dr["ViscosityUOM"].ToString();

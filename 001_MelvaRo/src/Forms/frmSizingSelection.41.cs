@@ -56,6 +56,16 @@ namespace MelvaRo.Forms
         }
 
         /// <summary>
+        /// A saved id kept as text, as the number the combo's list holds: Mono's ListControl
+        /// matches SelectedValue with Equals, where .NET converts the text while it searches.
+        /// </summary>
+        private static object IdValue(object oValue)
+        {
+            int iValue;
+            return int.TryParse(Convert.ToString(oValue), out iValue) ? (object)iValue : Convert.ToString(oValue);
+        }
+
+        /// <summary>
         /// The butterfly selection criteria: the valve type narrows the end connections and, with
         /// the end connection, the series list (as the body design, port and trim do for the ball
         /// valves); the series chosen before is kept when it is still offered.

@@ -106,50 +106,50 @@ namespace MelvaRo.Forms
                     // A stored "0" means nothing was chosen, so the combo keeps its default. A
                     // ToString result is never null, so only the "0" test has any effect.
                     if (dr["SelTrimType"].ToString() != "0" && dr["SelTrimType"].ToString() != null)
-                        cboSelTrimType.SelectedValue = dr["SelTrimType"].ToString();
+                        cboSelTrimType.SelectedValue = IdValue(dr["SelTrimType"]);
                     if (dr["ValveModelID"].ToString() != null)
-                        cboValveSeries.SelectedValue = dr["ValveModelID"].ToString();
+                        cboValveSeries.SelectedValue = IdValue(dr["ValveModelID"]);
                     if (dr["BodyDesignID"].ToString() != "0" && dr["BodyDesignID"].ToString() != null)
-                        cboBodyDesign.SelectedValue = dr["BodyDesignID"].ToString();
+                        cboBodyDesign.SelectedValue = IdValue(dr["BodyDesignID"]);
 
                     // This overwrites the SelectedValue assignment just above using the form's own
                     // lookup. The lookup result decides which body design is shown.
                     cboBodyDesign.SelectedIndex = FindComboSelectionValue(cboBodyDesign, dr["BodyDesignID"].ToString(), true);
 
                     if (dr["PortTypeID"].ToString() != "0" && dr["PortTypeID"].ToString() != null)
-                        cboPortType.SelectedValue = dr["PortTypeID"].ToString();
+                        cboPortType.SelectedValue = IdValue(dr["PortTypeID"]);
                     if (dr["ServiceID"].ToString() != "0" && dr["ServiceID"].ToString() != null)
-                        cboService.SelectedValue = dr["ServiceID"].ToString();
+                        cboService.SelectedValue = IdValue(dr["ServiceID"]);
                     if (dr["ValveSizeID"].ToString() != "0" && dr["ValveSizeID"].ToString() != null)
-                        cboValveSize.SelectedValue = dr["ValveSizeID"].ToString();
+                        cboValveSize.SelectedValue = IdValue(dr["ValveSizeID"]);
                     if (dr["RatingStdID"].ToString() != "0" && dr["RatingStdID"].ToString() != null)
-                        cboRatingStd.SelectedValue = dr["RatingStdID"].ToString();
+                        cboRatingStd.SelectedValue = IdValue(dr["RatingStdID"]);
                     if (dr["BodyMaterialID"].ToString() != "0" && dr["BodyMaterialID"].ToString() != null)
-                        cboBodyMaterial.SelectedValue = dr["BodyMaterialID"].ToString();
+                        cboBodyMaterial.SelectedValue = IdValue(dr["BodyMaterialID"]);
                     if (dr["RatingID"].ToString() != "0" && dr["RatingID"].ToString() != null)
-                        cboRating.SelectedValue = dr["RatingID"].ToString();
+                        cboRating.SelectedValue = IdValue(dr["RatingID"]);
                     if (dr["EndConnectionID"].ToString() != "0" && dr["EndConnectionID"].ToString() != null)
-                        cboEndConnection.SelectedValue = dr["EndConnectionID"].ToString();
+                        cboEndConnection.SelectedValue = IdValue(dr["EndConnectionID"]);
                     if (dr["FlangeFinishID"].ToString() != "0" && dr["FlangeFinishID"].ToString() != null)
-                        cboFlangeFinish.SelectedValue = dr["FlangeFinishID"].ToString();
+                        cboFlangeFinish.SelectedValue = IdValue(dr["FlangeFinishID"]);
                     if (dr["TrimTypeID"].ToString() != "0" && dr["TrimTypeID"].ToString() != null)
-                        cboTrimType.SelectedValue = dr["TrimTypeID"].ToString();
+                        cboTrimType.SelectedValue = IdValue(dr["TrimTypeID"]);
                     if (dr["RatedCvID"].ToString() != "0" && dr["RatedCvID"].ToString() != null)
-                        cboRatedCv.SelectedValue = dr["RatedCvID"].ToString();
+                        cboRatedCv.SelectedValue = IdValue(dr["RatedCvID"]);
                     if (dr["FlowCharacteristicsID"].ToString() != "0" && dr["FlowCharacteristicsID"].ToString() != null)
-                        cboFlowCharacteristics.SelectedValue = dr["FlowCharacteristicsID"].ToString();
+                        cboFlowCharacteristics.SelectedValue = IdValue(dr["FlowCharacteristicsID"]);
                     if (dr["MCUID"].ToString() != "0" && dr["MCUID"].ToString() != null)
-                        cboMCU.SelectedValue = dr["MCUID"].ToString();
+                        cboMCU.SelectedValue = IdValue(dr["MCUID"]);
                     if (dr["SeatTypeID"].ToString() != "0" && dr["SeatTypeID"].ToString() != null)
-                        cboSeatType.SelectedValue = dr["SeatTypeID"].ToString();
+                        cboSeatType.SelectedValue = IdValue(dr["SeatTypeID"]);
                     if (dr["SeatMaterialID"].ToString() != "0" && dr["SeatMaterialID"].ToString() != null)
-                        cboSeatMaterial.SelectedValue = dr["SeatMaterialID"].ToString();
+                        cboSeatMaterial.SelectedValue = IdValue(dr["SeatMaterialID"]);
                     if (dr["LeakageClassID"].ToString() != "0" && dr["LeakageClassID"].ToString() != null)
-                        cboLeakageClass.SelectedValue = dr["LeakageClassID"].ToString();
+                        cboLeakageClass.SelectedValue = IdValue(dr["LeakageClassID"]);
                     if (dr["FacetoFaceID"].ToString() != "0" && dr["FacetoFaceID"].ToString() != null)
-                        cboFacetoFace.SelectedValue = dr["FacetoFaceID"].ToString();
+                        cboFacetoFace.SelectedValue = IdValue(dr["FacetoFaceID"]);
                     if (dr["FlowDirectionID"].ToString() != "0" && dr["FlowDirectionID"].ToString() != null)
-                        cboFlowDirection.SelectedValue = dr["FlowDirectionID"].ToString();
+                        cboFlowDirection.SelectedValue = IdValue(dr["FlowDirectionID"]);
 
                     // This requires ValveSizeID to be numeric. CustomValveSize must also parse as
                     // a number whenever the "other" size is chosen, or the load is abandoned.
@@ -200,9 +200,9 @@ namespace MelvaRo.Forms
                     if (cboSelCalrivanValveType.DataSource == null) clsObjectClass.objclsSizingSelection.FillSelValveType(ref cboSelCalrivanValveType);
                     cboSelCalrivanValveType.SelectedIndex = 0;
                     if (dr["SelValveType"].ToString() != "0" && dr["SelValveType"].ToString() != null)
-                        cboSelCalrivanValveType.SelectedValue = dr["SelValveType"].ToString();
+                        cboSelCalrivanValveType.SelectedValue = IdValue(dr["SelValveType"]);
                     if (dr["EndConnectionID"].ToString() != "0" && dr["EndConnectionID"].ToString() != null)
-                        cboSelCalrivanEndConnection.SelectedValue = dr["EndConnectionID"].ToString();
+                        cboSelCalrivanEndConnection.SelectedValue = IdValue(dr["EndConnectionID"]);
 
                     if (dr["ValveModelID"].ToString() != null)
                     {
@@ -214,21 +214,21 @@ namespace MelvaRo.Forms
                         }
                         else
                         {
-                            cboCalrivanValveSeries.SelectedValue = dr["ValveModelID"].ToString();
+                            cboCalrivanValveSeries.SelectedValue = IdValue(dr["ValveModelID"]);
                         }
                     }
                     if (dr["ServiceID"].ToString() != "0" && dr["ServiceID"].ToString() != null)
-                        cboCalrivanService.SelectedValue = dr["ServiceID"].ToString();
+                        cboCalrivanService.SelectedValue = IdValue(dr["ServiceID"]);
                     if (dr["NACEComplianceID"].ToString() != "0" && dr["NACEComplianceID"].ToString() != null)
-                        cboCalrivanNaceCompliance.SelectedValue = dr["NACEComplianceID"].ToString();
+                        cboCalrivanNaceCompliance.SelectedValue = IdValue(dr["NACEComplianceID"]);
                     if (dr["FireSafeValveID"].ToString() != "0" && dr["FireSafeValveID"].ToString() != null)
-                        cboCalrivanFireSafeValve.SelectedValue = dr["FireSafeValveID"].ToString();
+                        cboCalrivanFireSafeValve.SelectedValue = IdValue(dr["FireSafeValveID"]);
                     if (dr["FlowDirectionID"].ToString() != "0" && dr["FlowDirectionID"].ToString() != null)
-                        cboCalrivanFlowDirection.SelectedValue = dr["FlowDirectionID"].ToString();
+                        cboCalrivanFlowDirection.SelectedValue = IdValue(dr["FlowDirectionID"]);
                     if (dr["ExtensionBonnetID"].ToString() != "0" && dr["ExtensionBonnetID"].ToString() != null)
-                        cboCalrivanExtensionBonnet.SelectedValue = dr["ExtensionBonnetID"].ToString();
+                        cboCalrivanExtensionBonnet.SelectedValue = IdValue(dr["ExtensionBonnetID"]);
                     if (dr["FlowDirectionID"].ToString() != "0" && dr["FlowDirectionID"].ToString() != null)
-                        cboCalrivanFlowDirection.SelectedValue = dr["FlowDirectionID"].ToString();
+                        cboCalrivanFlowDirection.SelectedValue = IdValue(dr["FlowDirectionID"]);
                     // The rewrite applies only while the store's current series is 232. The series
                     // is read from the store, not from the row.
                     if(ValveConfigStore.Instance().ValveSeriesID == 232)
@@ -245,17 +245,17 @@ namespace MelvaRo.Forms
                     }
 
                     if (dr["ValveSizeID"].ToString() != "0" && dr["ValveSizeID"].ToString() != null)
-                        cboCalrivanValveSize.SelectedValue = dr["ValveSizeID"].ToString();
+                        cboCalrivanValveSize.SelectedValue = IdValue(dr["ValveSizeID"]);
                     if (dr["PressRatingID"].ToString() != "0" && dr["PressRatingID"].ToString() != null)
-                        cboCalrivanPressRating.SelectedValue = dr["PressRatingID"].ToString();
+                        cboCalrivanPressRating.SelectedValue = IdValue(dr["PressRatingID"]);
                     if (dr["BodyMaterialID"].ToString() != "0" && dr["BodyMaterialID"].ToString() != null)
-                        cboCalrivanBodyMaterial.SelectedValue = dr["BodyMaterialID"].ToString();
+                        cboCalrivanBodyMaterial.SelectedValue = IdValue(dr["BodyMaterialID"]);
                     if (dr["FlangeConnectionID"].ToString() != "0" && dr["FlangeConnectionID"].ToString() != null)
-                        cboCalrivanFlangeConnection.SelectedValue = dr["FlangeConnectionID"].ToString();
+                        cboCalrivanFlangeConnection.SelectedValue = IdValue(dr["FlangeConnectionID"]);
                     if (dr["RatingStdID"].ToString() != "0" && dr["RatingStdID"].ToString() != null)
-                        cboCalrivanRatingStd.SelectedValue = dr["RatingStdID"].ToString();
+                        cboCalrivanRatingStd.SelectedValue = IdValue(dr["RatingStdID"]);
                     if (dr["RatingID"].ToString() != "0" && dr["RatingID"].ToString() != null)
-                        cboCalrivanRating.SelectedValue = dr["RatingID"].ToString();
+                        cboCalrivanRating.SelectedValue = IdValue(dr["RatingID"]);
                     if (ValveConfigStore.Instance().ValveSeriesID == 230)
                     {
                         if (Convert.ToInt32(dr["RatingID"].ToString()) == 128)
@@ -269,9 +269,9 @@ namespace MelvaRo.Forms
                         }
                     }
                     if (dr["FlangeFinishID"].ToString() != "0" && dr["FlangeFinishID"].ToString() != null)
-                        cboCalrivanFlangeFinish.SelectedValue = dr["FlangeFinishID"].ToString();
+                        cboCalrivanFlangeFinish.SelectedValue = IdValue(dr["FlangeFinishID"]);
                     if (dr["RatedCvID"].ToString() != "0" && dr["RatedCvID"].ToString() != null)
-                        cboCalrivanRatedCV.SelectedValue = dr["RatedCvID"].ToString();
+                        cboCalrivanRatedCV.SelectedValue = IdValue(dr["RatedCvID"]);
                     // This re-checks the row value read before the UPDATE, since dr is not
                     // refreshed. The rated Cv combo is therefore reset in the same case as the
                     // rating combo.
@@ -283,22 +283,22 @@ namespace MelvaRo.Forms
                         }
                     }
                     if (dr["FlowCharacteristicsID"].ToString() != "0" && dr["FlowCharacteristicsID"].ToString() != null)
-                        cboCalrivanFlowCharacteristics.SelectedValue = dr["FlowCharacteristicsID"].ToString();
+                        cboCalrivanFlowCharacteristics.SelectedValue = IdValue(dr["FlowCharacteristicsID"]);
                     if (dr["SeatTypeID"].ToString() != "0" && dr["SeatTypeID"].ToString() != null)
-                        cboCalrivanSeatType.SelectedValue = dr["SeatTypeID"].ToString();
+                        cboCalrivanSeatType.SelectedValue = IdValue(dr["SeatTypeID"]);
                     // When the saved seat type is absent or not in the list, the first entry is
                     // chosen as long as the combo has data.
                     if (cboCalrivanSeatType.SelectedIndex == -1)
                         if (cboCalrivanSeatType.DataSource != null)
                             cboCalrivanSeatType.SelectedIndex = 0;
                     if (dr["LeakageClassID"].ToString() != "0" && dr["LeakageClassID"].ToString() != null)
-                        cboCalrivanLeakageClass.SelectedValue = dr["LeakageClassID"].ToString();
+                        cboCalrivanLeakageClass.SelectedValue = IdValue(dr["LeakageClassID"]);
                     // Leakage class falls back to the first entry in the same way as seat type.
                     if (cboCalrivanLeakageClass.SelectedIndex == -1)
                         if (cboCalrivanLeakageClass.DataSource != null)
                             cboCalrivanLeakageClass.SelectedIndex = 0;
                     if (dr["PaintingID"].ToString() != "0" && dr["PaintingID"].ToString() != null)
-                        cboCalrivanPainting.SelectedValue = dr["PaintingID"].ToString();
+                        cboCalrivanPainting.SelectedValue = IdValue(dr["PaintingID"]);
 
                     txtCalrivanRatedCv.Text = dr["CustomRatedCV"].ToString();
                     // This is the same custom-size display rule used for Elsato, applied to the
@@ -439,10 +439,10 @@ namespace MelvaRo.Forms
                     clsObjectClass.objclsSizingSelection.FillBodyDesign(ref cboSelBodyDesign);
                     clsObjectClass.objclsSizingSelection.FillPortType(ref cboSelPortType);
                     clsObjectClass.objclsSizingSelection.FillTrimType(ref cboSelTrimType);
-                    cboValveSeries.SelectedValue = "0";
+                    cboValveSeries.SelectedValue = 0;
                     // Both brands' series combos are reset, so switching brands afterwards does
                     // not bring back an old series.
-                    cboCalrivanValveSeries.SelectedValue = "0";
+                    cboCalrivanValveSeries.SelectedValue = 0;
                     txtBodyMaterial.SendToBack();
                     txtEndConnection.SendToBack();
                     txtFlangeFinish.SendToBack();
@@ -465,8 +465,8 @@ namespace MelvaRo.Forms
                     pnlCalrivan.BringToFront();
                     clsObjectClass.objclsSizingSelection.FillSelValveType(ref cboSelCalrivanValveType);
                     clsObjectClass.objclsSizingSelection.FnSelEndConnection(ref cboSelCalrivanEndConnection);
-                    cboCalrivanValveSeries.SelectedValue = "0";
-                    cboValveSeries.SelectedValue = "0";
+                    cboCalrivanValveSeries.SelectedValue = 0;
+                    cboValveSeries.SelectedValue = 0;
                     txtCalrivanValveSize.SendToBack();
                     txtCalrivanBodyMaterial.SendToBack();
                     txtCalrivanFlangeConn.SendToBack();

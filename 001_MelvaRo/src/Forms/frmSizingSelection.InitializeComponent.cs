@@ -510,8 +510,9 @@ namespace MelvaRo.Forms
             this.cboFluidType.Size = new System.Drawing.Size(120, 21);
             this.cboFluidType.TabIndex = 1;
             this.cboFluidType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            // The text of a drop-down list changes with its selection.
+            this.cboFluidType.SelectedIndexChanged += new System.EventHandler(this.cboFluidType_TextChanged);
             this.cboFluidType.SelectedIndexChanged += new System.EventHandler(this.cboFluidType_SelectedIndexChanged);
-            this.cboFluidType.TextChanged += new System.EventHandler(this.cboFluidType_TextChanged);
             // lblFluidName
             this.lblFluidName.AutoSize = true;
             this.lblFluidName.Location = new System.Drawing.Point(220, 27);
@@ -524,9 +525,10 @@ namespace MelvaRo.Forms
             this.cboFluidName.Size = new System.Drawing.Size(140, 21);
             this.cboFluidName.TabIndex = 3;
             this.cboFluidName.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            // The text of a drop-down list changes with its selection.
+            this.cboFluidName.SelectedIndexChanged += new System.EventHandler(this.cboFluidName_TextChanged);
+            this.cboFluidName.SelectedIndexChanged += new System.EventHandler(this.cboFluidName_TextChanged_1);
             this.cboFluidName.SelectedIndexChanged += new System.EventHandler(this.cboFluidName_SelectedIndexChanged);
-            this.cboFluidName.TextChanged += new System.EventHandler(this.cboFluidName_TextChanged);
-            this.cboFluidName.TextChanged += new System.EventHandler(this.cboFluidName_TextChanged_1);
             // txtOtherFluidName
             this.txtOtherFluidName.Location = new System.Drawing.Point(445, 24);
             this.txtOtherFluidName.Name = "txtOtherFluidName";
@@ -637,8 +639,9 @@ namespace MelvaRo.Forms
             this.cmbPulpType.Size = new System.Drawing.Size(110, 21);
             this.cmbPulpType.TabIndex = 20;
             this.cmbPulpType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            // The text of a drop-down list changes with its selection.
+            this.cmbPulpType.SelectedIndexChanged += new System.EventHandler(this.cmbPulpType_TextChanged);
             this.cmbPulpType.SelectedIndexChanged += new System.EventHandler(this.cmbPulpType_SelectedIndexChanged);
-            this.cmbPulpType.TextChanged += new System.EventHandler(this.cmbPulpType_TextChanged);
             // lblConsistency
             this.lblConsistency.AutoSize = true;
             this.lblConsistency.Location = new System.Drawing.Point(280, 115);
@@ -651,8 +654,9 @@ namespace MelvaRo.Forms
             this.cmbConsistency.Size = new System.Drawing.Size(90, 21);
             this.cmbConsistency.TabIndex = 22;
             this.cmbConsistency.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            // The text of a drop-down list changes with its selection.
+            this.cmbConsistency.SelectedIndexChanged += new System.EventHandler(this.cmbConsistency_TextChanged);
             this.cmbConsistency.SelectedIndexChanged += new System.EventHandler(this.cmbConsistency_SelectedIndexChanged);
-            this.cmbConsistency.TextChanged += new System.EventHandler(this.cmbConsistency_TextChanged);
             // collapsiblePanel3
             this.collapsiblePanel3.Controls.Add(this.lblDesignPress);
             this.collapsiblePanel3.Controls.Add(this.txtDesignPress);
@@ -1777,7 +1781,7 @@ namespace MelvaRo.Forms
             // grdSizing
             this.grdSizing.Location = new System.Drawing.Point(150, 298);
             this.grdSizing.Name = "grdSizing";
-            this.grdSizing.Size = new System.Drawing.Size(305, 172);
+            this.grdSizing.Size = new System.Drawing.Size(305, 146);
             this.grdSizing.TabIndex = 114;
             this.grdSizing.AfterColEdit += new C1.Win.C1TrueDBGrid.ColEventHandler(this.grdSizing_AfterColEdit);
             this.grdSizing.FetchCellStyle += new C1.Win.C1TrueDBGrid.FetchCellStyleEventHandler(this.grdSizing_FetchCellStyle);
@@ -1908,14 +1912,14 @@ namespace MelvaRo.Forms
             this.chkRevisedNoiseCalc.Text = "Revised";
             this.chkRevisedNoiseCalc.Visible = false;
             // lblTwoPhaseNotes
-            this.lblTwoPhaseNotes.Location = new System.Drawing.Point(45, 472);
+            this.lblTwoPhaseNotes.Location = new System.Drawing.Point(45, 461);
             this.lblTwoPhaseNotes.Name = "lblTwoPhaseNotes";
             this.lblTwoPhaseNotes.Size = new System.Drawing.Size(420, 17);
             this.lblTwoPhaseNotes.TabIndex = 133;
             this.lblTwoPhaseNotes.Text = "Two-phase: enter the liquid flow, the gas flow and both fluids.";
             this.lblTwoPhaseNotes.Visible = false;
             // lblSevegeMessage
-            this.lblSevegeMessage.Location = new System.Drawing.Point(150, 472);
+            this.lblSevegeMessage.Location = new System.Drawing.Point(150, 461);
             this.lblSevegeMessage.Name = "lblSevegeMessage";
             this.lblSevegeMessage.TabIndex = 134;
             this.lblSevegeMessage.Text = "";
@@ -1923,7 +1927,7 @@ namespace MelvaRo.Forms
             this.lblSevegeMessage.ForeColor = System.Drawing.Color.Red;
             this.lblSevegeMessage.Size = new System.Drawing.Size(380, 30);
             // lblAstericTip
-            this.lblAstericTip.Location = new System.Drawing.Point(4, 481);
+            this.lblAstericTip.Location = new System.Drawing.Point(4, 482);
             this.lblAstericTip.Name = "lblAstericTip";
             this.lblAstericTip.Size = new System.Drawing.Size(470, 17);
             this.lblAstericTip.TabIndex = 135;
@@ -2277,9 +2281,10 @@ namespace MelvaRo.Forms
             this.cboValveSeries.Size = new System.Drawing.Size(200, 21);
             this.cboValveSeries.TabIndex = 1;
             this.cboValveSeries.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            // The text of a drop-down list changes with its selection.
+            this.cboValveSeries.SelectedIndexChanged += new System.EventHandler(this.cboValveSeries_TextChanged);
             this.cboValveSeries.Click += new System.EventHandler(this.cboValveSeries_Click);
             this.cboValveSeries.SelectedIndexChanged += new System.EventHandler(this.cboValveSeries_SelectedIndexChanged);
-            this.cboValveSeries.TextChanged += new System.EventHandler(this.cboValveSeries_TextChanged);
             // lblBodyDesign
             this.lblBodyDesign.AutoSize = true;
             this.lblBodyDesign.Location = new System.Drawing.Point(8, 49);
@@ -2675,8 +2680,9 @@ namespace MelvaRo.Forms
             this.cboCalrivanValveSeries.Size = new System.Drawing.Size(200, 21);
             this.cboCalrivanValveSeries.TabIndex = 2;
             this.cboCalrivanValveSeries.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            // The text of a drop-down list changes with its selection.
+            this.cboCalrivanValveSeries.SelectedIndexChanged += new System.EventHandler(this.cboCalrivanValveSeries_TextChanged);
             this.cboCalrivanValveSeries.SelectedIndexChanged += new System.EventHandler(this.cboCalrivanValveSeries_SelectedIndexChanged);
-            this.cboCalrivanValveSeries.TextChanged += new System.EventHandler(this.cboCalrivanValveSeries_TextChanged);
             // lblCalrivanValveSize
             this.lblCalrivanValveSize.AutoSize = true;
             this.lblCalrivanValveSize.Location = new System.Drawing.Point(8, 99);
