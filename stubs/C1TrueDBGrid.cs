@@ -339,11 +339,12 @@ namespace C1.Win.C1TrueDBGrid
 
         public int RowHeight
         {
-            get { return View.RowTemplate.Height; }
+            get { return View.RowTemplate.Height - 2; }
             set
             {
-                // Mono's text cell draws no text in a row lower than the line plus 4 pixels.
-                value = Math.Max(value, TextRenderer.MeasureText("0", View.Font).Height + 4);
+                // A row is the height plus its divider lines (two pixels). Mono's text cell draws
+                // no text in a row lower than the line plus 4 pixels.
+                value = Math.Max(value + 2, TextRenderer.MeasureText("0", View.Font).Height + 4);
                 View.RowTemplate.Height = value;
                 foreach (DataGridViewRow r in View.Rows) r.Height = value;
             }

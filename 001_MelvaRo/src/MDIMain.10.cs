@@ -399,7 +399,24 @@ namespace MelvaRo
         static readonly string[,] arrStoreNames = {
             { "ValveModelID", "ValveSeriesID" }, { "ValveSizeID", "ValveSize" }, { "EndConnectionID", "EndConnID" },
             { "FlowCharacteristicsID", "FlowCharacteristicID" }, { "EquipmentLocation", "EquipmentLocationID" },
-            { "AreaClassification", "AreaClassificationID" }, { "CustomAreaClassification", "CustomAreaClassifcation" } };
+            { "AreaClassification", "AreaClassificationID" }, { "CustomAreaClassification", "CustomAreaClassifcation" },
+            // Actuator
+            { "ActAvailActuatorTorque", "ActAvailableTorque" }, { "ActAvailAirSupply", "ActAvailableAirSupply" }, { "ActManualOverrideID", "ActManualOverideID" },
+            { "ActManufacturerID", "ActActuatorManufacturerID" }, { "ActMCU", "ActMCUID" }, { "ActNoOfSpringID", "ActSpringNoID" }, { "ActPortType", "ActPortTypeID" },
+            { "ActSeatMaterial", "ActSeatMaterialID" }, { "ActService", "ActServiceID" }, { "ActValveModel", "ActValveSeries" }, { "ActValveSize", "ActValveSizeID" },
+            { "CustomActOrie", "CustomActOri" }, { "CustomManualOverride", "CustomManOverRide" }, { "CustomMaxAllowPress", "CustomMaxAllowPressure" },
+            // Accessory
+            { "EnclosureID_LmtSwitch", "EnclosureID_LmtSw" }, { "Enclosure_TorqueLmtSw", "EnclosureID_TorqueLmtSw" }, { "VolumeBooster_Pstnr", "VolumeBoosterID_Pstnr" },
+            { "CustomCharacteristicID_Pstnr", "CharacteristicCustom_Pstnr" }, { "CustomConnection_Airset", "ConnectionCustom_Airset" }, { "CustomContactsID_LmtSw", "ContactsCustom_LmtSw" },
+            { "CustomEnclosureID_Pstnr", "EnclosureCustom_Pstnr" }, { "CustomEnclosureID_Slnd", "EnclosureCustom_Slnd" }, { "CustomEnclosure_LmtSwitch", "EnclosureCustom_LmtSw" },
+            { "CustomEnclosure_TorqueLmtSw", "EnclosureCustom_TorqueLmtSw" }, { "CustomFilter_AirSet", "FilterCustom_Airset" }, { "CustomInputCtrlSgnlID_Pstnr", "InputCtrlSgnlCustom_Pstnr" },
+            { "CustomRangeID_Airset", "RangeCustom_Airset" }, { "CustomRatingID_LmtSw", "RatingCustom_LmtSw" }, { "CustomRatingID_TorqueLmtSw", "RatingCustom_TorqueLmtSw" },
+            { "CustomSwitchesID_TorqueLmtSw", "SwitchesCustom_TorqueLmtSw" }, { "CustomSwitchTypeID_PosInd", "SwitchTypeCustom_PosInd" }, { "CustomTypeID_LmtSw", "TypeCustom_LmtSw" },
+            { "CustomVoltageID_DCS", "VoltageCustom_DCS" }, { "CustomVoltageID_Slnd", "VoltageCustom_Slnd" }, { "CustomMfgAndModelID_Airset", "MfgAndModelCustom_Airset" },
+            { "CustomMfgAndModelID_CtrlStn", "MfgAndModelCustom_CtrlStn" }, { "CustomMfgAndModelID_DCS", "MfgAndModelCustom_DCS" }, { "CustomMfgAndModelID_Heater", "MfgAndModelCustom_Heater" },
+            { "CustomMfgAndModelID_LkupValve", "MfgAndModelCustom_LkupValve" }, { "CustomMfgAndModelID_LmtSw", "MfgAndModelCustom_LmtSw" }, { "CustomMfgAndModelID_PosInd", "MfgAndModelCustom_PosInd" },
+            { "CustomMfgAndModelID_Pstnr", "MfgAndModelCustom_Pstnr" }, { "CustomMfgAndModelID_Slnd", "MfgAndModelCustom_Slnd" }, { "CustomMfgAndModelID_TorqueLmtSw", "MfgAndModelCustom_TorqueLmtSw" },
+            { "CustomMfgAndModelID_VolBstr", "MfgAndModelCustom_VolBstr" }, { "CustomMfgAndModelID_VolTank", "MfgAndModelCustom_VolTank" } };
 
         private DataRow NewItemRow(DataTable dtTable, DataRow drSource)
         {

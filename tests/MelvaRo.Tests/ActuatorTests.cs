@@ -80,8 +80,18 @@ namespace MelvaRo.Tests
                 sb.AppendLine("MSG1: " + string.Join(" | ", Messages));
                 objMain = Start(sPath);
                 sb.AppendLine("MSG2: " + string.Join(" | ", Messages) + " nodes=" + objMain.tvw_ProjInfo.Nodes[0].Nodes.Count);
+                ComboBox cf = Get<ComboBox>(clsObjectClass.objfrmActuator, "cboFailPosition");
+                cf.SelectedIndexChanged += (o, e) => sb.AppendLine("FPIDX " + cf.SelectedIndex + " " + string.Join(" < ", new System.Diagnostics.StackTrace().GetFrames().Skip(1).Take(12).Select(f => f.GetMethod().Name)));
                 objMain.tvw_ProjInfo.SelectedNode = objMain.tvw_ProjInfo.Nodes[0].Nodes[0];
-                sb.AppendLine("MSG3: " + string.Join(" | ", Messages));
+                sb.AppendLine("MSG3: " + string.Join(" | ", Messages) + " acttype=" + ValveConfigStore.Instance().ActTypeID + " rows=" + ValveConfigStore.Instance().GlobalDataSet.Tables["Actuator"].Rows.Count);
+                var drA = ValveConfigStore.Instance().GlobalDataSet.Tables["Actuator"].Rows[0];
+                foreach (System.Data.DataColumn dc in drA.Table.Columns) sb.Append(dc.ColumnName + "=" + drA[dc] + "; ");
+                sb.AppendLine();
+                Dump(sb, clsObjectClass.objfrmActuator, "Q0 ");
+                foreach (string sc in new[] { "cboFailPosition", "cboActuatorType", "cboApplicationFactor", "cboActTorqueUnit", "cboActuatorSize" }) { var cbx = Get<ComboBox>(clsObjectClass.objfrmActuator, sc); var dv = cbx.DataSource as System.Data.DataView; sb.AppendLine("TYPE " + sc + " " + (dv == null ? "null" : dv.Table.Columns[1].DataType.Name)); }
+                sb.AppendLine("TYPE row " + drA["ActFailPositionID"].GetType().Name);
+                sb.AppendLine("PREV " + ValveConfigStore.Instance().PrevValveSeriesID + " " + ValveConfigStore.Instance().ValveSeriesID + " form=" + ValveConfigStore.Instance().CurrentFormName);
+                foreach (string st in new[] { "txtTorque", "txtShutOfPressure" }) { TextBox tb = Get<TextBox>(clsObjectClass.objfrmActuator, st); tb.TextChanged += (o, e) => sb.AppendLine("TCH " + tb.Name + "='" + tb.Text + "' " + string.Join(" < ", new System.Diagnostics.StackTrace().GetFrames().Skip(1).Take(8).Select(f => f.GetMethod().Name))); }
                 Call(objMain, "Act_llbl_LinkClicked_1", null, null);
                 sb.AppendLine("MSG4: " + string.Join(" | ", Messages));
                 Dump(sb, clsObjectClass.objfrmActuator, "R0 ");

@@ -121,6 +121,13 @@ namespace MelvaRo.Tests
         {
             Stop();
             Messages.Clear();
+            // MDIMain_Load copies these from the folder of the running executable, which here is
+            // the test host's: the copies are made from the program's folder first.
+            string sUserFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "CalrivanDefault");
+            Directory.CreateDirectory(sUserFolder);
+            foreach (string sFile in new[] { "Default.mdb", "CalrivanTemplate.mdb" })
+                if (!File.Exists(Path.Combine(sUserFolder, sFile)))
+                    File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", sFile), Path.Combine(sUserFolder, sFile));
             clmelvoLinVeriables.GetclmelvoLinVariablesInstance();
             clsObjectClass.clmelvoLinVeriables_Instance();
             clmelvoLinVeriables.objclmelvoLinVariables.bIsOpenExtProject = false;

@@ -266,16 +266,16 @@ namespace MelvaRo.Forms
                 // are filled and before the saved type is reselected further down.
                 objclsActuator.PopActType(ref cboActuatorType, cboApplicationFactor);
                 if (drActuator["ActUOM"].ToString() != "0")
-                    cboActTorqueUnit.SelectedValue = drActuator["ActUOM"].ToString();
+                    cboActTorqueUnit.SelectedValue = drActuator["ActUOM"];
 
                 if (drActuator["ActApplicationFactorID"].ToString() != "0")
-                    cboApplicationFactor.SelectedValue = drActuator["ActApplicationFactorID"].ToString();
+                    cboApplicationFactor.SelectedValue = drActuator["ActApplicationFactorID"];
 
                 if (drActuator["ActBCharOfAppID"].ToString() != "0")
-                    cboActBCharOfApp.SelectedValue = drActuator["ActBCharOfAppID"].ToString();
+                    cboActBCharOfApp.SelectedValue = drActuator["ActBCharOfAppID"];
 
                 if (drActuator["ActFrequencyFactorID"].ToString() != "0")
-                    cboFrequencyFactor.SelectedValue = drActuator["ActFrequencyFactorID"].ToString();
+                    cboFrequencyFactor.SelectedValue = drActuator["ActFrequencyFactorID"];
 
                 if (drActuator["ActSafetyFactor"].ToString() != "0")
                     txtSafetyFactor.Text = drActuator["ActSafetyFactor"].ToString();
@@ -610,7 +610,7 @@ namespace MelvaRo.Forms
 
                 if (drActuator["ActFailPositionID"].ToString() != "0")
                 {
-                    cboFailPosition.SelectedValue = drActuator["ActFailPositionID"].ToString();
+                    cboFailPosition.SelectedValue = drActuator["ActFailPositionID"];
 
                     // The torque unit text and fail position are copied to globals only when a
                     // fail position was saved, for use by other screens.
@@ -621,10 +621,10 @@ namespace MelvaRo.Forms
                 }
 
                 if (drActuator["ActNoOfCylindersID"].ToString() != "0")
-                    cboActNoOfCylinders.SelectedValue = drActuator["ActNoOfCylindersID"].ToString();
+                    cboActNoOfCylinders.SelectedValue = drActuator["ActNoOfCylindersID"];
 
                 if (drActuator["ActYokeTypeID"].ToString() != "0")
-                    cboActYokeType.SelectedValue = drActuator["ActYokeTypeID"].ToString();
+                    cboActYokeType.SelectedValue = drActuator["ActYokeTypeID"];
 
                 // A torque with safety factor of "CF" marks a manual case, and no actuator size or
                 // available torque is worked out for it.
@@ -1116,14 +1116,14 @@ namespace MelvaRo.Forms
                 // Orientation, override and voltage are restored after the sizing above, so
                 // repopulating the lists does not reset them.
                 if (drActuator["ActOrientationID"].ToString() != "0")
-                    cboActOrientation.SelectedValue = drActuator["ActOrientationID"].ToString();
+                    cboActOrientation.SelectedValue = drActuator["ActOrientationID"];
 
                 if (drActuator["ActManualOverrideID"].ToString() != "0")
-                    cboManualOverride.SelectedValue = drActuator["ActManualOverrideID"].ToString();
+                    cboManualOverride.SelectedValue = drActuator["ActManualOverrideID"];
 
                 if (drActuator["ActSupplyVoltage"].ToString() != "0")
                 {
-                    cboSupplyVoltage.SelectedValue = drActuator["ActSupplyVoltage"].ToString();
+                    cboSupplyVoltage.SelectedValue = drActuator["ActSupplyVoltage"];
                     // A saved voltage value of "100" moves the choice to the free-text box and
                     // restores the custom voltage text. Any other value hides the text box behind
                     // the combo.
@@ -1144,21 +1144,21 @@ namespace MelvaRo.Forms
                 // no matching item.
                 if (drActuator["ActModelID"].ToString() != "0")
                 {
-                    cboActuatorModel.SelectedValue = drActuator["ActModelID"].ToString();             
+                    cboActuatorModel.SelectedValue = drActuator["ActModelID"];             
                     cboActuatorModel.SelectedIndex = FindInCombo1(cboActuatorModel, drActuator["ActModelID"].ToString(), true);
                 }
                 if (drActuator["ActBAvlTorqueElecID"].ToString() != "0")
                 {
-                    cboActBAvlTorqueElec.SelectedValue = drActuator["ActBAvlTorqueElecID"].ToString();
+                    cboActBAvlTorqueElec.SelectedValue = drActuator["ActBAvlTorqueElecID"];
                 }
                 if (drActuator["ActSizeID"].ToString() != "0")
                 {
-                    cboActuatorSize.SelectedValue = drActuator["ActSizeID"].ToString();
+                    cboActuatorSize.SelectedValue = drActuator["ActSizeID"];
                     cboActuatorSize.SelectedIndex = FindInCombo1(cboActuatorSize, drActuator["ActSizeID"].ToString(), true);
                 }
                 if (drActuator["ActNoOfSpringID"].ToString() != "0")
                 {
-                    cboNoOfSpring.SelectedValue = drActuator["ActNoOfSpringID"].ToString();
+                    cboNoOfSpring.SelectedValue = drActuator["ActNoOfSpringID"];
                     cboNoOfSpring.SelectedIndex = FindInCombo1(cboNoOfSpring, drActuator["ActNoOfSpringID"].ToString(), true);
                 }
 

@@ -1807,28 +1807,28 @@ namespace MelvaRo.Forms
             this.lblv.Text = "v";
             this.lblv.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F);
             // lblRatedCV
-            this.lblRatedCV.Location = new System.Drawing.Point(4, 339);
+            this.lblRatedCV.Location = new System.Drawing.Point(4, 340);
             this.lblRatedCV.Name = "lblRatedCV";
             this.lblRatedCV.Size = new System.Drawing.Size(142, 17);
             this.lblRatedCV.TabIndex = 118;
             this.lblRatedCV.Text = "Rated Cv";
             this.lblRatedCV.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // lblTravelPercent
-            this.lblTravelPercent.Location = new System.Drawing.Point(4, 357);
+            this.lblTravelPercent.Location = new System.Drawing.Point(4, 359);
             this.lblTravelPercent.Name = "lblTravelPercent";
             this.lblTravelPercent.Size = new System.Drawing.Size(142, 17);
             this.lblTravelPercent.TabIndex = 119;
             this.lblTravelPercent.Text = "Opening %";
             this.lblTravelPercent.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // lblPredSPL
-            this.lblPredSPL.Location = new System.Drawing.Point(4, 375);
+            this.lblPredSPL.Location = new System.Drawing.Point(4, 378);
             this.lblPredSPL.Name = "lblPredSPL";
             this.lblPredSPL.Size = new System.Drawing.Size(142, 17);
             this.lblPredSPL.TabIndex = 120;
             this.lblPredSPL.Text = "Pred. SPL dB(A)";
             this.lblPredSPL.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // lblFlorXt
-            this.lblFlorXt.Location = new System.Drawing.Point(4, 393);
+            this.lblFlorXt.Location = new System.Drawing.Point(4, 397);
             this.lblFlorXt.Name = "lblFlorXt";
             this.lblFlorXt.Size = new System.Drawing.Size(142, 17);
             this.lblFlorXt.TabIndex = 121;
@@ -1836,34 +1836,34 @@ namespace MelvaRo.Forms
             this.lblFlorXt.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblFlorXt.Visible = false;
             // lblF
-            this.lblF.Location = new System.Drawing.Point(130, 393);
+            this.lblF.Location = new System.Drawing.Point(130, 397);
             this.lblF.Name = "lblF";
             this.lblF.Size = new System.Drawing.Size(10, 17);
             this.lblF.TabIndex = 122;
             this.lblF.Text = "F";
             // lblFL
             this.lblFL.AutoSize = true;
-            this.lblFL.Location = new System.Drawing.Point(139, 396);
+            this.lblFL.Location = new System.Drawing.Point(139, 400);
             this.lblFL.Name = "lblFL";
             this.lblFL.TabIndex = 123;
             this.lblFL.Text = "L";
             this.lblFL.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F);
             // lblValveVelocity
-            this.lblValveVelocity.Location = new System.Drawing.Point(4, 411);
+            this.lblValveVelocity.Location = new System.Drawing.Point(4, 416);
             this.lblValveVelocity.Name = "lblValveVelocity";
             this.lblValveVelocity.Size = new System.Drawing.Size(142, 17);
             this.lblValveVelocity.TabIndex = 124;
             this.lblValveVelocity.Text = "Valve Velocity";
             this.lblValveVelocity.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // lblBodyVelocity
-            this.lblBodyVelocity.Location = new System.Drawing.Point(4, 429);
+            this.lblBodyVelocity.Location = new System.Drawing.Point(4, 435);
             this.lblBodyVelocity.Name = "lblBodyVelocity";
             this.lblBodyVelocity.Size = new System.Drawing.Size(142, 17);
             this.lblBodyVelocity.TabIndex = 125;
             this.lblBodyVelocity.Text = "Outlet Pipe Vel.";
             this.lblBodyVelocity.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // lblMachNumber
-            this.lblMachNumber.Location = new System.Drawing.Point(4, 429);
+            this.lblMachNumber.Location = new System.Drawing.Point(4, 435);
             this.lblMachNumber.Name = "lblMachNumber";
             this.lblMachNumber.Size = new System.Drawing.Size(142, 17);
             this.lblMachNumber.TabIndex = 126;
@@ -1871,7 +1871,7 @@ namespace MelvaRo.Forms
             this.lblMachNumber.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lblMachNumber.Visible = false;
             // lblWarning
-            this.lblWarning.Location = new System.Drawing.Point(90, 447);
+            this.lblWarning.Location = new System.Drawing.Point(90, 454);
             this.lblWarning.Name = "lblWarning";
             this.lblWarning.Size = new System.Drawing.Size(56, 17);
             this.lblWarning.TabIndex = 127;
@@ -1879,33 +1879,33 @@ namespace MelvaRo.Forms
             this.lblWarning.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // cboCvKv
             this.cboCvKv.Items.AddRange(new object[] { "Cv", "Kv" });
-            this.cboCvKv.Location = new System.Drawing.Point(456, 337);
+            this.cboCvKv.Location = new System.Drawing.Point(456, 338);
             this.cboCvKv.Name = "cboCvKv";
             this.cboCvKv.Size = new System.Drawing.Size(76, 21);
             this.cboCvKv.TabIndex = 128;
             this.cboCvKv.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             // chkCustomFl
-            this.chkCustomFl.Location = new System.Drawing.Point(456, 391);
+            this.chkCustomFl.Location = new System.Drawing.Point(456, 395);
             this.chkCustomFl.Name = "chkCustomFl";
             this.chkCustomFl.Size = new System.Drawing.Size(76, 20);
             this.chkCustomFl.TabIndex = 129;
             this.chkCustomFl.Text = "Custom";
             this.chkCustomFl.Click += new System.EventHandler(this.chkCustomFl_Click);
             // cboValveOutletUnit
-            this.cboValveOutletUnit.Location = new System.Drawing.Point(456, 409);
+            this.cboValveOutletUnit.Location = new System.Drawing.Point(456, 414);
             this.cboValveOutletUnit.Name = "cboValveOutletUnit";
             this.cboValveOutletUnit.Size = new System.Drawing.Size(76, 21);
             this.cboValveOutletUnit.TabIndex = 130;
             this.cboValveOutletUnit.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             // lblvisible
             this.lblvisible.AutoSize = true;
-            this.lblvisible.Location = new System.Drawing.Point(456, 447);
+            this.lblvisible.Location = new System.Drawing.Point(456, 454);
             this.lblvisible.Name = "lblvisible";
             this.lblvisible.TabIndex = 131;
             this.lblvisible.Text = "Calculated";
             this.lblvisible.Visible = false;
             // chkRevisedNoiseCalc
-            this.chkRevisedNoiseCalc.Location = new System.Drawing.Point(456, 427);
+            this.chkRevisedNoiseCalc.Location = new System.Drawing.Point(456, 433);
             this.chkRevisedNoiseCalc.Name = "chkRevisedNoiseCalc";
             this.chkRevisedNoiseCalc.Size = new System.Drawing.Size(76, 20);
             this.chkRevisedNoiseCalc.TabIndex = 132;
