@@ -1,9 +1,8 @@
 using System;
-using System.IO;
 using System.Linq;
-using System.Text;
+using System.Reflection;
 using System.Windows.Forms;
-using melvoLin;
+using C1.Win.C1Command;
 using MelvaRo.Classes;
 using MelvaRo.Forms;
 using Xunit;
@@ -11,96 +10,224 @@ using static MelvaRo.Tests.ProgramFixture;
 
 namespace MelvaRo.Tests
 {
+    /// <summary>
+    /// The actuator, accessories and material screens of a 4" series 230 butterfly valve (brand
+    /// Calrivan) with a 150 psig shut-off, driven through the screens' own handlers.
+    /// </summary>
     public class ActuatorTests
     {
-        static void Dump(StringBuilder sb, Control c, string indent)
-        {
-            foreach (Control ch in c.Controls)
-            {
-                string s = ch.Name + " [" + ch.GetType().Name + "] text='" + ch.Text + "'";
-                ComboBox cb = ch as ComboBox;
-                if (cb != null) s += " items=" + cb.Items.Count + " sel=" + cb.SelectedIndex + " val=" + cb.SelectedValue;
-                sb.AppendLine(indent + s);
-                Dump(sb, ch, indent + "  ");
-            }
-        }
-
-        [Fact]
-        public void ExploreForms()
-        {
-            StringBuilder sb = new StringBuilder();
-            Run(() =>
-            {
-                foreach (Func<Form> f in new Func<Form>[] { () => new frmActuator(), () => new frmAccessories(), () => new frmMaterial(), () => new frmExceedingMOP(), () => new Accessories() })
-                {
-                    try { Form frm = f(); sb.AppendLine(frm.Name + " ok " + frm.Controls.Count); frm.Dispose(); }
-                    catch (Exception ex) { sb.AppendLine("FAIL " + ex); }
-                }
-            });
-            File.WriteAllText("/tmp/actuator/forms.txt", sb.ToString());
-        }
-
+        /// <summary>A user's pick: Mono raises SelectionChangeCommitted before the index changes.</summary>
         static void Pick(object frm, string sCombo, object value)
         {
             ComboBox cbo = Get<ComboBox>(frm, sCombo);
-            typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(cbo, new object[] { EventArgs.Empty });
+            typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(cbo, new object[] { EventArgs.Empty });
             cbo.SelectedValue = value;
         }
 
-        static void Leave(object frm, string sBox, string sText)
+        /// <summary>Types into a box and leaves it.</summary>
+        static void Type(object frm, string sBox, string sText)
         {
             Get<TextBox>(frm, sBox).Text = sText;
-            var m = frm.GetType().GetMethod(sBox + "_Leave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
-            if (m != null) m.Invoke(frm, new object[] { null, EventArgs.Empty });
+            MethodInfo leave = frm.GetType().GetMethod(sBox + "_Leave", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            if (leave != null) leave.Invoke(frm, new object[] { null, EventArgs.Empty });
+        }
+
+        static string Text(object frm, string sControl)
+        {
+            return Get<Control>(frm, sControl).Text;
+        }
+
+        static string[] Items(object frm, string sCombo)
+        {
+            ComboBox cbo = Get<ComboBox>(frm, sCombo);
+            return cbo.Items.Cast<object>().Select(o => cbo.GetItemText(o)).ToArray();
+        }
+
+        /// <summary>A new project with the valve chosen on the sizing screen.</summary>
+        static MDIMain StartWithValve(string sPath)
+        {
+            MDIMain objMain = Start(sPath);
+            Call(objMain, "butterflyValveToolStripMenuItem_Click", null, EventArgs.Empty);
+            frmSizingSelection fs = clsObjectClass.objfrmSizingSelection;
+            fs.cboCalrivanValveSeries.SelectedValue = 230;
+            fs.cboCalrivanValveSize.SelectedValue = 105;
+            Type(fs, "txtShutOffPress", "150");
+            return objMain;
+        }
+
+        /// <summary>The Actuator link of the main window's configuration panel.</summary>
+        static frmActuator ShowActuator(MDIMain objMain)
+        {
+            Call(objMain, "Act_llbl_LinkClicked_1", null, null);
+            return clsObjectClass.objfrmActuator;
+        }
+
+        /// <summary>The Material link of the main window's topic bar.</summary>
+        static void ShowMaterial(MDIMain objMain)
+        {
+            Call(objMain, "TopicBar_LinkClick_1", null, new C1TopicBarClickEventArgs(Get<C1TopicBar>(objMain, "TopicBar").Pages[1].Links[3]));
         }
 
         [Fact]
-        public void Explore()
+        public void RackAndPinionSpringReturn_IsSized_AndComesBackWithAccessoryAndMaterial()
         {
-            StringBuilder sb = new StringBuilder();
-            try
-            {
+            string sPath = NewProjectFile();
             Run(() =>
             {
-                string sPath = NewProjectFile();
-                MDIMain objMain = Start(sPath);
-                Call(objMain, "butterflyValveToolStripMenuItem_Click", null, EventArgs.Empty);
-                frmSizingSelection fs = clsObjectClass.objfrmSizingSelection;
-                fs.cboCalrivanValveSeries.SelectedValue = 230;
-                fs.cboCalrivanValveSize.SelectedValue = 105;
-                Leave(fs, "txtShutOffPress", "150");
-                Call(objMain, "Act_llbl_LinkClicked_1", null, null);
-                frmActuator fa = clsObjectClass.objfrmActuator;
+                MDIMain objMain = StartWithValve(sPath);
+                frmActuator fa = ShowActuator(objMain);
+                // 4" PTFE seat at 150 psig: 600 lbs-in in the table, times 1.25 for series 230.
+                Assert.Equal("750", Text(fa, "txtValveTorque"));
+                Assert.Equal("750", Text(fa, "txtTorque"));
+
                 Pick(fa, "cboActuatorType", 106);
                 Pick(fa, "cboFailPosition", 102);
-                Leave(fa, "txtSafetyFactor", "1.5");
-                Dump(sb, fa, "S0 ");
-                Messages.Clear();
+                Type(fa, "txtSafetyFactor", "1.5");
+                Assert.Equal("1125", Text(fa, "txtTorqueWithSafetyFactor"));
+                Assert.Equal("RP-160", Text(fa, "cboActuatorSize"));
+                Assert.Equal("4", Text(fa, "cboNoOfSpring"));
+                Call(objMain, "acc_llbl_LinkClicked_1", null, null);
+                Pick(clsObjectClass.objfrmAccessories, "cboMfgandModel_Pstnr", 104);
+                ShowMaterial(objMain);
+                Pick(clsObjectClass.objfrmMaterial, "cboCalrivanStemMaterial", 119);
+
                 Call(objMain, "save_Project_Info_ToolStripMenuItem_Click", null, EventArgs.Empty);
-                sb.AppendLine("MSG1: " + string.Join(" | ", Messages));
                 objMain = Start(sPath);
-                sb.AppendLine("MSG2: " + string.Join(" | ", Messages) + " nodes=" + objMain.tvw_ProjInfo.Nodes[0].Nodes.Count);
-                ComboBox cf = Get<ComboBox>(clsObjectClass.objfrmActuator, "cboFailPosition");
-                cf.SelectedIndexChanged += (o, e) => sb.AppendLine("FPIDX " + cf.SelectedIndex + " " + string.Join(" < ", new System.Diagnostics.StackTrace().GetFrames().Skip(1).Take(12).Select(f => f.GetMethod().Name)));
                 objMain.tvw_ProjInfo.SelectedNode = objMain.tvw_ProjInfo.Nodes[0].Nodes[0];
-                sb.AppendLine("MSG3: " + string.Join(" | ", Messages) + " acttype=" + ValveConfigStore.Instance().ActTypeID + " rows=" + ValveConfigStore.Instance().GlobalDataSet.Tables["Actuator"].Rows.Count);
-                var drA = ValveConfigStore.Instance().GlobalDataSet.Tables["Actuator"].Rows[0];
-                foreach (System.Data.DataColumn dc in drA.Table.Columns) sb.Append(dc.ColumnName + "=" + drA[dc] + "; ");
-                sb.AppendLine();
-                Dump(sb, clsObjectClass.objfrmActuator, "Q0 ");
-                foreach (string sc in new[] { "cboFailPosition", "cboActuatorType", "cboApplicationFactor", "cboActTorqueUnit", "cboActuatorSize" }) { var cbx = Get<ComboBox>(clsObjectClass.objfrmActuator, sc); var dv = cbx.DataSource as System.Data.DataView; sb.AppendLine("TYPE " + sc + " " + (dv == null ? "null" : dv.Table.Columns[1].DataType.Name)); }
-                sb.AppendLine("TYPE row " + drA["ActFailPositionID"].GetType().Name);
-                sb.AppendLine("PREV " + ValveConfigStore.Instance().PrevValveSeriesID + " " + ValveConfigStore.Instance().ValveSeriesID + " form=" + ValveConfigStore.Instance().CurrentFormName);
-                foreach (string st in new[] { "txtTorque", "txtShutOfPressure" }) { TextBox tb = Get<TextBox>(clsObjectClass.objfrmActuator, st); tb.TextChanged += (o, e) => sb.AppendLine("TCH " + tb.Name + "='" + tb.Text + "' " + string.Join(" < ", new System.Diagnostics.StackTrace().GetFrames().Skip(1).Take(8).Select(f => f.GetMethod().Name))); }
-                Call(objMain, "Act_llbl_LinkClicked_1", null, null);
-                sb.AppendLine("MSG4: " + string.Join(" | ", Messages));
-                Dump(sb, clsObjectClass.objfrmActuator, "R0 ");
+                fa = ShowActuator(objMain);
+                Assert.Equal("Series 230", Text(fa, "txtValveSeries"));
+                Assert.Equal(106, Convert.ToInt32(Get<ComboBox>(fa, "cboActuatorType").SelectedValue));
+                Assert.Equal("Close", Text(fa, "cboFailPosition"));
+                Assert.Equal("1.5", Text(fa, "txtSafetyFactor"));
+                Assert.Equal("RP-160", Text(fa, "cboActuatorSize"));
+                Call(objMain, "acc_llbl_LinkClicked_1", null, null);
+                Assert.Equal("PA-20 pneumatic positioner", Text(clsObjectClass.objfrmAccessories, "cboMfgandModel_Pstnr"));
+                ShowMaterial(objMain);
+                Assert.Equal("Nitronic 50 (NACE)", Text(clsObjectClass.objfrmMaterial, "cboCalrivanStemMaterial"));
+                Assert.Empty(Messages);
                 Stop();
             });
-            }
-            catch (Exception ex) { sb.AppendLine("EX " + ex); }
-            sb.AppendLine("END");
-            File.WriteAllText("/tmp/actuator/explore.txt", sb.ToString());
+        }
+
+        [Fact]
+        public void Electric_IsSizedByOutputTorque_InBothUnits()
+        {
+            Run(() =>
+            {
+                frmActuator fa = ShowActuator(StartWithValve(NewProjectFile()));
+                Pick(fa, "cboActuatorType", 104);
+                Assert.Equal("EQ-04", Text(fa, "cboActuatorSize"));
+                Assert.Equal("900", Text(fa, "txtAvailableActTorque"));
+
+                Pick(fa, "cboActTorqueUnit", 102);
+                // In Nm: 750 lbs-in is 85 Nm, 900 lbs-in 102 Nm.
+                Assert.Equal("85", Text(fa, "txtValveTorque"));
+                Assert.Equal("85", Text(fa, "txtTorqueWithSafetyFactor"));
+                Assert.Equal("102", Text(fa, "txtAvailableActTorque"));
+                Stop();
+            });
+        }
+
+        [Fact]
+        public void ScotchYoke_SupplyAboveMop_IsReducedToMop()
+        {
+            Run(() =>
+            {
+                frmActuator fa = ShowActuator(StartWithValve(NewProjectFile()));
+                Pick(fa, "cboActuatorType", 107);
+                Assert.Equal("45E1-2.5-SR0-DA", Text(fa, "cboActuatorSize"));
+                Assert.Equal("97.4", Text(fa, "lbl_MOP"));
+
+                string sTitle = null;
+                DialogActions.Enqueue(frm =>
+                {
+                    sTitle = frm.Text;
+                    clsObjectClass.objfrmExceedingMOP.RbtnReducePr.Checked = true;
+                    clsObjectClass.objfrmExceedingMOP.BtnSubmit.PerformClick();
+                });
+                Type(fa, "txtAvailableAirSupply", "100");
+                Assert.Equal("Supply Pressure Exceeds Actuator MOP", sTitle);
+                Assert.Equal("97.4", Text(fa, "txtAvailableAirSupply"));
+                Stop();
+            });
+        }
+
+        [Fact]
+        public void SafetyFactor_AboveTwo_IsRefused()
+        {
+            Run(() =>
+            {
+                frmActuator fa = ShowActuator(StartWithValve(NewProjectFile()));
+                Messages.Clear();
+                Type(fa, "txtSafetyFactor", "2.5");
+                Assert.Contains("Safety Factor should be between 1 and 2", Messages);
+                Assert.Equal("1", Text(fa, "txtSafetyFactor"));
+                Assert.Equal("750", Text(fa, "txtTorqueWithSafetyFactor"));
+                Stop();
+            });
+        }
+
+        [Fact]
+        public void Accessories_FollowThePositionerModel()
+        {
+            Run(() =>
+            {
+                MDIMain objMain = StartWithValve(NewProjectFile());
+                Pick(ShowActuator(objMain), "cboActuatorType", 106);
+                Call(objMain, "acc_llbl_LinkClicked_1", null, null);
+                frmAccessories fc = clsObjectClass.objfrmAccessories;
+                TabControl tab = Get<TabControl>(fc, "tabAccessory");
+                Assert.True(tab.TabPages[0].Enabled);
+                Assert.False(tab.TabPages[1].Enabled);
+
+                Pick(fc, "cboMfgandModel_Pstnr", 104);
+                Assert.Single(Items(fc, "cboType_Pstnr"));
+                Assert.Equal(2, Items(fc, "cboEnclosure_Pstnr").Length);
+                Assert.Equal("PT-4 position transmitter", Text(fc, "cboMfgandModel_PosInd"));
+
+                // "Other" asks for the model's name; the page is not left while it is blank.
+                Pick(fc, "cboMfgandModel_Pstnr", 100);
+                Assert.True(Get<TextBox>(fc, "txtMfgandModel_Pstnr").Visible);
+                Messages.Clear();
+                tab.SelectedIndex = 1;
+                Assert.Contains(" Please Enter Values in blank fields.", Messages);
+                Assert.Equal(0, tab.SelectedIndex);
+                Stop();
+            });
+        }
+
+        [Fact]
+        public void Material_ListsAndOrderCodeFollowTemperature_AndNace()
+        {
+            Run(() =>
+            {
+                MDIMain objMain = StartWithValve(NewProjectFile());
+                frmSizingSelection fs = clsObjectClass.objfrmSizingSelection;
+                ShowMaterial(objMain);
+                frmMaterial fm = clsObjectClass.objfrmMaterial;
+                Assert.Equal("Series 230-4\"-Class 300-WCB-Wafer-S1", Text(fs, "txtCalrivanCode"));
+                Assert.Equal(new[] { "17-4PH H1150", "Nitronic 50 (NACE)", "316 SS", "Other" }, Items(fm, "cboCalrivanStemMaterial"));
+                Assert.Equal(new[] { "PTFE", "PEEK", "Stellite", "Other" }, Items(fm, "cboCalrivanSeatMaterial"));
+
+                // At 700 °F only the materials rated that hot stay.
+                Type(fs, "txtMaxDesignTemperature", "700");
+                ShowMaterial(objMain);
+                Assert.Equal(new[] { "Nitronic 50 (NACE)", "316 SS", "Other" }, Items(fm, "cboCalrivanStemMaterial"));
+                Assert.Equal(new[] { "Graphite", "Other" }, Items(fm, "cboCalrivanSteamPacking"));
+                Assert.Equal(new[] { "Stellite", "Other" }, Items(fm, "cboCalrivanSeatMaterial"));
+
+                // The material code (the order code's last part) is one of them: S1 is rated to
+                // 450 °F only, so the code becomes H1.
+                Assert.Equal("Series 230-4\"-Class 300-WCB-Wafer-H1", Text(fs, "txtCalrivanCode"));
+
+                // NACE: once it is chosen, the next change of the valve sends the chosen materials
+                // to "Other" for the user to name.
+                Get<ComboBox>(fs, "cboCalrivanNaceCompliance").SelectedValue = 101;
+                Get<ComboBox>(fs, "cboCalrivanFireSafeValve").SelectedValue = 101;
+                foreach (string sCombo in new[] { "cboCalrivanStemMaterial", "cboCalrivanDiscMaterial", "cboCalrivanSeatMaterial", "cboCalrivanSteamPacking" })
+                    Assert.Equal("Other", Text(fm, sCombo));
+                Stop();
+            });
         }
     }
 }

@@ -40,6 +40,21 @@ namespace MelvaRo.Tests
                 sb.AppendLine("txt=" + Get<Control>(frm, "txtFileName").Text);
                 Call(frm, "btnExport_Click", null, EventArgs.Empty);
                 sb.AppendLine("MSG2: " + string.Join(" | ", Messages));
+                string sPath2 = NewProjectFile();
+                objMain = Start(sPath2);
+                Call(objMain, "importToolStripMenuItem_Click", null, EventArgs.Empty);
+                sb.AppendLine("MSG3: " + string.Join(" | ", Messages));
+                frmImportNew frmI = clsObjectClass.objfrmImport;
+                sb.AppendLine("import visible=" + frmI.Visible + " parent=" + frmI.Parent + " mdi=" + frmI.MdiParent);
+                DialogActions.Enqueue(f => ChooseFile(f, sXml));
+                Call(frmI, "btnImportFile_Click", null, EventArgs.Empty);
+                sb.AppendLine("MSG4: " + string.Join(" | ", Messages));
+                Call(frmI, "btnImport_Click", null, EventArgs.Empty);
+                sb.AppendLine("MSG5: " + string.Join(" | ", Messages));
+                sb.AppendLine("nodes=" + objMain.tvw_ProjInfo.Nodes[0].Nodes.Count);
+                foreach (TreeNode n in objMain.tvw_ProjInfo.Nodes[0].Nodes) sb.AppendLine(" node " + n.Text);
+                DataTable dtl = clsObjectClass.objclsCommon.FillDataTable("SELECT LineItemID,LineItemDescription,BrandID,Revision FROM LineIndex", clmelvoLinVeriables.objclmelvoLinVariables.sProjectConnString);
+                foreach (DataRow r in dtl.Rows) sb.AppendLine(" row " + string.Join(",", r.ItemArray));
                 Stop();
             });
             } catch (Exception ex) { sb.AppendLine("EX " + ex); }

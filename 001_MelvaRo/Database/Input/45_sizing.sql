@@ -62,7 +62,7 @@ WITH a(id, seq) AS (VALUES (100, 1), (101, 2), (109, 3), (105, 4), (111, 5), (12
   (106, 11), (112, 12), (108, 13), (110, 14), (116, 15), (120, 16))
 INSERT INTO ModelConfig (ValveModelID, AttributeID, Sequence, IsMaterial, IsVisible) SELECT 105, id, seq, CASE WHEN id IN (107, 113) THEN -1 ELSE 0 END, CASE WHEN id = 100 THEN 0 ELSE -1 END FROM a;
 INSERT INTO Dependency (ValveModelID, AttributeID, DependentAttrID)
- SELECT 105, AttributeID, -1 FROM ModelConfig WHERE ValveModelID = 105 AND AttributeID <> 100;
+ SELECT 105, AttributeID, CASE WHEN AttributeID = 113 THEN 101 ELSE -1 END FROM ModelConfig WHERE ValveModelID = 105 AND AttributeID <> 100;
 INSERT INTO RatedCV_Ref (RatedCVID, RatedCV, RatedCVPrintDesc, Rank) VALUES
  (1014, '40', '40', 1), (1015, '100', '100', 2), (1016, '170', '170', 3), (1017, '400', '400', 4), (1018, '700', '700', 5),
  (1019, '1600', '1600', 6), (1020, '2900', '2900', 7);
@@ -104,3 +104,22 @@ INSERT INTO OrderCode_ref (ValveModelID, SeatMaterialID, OrderCode) VALUES (105,
 -- Application: cboApplication_SelectedIndexChanged selects AppID 33, the "Other" entry whose
 -- free-text name (OtherApplicationName) is kept, and loading a saved item reads that id back.
 UPDATE ApplicationData SET AppID = 33 WHERE AppID = 100;
+
+-- AvailableModels offers a ball series only when its body materials are rows of the current
+-- language (1); every other BodyMaterial_ref query takes language 1 or -1.
+UPDATE BodyMaterial_ref SET languageid = 1 WHERE languageid = -1;
+
+-- Series 105's trim (seat) material follows the valve size (Dependency above; the screen refills
+-- it after a size change and keeps its query), listed per size in SeatMaterial_L.
+CREATE TABLE [SeatMaterial_L] ([SeatMaterialID] INT, [ValveSizeID] INT, [ValveModelID] INT);
+INSERT INTO SeatMaterial_L (SeatMaterialID, ValveSizeID, ValveModelID) VALUES (101, -1, 105), (102, -1, 105), (104, -1, 105);
+
+-- Seat ratings of series 105 (AvailableSeatMaterial reads MaterialTableNameGr2, plus "4" below
+-- size 112 or "6" from it for the PTFE seat, in the ANSICL150 column): psi by deg F.
+UPDATE SeatMaterial_Ref SET MaterialTableNameGr2 = 'PT_Seat' WHERE SeatMaterialID IN (101, 102, 104);
+CREATE TABLE [PT_Seat] ([TempF] DOUBLE, [ANSICL150] DOUBLE);
+CREATE TABLE [PT_Seat4] ([TempF] DOUBLE, [ANSICL150] DOUBLE);
+CREATE TABLE [PT_Seat6] ([TempF] DOUBLE, [ANSICL150] DOUBLE);
+INSERT INTO PT_Seat (TempF, ANSICL150) VALUES (-325, 285), (100, 275), (200, 235), (300, 215), (400, 195), (500, 170), (600, 140), (800, 80);
+INSERT INTO PT_Seat4 (TempF, ANSICL150) VALUES (-50, 275), (100, 275), (200, 200), (300, 125), (400, 50);
+INSERT INTO PT_Seat6 (TempF, ANSICL150) VALUES (-50, 200), (100, 200), (200, 150), (300, 90), (400, 40);

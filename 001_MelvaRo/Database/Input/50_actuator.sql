@@ -18,6 +18,9 @@ ALTER TABLE S92_93ActTorque ADD COLUMN [100_Start_Psig] DOUBLE;
 ALTER TABLE S92_93ActTorque ADD COLUMN [100_End_Psig] DOUBLE;
 ALTER TABLE S92_93ActTorque ADD COLUMN [120_Start_Psig] DOUBLE;
 ALTER TABLE S92_93ActTorque ADD COLUMN [120_End_Psig] DOUBLE;
+-- Basic torque of series 219 and 227 by size in inches and shut-off pressure (psig); those
+-- series are not seeded, so it stays empty.
+CREATE TABLE [ActBS31H_39L] ([ValveSize] DOUBLE, [ShutOffPress] DOUBLE, [Torque] DOUBLE);
 
 -- The service of the valve (sizing screen) keys the actuator types, models and sizes.
 INSERT INTO Service_Ref (ServiceID, Service, ServicePrintDesc, Rank) VALUES

@@ -26,28 +26,28 @@ namespace MelvaRo.Forms
                 // A stored "0" means nothing was chosen, so the combo keeps whatever selection it
                 // already has rather than being set to a zero ID.
                 if (dr["MfgAndModelID_Pstnr"].ToString() != "0" && dr["MfgAndModelID_Pstnr"].ToString() != null)
-                    cboMfgandModel_Pstnr.SelectedValue = dr["MfgAndModelID_Pstnr"].ToString();
+                    cboMfgandModel_Pstnr.SelectedValue = dr["MfgAndModelID_Pstnr"];
 
                 if (dr["TypeID_Pstnr"].ToString() != "0" && dr["TypeID_Pstnr"].ToString() != null)
-                    cboType_Pstnr.SelectedValue = dr["TypeID_Pstnr"].ToString();
+                    cboType_Pstnr.SelectedValue = dr["TypeID_Pstnr"];
 
                 if (dr["SignalTypeID_Pstnr"].ToString() != "0" && dr["SignalTypeID_Pstnr"].ToString() != null)
-                    cboSignalType_Pstnr.SelectedValue = dr["SignalTypeID_Pstnr"].ToString();
+                    cboSignalType_Pstnr.SelectedValue = dr["SignalTypeID_Pstnr"];
 
                 if (dr["InputCtrlSgnlID_Pstnr"].ToString() != "0" && dr["InputCtrlSgnlID_Pstnr"].ToString() != null)
-                    cboInputCtrlSgnl_Pstnr.SelectedValue = dr["InputCtrlSgnlID_Pstnr"].ToString();
+                    cboInputCtrlSgnl_Pstnr.SelectedValue = dr["InputCtrlSgnlID_Pstnr"];
 
                 if (dr["OnIncOpID_Pstnr"].ToString() != "0" && dr["OnIncOpID_Pstnr"].ToString() != null)
-                    cboOnIncOp_Pstnr.SelectedValue = dr["OnIncOpID_Pstnr"].ToString();
+                    cboOnIncOp_Pstnr.SelectedValue = dr["OnIncOpID_Pstnr"];
 
                 if (dr["GaugesID_Pstnr"].ToString() != "0" && dr["GaugesID_Pstnr"].ToString() != null)
-                    cboGauges_Pstnr.SelectedValue = dr["GaugesID_Pstnr"].ToString();
+                    cboGauges_Pstnr.SelectedValue = dr["GaugesID_Pstnr"];
 
                 if (dr["BypassID_Pstnr"].ToString() != "0" && dr["BypassID_Pstnr"].ToString() != null)
-                    cboByPass_Pstnr.SelectedValue = dr["BypassID_Pstnr"].ToString();
+                    cboByPass_Pstnr.SelectedValue = dr["BypassID_Pstnr"];
 
                 if (dr["CharacteristicID_Pstnr"].ToString() != "0" && dr["CharacteristicID_Pstnr"].ToString() != null)
-                    cboCharacteristic_Pstnr.SelectedValue = dr["CharacteristicID_Pstnr"].ToString();
+                    cboCharacteristic_Pstnr.SelectedValue = dr["CharacteristicID_Pstnr"];
 
                 // A DBNull column converts to "" through ToString, and IsNullOrEmpty also skips
                 // that case, so a null booster value leaves the combo as it is.
@@ -55,131 +55,131 @@ namespace MelvaRo.Forms
                     cboVolumeBooster_Pstnr.SelectedValue = dr["VolumeBooster_Pstnr"].ToString();
 
                 if (dr["PstnFbID_Pstnr"].ToString() != "0" && dr["PstnFbID_Pstnr"].ToString() != null)
-                    cboPstnFb_Pstnr.SelectedValue = dr["PstnFbID_Pstnr"].ToString();
+                    cboPstnFb_Pstnr.SelectedValue = dr["PstnFbID_Pstnr"];
 
                 if (dr["LimitSwitchID_Pstnr"].ToString() != "0" && dr["LimitSwitchID_Pstnr"].ToString() != null)
-                    cboLimitSwitch_Pstnr.SelectedValue = dr["LimitSwitchID_Pstnr"].ToString();
+                    cboLimitSwitch_Pstnr.SelectedValue = dr["LimitSwitchID_Pstnr"];
 
                 if (dr["AlarmSwitchID_Pstnr"].ToString() != "0" && dr["AlarmSwitchID_Pstnr"].ToString() != null)
-                    cboAlarmSwitch_Pstnr.SelectedValue = dr["AlarmSwitchID_Pstnr"].ToString();
+                    cboAlarmSwitch_Pstnr.SelectedValue = dr["AlarmSwitchID_Pstnr"];
 
                 if (dr["EnclosureID_Pstnr"].ToString() != "0" && dr["EnclosureID_Pstnr"].ToString() != null)
-                    cboEnclosure_Pstnr.SelectedValue = dr["EnclosureID_Pstnr"].ToString();
+                    cboEnclosure_Pstnr.SelectedValue = dr["EnclosureID_Pstnr"];
 
                 // The extra "" test makes a null certification column behave like "0" and leaves
                 // the combo untouched.
                 if (dr["CertificationID_Pstnr"].ToString() != "0" && dr["CertificationID_Pstnr"].ToString() != null && dr["CertificationID_Pstnr"].ToString() != "")
-                    cboCertification_Pstnr.SelectedValue = dr["CertificationID_Pstnr"].ToString();
+                    cboCertification_Pstnr.SelectedValue = dr["CertificationID_Pstnr"];
 
                 // Solenoid Valve(SOV)
                 if (dr["MfgAndModelID_Slnd"].ToString() != "0" && dr["MfgAndModelID_Slnd"].ToString() != null)
-                    cboMfgandModel_Slnd.SelectedValue = dr["MfgAndModelID_Slnd"].ToString();
+                    cboMfgandModel_Slnd.SelectedValue = dr["MfgAndModelID_Slnd"];
 
                 // Solenoid detail IDs are loaded even when no solenoid maker is stored; the
                 // clearing pass below resets them if the maker is "None".
                 if (dr["TypeID_Slnd"].ToString() != "0" && dr["TypeID_Slnd"].ToString() != null)
-                    cboType_Slnd.SelectedValue = dr["TypeID_Slnd"].ToString();
+                    cboType_Slnd.SelectedValue = dr["TypeID_Slnd"];
 
                 if (dr["EnclosureID_Slnd"].ToString() != "0" && dr["EnclosureID_Slnd"].ToString() != null)
-                    cboEnclosure_Slnd.SelectedValue = dr["EnclosureID_Slnd"].ToString();
+                    cboEnclosure_Slnd.SelectedValue = dr["EnclosureID_Slnd"];
 
                 if (dr["VoltageID_Slnd"].ToString() != "0" && dr["VoltageID_Slnd"].ToString() != null)
-                   cboVoltage_Slnd.SelectedValue = dr["VoltageID_Slnd"].ToString();
+                   cboVoltage_Slnd.SelectedValue = dr["VoltageID_Slnd"];
 
                 // Air Set
                 if (dr["MfgAndModelID_Airset"].ToString() != "0" && dr["MfgAndModelID_Airset"].ToString() != null)
-                    cboMfgandModel_Airset.SelectedValue = dr["MfgAndModelID_Airset"].ToString();
+                    cboMfgandModel_Airset.SelectedValue = dr["MfgAndModelID_Airset"];
 
                 if (dr["RangeID_Airset"].ToString() != "0" && dr["RangeID_Airset"].ToString() != null)
-                    cboRange_Airset.SelectedValue = dr["RangeID_Airset"].ToString();
+                    cboRange_Airset.SelectedValue = dr["RangeID_Airset"];
 
                 if (dr["FilterID_Airset"].ToString() != "0" && dr["FilterID_Airset"].ToString() != null)
-                    cboFilter_Airset.SelectedValue = dr["FilterID_Airset"].ToString();
+                    cboFilter_Airset.SelectedValue = dr["FilterID_Airset"];
 
                 if (dr["GaugesID_Airset"].ToString() != "0" && dr["GaugesID_Airset"].ToString() != null)
-                    cboGauges_Airset.SelectedValue = dr["GaugesID_Airset"].ToString();
+                    cboGauges_Airset.SelectedValue = dr["GaugesID_Airset"];
 
                 if (dr["ConnectionID_Airset"].ToString() != "0" && dr["ConnectionID_Airset"].ToString() != null && dr["ConnectionID_Airset"].ToString() != "")
-                    cboConnection_Airset.SelectedValue = dr["ConnectionID_Airset"].ToString();
+                    cboConnection_Airset.SelectedValue = dr["ConnectionID_Airset"];
 
                 // Position Indicator
                 if (dr["MfgAndModelID_PosInd"].ToString() != "0" && dr["MfgAndModelID_PosInd"].ToString() != null)
-                    cboMfgandModel_PosInd.SelectedValue = dr["MfgAndModelID_PosInd"].ToString();
+                    cboMfgandModel_PosInd.SelectedValue = dr["MfgAndModelID_PosInd"];
 
                 if (dr["TypeID_PosInd"].ToString() != "0" && dr["TypeID_PosInd"].ToString() != null)
-                    cboType_PosInd.SelectedValue = dr["TypeID_PosInd"].ToString();
+                    cboType_PosInd.SelectedValue = dr["TypeID_PosInd"];
 
                 if (dr["HVDisplayID_PosInd"].ToString() != "0" && dr["HVDisplayID_PosInd"].ToString() != null)
-                    cboHVDisplay_PosInd.SelectedValue = dr["HVDisplayID_PosInd"].ToString();
+                    cboHVDisplay_PosInd.SelectedValue = dr["HVDisplayID_PosInd"];
 
                 if (dr["SwitchTypeID_PosInd"].ToString() != "0" && dr["SwitchTypeID_PosInd"].ToString() != null)
-                    cboSwitchType_PosInd.SelectedValue = dr["SwitchTypeID_PosInd"].ToString();
+                    cboSwitchType_PosInd.SelectedValue = dr["SwitchTypeID_PosInd"];
 
                 if (dr["AdjPosTargetID_PosInd"].ToString() != "0" && dr["AdjPosTargetID_PosInd"].ToString() != null)
-                    cboAdjPosTarget_PosInd.SelectedValue = dr["AdjPosTargetID_PosInd"].ToString();
+                    cboAdjPosTarget_PosInd.SelectedValue = dr["AdjPosTargetID_PosInd"];
 
                 if (dr["EnclosureID_PosInd"].ToString() != "0" && dr["EnclosureID_PosInd"].ToString() != null)
-                    cboEnclosure_PosInd.SelectedValue = dr["EnclosureID_PosInd"].ToString();
+                    cboEnclosure_PosInd.SelectedValue = dr["EnclosureID_PosInd"];
 
                 // DCS
                 if (dr["MfgAndModelID_DCS"].ToString() != "0" && dr["MfgAndModelID_DCS"].ToString() != null)
-                    cboMfgandModel_DCS.SelectedValue = dr["MfgAndModelID_DCS"].ToString();
+                    cboMfgandModel_DCS.SelectedValue = dr["MfgAndModelID_DCS"];
 
                 if (dr["SolenoidTypeID_DCS"].ToString() != "0" && dr["SolenoidTypeID_DCS"].ToString() != null)
-                    cboSolenoidType_DCS.SelectedValue = dr["SolenoidTypeID_DCS"].ToString();
+                    cboSolenoidType_DCS.SelectedValue = dr["SolenoidTypeID_DCS"];
 
                 if (dr["VoltageID_DCS"].ToString() != "0" && dr["VoltageID_DCS"].ToString() != null)
-                    cboVoltage_DCS.SelectedValue = dr["VoltageID_DCS"].ToString();
+                    cboVoltage_DCS.SelectedValue = dr["VoltageID_DCS"];
 
                 if (dr["EnclosureID_DCS"].ToString() != "0" && dr["EnclosureID_DCS"].ToString() != null)
-                    cboEnclosure_DCS.SelectedValue = dr["EnclosureID_DCS"].ToString();
+                    cboEnclosure_DCS.SelectedValue = dr["EnclosureID_DCS"];
 
                 // Volume Booster
                 if (dr["MfgAndModelID_VolBstr"].ToString() != "0" && dr["MfgAndModelID_VolBstr"].ToString() != null)
-                    cboMfgandModel_VolBstr.SelectedValue = dr["MfgAndModelID_VolBstr"].ToString();
+                    cboMfgandModel_VolBstr.SelectedValue = dr["MfgAndModelID_VolBstr"];
 
                 // Limit Switch
                 if (dr["MfgAndModelID_LmtSw"].ToString() != "0" && dr["MfgAndModelID_LmtSw"].ToString() != null)
-                    cboMfgandModel_LmtSw.SelectedValue = dr["MfgAndModelID_LmtSw"].ToString();
+                    cboMfgandModel_LmtSw.SelectedValue = dr["MfgAndModelID_LmtSw"];
 
                 if (dr["ContactsID_LmtSw"].ToString() != "0" && dr["ContactsID_LmtSw"].ToString() != null)
-                    cboContacts_LmtSw.SelectedValue = dr["ContactsID_LmtSw"].ToString();
+                    cboContacts_LmtSw.SelectedValue = dr["ContactsID_LmtSw"];
 
                 if (dr["RatingID_LmtSw"].ToString() != "0" && dr["RatingID_LmtSw"].ToString() != null)
-                    cboRating_LmtSw.SelectedValue = dr["RatingID_LmtSw"].ToString();
+                    cboRating_LmtSw.SelectedValue = dr["RatingID_LmtSw"];
 
                 // This reads the EnclosureID_LmtSwitch column, while the store field cleared below
                 // is EnclosureID_LmtSw; the two names differ.
                 if (dr["EnclosureID_LmtSwitch"].ToString() != "0" && !string.IsNullOrEmpty(dr["EnclosureID_LmtSwitch"].ToString()))
-                    cboEnclosure_LmtSw.SelectedValue = dr["EnclosureID_LmtSwitch"].ToString();
+                    cboEnclosure_LmtSw.SelectedValue = dr["EnclosureID_LmtSwitch"];
 
                 if (dr["TypeID_LmtSw"].ToString() != "0" && dr["TypeID_LmtSw"].ToString() != null)
-                cboType_LmtSw.SelectedValue = dr["TypeID_LmtSw"].ToString();
+                cboType_LmtSw.SelectedValue = dr["TypeID_LmtSw"];
 
                 if (dr["PositionID_LmtSw"].ToString() != "0" && dr["PositionID_LmtSw"].ToString() != null)
-                    cboPosition_LmtSw.SelectedValue = dr["PositionID_LmtSw"].ToString();
+                    cboPosition_LmtSw.SelectedValue = dr["PositionID_LmtSw"];
 
                 // Lockup Valve
                 if (dr["MfgAndModelID_LkupValve"].ToString() != "0" && dr["MfgAndModelID_LkupValve"].ToString() != null)
-                    cboMfgandModel_LkupValve.SelectedValue = dr["MfgAndModelID_LkupValve"].ToString();
+                    cboMfgandModel_LkupValve.SelectedValue = dr["MfgAndModelID_LkupValve"];
 
                 if (dr["RangeID_LkupValve"].ToString() != "0" && dr["RangeID_LkupValve"].ToString() != null)
-                    cboRange_LkupValve.SelectedValue = dr["RangeID_LkupValve"].ToString();
+                    cboRange_LkupValve.SelectedValue = dr["RangeID_LkupValve"];
 
                 if (dr["ConnectionID_LkupValve"].ToString() != "0" && dr["ConnectionID_LkupValve"].ToString() != null)
-                    cboConnection_LkupValve.SelectedValue = dr["ConnectionID_LkupValve"].ToString();
+                    cboConnection_LkupValve.SelectedValue = dr["ConnectionID_LkupValve"];
 
                 // Volume Tank
                 if (dr["MfgAndModelID_VolTank"].ToString() != "0" && dr["MfgAndModelID_VolTank"].ToString() != null)
-                    cboMfgandModel_VolTank.SelectedValue = dr["MfgAndModelID_VolTank"].ToString();
+                    cboMfgandModel_VolTank.SelectedValue = dr["MfgAndModelID_VolTank"];
 
                 // Heater
                 if (dr["MfgAndModelID_Heater"].ToString() != "0" && dr["MfgAndModelID_Heater"].ToString() != null)
-                    cboMfgandModel_Heater.SelectedValue = dr["MfgAndModelID_Heater"].ToString();
+                    cboMfgandModel_Heater.SelectedValue = dr["MfgAndModelID_Heater"];
 
                 // Control Station
                 if (dr["MfgAndModelID_CtrlStn"].ToString() != "0" && dr["MfgAndModelID_CtrlStn"].ToString() != null)
-                    cboMfgandModel_CtrlStn.SelectedValue = dr["MfgAndModelID_CtrlStn"].ToString();
+                    cboMfgandModel_CtrlStn.SelectedValue = dr["MfgAndModelID_CtrlStn"];
 
                 // Action
                 if (dr["Action_Pstnr"].ToString() != "0" && dr["Action_Pstnr"].ToString() != null)
@@ -489,19 +489,19 @@ namespace MelvaRo.Forms
                 tabAccessory.SelectedIndex = 1;
 
                 if (dr["MfgAndModelID_ServoCtrl"].ToString() != "0" && dr["MfgAndModelID_ServoCtrl"].ToString() != null)
-                    cboMfgandModel_ServoCtrl.SelectedValue = dr["MfgAndModelID_ServoCtrl"].ToString();
+                    cboMfgandModel_ServoCtrl.SelectedValue = dr["MfgAndModelID_ServoCtrl"];
 
                 if (dr["TypeID_ServoCtrl"].ToString() != "0" && dr["TypeID_ServoCtrl"].ToString() != null)
-                    cboType_ServoCtrl.SelectedValue = dr["TypeID_ServoCtrl"].ToString();
+                    cboType_ServoCtrl.SelectedValue = dr["TypeID_ServoCtrl"];
 
                 if (dr["MfgAndModelID_TorqueLmtSw"].ToString() != "0" && dr["MfgAndModelID_TorqueLmtSw"].ToString() != null)
-                    cboMfgandModel_TorqueLmtSw.SelectedValue = dr["MfgAndModelID_TorqueLmtSw"].ToString();
+                    cboMfgandModel_TorqueLmtSw.SelectedValue = dr["MfgAndModelID_TorqueLmtSw"];
 
                 if (dr["SwitchesID_TorqueLmtSw"].ToString() != "0" && dr["SwitchesID_TorqueLmtSw"].ToString() != null)
-                    cboSwitches_TorqueLmtSw.SelectedValue = dr["SwitchesID_TorqueLmtSw"].ToString();
+                    cboSwitches_TorqueLmtSw.SelectedValue = dr["SwitchesID_TorqueLmtSw"];
 
                 if (dr["RatingID_TorqueLmtSw"].ToString() != "0" && dr["RatingID_TorqueLmtSw"].ToString() != null)
-                    cboRating_TorqueLmtSw.SelectedValue = dr["RatingID_TorqueLmtSw"].ToString();
+                    cboRating_TorqueLmtSw.SelectedValue = dr["RatingID_TorqueLmtSw"];
 
                 if (dr["Enclosure_TorqueLmtSw"].ToString() != "0" && dr["Enclosure_TorqueLmtSw"].ToString() != null)
                     cboEnclosure_TorqueLmtSw.SelectedValue = dr["Enclosure_TorqueLmtSw"].ToString();
@@ -509,10 +509,10 @@ namespace MelvaRo.Forms
                 // The heater and control station combos are set by both load methods, so whichever
                 // method runs last decides their selection.
                 if (dr["MfgAndModelID_Heater"].ToString() != "0" && dr["MfgAndModelID_Heater"].ToString() != null)
-                    cboMfgandModel_Heater.SelectedValue = dr["MfgAndModelID_Heater"].ToString();
+                    cboMfgandModel_Heater.SelectedValue = dr["MfgAndModelID_Heater"];
 
                 if (dr["MfgAndModelID_CtrlStn"].ToString() != "0" && dr["MfgAndModelID_CtrlStn"].ToString() != null)
-                    cboMfgandModel_CtrlStn.SelectedValue = dr["MfgAndModelID_CtrlStn"].ToString();
+                    cboMfgandModel_CtrlStn.SelectedValue = dr["MfgAndModelID_CtrlStn"];
 
                 // The servo quantity is written whenever it is not "0", with no check on the maker
                 // ID. This differs from the pneumatic sections, which also skip maker "0" and

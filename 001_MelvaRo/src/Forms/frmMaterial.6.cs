@@ -41,11 +41,11 @@ namespace MelvaRo.Forms
                     }
                     if (dr1["DiscMaterialID"].ToString() != "0" && dr1["DiscMaterialID"].ToString() != null)
                     {
-                        cboCalrivanDiscMaterial.SelectedValue = dr1["DiscMaterialID"].ToString();
+                        cboCalrivanDiscMaterial.SelectedValue = dr1["DiscMaterialID"];
                     }
                     if (dr1["StemMaterialID"].ToString() != "0" && dr1["StemMaterialID"].ToString() != null)
                     {
-                        cboCalrivanStemMaterial.SelectedValue = dr1["StemMaterialID"].ToString();
+                        cboCalrivanStemMaterial.SelectedValue = dr1["StemMaterialID"];
                         // For stem IDs 102 and 110 the index is found again by
                         // FindComboMaterialValue, and the stem combo is adjusted by
                         // setStemMaterialComboValue after SelectedValue is set. The assignment
@@ -57,7 +57,7 @@ namespace MelvaRo.Forms
                         }
                     }
                     if (dr1["SeatMaterialID"].ToString() != "0" && dr1["SeatMaterialID"].ToString() != null)
-                    { cboCalrivanSeatMaterial.SelectedValue = dr1["SeatMaterialID"].ToString(); }
+                    { cboCalrivanSeatMaterial.SelectedValue = dr1["SeatMaterialID"]; }
 
                     // This is true when the series is one of the listed IDs or is 247. Only those
                     // series restore body seals.
@@ -65,7 +65,7 @@ namespace MelvaRo.Forms
                     {
                         if (dr1["BodySealsID"].ToString() != "0" && dr1["BodySealsID"].ToString() != null)
                         {
-                            cboCalrivanBodyseals.SelectedValue = dr1["BodySealsID"].ToString();
+                            cboCalrivanBodyseals.SelectedValue = dr1["BodySealsID"];
                             // Body, stem and disc seals share screen space. Whichever seal combo
                             // is restored for the series stays on top, and the other two are sent
                             // back.
@@ -79,7 +79,7 @@ namespace MelvaRo.Forms
                     {
                         if (dr1["StemSealsID"].ToString() != "0" && dr1["StemSealsID"].ToString() != null)
                         {
-                            cboCalrivanStemSeals.SelectedValue = dr1["StemSealsID"].ToString();
+                            cboCalrivanStemSeals.SelectedValue = dr1["StemSealsID"];
                             cboCalrivanDiscSeals.SendToBack();
                             cboCalrivanBodyseals.SendToBack();
                         }
@@ -89,7 +89,7 @@ namespace MelvaRo.Forms
                     {
                         if (dr1["DiscSealsID"].ToString() != "0" && dr1["DiscSealsID"].ToString() != null)
                         {
-                            cboCalrivanDiscSeals.SelectedValue = dr1["DiscSealsID"].ToString();
+                            cboCalrivanDiscSeals.SelectedValue = dr1["DiscSealsID"];
                             cboCalrivanBodyseals.SendToBack();
                             cboCalrivanStemSeals.SendToBack();
                         }
@@ -97,20 +97,20 @@ namespace MelvaRo.Forms
 
                     if (dr1["StemBushingID"].ToString() != "0" && dr1["StemBushingID"].ToString() != null)
                     {
-                        cboCalrivanStemBushing.SelectedValue = dr1["StemBushingID"].ToString();
+                        cboCalrivanStemBushing.SelectedValue = dr1["StemBushingID"];
                     }
 
                     if (dr1["BodyBoltingID"].ToString() != "0" && dr1["BodyBoltingID"].ToString() != null)
                     {
-                        cboCalrivanBodyBolting.SelectedValue = dr1["BodyBoltingID"].ToString();
+                        cboCalrivanBodyBolting.SelectedValue = dr1["BodyBoltingID"];
                     }
                     if (dr1["CalrivanLinerID"].ToString() != "0" && dr1["CalrivanLinerID"].ToString() != null)
                     {
-                        cboCalrivanLiner.SelectedValue = dr1["CalrivanLinerID"].ToString();
+                        cboCalrivanLiner.SelectedValue = dr1["CalrivanLinerID"];
                     }
                     if (dr1["SteamPackingID"].ToString() != "0" && dr1["SteamPackingID"].ToString() != null)
                     {
-                        cboCalrivanSteamPacking.SelectedValue = dr1["SteamPackingID"].ToString();
+                        cboCalrivanSteamPacking.SelectedValue = dr1["SteamPackingID"];
                     }
                     // If the stored stem or seat ID did not match any list entry, SelectedValue
                     // stays null. The first entry is then chosen, so the combo is never left blank
@@ -201,50 +201,50 @@ namespace MelvaRo.Forms
                     DataRow drow1 = ValveConfigStore.Instance().GlobalDataSet.Tables["Material"].Select("LineItemID = " + ValveConfigStore.Instance().CurrentLineItem.ToString())[0];
 
                     if (drow1["BodyMaterialID"].ToString() != "0" && drow1["BodyMaterialID"].ToString() != null)
-                        cboBodyMaterial.SelectedValue = drow1["BodyMaterialID"].ToString();
+                        cboBodyMaterial.SelectedValue = drow1["BodyMaterialID"];
 
                     if (drow1["EndCapID"].ToString() != "0" && drow1["EndCapID"].ToString() != null)
-                        cboEndCap.SelectedValue = drow1["EndCapID"].ToString();
+                        cboEndCap.SelectedValue = drow1["EndCapID"];
 
                     if (drow1["BallID"].ToString() != "0" && drow1["BallID"].ToString() != null)
-                        cboBall.SelectedValue = drow1["BallID"].ToString();
+                        cboBall.SelectedValue = drow1["BallID"];
                     if (drow1["SeatMaterialID"].ToString() != "0" && drow1["SeatMaterialID"].ToString() != null)
-                        cboSeatMaterial.SelectedValue = drow1["SeatMaterialID"].ToString();
+                        cboSeatMaterial.SelectedValue = drow1["SeatMaterialID"];
 
                     if (drow1["CavityFillerID"].ToString() != "0" && drow1["CavityFillerID"].ToString() != null)
                     {
                         var value = drow1["CavityFillerID"].ToString();
-                        cboCavityFiller.SelectedValue = drow1["CavityFillerID"].ToString();
+                        cboCavityFiller.SelectedValue = drow1["CavityFillerID"];
                     }
                     if (drow1["BallSteamID"].ToString() != "0" && drow1["BallSteamID"].ToString() != null)
-                        cboBallSteam.SelectedValue = drow1["BallSteamID"].ToString();
+                        cboBallSteam.SelectedValue = drow1["BallSteamID"];
 
                     if (drow1["BodySealsID"].ToString() != "0" && drow1["BodySealsID"].ToString() != null)
-                        cboBodySeals.SelectedValue = drow1["BodySealsID"].ToString();
+                        cboBodySeals.SelectedValue = drow1["BodySealsID"];
 
                     if (drow1["SteamPackingID"].ToString() != "0" && drow1["SteamPackingID"].ToString() != null)
-                        cboSteamPacking.SelectedValue = drow1["SteamPackingID"].ToString();
+                        cboSteamPacking.SelectedValue = drow1["SteamPackingID"];
                     if (drow1["SegmentID"].ToString() != "0" && drow1["SegmentID"].ToString() != null)
-                        cboSegment.SelectedValue = drow1["SegmentID"].ToString();
+                        cboSegment.SelectedValue = drow1["SegmentID"];
                     if (drow1["SeatRetainerID"].ToString() != "0" && drow1["SeatRetainerID"].ToString() != null)
-                        cboSeatRetainer.SelectedValue = drow1["SeatRetainerID"].ToString();
+                        cboSeatRetainer.SelectedValue = drow1["SeatRetainerID"];
 
                     if (drow1["StemPostID"].ToString() != "0" && drow1["StemPostID"].ToString() != null)
-                        cboStemPost.SelectedValue = drow1["StemPostID"].ToString();
+                        cboStemPost.SelectedValue = drow1["StemPostID"];
                     if (drow1["BearingID"].ToString() != "0" && drow1["BearingID"].ToString() != null)
-                        cboBearing.SelectedValue = drow1["BearingID"].ToString();
+                        cboBearing.SelectedValue = drow1["BearingID"];
                     if (drow1["GasketID"].ToString() != "0" && drow1["GasketID"].ToString() != null)
-                        cboGasket.SelectedValue = drow1["GasketID"].ToString();
+                        cboGasket.SelectedValue = drow1["GasketID"];
                     if (drow1["SpringID"].ToString() != "0" && drow1["SpringID"].ToString() != null)
-                        cboSpring.SelectedValue = drow1["SpringID"].ToString();
+                        cboSpring.SelectedValue = drow1["SpringID"];
                     if (drow1["EndPostFlangeID"].ToString() != "0" && drow1["EndPostFlangeID"].ToString() != null)
-                        cboEndPostFlange.SelectedValue = drow1["EndPostFlangeID"].ToString();
+                        cboEndPostFlange.SelectedValue = drow1["EndPostFlangeID"];
                     if (drow1["OringID"].ToString() != "0" && drow1["OringID"].ToString() != null)
-                        cboORing.SelectedValue = drow1["OringID"].ToString();
+                        cboORing.SelectedValue = drow1["OringID"];
 
                     if (drow1["BodyBoltingID"].ToString() != "0" && drow1["BodyBoltingID"].ToString() != null)
                     {
-                        cboBodyBolting.SelectedValue = drow1["BodyBoltingID"].ToString();
+                        cboBodyBolting.SelectedValue = drow1["BodyBoltingID"];
                     }
                     // Custom texts are assigned without any z-order change here. Visibility is
                     // left to the combo change handlers, which bring a text box forward when the

@@ -455,6 +455,7 @@ namespace MelvaRo.Forms
                     }
 
                     dTable = objclsCommon.FillDataTable(sQuery, objclmelvoLinVeriables.sInputConnString);
+                    Console.Error.WriteLine("DEBUGDEP " + iAttributeID + " n=" + dTable.Rows.Count + " " + sQuery); //DEBUGTMP
 
 
 

@@ -451,6 +451,7 @@ namespace MelvaRo.Forms
                             sLastSelectedID = cboValveSelComboBox.SelectedValue.ToString();
 
 
+                    Console.Error.WriteLine("DEBUGNDC " + sAttributeID + " n=" + dtCombo.Rows.Count + " " + sQuery); //DEBUGTMP
                     clsObjectClass.objclsCommon.BindComboBox(ref cboValveSelComboBox, dtCombo);
 
                     if (sAttributeColName == "BodyMaterial" && cboValveSelComboBox.Items.Count > 0)

@@ -925,6 +925,8 @@ namespace MelvaRo.Forms
             this.SC1.TabIndex = 1;
             this.SC1.Text = "Max";
             this.SC1.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.SC1.ContextMenu = null;
+            this.SC1.ContextMenuStrip = this.cntMenu;
             this.SC1.Leave += new System.EventHandler(this.SC1_Leave);
             this.SC1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.SC1_MouseDown_1);
             this.SC1.TextChanged += new System.EventHandler(this.SC1_TextChanged);
@@ -935,6 +937,8 @@ namespace MelvaRo.Forms
             this.SC2.TabIndex = 2;
             this.SC2.Text = "Norm";
             this.SC2.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.SC2.ContextMenu = null;
+            this.SC2.ContextMenuStrip = this.cntMenu;
             this.SC2.Leave += new System.EventHandler(this.SC2_Leave);
             this.SC2.MouseDown += new System.Windows.Forms.MouseEventHandler(this.SC2_MouseDown_1);
             this.SC2.TextChanged += new System.EventHandler(this.SC2_TextChanged);
@@ -945,6 +949,8 @@ namespace MelvaRo.Forms
             this.SC3.TabIndex = 3;
             this.SC3.Text = "Min";
             this.SC3.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.SC3.ContextMenu = null;
+            this.SC3.ContextMenuStrip = this.cntMenu;
             this.SC3.Leave += new System.EventHandler(this.SC3_Leave);
             this.SC3.MouseDown += new System.Windows.Forms.MouseEventHandler(this.SC3_MouseDown_1);
             this.SC3.TextChanged += new System.EventHandler(this.SC3_TextChanged);
@@ -955,6 +961,8 @@ namespace MelvaRo.Forms
             this.SC4.TabIndex = 4;
             this.SC4.Text = "Other";
             this.SC4.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.SC4.ContextMenu = null;
+            this.SC4.ContextMenuStrip = this.cntMenu;
             this.SC4.Leave += new System.EventHandler(this.SC4_Leave);
             this.SC4.MouseDown += new System.Windows.Forms.MouseEventHandler(this.SC4_MouseDown_1);
             this.SC4.TextChanged += new System.EventHandler(this.SC4_TextChanged);
@@ -965,6 +973,8 @@ namespace MelvaRo.Forms
             this.SC5.TabIndex = 5;
             this.SC5.Text = "ShutOff";
             this.SC5.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.SC5.ContextMenu = null;
+            this.SC5.ContextMenuStrip = this.cntMenu;
             this.SC5.Leave += new System.EventHandler(this.SC5_Leave);
             this.SC5.MouseDown += new System.Windows.Forms.MouseEventHandler(this.SC5_MouseDown_1);
             this.SC5.TextChanged += new System.EventHandler(this.SC5_TextChanged);
