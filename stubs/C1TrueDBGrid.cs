@@ -260,6 +260,7 @@ namespace C1.Win.C1TrueDBGrid
         {
             BindingContext = new BindingContext();
             View.Dock = DockStyle.Fill;
+            View.AutoGenerateColumns = false;
             View.AllowUserToDeleteRows = false;
             View.AllowUserToAddRows = false;
             View.MultiSelect = false;
@@ -409,8 +410,9 @@ namespace C1.Win.C1TrueDBGrid
         /// <summary>Focuses the grid, except from a style event while a cell paints.</summary>
         public new bool Focus() { return !painting && View.Focus(); }
 
-        /// <summary>Binds the data source again, which makes the display columns anew.</summary>
-        public void Rebind(bool holdFields) { Bind(); }
+        /// <summary>Shows the data source again; holdFields keeps the columns and their settings,
+        /// else binding makes them anew.</summary>
+        public void Rebind(bool holdFields) { if (holdFields) View.Invalidate(); else Bind(); }
 
         private DataTable Table => dataSource as DataTable;
 
@@ -435,10 +437,13 @@ namespace C1.Win.C1TrueDBGrid
             binding = true;
             try
             {
+                // The grid makes its own columns: Mono makes generated columns anew when the
+                // grid's handle is created, which drops what was set on them before it shows.
+                if (Table != null)
+                    foreach (DataColumn data in Table.Columns) View.Columns.Add(NewColumn(data.ColumnName, data.DataType == typeof(bool)));
                 View.DataSource = Table;
                 for (int i = 0; i < View.Columns.Count; i++)
                 {
-                    View.Columns[i].SortMode = DataGridViewColumnSortMode.NotSortable;
                     Columns.Items.Add(new C1DataColumn(this, i));
                     split.DisplayColumns.Items.Add(new C1DisplayColumn(this, i));
                 }
@@ -456,11 +461,11 @@ namespace C1.Win.C1TrueDBGrid
             DataGridViewColumn old = View.Columns[index];
             if (checkBox && old is DataGridViewCheckBoxColumn)
             {
-                DataGridViewColumn replacement = new DataGridViewTextBoxColumn
-                {
-                    DataPropertyName = old.DataPropertyName, Name = old.Name, HeaderText = old.HeaderText, Width = old.Width,
-                    Visible = old.Visible, Resizable = old.Resizable, SortMode = DataGridViewColumnSortMode.NotSortable
-                };
+                DataGridViewColumn replacement = NewColumn(old.DataPropertyName, false);
+                replacement.HeaderText = old.HeaderText;
+                replacement.Width = old.Width;
+                replacement.Visible = old.Visible;
+                replacement.Resizable = old.Resizable;
                 binding = true;
                 try
                 {
@@ -470,6 +475,14 @@ namespace C1.Win.C1TrueDBGrid
                 finally { binding = false; }
             }
             View.Invalidate();
+        }
+
+        private static DataGridViewColumn NewColumn(string name, bool checkBox)
+        {
+            DataGridViewColumn column = checkBox ? new DataGridViewCheckBoxColumn() : (DataGridViewColumn)new DataGridViewTextBoxColumn();
+            column.Name = column.DataPropertyName = column.HeaderText = name;
+            column.SortMode = DataGridViewColumnSortMode.NotSortable;
+            return column;
         }
 
         private bool CanEdit(int colIndex) { return AllowUpdate && !Splits[0].DisplayColumns[colIndex].Locked; }

@@ -57,6 +57,50 @@ namespace MelvaRo.Tests
                     Call(objMain, "save_Project_Info_ToolStripMenuItem_Click", null, EventArgs.Empty);
                     sb.AppendLine("MSG: " + string.Join(" | ", Messages));
                 }
+                // frmGraph through the menu
+                DialogActions.Enqueue(f =>
+                {
+                    sb.AppendLine("graph form " + f.GetType().Name + " MSG: " + string.Join(" | ", Messages));
+                    var ch = Get<C1.Win.C1Chart.C1Chart>(f, "c1Chart1");
+                    var sl = ch.ChartGroups[0].ChartData.SeriesList;
+                    sb.AppendLine("series " + sl.Count);
+                    for (int k = 0; k < sl.Count; k++) sb.AppendLine("  s" + k + " x=" + string.Join(",", (double[])sl[k].X.GetType().GetField("Values", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(sl[k].X)) + " y=" + string.Join(",", (double[])sl[k].Y.GetType().GetField("Values", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(sl[k].Y)));
+                    f.Close();
+                });
+                Call(objMain, "flowCurveToolStripMenuItem_Click", null, EventArgs.Empty);
+                sb.AppendLine("MSGG: " + string.Join(" | ", Messages));
+                // lblFlowChar through the menu
+                DialogActions.Enqueue(f =>
+                {
+                    sb.AppendLine("flow form " + f.GetType().Name + " MSG: " + string.Join(" | ", Messages));
+                    var g1 = Get<C1.Win.C1TrueDBGrid.C1TrueDBGrid>(f, "c1TrueDBGrid1");
+                    var g2 = Get<C1.Win.C1TrueDBGrid.C1TrueDBGrid>(f, "c1TrueDBGrid2");
+                    DataTable d1 = (DataTable)g1.DataSource, d2 = (DataTable)g2.DataSource;
+                    sb.AppendLine("g1 " + string.Join(",", d1.Columns.Cast<DataColumn>().Select(c => c.ColumnName)) + " rows " + d1.Rows.Count + " :: " + (d1.Rows.Count > 0 ? string.Join(",", d1.Rows[0].ItemArray) : ""));
+                    sb.AppendLine("g2 " + string.Join(",", d2.Columns.Cast<DataColumn>().Select(c => c.ColumnName)) + " rows " + d2.Rows.Count + " :: " + (d2.Rows.Count > 0 ? string.Join(",", d2.Rows[0].ItemArray) : ""));
+                    double[] cv = { 6, 14, 28, 48, 75, 110, 150, 195, 240, 280 };
+                    for (int k = 0; k < 10; k++) { d1.Rows[0][k + 2] = cv[k]; d2.Rows[0][k + 2] = 0.9 - k * 0.02; }
+                    Call(f, "c1Button2_Click", null, EventArgs.Empty);
+                    sb.AppendLine("after gen MSG: " + string.Join(" | ", Messages));
+                    Call(f, "cmdClose_Click", null, EventArgs.Empty);
+                    sb.AppendLine("after close MSG: " + string.Join(" | ", Messages) + " visible=" + f.Visible);
+                    if (f.Visible) f.Dispose();
+                });
+                Call(objMain, "CustomFlowCurveTSMI_Click", null, EventArgs.Empty);
+                DataTable dg = clsObjectClass.objclsCommon.FillDataTable("SELECT * FROM Graph_L", clmelvoLinVeriables.objclmelvoLinVariables.sProjectConnString);
+                foreach (DataRow r in dg.Rows) sb.AppendLine(" graph_l " + string.Join(",", r.ItemArray));
+                {
+                    frmSizingSelection frm = clsObjectClass.objfrmSizingSelection;
+                    ComboBox cfc = Get<ComboBox>(frm, "cboCalrivanFlowCharacteristics");
+                    DataTable dfc = cfc.DataSource as DataTable;
+                    if (dfc != null) foreach (DataRow r in dfc.Rows) sb.AppendLine(" fc " + string.Join(",", r.ItemArray));
+                    sb.AppendLine("dtCustomGraph rows=" + ValveConfigStore.Instance().dtCustomGraph.Rows.Count + " :: " + (ValveConfigStore.Instance().dtCustomGraph.Rows.Count > 0 ? string.Join(",", ValveConfigStore.Instance().dtCustomGraph.Rows[0].ItemArray) : ""));
+                    for (int k = 0; k < cfc.Items.Count; k++) { cfc.SelectedIndex = k; if (Convert.ToString(cfc.SelectedValue) == "100") break; }
+                    sb.AppendLine("fc sel " + cfc.SelectedValue + " MSG: " + string.Join(" | ", Messages));
+                    Call(frm, "btnCalculate_Click", null, EventArgs.Empty);
+                    sb.AppendLine("custom calc MSG: " + string.Join(" | ", Messages));
+                    for (int r = 0; r < 8; r++) { for (int c = 0; c < 2; c++) sb.Append(frm.grdSizing[r, c] + " | "); sb.AppendLine(); }
+                }
                 string sPdf = Path.Combine(Path.GetDirectoryName(sPath), "Plant.pdf");
                 frmSpecSheet frmS = new frmSpecSheet();
                 frmS.Show();
@@ -99,6 +143,8 @@ namespace MelvaRo.Tests
                 MDIMain.IsRevisionCompare = true;
                 frmC = new frmCompare();
                 frmC.Show();
+                foreach (string cn in new[] { "cmbFirstLineItem", "cmbSecondLineItem", "cmbFirstLineItemRevision", "cmbSecondLineItemRevision" }) { ComboBox cb = Get<ComboBox>(frmC, cn); sb.AppendLine(cn + " n=" + cb.Items.Count + " idx=" + cb.SelectedIndex + " val=" + cb.SelectedValue + " vis=" + cb.Visible); }
+                sb.AppendLine("ids " + Get<int>(frmC, "FirstLineItemID") + "/" + Get<int>(frmC, "SecondLineItemID") + " rev " + Get<int>(frmC, "FirstLineItemRevisionID") + "/" + Get<int>(frmC, "SecondLineItemRevisionID"));
                 sb.AppendLine("rev combos " + Get<ComboBox>(frmC, "cmbFirstLineItemRevision").Text + " / " + Get<ComboBox>(frmC, "cmbSecondLineItemRevision").Text);
                 dtc = (DataTable)Get<C1.Win.C1FlexGrid.C1FlexGrid>(frmC, "c1FlexGrid1").DataSource;
                 sb.AppendLine("MSGC3: " + string.Join(" | ", Messages));

@@ -1,6 +1,7 @@
 using System;
-using System.IO;
-using System.Text;
+using System.Data;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using melvoLin;
 using MelvaRo.Classes;
@@ -10,58 +11,282 @@ using static MelvaRo.Tests.ProgramFixture;
 
 namespace MelvaRo.Tests
 {
+    /// <summary>
+    /// The sizing screen's jobs on a line item of a new project, through the screen's own
+    /// handlers: valve selection and order codes, liquid, gas, steam and two-phase sizing, fluid
+    /// properties, units, the service-condition columns and the warnings.
+    /// </summary>
     public class SizingTests
     {
-        static void Dump(StringBuilder sb, Control c, string indent)
+        /// <summary>Types into a box and leaves it.</summary>
+        static void Type(frmSizingSelection fs, string sBox, string sText)
         {
-            foreach (Control ch in c.Controls)
-            {
-                if (!ch.Visible && !(ch is TextBox)) continue;
-                string s = ch.Name + " [" + ch.GetType().Name + "] text='" + ch.Text + "'" + (ch.Visible ? "" : " HIDDEN");
-                ComboBox cb = ch as ComboBox;
-                if (cb != null) s += " items=" + cb.Items.Count + " sel=" + cb.SelectedIndex + " val=" + cb.SelectedValue;
-                sb.AppendLine(indent + s);
-                Dump(sb, ch, indent + "  ");
-            }
-        }
-
-        static void Type(frmSizingSelection frm, string sBox, string sText)
-        {
-            TextBox txt = Get<TextBox>(frm, sBox);
+            TextBox txt = Get<TextBox>(fs, sBox);
             txt.Text = sText;
-            MethodInfoCall(frm, sBox + "_Leave");
+            MethodInfo leave = fs.GetType().GetMethod(sBox + "_Leave", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            if (leave != null) leave.Invoke(fs, new object[] { txt, EventArgs.Empty });
         }
 
-        static void MethodInfoCall(object target, string sMethod)
+        static string Text(frmSizingSelection fs, string sControl)
         {
-            var m = target.GetType().GetMethod(sMethod, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
-            if (m != null) m.Invoke(target, new object[] { null, EventArgs.Empty });
+            return Get<Control>(fs, sControl).Text;
+        }
+
+        static double Grid(frmSizingSelection fs, int iRow, int iCondition)
+        {
+            return Convert.ToDouble(fs.grdSizing[iRow, iCondition]);
+        }
+
+        /// <summary>A new project with a 3" series 230 butterfly valve on the sizing screen.</summary>
+        static frmSizingSelection NewButterfly(string sPath)
+        {
+            MDIMain objMain = Start(sPath);
+            Call(objMain, "butterflyValveToolStripMenuItem_Click", null, EventArgs.Empty);
+            frmSizingSelection fs = clsObjectClass.objfrmSizingSelection;
+            fs.cboCalrivanValveSeries.SelectedValue = 230;
+            fs.cboCalrivanValveSize.SelectedValue = 104;
+            return fs;
+        }
+
+        /// <summary>One service condition: flow, inlet and outlet pressure, temperature.</summary>
+        static void Condition(frmSizingSelection fs, int i, string sFlow, string sP1, string sP2, string sT)
+        {
+            Type(fs, "txtFlowrate" + i, sFlow);
+            Type(fs, "txtInletPressure" + i, sP1);
+            Type(fs, "txtOutletPressure" + i, sP2);
+            Type(fs, "txtTemperature" + i, sT);
+        }
+
+        /// <summary>The 3" schedule 40 pipe, then Calculate.</summary>
+        static void Calculate(frmSizingSelection fs)
+        {
+            Get<ComboBox>(fs, "cboPipeInSize").SelectedValue = 104;
+            Call(fs, "btnCalculate_Click", fs.btnCalculate, EventArgs.Empty);
         }
 
         [Fact]
-        public void Explore()
+        public void SelectionBuildsTheOrderCodes()
         {
-            StringBuilder sb = new StringBuilder();
             Run(() =>
             {
-                MDIMain objMain = Start(NewProjectFile());
-                Call(objMain, "butterflyValveToolStripMenuItem_Click", null, EventArgs.Empty);
-                sb.AppendLine("MSG1: " + string.Join(" | ", Messages));
-                frmSizingSelection frm = clsObjectClass.objfrmSizingSelection;
-                File.WriteAllText("/tmp/sizing/explore.txt", sb.ToString() + " frm=" + (frm == null ? "null" : "ok"));
-                Type(frm, "txtFlowrate1", "100");
-                Type(frm, "txtInletPressure1", "100");
-                Type(frm, "txtOutletPressure1", "75");
-                Type(frm, "txtTemperature1", "60");
-                sb.AppendLine("MSG2: " + string.Join(" | ", Messages));
-                Call(frm, "btnCalculate_Click", null, EventArgs.Empty);
-                sb.AppendLine("MSG3: " + string.Join(" | ", Messages));
-                for (int r = 0; r < 8; r++) { for (int c = 0; c < 4; c++) sb.Append(frm.grdSizing[r, c] + " | "); sb.AppendLine(); }
-                for (int r = 0; r < 5; r++) { for (int c = 0; c < 15; c++) sb.Append(frm.strarrGridvalues[r, c] + " | "); sb.AppendLine(); }
-                Dump(sb, frm, "");
+                frmSizingSelection fs = NewButterfly(NewProjectFile());
+                Assert.Equal("Series 230-3\"-Class 300-WCB-Wafer-S1", fs.txtCalrivanCode.Text);
+                Assert.Equal(fs.txtCalrivanCode.Text, ValveConfigStore.Instance().OrderCode);
+
+                Call(clsObjectClass.objMDIMain, "ballValveToolStripMenuItem_Click", null, EventArgs.Empty);
+                fs = clsObjectClass.objfrmSizingSelection;
+                fs.cboValveSeries.SelectedValue = 105;
+                Assert.StartsWith("7000S-01-RF-C-T-", fs.txtOrderCode.Text);
+                fs.cboValveSize.SelectedValue = 104;
+                Assert.StartsWith("7000S-03-RF-C-T-", fs.txtOrderCode.Text);
                 Stop();
             });
-            File.WriteAllText("/tmp/sizing/explore.txt", sb.ToString());
+        }
+
+        [Fact]
+        public void LiquidSizingOfTwoConditionsIsSavedWithTheItem()
+        {
+            string sPath = NewProjectFile();
+            Run(() =>
+            {
+                frmSizingSelection fs = NewButterfly(sPath);
+                Condition(fs, 1, "100", "100", "75", "60");
+                Condition(fs, 2, "50", "100", "90", "60");
+                Calculate(fs);
+                // Water at 60 deg F (SG 0.9993): Cv = Q sqrt(SG / dP) = 100 sqrt(0.9993 / 25) = 19.99
+                // and 50 sqrt(0.9993 / 10) = 15.81.
+                Assert.Equal(19.99, Grid(fs, 0, 0), 1);
+                Assert.Equal(15.81, Grid(fs, 0, 1), 1);
+                Assert.Equal(280, Grid(fs, 1, 0));
+                Assert.InRange(Grid(fs, 2, 0), 10, 80);
+                Assert.InRange(Grid(fs, 4, 0), 0.5, 1);
+                Assert.InRange(Grid(fs, 5, 0), 4, 5);
+                Assert.InRange(Grid(fs, 3, 0), 30, 85);
+                Call(clsObjectClass.objMDIMain, "save_Project_Info_ToolStripMenuItem_Click", null, EventArgs.Empty);
+
+                fs = null;
+                Start(sPath);
+                fs = clsObjectClass.objfrmSizingSelection;
+                Assert.Equal("50", Text(fs, "txtFlowrate2"));
+                Assert.Equal(230, Convert.ToInt32(fs.cboCalrivanValveSeries.SelectedValue));
+                Stop();
+            });
+            DataTable dt = new clsCommon().FillDataTable("SELECT * FROM SERVICECONDITION", "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + sPath + ";");
+            Assert.Equal(20.0, Convert.ToDouble(dt.Rows[0]["UnCorrectCVSC1"]));
+            Assert.Equal(15.8, Convert.ToDouble(dt.Rows[0]["UnCorrectCVSC2"]));
+            Assert.Equal(DBNull.Value, dt.Rows[0]["FlowRateSC3"]);
+        }
+
+        [Fact]
+        public void GasAndSteamSizing()
+        {
+            Run(() =>
+            {
+                frmSizingSelection fs = NewButterfly(NewProjectFile());
+                fs.cboFluidType.SelectedValue = 2;
+                fs.cboFluidName.SelectedValue = 21;
+                Condition(fs, 1, "10000", "100", "80", "60");
+                Assert.Equal("1.4", Text(fs, "txtVapourPressure1"));
+                Calculate(fs);
+                // Air, 10000 scfh, 114.7 -> 94.7 psia, 519.67 R: x = 20 / 114.7,
+                // Y = 1 - x / (3 xT), Cv = Q / (1360 P1 Y sqrt(x / (T1 Z))) = 3.85 with xT 0.625.
+                double x = 20 / 114.7, dY = 1 - x / (3 * Grid(fs, 4, 0));
+                double dHand = 10000 / (1360 * 114.7 * dY * Math.Sqrt(x / (519.67 * Convert.ToDouble(Text(fs, "txtViscosity1")))));
+                Assert.InRange(Grid(fs, 0, 0), dHand * 0.98, dHand * 1.02);
+
+                fs.cboFluidType.SelectedValue = 3;
+                Condition(fs, 1, "5000", "150", "100", "400");
+                Calculate(fs);
+                // Steam, 5000 lb/h, 164.7 -> 114.7 psia, 400 deg F (0.3425 lb/ft3, k 1.3):
+                // Y = 1 - x / (3 (k / 1.4) xT), Cv = W / (63.3 Y sqrt(dP rho1)) = 24.7 with xT 0.477.
+                x = 50 / 164.7;
+                dY = 1 - x / (3 * (1.3 / 1.4) * Grid(fs, 4, 0));
+                dHand = 5000 / (63.3 * dY * Math.Sqrt(50 * 0.3425));
+                Assert.InRange(Grid(fs, 0, 0), dHand * 0.95, dHand * 1.05);
+                Stop();
+            });
+        }
+
+        [Fact]
+        public void TwoPhaseSizingWithItsDetails()
+        {
+            double[] dDetails = new double[3];
+            Run(() =>
+            {
+                frmSizingSelection fs = NewButterfly(NewProjectFile());
+                fs.cboFluidType.SelectedValue = 4;
+                Type(fs, "txtTotalFlowrate1", "100");
+                Condition(fs, 1, "10000", "100", "80", "60");
+                Calculate(fs);
+                DialogActions.Enqueue(frm =>
+                {
+                    C1.Win.C1TrueDBGrid.C1TrueDBGrid grd = Get<C1.Win.C1TrueDBGrid.C1TrueDBGrid>(frm, "grdSizingDetails");
+                    for (int r = 0; r < 3; r++) dDetails[r] = Convert.ToDouble(grd[r, 0]);
+                    frm.Close();
+                });
+                Call(fs, "btnSizingDetails_Click", Get<Control>(fs, "btnSizingDetails"), EventArgs.Empty);
+                Assert.Equal(dDetails[0], Grid(fs, 0, 0), 1);
+                Stop();
+            });
+            // Water 100 gpm over 20 psi: 100 sqrt(0.9993 / 20) = 22.35; air as above: 3.86; the
+            // gas volume ratio 0.61 gives Fm 0.146: (22.35 + 3.86) 1.146 = 30.0.
+            Assert.Equal(22.35, dDetails[2], 1);
+            Assert.Equal(3.86, dDetails[1], 1);
+            Assert.InRange(dDetails[0], 29.5, 30.5);
+        }
+
+        [Fact]
+        public void FluidAndTemperatureFillTheProperties()
+        {
+            Run(() =>
+            {
+                frmSizingSelection fs = NewButterfly(NewProjectFile());
+                Type(fs, "txtTemperature1", "60");
+                Assert.Equal("0.26", Text(fs, "txtVapourPressure1"));
+                Assert.Equal("3200.1118", Text(fs, "txtCriticalPressure1"));
+                Assert.Equal("1.1192", Text(fs, "txtViscosity1"));
+                Assert.Equal("0.9993", Text(fs, "txtLiquidGF1"));
+
+                fs.chkUseNISTFluid.Checked = true;
+                Condition(fs, 1, "100", "100", "75", "60");
+                Assert.NotEqual("1.1192", Text(fs, "txtViscosity1"));
+                double dGf = Convert.ToDouble(Text(fs, "txtLiquidGF1"));
+                Calculate(fs);
+                Assert.Equal(100 * Math.Sqrt(dGf / 25), Grid(fs, 0, 0), 1);
+                Stop();
+            });
+        }
+
+        [Fact]
+        public void ChangingAUnitConvertsTheValues()
+        {
+            Run(() =>
+            {
+                frmSizingSelection fs = NewButterfly(NewProjectFile());
+                Condition(fs, 1, "100", "100", "75", "60");
+                Get<ComboBox>(fs, "cboFlowRateUnit").SelectedValue = "m3/h";
+                fs.cboInletPressureUnit.SelectedValue = "bar g";
+                Get<ComboBox>(fs, "cboInletTempUOM").SelectedValue = "deg C";
+                Assert.Equal("22.712", Text(fs, "txtFlowrate1"));
+                Assert.Equal("6.89", Text(fs, "txtInletPressure1"));
+                Assert.Equal("5.17", Text(fs, "txtOutletPressure1"));
+                Assert.Equal("15.6", Text(fs, "txtTemperature1"));
+                Calculate(fs);
+                Assert.Equal(20, Grid(fs, 0, 0), 0);
+                Stop();
+            });
+        }
+
+        [Fact]
+        public void ConditionsAreCopiedPastedAndCleared()
+        {
+            Run(() =>
+            {
+                frmSizingSelection fs = NewButterfly(NewProjectFile());
+                Condition(fs, 1, "100", "100", "75", "60");
+                Call(fs, "cmdCopyService1_Click", null, EventArgs.Empty);
+                Assert.Equal("100", Text(fs, "txtFlowrate2"));
+                Assert.Equal("75", Text(fs, "txtOutletPressure2"));
+
+                ToolStripMenuItem mnuPaste = Get<ToolStripMenuItem>(fs, "PasteToCondition2");
+                Call(fs, "SC1_MouseDown_1", fs.SC1, new MouseEventArgs(MouseButtons.Right, 1, 2, 2, 0));
+                Get<ContextMenuStrip>(fs, "cntMenu").Close();
+                Call(fs, "cntMenu_ItemClicked", Get<ContextMenuStrip>(fs, "cntMenu"), new ToolStripItemClickedEventArgs(mnuPaste));
+                Assert.Equal("100", Text(fs, "txtFlowrate3"));
+
+                Call(fs, "SC3_MouseDown_1", fs.SC3, new MouseEventArgs(MouseButtons.Right, 1, 2, 2, 0));
+                Get<ContextMenuStrip>(fs, "cntMenu").Close();
+                Call(fs, "cntMenu_ItemClicked", Get<ContextMenuStrip>(fs, "cntMenu"), new ToolStripItemClickedEventArgs(Get<ToolStripMenuItem>(fs, "clearToolStripMenuItem")));
+                Assert.Equal("", Text(fs, "txtFlowrate3"));
+                Assert.Equal("100", Text(fs, "txtFlowrate2"));
+
+                Call(fs, "cmdClearServiceCond_Click", null, EventArgs.Empty);
+                Assert.Equal("", Text(fs, "txtFlowrate1"));
+                fs.chkNoServiceConditions.Checked = true;
+                Assert.False(Get<Control>(fs, "txtFlowrate1").Enabled);
+                Assert.Equal(1, fs.ValidSizingSelection());
+                Stop();
+            });
+        }
+
+        [Fact]
+        public void OutOfLimitResultsAreFlaggedAndListed()
+        {
+            string[] sWarnings = null;
+            Run(() =>
+            {
+                frmSizingSelection fs = NewButterfly(NewProjectFile());
+                Condition(fs, 1, "100", "100", "75", "60");
+                Condition(fs, 2, "1000", "100", "90", "60");
+                Calculate(fs);
+                // 1000 sqrt(0.9993 / 10) = 316 is above the rated 280, fully open.
+                Assert.Equal(316, Grid(fs, 0, 1), 0);
+                Assert.True(Get<Control>(fs, "btnWarning").Enabled);
+                DialogActions.Enqueue(frm =>
+                {
+                    DataTable dt = (DataTable)Get<DataGridView>(frm, "grdWarnings").DataSource;
+                    sWarnings = dt.Rows.Cast<DataRow>().Select(r => r[1].ToString()).Where(s => s != "").ToArray();
+                    frm.Close();
+                });
+                Call(fs, "btnWarning_Click", Get<Control>(fs, "btnWarning"), EventArgs.Empty);
+                Stop();
+            });
+            Assert.Contains("Required Cv exceeds the rated Cv", sWarnings);
+            Assert.Contains("Opening outside 10 - 80", sWarnings);
+        }
+
+        [Fact]
+        public void MissingServiceDataGetsTheMessage()
+        {
+            Run(() =>
+            {
+                frmSizingSelection fs = NewButterfly(NewProjectFile());
+                Type(fs, "txtFlowrate1", "100");
+                Calculate(fs);
+                Assert.Contains("Enter Missing Data For Service Condition", Messages);
+                Assert.Equal("", fs.grdSizing[0, 0].ToString());
+                Stop();
+            });
         }
     }
 }

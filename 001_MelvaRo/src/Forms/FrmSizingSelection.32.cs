@@ -651,7 +651,7 @@ namespace MelvaRo.Forms
 
             }
             catch (Exception ex) {
-                Console.Error.WriteLine("DEBUGSIZING " + ex); frmMsgBox.Show("FrmSizingSelection->SetServiceCondition" + ex.Message, frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
+                frmMsgBox.Show("FrmSizingSelection->SetServiceCondition" + ex.Message, frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
             }
             // This runs even after an exception. Loading saved data leaves the screen unchanged,
             // and any other caller marks the sizing values as changed.

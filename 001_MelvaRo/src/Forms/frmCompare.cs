@@ -291,7 +291,7 @@ namespace MelvaRo.Forms
             int LeftComboRevision = 0;
             int RightComboRevision = 0;
 
-            dtLeftComboRevision.Columns.Add("Revision");
+            dtLeftComboRevision.Columns.Add("Revision", typeof(int));
             dtLeftComboRevision.Columns.Add("ConfigStatus");
             try
             {

@@ -577,7 +577,7 @@ namespace MelvaRo.Forms
             try
             {
                 ComboBox cboFluidname = MelvaRo.Classes.clsObjectClass.objfrmSizingSelection.cboFluidName;
-                string strFluidName = Convert.ToString(MelvaRo.Classes.clsObjectClass.objfrmSizingSelection.cboFluidName.SelectedValue);
+                object strFluidName = MelvaRo.Classes.clsObjectClass.objfrmSizingSelection.cboFluidName.SelectedValue;
                 // The refresh is skipped when no fluid type is selected or the type combo has an
                 // empty ValueMember; the form still closes.
                 if (MelvaRo.Classes.clsObjectClass.objfrmSizingSelection.cboFluidType.SelectedValue != null && MelvaRo.Classes.clsObjectClass.objfrmSizingSelection.cboFluidType.ValueMember !=  "")

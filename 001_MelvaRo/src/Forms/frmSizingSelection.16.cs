@@ -54,9 +54,8 @@ namespace MelvaRo.Forms
         }
         #endregion
 
-        public void FillSizingGrid() //DEBUGTMP
+        public void FillSizingGrid()
         {
-            Console.Error.WriteLine("DEBUGFILL " + Environment.StackTrace);
 
             try
             {

@@ -662,8 +662,6 @@ namespace MelvaRo.Forms
             grdSizing.Splits[0].DisplayColumns[3].FetchStyle = true;
             objTDB.setXArrayTdb(grdSizing, strWidth1, strWidth2, strWidth3);
             grdSizing.RowHeight = 17;
-            Console.Error.WriteLine("DEBUGBIND " + grdSizing[0,0] + " " + grdSizing[2,0] + " " + strarrGridvalues[0,0]);
-            { var v = (DataGridView)typeof(C1.Win.C1TrueDBGrid.C1TrueDBGrid).GetField("View", System.Reflection.BindingFlags.NonPublic|System.Reflection.BindingFlags.Instance).GetValue(grdSizing); Console.Error.WriteLine("DEBUGVIEW rows=" + v.Rows.Count + " cols=" + v.Columns.Count + " val=" + (v.Rows.Count>0? v.Rows[0].Cells[0].Value + "|" + v.Rows[0].Cells[0].FormattedValue:"") + " fore=" + v.DefaultCellStyle.ForeColor + " font=" + v.Font + " colvis=" + v.Columns[0].Visible + " prop=" + v.Columns[0].DataPropertyName + " type=" + v.Columns[0].GetType().Name); } //DEBUGTMP
         }
 
         #endregion

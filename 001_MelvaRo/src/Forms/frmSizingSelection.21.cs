@@ -931,7 +931,7 @@ namespace MelvaRo.Forms
             catch (Exception ex)
             {
                 // Errors are reported to the user, and the value may be left partly saved.
-                Console.Error.WriteLine("DEBUGSIZING " + ex); frmMsgBox.Show(ex.Message + "SaveServiceAttributes(ref TextBox,sColName)", frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
+                frmMsgBox.Show(ex.Message + "SaveServiceAttributes(ref TextBox,sColName)", frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
             }
         }
 

@@ -119,7 +119,7 @@ namespace MelvaRo.Forms
             {
                 // Any failure leaves functionReturnValue at 0, so the caller sees an invalid
                 // selection.
-                Console.Error.WriteLine("DEBUGSIZING " + ex); frmMsgBox.Show(ex.Message + "SaveServiceAttributes(ref TextBox,sColName)", frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
+                frmMsgBox.Show(ex.Message + "SaveServiceAttributes(ref TextBox,sColName)", frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
             }
             return functionReturnValue;
         }

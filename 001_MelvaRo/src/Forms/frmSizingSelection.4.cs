@@ -455,7 +455,6 @@ namespace MelvaRo.Forms
                     }
 
                     dTable = objclsCommon.FillDataTable(sQuery, objclmelvoLinVeriables.sInputConnString);
-                    Console.Error.WriteLine("DEBUGDEP " + iAttributeID + " n=" + dTable.Rows.Count + " " + sQuery); //DEBUGTMP
 
 
 

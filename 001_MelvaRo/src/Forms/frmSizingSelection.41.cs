@@ -20,7 +20,6 @@ namespace MelvaRo.Forms
             try
             {
                 DataTable dtService = clmelvoLinVeriables.objclmelvoLinVariables.dtServiceCondition;
-                Console.Error.WriteLine("DEBUGSAVE " + sColName + "=" + cboBox.SelectedValue + " " + cboBox.Name); //DEBUGTMP
                 if (cboBox.SelectedValue != null && !(cboBox.SelectedValue is DataRowView) && cboBox.Text != string.Empty)
                     dtService.Rows[0][sColName] = cboBox.SelectedValue;
                 else
@@ -50,7 +49,6 @@ namespace MelvaRo.Forms
             }
             catch (Exception ex)
             {
-                Console.Error.WriteLine("DEBUGSIZING " + ex);
                 frmMsgBox.Show(ex.Message + "SaveServiceAttributes(ref ComboBox,sColName)", frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
             }
         }

@@ -451,7 +451,6 @@ namespace MelvaRo.Forms
                             sLastSelectedID = cboValveSelComboBox.SelectedValue.ToString();
 
 
-                    Console.Error.WriteLine("DEBUGNDC " + sAttributeID + " n=" + dtCombo.Rows.Count + " " + sQuery); //DEBUGTMP
                     clsObjectClass.objclsCommon.BindComboBox(ref cboValveSelComboBox, dtCombo);
 
                     if (sAttributeColName == "BodyMaterial" && cboValveSelComboBox.Items.Count > 0)
@@ -697,7 +696,7 @@ namespace MelvaRo.Forms
             catch (Exception exp)
             {
 
-                Console.Error.WriteLine("DEBUGSIZING " + exp); frmMsgBox.Show(exp.Message + " PopulateNonDepSelCombo ", frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
+                frmMsgBox.Show(exp.Message + " PopulateNonDepSelCombo ", frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
             }
             finally
             {
