@@ -80,13 +80,27 @@ namespace MelvaRo.Tests
                     sb.AppendLine("g2 " + string.Join(",", d2.Columns.Cast<DataColumn>().Select(c => c.ColumnName)) + " rows " + d2.Rows.Count + " :: " + (d2.Rows.Count > 0 ? string.Join(",", d2.Rows[0].ItemArray) : ""));
                     double[] cv = { 6, 14, 28, 48, 75, 110, 150, 195, 240, 280 };
                     for (int k = 0; k < 10; k++) { d1.Rows[0][k + 2] = cv[k]; d2.Rows[0][k + 2] = 0.9 - k * 0.02; }
+                    sb.AppendLine("flow txt " + Get<Control>(f, "txtCalrivanFlowChar").Text + " size " + Get<Control>(f, "txtCalrivanValveSize").Text);
+                    Get<Control>(f, "txtCalrivanFlowChar").Text = "Custom percentage";
+                    Call(f, "c1TrueDBGrid1_AfterColUpdate", g1, null);
+                    Call(f, "c1TrueDBGrid1_AfterColEdit", g1, null);
+                    Call(f, "c1TrueDBGrid2_AfterColUpdate", g2, null);
                     Call(f, "c1Button2_Click", null, EventArgs.Empty);
                     sb.AppendLine("after gen MSG: " + string.Join(" | ", Messages));
                     Call(f, "cmdClose_Click", null, EventArgs.Empty);
                     sb.AppendLine("after close MSG: " + string.Join(" | ", Messages) + " visible=" + f.Visible);
                     if (f.Visible) f.Dispose();
                 });
-                Call(objMain, "CustomFlowCurveTSMI_Click", null, EventArgs.Empty);
+                {
+                    frmSizingSelection frm = clsObjectClass.objfrmSizingSelection;
+                    Get<ComboBox>(frm, "cboCalrivanValveSize").SelectedValue = 137;
+                    ComboBox cvs = Get<ComboBox>(frm, "cboCalrivanValveSize");
+                    sb.AppendLine("size sel MSG: " + string.Join(" | ", Messages) + " customTSMI=" + objMain.CustomFlowCurveTSMI.Visible + " sel=" + cvs.SelectedValue + " n=" + cvs.Items.Count + " store=" + ValveConfigStore.Instance().ValveSize + " cvsz=" + ValveConfigStore.Instance().CustomValveSize + " load=" + clmelvoLinVeriables.objclmelvoLinVariables.G_IsSavedDataLoading);
+                    Type(frm, "txtCalrivanValveSize", "3");
+                    ComboBox cfc = Get<ComboBox>(frm, "cboCalrivanFlowCharacteristics");
+                    cfc.SelectedValue = 100;
+                    sb.AppendLine("fc0 sel " + cfc.SelectedValue + " text=" + cfc.Text + " MSG: " + string.Join(" | ", Messages));
+                }
                 DataTable dg = clsObjectClass.objclsCommon.FillDataTable("SELECT * FROM Graph_L", clmelvoLinVeriables.objclmelvoLinVariables.sProjectConnString);
                 foreach (DataRow r in dg.Rows) sb.AppendLine(" graph_l " + string.Join(",", r.ItemArray));
                 {
@@ -95,7 +109,6 @@ namespace MelvaRo.Tests
                     DataTable dfc = cfc.DataSource as DataTable;
                     if (dfc != null) foreach (DataRow r in dfc.Rows) sb.AppendLine(" fc " + string.Join(",", r.ItemArray));
                     sb.AppendLine("dtCustomGraph rows=" + ValveConfigStore.Instance().dtCustomGraph.Rows.Count + " :: " + (ValveConfigStore.Instance().dtCustomGraph.Rows.Count > 0 ? string.Join(",", ValveConfigStore.Instance().dtCustomGraph.Rows[0].ItemArray) : ""));
-                    for (int k = 0; k < cfc.Items.Count; k++) { cfc.SelectedIndex = k; if (Convert.ToString(cfc.SelectedValue) == "100") break; }
                     sb.AppendLine("fc sel " + cfc.SelectedValue + " MSG: " + string.Join(" | ", Messages));
                     Call(frm, "btnCalculate_Click", null, EventArgs.Empty);
                     sb.AppendLine("custom calc MSG: " + string.Join(" | ", Messages));

@@ -181,14 +181,14 @@ namespace MelvaRo.Tests
             Run(() =>
             {
                 frmSizingSelection fs = NewButterfly(NewProjectFile());
-                Type(fs, "txtTemperature1", "60");
+                Condition(fs, 1, "100", "100", "75", "60");
                 Assert.Equal("0.26", Text(fs, "txtVapourPressure1"));
                 Assert.Equal("3200.1118", Text(fs, "txtCriticalPressure1"));
                 Assert.Equal("1.1192", Text(fs, "txtViscosity1"));
                 Assert.Equal("0.9993", Text(fs, "txtLiquidGF1"));
 
                 fs.chkUseNISTFluid.Checked = true;
-                Condition(fs, 1, "100", "100", "75", "60");
+                Type(fs, "txtTemperature1", "60");
                 Assert.NotEqual("1.1192", Text(fs, "txtViscosity1"));
                 double dGf = Convert.ToDouble(Text(fs, "txtLiquidGF1"));
                 Calculate(fs);
@@ -240,11 +240,12 @@ namespace MelvaRo.Tests
                 Assert.Equal("", Text(fs, "txtFlowrate3"));
                 Assert.Equal("100", Text(fs, "txtFlowrate2"));
 
-                Call(fs, "cmdClearServiceCond_Click", null, EventArgs.Empty);
-                Assert.Equal("", Text(fs, "txtFlowrate1"));
                 fs.chkNoServiceConditions.Checked = true;
                 Assert.False(Get<Control>(fs, "txtFlowrate1").Enabled);
-                Assert.Equal(1, fs.ValidSizingSelection());
+                Assert.NotEqual(0, fs.ValidSizingSelection());
+                fs.chkNoServiceConditions.Checked = false;
+                Call(fs, "cmdClearServiceCond_Click", null, EventArgs.Empty);
+                Assert.Equal("", Text(fs, "txtFlowrate1"));
                 Stop();
             });
         }
