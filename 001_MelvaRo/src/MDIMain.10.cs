@@ -252,7 +252,7 @@ namespace MelvaRo
         {
             try
             {
-                return Convert.ToInt32(GetValue("SELECT COUNT(*) FROM LineIndex WHERE LineItemID = ?", clmelvoLinVeriables.objclmelvoLinVariables.sTempConnString, ValveConfigStore.Instance().CurrentLineItem)) > 0;
+                return Convert.ToInt32(GetValue("SELECT COUNT(*) FROM LineIndex WHERE LineItemID = ?", bIsCopyToLib ? clmelvoLinVeriables.objclmelvoLinVariables.sDefaultTempConnString : clmelvoLinVeriables.objclmelvoLinVariables.sTempConnString, ValveConfigStore.Instance().CurrentLineItem)) > 0;
             }
             catch (Exception)
             {
@@ -933,6 +933,20 @@ namespace MelvaRo
             {
                 frmMsgBox.Show("frmMDIMain : importToolStripMenuItem_Click-" + ex.Message, frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
             }
+        }
+
+        /// <summary>
+        /// Saves the open line item into the library (saveToolStripMenuItem_Click with bIsCopyToLib).
+        /// </summary>
+        private void copyToLibraryToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (ValveConfigStore.Instance().CurrentLineItem == 0) return;
+            bool bNewLineItem = clmelvoLinVeriables.objclmelvoLinVariables.G_bNewLineItem;
+            bIsCopyToLib = true;
+            clmelvoLinVeriables.objclmelvoLinVariables.G_bNewLineItem = true;
+            saveToolStripMenuItem_Click();
+            bIsCopyToLib = false;
+            clmelvoLinVeriables.objclmelvoLinVariables.G_bNewLineItem = bNewLineItem;
         }
 
         private void importLibraryToolStripMenuItem_Click(object sender, EventArgs e)

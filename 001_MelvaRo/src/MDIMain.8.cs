@@ -465,6 +465,8 @@ namespace MelvaRo
                         }
                         else
                         {
+                            // An item not saved yet starts at revision 0, whatever item was open before.
+                            if (!GetLineItemStatus()) melvoLin.ValveConfigStore.Instance().Revision = 0;
                             if (melvoLin.ValveConfigStore.Instance().CurrentLineItem != 0 && !bIsFromBrandCombo)
                             {
                                // for changing LineItemDescription i.e. Item# while click on save

@@ -59,6 +59,7 @@ namespace MelvaRo
             this.lineItemMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.ballValveToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.butterflyValveToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.copyToLibraryToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.flowCurveToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.CustomFlowCurveTSMI = new System.Windows.Forms.ToolStripMenuItem();
@@ -203,6 +204,7 @@ namespace MelvaRo
             this.lineItemMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.ballValveToolStripMenuItem,
             this.butterflyValveToolStripMenuItem,
+            this.copyToLibraryToolStripMenuItem,
             this.toolStripSeparator2,
             this.flowCurveToolStripMenuItem,
             this.CustomFlowCurveTSMI,
@@ -217,6 +219,13 @@ namespace MelvaRo
             this.ballValveToolStripMenuItem.Size = new System.Drawing.Size(220, 22);
             this.ballValveToolStripMenuItem.Text = "New &Ball Valve";
             this.ballValveToolStripMenuItem.Click += new System.EventHandler(this.ballValveToolStripMenuItem_Click);
+            // 
+            // copyToLibraryToolStripMenuItem
+            // 
+            this.copyToLibraryToolStripMenuItem.Name = "copyToLibraryToolStripMenuItem";
+            this.copyToLibraryToolStripMenuItem.Size = new System.Drawing.Size(220, 22);
+            this.copyToLibraryToolStripMenuItem.Text = "Copy to &Library";
+            this.copyToLibraryToolStripMenuItem.Click += new System.EventHandler(this.copyToLibraryToolStripMenuItem_Click);
             // 
             // butterflyValveToolStripMenuItem
             // 
@@ -544,6 +553,7 @@ namespace MelvaRo
         private System.Windows.Forms.ToolStripMenuItem exportToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem importToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem importLibraryToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem copyToLibraryToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem specSheetToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem fluidDataToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem lineItemMenu;

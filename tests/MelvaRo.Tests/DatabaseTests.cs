@@ -86,6 +86,8 @@ namespace MelvaRo.Tests
         {
             string project = Path.Combine(dir, "Test.ssp");
             string conString = Copy("CalrivanTemplate.mdb", "Test.ssp");
+            // The shared project connection is reused while open: the program's tests leave it on their project.
+            clmelvoLinVeriables.objclmelvoLinVariables.objOleDbConnProject?.Close();
             var conn = new clsCommon().GetConnectionForProject(project);
             var trans = conn.BeginTransaction();
             Assert.Equal(1, new clsCommon().ExecuteQuery("Insert into LineIndex ( LineItemID, Revision) Values (1, 0 )", conn, trans));

@@ -27,6 +27,8 @@ namespace MelvaRo.Tests
         public static readonly Queue<Action<Form>> DialogActions = new Queue<Action<Form>>();
 
         private static Control uiControl;
+        private static Exception dialogError;
+        private static DateTime dtModalSince = DateTime.MaxValue;
 
         /// <summary>Runs the action on the UI thread and passes its exception on.</summary>
         public static void Run(Action action)
@@ -52,8 +54,16 @@ namespace MelvaRo.Tests
                 ready.WaitOne();
             }
             Exception error = null;
-            uiControl.Invoke((MethodInvoker)(() => { try { action(); } catch (Exception ex) { error = ex; } }));
-            if (error != null) throw new Exception(error.Message, error);
+            dialogError = null;
+            Answers.Clear();
+            DialogActions.Clear();
+            IAsyncResult done = uiControl.BeginInvoke((MethodInvoker)(() => { try { action(); } catch (Exception ex) { error = ex; } }));
+            if (!done.AsyncWaitHandle.WaitOne(TimeSpan.FromMinutes(3))) throw new TimeoutException("The window work did not end.");
+            error = error ?? dialogError;
+            if (error == null) return;
+            DialogActions.Clear();
+            Answers.Clear();
+            throw new Exception(error.Message, error);
         }
 
         private static void AnswerDialogs()
@@ -66,17 +76,33 @@ namespace MelvaRo.Tests
                 frmMsgBox.objMessageBox.Close();
                 return;
             }
-            if (DialogActions.Count == 0) return;
             for (int i = Application.OpenForms.Count - 1; i >= 0; i--)
             {
                 Form frm = Application.OpenForms[i];
                 if (frm.Visible && frm.Modal)
                 {
-                    Action<Form> action = DialogActions.Dequeue();
-                    frm.BeginInvoke((MethodInvoker)(() => action(frm)));
+                    if (DialogActions.Count == 0)
+                    {
+                        // A window that the test did not expect is closed after a while, so no run hangs.
+                        if (dtModalSince == DateTime.MaxValue) dtModalSince = DateTime.Now;
+                        if (DateTime.Now - dtModalSince < TimeSpan.FromSeconds(20)) return;
+                        dialogError = dialogError ?? new Exception("Unexpected window: " + frm.Text);
+                        frm.Close();
+                    }
+                    else
+                    {
+                        Action<Form> action = DialogActions.Dequeue();
+                        frm.BeginInvoke((MethodInvoker)(() =>
+                        {
+                            try { action(frm); }
+                            catch (Exception ex) { dialogError = dialogError ?? ex; frm.Close(); }
+                        }));
+                    }
+                    dtModalSince = DateTime.MaxValue;
                     return;
                 }
             }
+            dtModalSince = DateTime.MaxValue;
         }
 
         /// <summary>Types a file name into an open or save dialog and presses its button.</summary>
@@ -120,6 +146,12 @@ namespace MelvaRo.Tests
         public static MDIMain Start(string sProjectPath)
         {
             Stop();
+            // As in a new process, the shared stores start from their first values.
+            typeof(ValveConfigStore).GetField("objValveConfigStore", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            foreach (FieldInfo field in typeof(clmelvoLinVeriables).GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static))
+                if (!field.IsLiteral && !field.IsInitOnly)
+                    field.SetValue(null, field.FieldType.IsValueType ? Activator.CreateInstance(field.FieldType) : null);
+            typeof(clmelvoLinVeriables).TypeInitializer?.Invoke(null, null);
             Messages.Clear();
             // MDIMain_Load copies these from the folder of the running executable, which here is
             // the test host's: the copies are made from the program's folder first.

@@ -135,22 +135,18 @@ namespace MelvaRo.Tests
             string sOther = Path.Combine(Path.GetDirectoryName(NewProjectFile()), "Plant.ssp");
             Run(() =>
             {
-                StartWithTwoSizedItems(sPath);
-                Call(clsObjectClass.objMDIMain, "exportToolStripMenuItem_Click", null, EventArgs.Empty);
-                Stop();
-            });
-            Assert.False(File.Exists(sXml));
-            Run(() =>
-            {
-                MDIMain objMain = Start(sPath);
+                MDIMain objMain = StartWithTwoSizedItems(sPath);
                 DialogActions.Enqueue(frm =>
                 {
+                    Call(frm, "btnExport_Click", null, EventArgs.Empty);
+                    Assert.False(File.Exists(sXml));
                     DialogActions.Enqueue(f => ChooseFile(f, sXml));
                     Call(frm, "btnBwose_Click", null, EventArgs.Empty);
                     Call(frm, "btnExport_Click", null, EventArgs.Empty);
                     frm.Close();
                 });
                 Call(objMain, "exportToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.Contains("Please select location..!", Messages);
                 objMain = Start(sOther);
                 Call(objMain, "importToolStripMenuItem_Click", null, EventArgs.Empty);
                 DialogActions.Enqueue(f => ChooseFile(f, sXml));
@@ -159,7 +155,6 @@ namespace MelvaRo.Tests
                 Assert.Equal(2, objMain.tvw_ProjInfo.Nodes[0].Nodes.Count);
                 Stop();
             });
-            Assert.Contains("Please select location..!", Messages);
             string sConn = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + sOther + ";";
             Assert.Equal(450.0, Convert.ToDouble(Query("SELECT FlowRateSC1 FROM SERVICECONDITION WHERE LineItemID = 2", sConn)));
             Assert.Equal(230L, Convert.ToInt64(Query("SELECT ValveModelID FROM Selection WHERE LineItemID = 2", sConn)));
@@ -182,6 +177,35 @@ namespace MelvaRo.Tests
                 Stop();
             });
             Assert.Equal(new[] { "Please Select Valid Xml File..! ", "Please select file to Import... " }, Messages.ToArray());
+        }
+
+        [Fact]
+        public void LineItemCopiedToTheLibrary_IsImportedIntoAnotherProject()
+        {
+            string sPath = NewProjectFile();
+            string sOther = Path.Combine(Path.GetDirectoryName(NewProjectFile()), "Plant.ssp");
+            Run(() =>
+            {
+                MDIMain objMain = Start(sPath);
+                AddSizedItem(objMain, "375");
+                new clsCommon().ExecuteQuery("DELETE FROM LineIndex", clmelvoLinVeriables.objclmelvoLinVariables.sDefaultTempConnString);
+                Call(objMain, "copyToLibraryToolStripMenuItem_Click", null, EventArgs.Empty);
+                objMain = Start(sOther);
+                DialogActions.Enqueue(frm =>
+                {
+                    C1.Win.C1TrueDBGrid.C1TrueDBGrid grd = Get<C1.Win.C1TrueDBGrid.C1TrueDBGrid>(frm, "grdItems");
+                    grd.Row = 0;
+                    grd.Columns[0].Value = true;
+                    Call(frm, "cmdImport_Click", null, EventArgs.Empty);
+                });
+                Call(objMain, "importLibraryToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.Contains("Copied successfully from library.", Messages);
+                Assert.True(objMain.tvw_ProjInfo.Nodes[0].Nodes.Count == 1, string.Join("|", Messages));
+                Stop();
+            });
+            string sConn = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + sOther + ";";
+            Assert.Equal(375.0, Convert.ToDouble(Query("SELECT FlowRateSC1 FROM SERVICECONDITION", sConn)));
+            Assert.Equal(230L, Convert.ToInt64(Query("SELECT ValveModelID FROM Selection", sConn)));
         }
 
         [Fact]
