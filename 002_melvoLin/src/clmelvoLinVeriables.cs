@@ -71,7 +71,7 @@ namespace melvoLin
         public static bool bISNISTChecked;
         public static bool bISPulpChecked;
         public static double pulpInterpolateFactor;
-        public static bool IsShowingCV;
+        public static bool IsShowingCV = true;
         public static bool MOP_ReSize;
         public static bool bMopSubmit;
         public static bool bIsActShuttOffPressChanged;
