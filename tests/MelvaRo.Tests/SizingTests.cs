@@ -108,6 +108,7 @@ namespace MelvaRo.Tests
                 Start(sPath);
                 fs = clsObjectClass.objfrmSizingSelection;
                 Assert.Equal("50", Text(fs, "txtFlowrate2"));
+                Assert.Equal("100", Text(fs, "txtShutOffPress"));
                 Assert.Equal(230, Convert.ToInt32(fs.cboCalrivanValveSeries.SelectedValue));
                 Stop();
             });

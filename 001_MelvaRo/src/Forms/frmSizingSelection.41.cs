@@ -96,7 +96,8 @@ namespace MelvaRo.Forms
         /// Raises the design values to cover the service conditions: the shut-off pressure (in the
         /// inlet pressure unit) and the design pressure (in its own unit) to the highest inlet
         /// pressure, the maximum design temperature to the highest service temperature and the
-        /// minimum to the lowest one. Values already beyond those are kept.
+        /// minimum to the lowest one. Values already beyond those are kept. The shut-off pressure is
+        /// stored in the service condition row.
         /// </summary>
         private void SetDesigneShutoffPressTemp()
         {
@@ -129,6 +130,10 @@ namespace MelvaRo.Forms
                 if (!double.TryParse(txtMinDesignTemperature.Text, out dValue) || dMin < dValue)
                     txtMinDesignTemperature.Text = dMin.ToString();
             }
+            // The shut-off pressure goes with the service condition row, where the screens read it back.
+            DataTable dtService = clmelvoLinVeriables.objclmelvoLinVariables.dtServiceCondition;
+            if (dtService != null && dtService.Rows.Count > 0 && double.TryParse(txtShutOffPress.Text, out dValue))
+                dtService.Rows[0]["ShutOffPress"] = dValue;
         }
 
         /// <summary>
