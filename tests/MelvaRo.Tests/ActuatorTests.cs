@@ -24,19 +24,6 @@ namespace MelvaRo.Tests
             cbo.SelectedValue = value;
         }
 
-        /// <summary>Types into a box and leaves it.</summary>
-        static void Type(object frm, string sBox, string sText)
-        {
-            Get<TextBox>(frm, sBox).Text = sText;
-            MethodInfo leave = frm.GetType().GetMethod(sBox + "_Leave", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-            if (leave != null) leave.Invoke(frm, new object[] { null, EventArgs.Empty });
-        }
-
-        static string Text(object frm, string sControl)
-        {
-            return Get<Control>(frm, sControl).Text;
-        }
-
         static string[] Items(object frm, string sCombo)
         {
             ComboBox cbo = Get<ComboBox>(frm, sCombo);

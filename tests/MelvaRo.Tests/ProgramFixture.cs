@@ -195,6 +195,20 @@ namespace MelvaRo.Tests
             return target.GetType().GetMethod(sMethod, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
         }
 
+        /// <summary>Types into a form's box and leaves it.</summary>
+        public static void Type(object frm, string sBox, string sText)
+        {
+            TextBox txt = Get<TextBox>(frm, sBox);
+            txt.Text = sText;
+            MethodInfo leave = frm.GetType().GetMethod(sBox + "_Leave", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            if (leave != null) leave.Invoke(frm, new object[] { txt, EventArgs.Empty });
+        }
+
+        public static string Text(object frm, string sControl)
+        {
+            return Get<Control>(frm, sControl).Text;
+        }
+
         /// <summary>A private control or field of a form.</summary>
         public static T Get<T>(object target, string sField)
         {

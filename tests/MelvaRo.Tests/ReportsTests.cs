@@ -3,7 +3,6 @@ using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using melvoLin;
 using MelvaRo.Classes;
@@ -20,15 +19,6 @@ namespace MelvaRo.Tests
     /// </summary>
     public class ReportsTests
     {
-        /// <summary>Types into a box and leaves it.</summary>
-        static void Type(object frm, string sBox, string sText)
-        {
-            TextBox txt = Get<TextBox>(frm, sBox);
-            txt.Text = sText;
-            MethodInfo leave = frm.GetType().GetMethod(sBox + "_Leave", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-            if (leave != null) leave.Invoke(frm, new object[] { txt, EventArgs.Empty });
-        }
-
         static object Query(string sSql, string sConnString)
         {
             return new clsCommon().GetQueryValue(sSql, sConnString);
@@ -58,6 +48,15 @@ namespace MelvaRo.Tests
             AddSizedItem(objMain, "300");
             AddSizedItem(objMain, "450");
             return objMain;
+        }
+
+        /// <summary>File > Import... of an XML file.</summary>
+        static void Import(MDIMain objMain, string sXml)
+        {
+            Call(objMain, "importToolStripMenuItem_Click", null, EventArgs.Empty);
+            DialogActions.Enqueue(f => ChooseFile(f, sXml));
+            Call(clsObjectClass.objfrmImport, "btnImportFile_Click", null, EventArgs.Empty);
+            Call(clsObjectClass.objfrmImport, "btnImport_Click", null, EventArgs.Empty);
         }
 
         static DataTable CompareGrid(frmCompare frm)
@@ -148,10 +147,7 @@ namespace MelvaRo.Tests
                 Call(objMain, "exportToolStripMenuItem_Click", null, EventArgs.Empty);
                 Assert.Contains("Please select location..!", Messages);
                 objMain = Start(sOther);
-                Call(objMain, "importToolStripMenuItem_Click", null, EventArgs.Empty);
-                DialogActions.Enqueue(f => ChooseFile(f, sXml));
-                Call(clsObjectClass.objfrmImport, "btnImportFile_Click", null, EventArgs.Empty);
-                Call(clsObjectClass.objfrmImport, "btnImport_Click", null, EventArgs.Empty);
+                Import(objMain, sXml);
                 Assert.Equal(2, objMain.tvw_ProjInfo.Nodes[0].Nodes.Count);
                 Stop();
             });
@@ -169,10 +165,7 @@ namespace MelvaRo.Tests
             Run(() =>
             {
                 MDIMain objMain = Start(sPath);
-                Call(objMain, "importToolStripMenuItem_Click", null, EventArgs.Empty);
-                DialogActions.Enqueue(f => ChooseFile(f, sXml));
-                Call(clsObjectClass.objfrmImport, "btnImportFile_Click", null, EventArgs.Empty);
-                Call(clsObjectClass.objfrmImport, "btnImport_Click", null, EventArgs.Empty);
+                Import(objMain, sXml);
                 Assert.Empty(objMain.tvw_ProjInfo.Nodes[0].Nodes);
                 Stop();
             });
@@ -200,7 +193,7 @@ namespace MelvaRo.Tests
                 });
                 Call(objMain, "importLibraryToolStripMenuItem_Click", null, EventArgs.Empty);
                 Assert.Contains("Copied successfully from library.", Messages);
-                Assert.True(objMain.tvw_ProjInfo.Nodes[0].Nodes.Count == 1, string.Join("|", Messages));
+                Assert.Single(objMain.tvw_ProjInfo.Nodes[0].Nodes);
                 Stop();
             });
             string sConn = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + sOther + ";";

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using melvoLin;
 using MelvaRo.Classes;
@@ -18,20 +17,6 @@ namespace MelvaRo.Tests
     /// </summary>
     public class SizingTests
     {
-        /// <summary>Types into a box and leaves it.</summary>
-        static void Type(frmSizingSelection fs, string sBox, string sText)
-        {
-            TextBox txt = Get<TextBox>(fs, sBox);
-            txt.Text = sText;
-            MethodInfo leave = fs.GetType().GetMethod(sBox + "_Leave", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-            if (leave != null) leave.Invoke(fs, new object[] { txt, EventArgs.Empty });
-        }
-
-        static string Text(frmSizingSelection fs, string sControl)
-        {
-            return Get<Control>(fs, sControl).Text;
-        }
-
         static double Grid(frmSizingSelection fs, int iRow, int iCondition)
         {
             return Convert.ToDouble(fs.grdSizing[iRow, iCondition]);
