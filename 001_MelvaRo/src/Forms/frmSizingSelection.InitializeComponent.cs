@@ -2989,6 +2989,7 @@ namespace MelvaRo.Forms
             this.cboCalrivanNaceCompliance.Size = new System.Drawing.Size(200, 21);
             this.cboCalrivanNaceCompliance.TabIndex = 49;
             this.cboCalrivanNaceCompliance.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboCalrivanNaceCompliance.SelectedIndexChanged += new System.EventHandler(this.cboCalrivanFireSafeValve_SelectedIndexChanged);
             // label8
             this.label8.AutoSize = true;
             this.label8.Location = new System.Drawing.Point(8, 495);
