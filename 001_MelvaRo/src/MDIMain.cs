@@ -111,11 +111,7 @@ namespace MelvaRo
                     switch (e.Link.Index)
                     {
                         case 0:
-
-                            clsObjectClass.objfrmSizingSelection.StartPosition = FormStartPosition.Manual;
-                            clsObjectClass.objfrmSizingSelection.Location = new Point(0, 0);
-                            clsObjectClass.objfrmSizingSelection.Show();
-                            clsObjectClass.objfrmSizingSelection.BringToFront();
+                            ss_llbl_LinkClicked_1(sender, null);
                             break;
                         case 1:
                             
