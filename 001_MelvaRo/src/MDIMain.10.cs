@@ -974,7 +974,7 @@ namespace MelvaRo
         private void CustomFlowCurveTSMI_Click(object sender, EventArgs e)
         {
             clsObjectClass.objfrmSizingSelection.bCustomFlowCurveTSMI = true;
-            ShowDialogForm(new lblFlowChar(), "CustomFlowCurveTSMI_Click");
+            new lblFlowChar().Show();
             clsObjectClass.objfrmSizingSelection.bCustomFlowCurveTSMI = false;
         }
 
