@@ -166,8 +166,9 @@ namespace MelvaRo.Forms
                     }
 
                     // These unit combos are set only when they already have a selection. If
-                    // nothing is selected, the saved unit is not applied.
-                    if (cboCriticalPressUom.SelectedValue != null) {
+                    // nothing is selected, or no critical pressure unit was saved, the saved unit
+                    // is not applied.
+                    if (cboCriticalPressUom.SelectedValue != null && dr["CriticalPressureUnit"].ToString() != "") {
                         cboCriticalPressUom.SelectedValue = dr["CriticalPressureUnit"].ToString();
                     }
 
