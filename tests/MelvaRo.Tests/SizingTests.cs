@@ -22,10 +22,13 @@ namespace MelvaRo.Tests
             return Convert.ToDouble(fs.grdSizing[iRow, iCondition]);
         }
 
-        /// <summary>A new project with a 3" series 230 butterfly valve on the sizing screen.</summary>
+        /// <summary>
+        /// A new project (without a path: a new item of the open one) with a 3" series 230
+        /// butterfly valve on the sizing screen.
+        /// </summary>
         static frmSizingSelection NewButterfly(string sPath)
         {
-            MDIMain objMain = Start(sPath);
+            MDIMain objMain = sPath == null ? clsObjectClass.objMDIMain : Start(sPath);
             Call(objMain, "butterflyValveToolStripMenuItem_Click", null, EventArgs.Empty);
             frmSizingSelection fs = clsObjectClass.objfrmSizingSelection;
             fs.cboCalrivanValveSeries.SelectedValue = 230;
@@ -57,6 +60,9 @@ namespace MelvaRo.Tests
                 frmSizingSelection fs = NewButterfly(NewProjectFile());
                 Assert.Equal("Series 230-3\"-Class 300-WCB-Wafer-S1", fs.txtCalrivanCode.Text);
                 Assert.Equal(fs.txtCalrivanCode.Text, ValveConfigStore.Instance().OrderCode);
+                // NACE "Yes" sends the chosen materials to "Other" at once, for the user to name.
+                Get<ComboBox>(fs, "cboCalrivanNaceCompliance").SelectedValue = 101;
+                Assert.Equal("Other", Text(clsObjectClass.objfrmMaterial, "cboCalrivanStemMaterial"));
 
                 Call(clsObjectClass.objMDIMain, "ballValveToolStripMenuItem_Click", null, EventArgs.Empty);
                 fs = clsObjectClass.objfrmSizingSelection;
@@ -88,13 +94,22 @@ namespace MelvaRo.Tests
                 Assert.InRange(Grid(fs, 5, 0), 4, 5);
                 Assert.InRange(Grid(fs, 3, 0), 30, 85);
                 Call(clsObjectClass.objMDIMain, "save_Project_Info_ToolStripMenuItem_Click", null, EventArgs.Empty);
+                fs = NewButterfly(null);
+                Condition(fs, 1, "200", "100", "75", "60");
+                Calculate(fs);
+                Call(clsObjectClass.objMDIMain, "save_Project_Info_ToolStripMenuItem_Click", null, EventArgs.Empty);
 
                 fs = null;
-                Start(sPath);
+                MDIMain objMain = Start(sPath);
                 fs = clsObjectClass.objfrmSizingSelection;
                 Assert.Equal("50", Text(fs, "txtFlowrate2"));
                 Assert.Equal("100", Text(fs, "txtShutOffPress"));
                 Assert.Equal(230, Convert.ToInt32(fs.cboCalrivanValveSeries.SelectedValue));
+                // The second item shows and computes as saved: 200 sqrt(0.9993 / 25) = 40.
+                objMain.tvw_ProjInfo.SelectedNode = objMain.tvw_ProjInfo.Nodes[0].Nodes[1];
+                Assert.Empty(Messages);
+                Calculate(fs);
+                Assert.Equal(40, Grid(fs, 0, 0), 0);
                 Stop();
             });
             DataTable dt = new clsCommon().FillDataTable("SELECT * FROM SERVICECONDITION", "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + sPath + ";");
@@ -260,6 +275,45 @@ namespace MelvaRo.Tests
             });
             Assert.Contains("Required Cv exceeds the rated Cv", sWarnings);
             Assert.Contains("Opening outside 10 - 80", sWarnings);
+        }
+
+        [Fact]
+        public void ActuatorLinkAfterTheLineItemSizingLinkShowsTheActuator()
+        {
+            Run(() =>
+            {
+                frmSizingSelection fs = NewButterfly(NewProjectFile());
+                MDIMain objMain = clsObjectClass.objMDIMain;
+                Call(objMain, "Act_llbl_LinkClicked_1", null, null);
+                C1.Win.C1Command.C1TopicLink lnkSizing = Get<C1.Win.C1Command.C1TopicBar>(objMain, "TopicBar").Pages[1].Links[0];
+                Call(objMain, "TopicBar_LinkClick_1", null, new C1.Win.C1Command.C1TopicBarClickEventArgs(lnkSizing));
+                Call(objMain, "Act_llbl_LinkClicked_1", null, null);
+                Assert.False(fs.Visible);
+                Assert.True(clsObjectClass.objfrmActuator.Visible);
+                Stop();
+            });
+        }
+
+        [Fact]
+        public void CustomCurveFromTheMenuKeepsTheItemsValve()
+        {
+            Run(() =>
+            {
+                NewButterfly(NewProjectFile());
+                Call(clsObjectClass.objMDIMain, "CustomFlowCurveTSMI_Click", null, EventArgs.Empty);
+                lblFlowChar frmCurve = Application.OpenForms.OfType<lblFlowChar>().Single();
+                DataTable dtCv = (DataTable)Get<C1.Win.C1TrueDBGrid.C1TrueDBGrid>(frmCurve, "c1TrueDBGrid1").DataSource;
+                DataTable dtFl = (DataTable)Get<C1.Win.C1TrueDBGrid.C1TrueDBGrid>(frmCurve, "c1TrueDBGrid2").DataSource;
+                for (int i = 2; i < 12; i++)
+                {
+                    dtCv.Rows[0][i] = i * 25;
+                    dtFl.Rows[0][i] = 0.8;
+                }
+                Call(frmCurve, "cmdClose_Click", null, EventArgs.Empty);
+                Assert.Equal(230, ValveConfigStore.Instance().ValveSeriesID);
+                Assert.Equal(104, ValveConfigStore.Instance().ValveSize);
+                Stop();
+            });
         }
 
         [Fact]
