@@ -31,7 +31,10 @@ namespace MelvaRo
             }
 
             clsObjectClass.objMDIMain = new MDIMain();
-            Application.Run(clsObjectClass.objMDIMain);
+            // Exit on the start dialog closes the main window inside its Load; Mono's Run then
+            // reaches the disposed window, and the program is to end as it would on Windows.
+            try { Application.Run(clsObjectClass.objMDIMain); }
+            catch (ObjectDisposedException) when (clsObjectClass.objMDIMain.IsDisposed) { }
         }
     }
 }

@@ -51,15 +51,21 @@ namespace MelvaRo.Tests
         }
 
         [Fact]
-        public void CancelledStartDialogClosesTheMainWindow()
+        public void ExitOnTheStartDialogEndsTheProgram()
         {
-            Run(() =>
+            Exception error = null;
+            Run(NewProcess);
+            DialogActions.Enqueue(frm => Get<Button>(frm, "btnExit").PerformClick());
+            System.Threading.Thread main = new System.Threading.Thread(() =>
             {
-                DialogActions.Enqueue(frm => frm.DialogResult = Get<Button>(frm, "btnExit").DialogResult);
-                MDIMain objMain = Start(null);
-                Assert.False(objMain.Visible);
-                Stop();
+                try { typeof(MDIMain).Assembly.EntryPoint.Invoke(null, new object[] { new string[0] }); }
+                catch (Exception ex) { error = ex.InnerException; }
             });
+            main.SetApartmentState(System.Threading.ApartmentState.STA);
+            main.IsBackground = true;
+            main.Start();
+            Assert.True(main.Join(TimeSpan.FromMinutes(2)));
+            Assert.Null(error);
         }
 
         [Fact]

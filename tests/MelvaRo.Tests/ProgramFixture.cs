@@ -139,11 +139,8 @@ namespace MelvaRo.Tests
             return sFile;
         }
 
-        /// <summary>
-        /// Program.Main with the project path as its argument, or without one (the start dialog
-        /// then opens: queue its DialogActions first). Call inside Run.
-        /// </summary>
-        public static MDIMain Start(string sProjectPath)
+        /// <summary>No windows, and the shared stores and user files as in a new process (call inside Run).</summary>
+        public static void NewProcess()
         {
             Stop();
             // As in a new process, the shared stores start from their first values.
@@ -160,6 +157,15 @@ namespace MelvaRo.Tests
             foreach (string sFile in new[] { "Default.mdb", "CalrivanTemplate.mdb" })
                 if (!File.Exists(Path.Combine(sUserFolder, sFile)))
                     File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", sFile), Path.Combine(sUserFolder, sFile));
+        }
+
+        /// <summary>
+        /// Program.Main with the project path as its argument, or without one (the start dialog
+        /// then opens: queue its DialogActions first). Call inside Run.
+        /// </summary>
+        public static MDIMain Start(string sProjectPath)
+        {
+            NewProcess();
             clmelvoLinVeriables.GetclmelvoLinVariablesInstance();
             clsObjectClass.clmelvoLinVeriables_Instance();
             clmelvoLinVeriables.objclmelvoLinVariables.bIsOpenExtProject = false;
