@@ -157,8 +157,7 @@ namespace MelvaRo.Tests
                 Call(objMain, "butterflyValveToolStripMenuItem_Click", null, EventArgs.Empty);
                 Call(objMain, "save_Project_Info_ToolStripMenuItem_Click", null, EventArgs.Empty);
                 ValveConfigStore.Instance().IsItemInfoValueChanged = true;
-                Answers.Enqueue(DialogResult.Yes);
-                frmMsgBox.IsRevisionCheck = true;
+                MessageActions.Enqueue(box => { Find<CheckBox>(box, "Save as Revision").Checked = true; Find<Button>(box, "Yes").PerformClick(); });
                 Call(objMain, "save_Project_Info_ToolStripMenuItem_Click", null, EventArgs.Empty);
                 Assert.Equal("#1-[1]", objMain.tvw_ProjInfo.Nodes[0].Nodes[0].Text);
                 Stop();

@@ -25,6 +25,8 @@ namespace MelvaRo.Tests
         public static readonly List<string> Messages = new List<string>();
         /// <summary>Done, in turn, to the other modal windows (start dialog, file dialogs, ...).</summary>
         public static readonly Queue<Action<Form>> DialogActions = new Queue<Action<Form>>();
+        /// <summary>Done, in turn, to message boxes on their screen instead of an answer from Answers.</summary>
+        public static readonly Queue<Action<Form>> MessageActions = new Queue<Action<Form>>();
 
         private static Control uiControl;
         private static Exception dialogError;
@@ -57,6 +59,7 @@ namespace MelvaRo.Tests
             dialogError = null;
             Answers.Clear();
             DialogActions.Clear();
+            MessageActions.Clear();
             IAsyncResult done = uiControl.BeginInvoke((MethodInvoker)(() => { try { action(); } catch (Exception ex) { error = ex; } }));
             if (!done.AsyncWaitHandle.WaitOne(TimeSpan.FromMinutes(3))) throw new TimeoutException("The window work did not end.");
             error = error ?? dialogError;
@@ -72,6 +75,12 @@ namespace MelvaRo.Tests
             {
                 Label lblMessage = (Label)typeof(frmMsgBox).GetField("lblMessage", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
                 Messages.Add(lblMessage.Text);
+                if (MessageActions.Count > 0)
+                {
+                    try { MessageActions.Dequeue()(frmMsgBox.objMessageBox); }
+                    catch (Exception ex) { dialogError = dialogError ?? ex; frmMsgBox.objMessageBox.Close(); }
+                    return;
+                }
                 frmMsgBox.msgBoxResult = Answers.Count > 0 ? Answers.Dequeue() : DialogResult.OK;
                 frmMsgBox.objMessageBox.Close();
                 return;
@@ -117,6 +126,14 @@ namespace MelvaRo.Tests
                     ((Button)ctl).PerformClick();
                     return;
                 }
+        }
+
+        /// <summary>The control of a window that shows the text, as a user finds it.</summary>
+        public static T Find<T>(Control parent, string sText) where T : Control
+        {
+            foreach (Control ctl in AllControls(parent))
+                if (ctl is T && ctl.Visible && ctl.Text == sText) return (T)ctl;
+            throw new Exception("No '" + sText + "' on " + parent.Name);
         }
 
         private static IEnumerable<Control> AllControls(Control parent)

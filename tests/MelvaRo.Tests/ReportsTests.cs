@@ -110,8 +110,7 @@ namespace MelvaRo.Tests
 
                 Type(clsObjectClass.objfrmSizingSelection, "txtFlowrate1", "520");
                 Call(clsObjectClass.objfrmSizingSelection, "btnCalculate_Click", null, EventArgs.Empty);
-                Answers.Enqueue(DialogResult.Yes);
-                frmMsgBox.IsRevisionCheck = true;
+                MessageActions.Enqueue(box => { Find<CheckBox>(box, "Save as Revision").Checked = true; Find<Button>(box, "Yes").PerformClick(); });
                 Call(objMain, "save_Project_Info_ToolStripMenuItem_Click", null, EventArgs.Empty);
                 MDIMain.IsRevisionCompare = true;
                 frm = new frmCompare();

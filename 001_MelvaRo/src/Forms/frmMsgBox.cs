@@ -768,9 +768,9 @@ namespace MelvaRo.Forms
             }
         }
         /// <summary>
-        /// Used only by the revision overload. With YesNo it adds the check box (while
-        /// isRevisionVisible is still set), then Yes and No, then the revision controls; any other
-        /// button set leaves the dialog without buttons.
+        /// Used only by the revision overload. With YesNo or YesNoCancel it adds the check box
+        /// (while isRevisionVisible is still set), then the buttons, then the revision controls;
+        /// any other button set leaves the dialog without buttons.
         /// </summary>
         private static void ShowButtonsForShowMethod(Buttons MButtons)
         {
@@ -778,12 +778,15 @@ namespace MelvaRo.Forms
             switch ((int)MButtons)
             {
                 case (int)Buttons.YesNo:
+                case (int)Buttons.YesNoCancel:
                     if (isRevisionVisible)
                     {
                         ShowRevisionCheckBox();
                     }
                     ShowYesButton();
                     ShowNoButton();
+                    if (MButtons == Buttons.YesNoCancel)
+                        ShowCancelButton();
                     ShowRevisionDateComment();
                     break;
                 default:
