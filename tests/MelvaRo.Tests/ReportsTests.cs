@@ -3,6 +3,7 @@ using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using melvoLin;
 using MelvaRo.Classes;
@@ -83,7 +84,7 @@ namespace MelvaRo.Tests
             string sText = pdftotext.StandardOutput.ReadToEnd();
             pdftotext.WaitForExit();
             Assert.True(sText.Split('\f').Length > 6);
-            Assert.Contains("Sheet 6 of 6", sText);
+            Assert.Equal("123456", string.Concat(Regex.Matches(sText, @"Sheet (\d) of 6").Cast<Match>().Select(m => m.Groups[1].Value)));
             Assert.Contains("ActuatorSizingSheet", sText);
             Assert.Contains("450", sText);
         }

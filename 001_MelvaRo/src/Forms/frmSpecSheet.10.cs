@@ -782,9 +782,10 @@ public partial class frmSpecSheet : Form
 
 
             progressBar1.Value = 100;
-            // Directory.GetFiles returns the files in whatever order the file system gives, and
-            // this order becomes the page order of the merged PDF.
+            // The files are merged by name (time, item, sheet), as Windows lists them; this order
+            // becomes the page order of the merged PDF.
             files = Directory.GetFiles(SelectedFilePath + "\\REPORT_TEMP_DIR");
+            Array.Sort(files, StringComparer.OrdinalIgnoreCase);
             if (files.Length > 0)
             {
                 Add(files);
