@@ -103,10 +103,8 @@ namespace MelvaRo.Tests
                 DataRow drFlow = CompareGrid(frm).Select("Attribute = 'Flow Rate'")[0];
                 Assert.Equal(new object[] { "450  gpm", "300  gpm" }, new[] { drFlow[1], drFlow[2] });
                 Assert.Empty(CompareGrid(frm).Select("Attribute = 'Valve Series'"));
-                Microsoft.Win32.Registry.ClassesRoot.CreateSubKey("Excel.Application");
                 Get<Control>(frm, "txtFileName").Text = sCsv;
                 Call(frm, "btnExport_Click_1", null, EventArgs.Empty);
-                Microsoft.Win32.Registry.ClassesRoot.DeleteSubKey("Excel.Application");
                 frm.Close();
 
                 Type(clsObjectClass.objfrmSizingSelection, "txtFlowrate1", "520");
