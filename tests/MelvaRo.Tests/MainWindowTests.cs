@@ -51,15 +51,21 @@ namespace MelvaRo.Tests
         }
 
         [Fact]
-        public void CancelledStartDialogClosesTheMainWindow()
+        public void ExitOnTheStartDialogEndsTheProgram()
         {
-            Run(() =>
+            Exception error = null;
+            Run(NewProcess);
+            DialogActions.Enqueue(frm => Get<Button>(frm, "btnExit").PerformClick());
+            System.Threading.Thread main = new System.Threading.Thread(() =>
             {
-                DialogActions.Enqueue(frm => frm.DialogResult = Get<Button>(frm, "btnExit").DialogResult);
-                MDIMain objMain = Start(null);
-                Assert.False(objMain.Visible);
-                Stop();
+                try { typeof(MDIMain).Assembly.EntryPoint.Invoke(null, new object[] { new string[0] }); }
+                catch (Exception ex) { error = ex.InnerException; }
             });
+            main.SetApartmentState(System.Threading.ApartmentState.STA);
+            main.IsBackground = true;
+            main.Start();
+            Assert.True(main.Join(TimeSpan.FromMinutes(2)));
+            Assert.Null(error);
         }
 
         [Fact]
@@ -151,8 +157,7 @@ namespace MelvaRo.Tests
                 Call(objMain, "butterflyValveToolStripMenuItem_Click", null, EventArgs.Empty);
                 Call(objMain, "save_Project_Info_ToolStripMenuItem_Click", null, EventArgs.Empty);
                 ValveConfigStore.Instance().IsItemInfoValueChanged = true;
-                Answers.Enqueue(DialogResult.Yes);
-                frmMsgBox.IsRevisionCheck = true;
+                MessageActions.Enqueue(box => { Find<CheckBox>(box, "Save as Revision").Checked = true; Find<Button>(box, "Yes").PerformClick(); });
                 Call(objMain, "save_Project_Info_ToolStripMenuItem_Click", null, EventArgs.Empty);
                 Assert.Equal("#1-[1]", objMain.tvw_ProjInfo.Nodes[0].Nodes[0].Text);
                 Stop();

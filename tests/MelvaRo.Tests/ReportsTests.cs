@@ -3,6 +3,7 @@ using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using melvoLin;
 using MelvaRo.Classes;
@@ -83,7 +84,7 @@ namespace MelvaRo.Tests
             string sText = pdftotext.StandardOutput.ReadToEnd();
             pdftotext.WaitForExit();
             Assert.True(sText.Split('\f').Length > 6);
-            Assert.Contains("Sheet 6 of 6", sText);
+            Assert.Equal("123456", string.Concat(Regex.Matches(sText, @"Sheet (\d) of 6").Cast<Match>().Select(m => m.Groups[1].Value)));
             Assert.Contains("ActuatorSizingSheet", sText);
             Assert.Contains("450", sText);
         }
@@ -102,16 +103,13 @@ namespace MelvaRo.Tests
                 DataRow drFlow = CompareGrid(frm).Select("Attribute = 'Flow Rate'")[0];
                 Assert.Equal(new object[] { "450  gpm", "300  gpm" }, new[] { drFlow[1], drFlow[2] });
                 Assert.Empty(CompareGrid(frm).Select("Attribute = 'Valve Series'"));
-                Microsoft.Win32.Registry.ClassesRoot.CreateSubKey("Excel.Application");
                 Get<Control>(frm, "txtFileName").Text = sCsv;
                 Call(frm, "btnExport_Click_1", null, EventArgs.Empty);
-                Microsoft.Win32.Registry.ClassesRoot.DeleteSubKey("Excel.Application");
                 frm.Close();
 
                 Type(clsObjectClass.objfrmSizingSelection, "txtFlowrate1", "520");
                 Call(clsObjectClass.objfrmSizingSelection, "btnCalculate_Click", null, EventArgs.Empty);
-                Answers.Enqueue(DialogResult.Yes);
-                frmMsgBox.IsRevisionCheck = true;
+                MessageActions.Enqueue(box => { Find<CheckBox>(box, "Save as Revision").Checked = true; Find<Button>(box, "Yes").PerformClick(); });
                 Call(objMain, "save_Project_Info_ToolStripMenuItem_Click", null, EventArgs.Empty);
                 MDIMain.IsRevisionCompare = true;
                 frm = new frmCompare();
