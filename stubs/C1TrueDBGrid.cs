@@ -270,7 +270,7 @@ namespace C1.Win.C1TrueDBGrid
             View.CellMouseDown += (s, e) => { if (e.Button == MouseButtons.Left) ToggleCheckBox(e.RowIndex, e.ColumnIndex); };
             View.KeyDown += (s, e) => { if (e.KeyCode == Keys.Space && View.CurrentCell != null) ToggleCheckBox(View.CurrentCell.RowIndex, View.CurrentCell.ColumnIndex); };
             View.CellValueChanged += (s, e) => { if (editing) AfterColUpdate?.Invoke(this, new ColEventArgs(e.ColumnIndex)); };
-            View.CellEndEdit += (s, e) => { editing = false; AfterColEdit?.Invoke(this, new ColEventArgs(e.ColumnIndex)); };
+            View.CellEndEdit += (s, e) => { editing = false; (View.Rows[e.RowIndex].DataBoundItem as DataRowView)?.EndEdit(); AfterColEdit?.Invoke(this, new ColEventArgs(e.ColumnIndex)); };
             View.CurrentCellChanged += CurrentCellChanged;
             View.DataError += (s, e) => e.ThrowException = false;
             View.Click += (s, e) => OnClick(e);

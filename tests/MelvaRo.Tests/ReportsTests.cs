@@ -286,5 +286,38 @@ namespace MelvaRo.Tests
             foreach (string sConn in arrConn)
                 Assert.Null(Query("SELECT FluidID FROM FluidName_Ref WHERE FluidName = 'Glycol Mix'", sConn));
         }
+
+        [Fact]
+        public void CustomFlowCurve_TypedIntoTheGrids_IsDrawnByGenerateGraph()
+        {
+            double dMax = 0;
+            Run(() =>
+            {
+                MDIMain objMain = Start(NewProjectFile());
+                AddSizedItem(objMain, "450");
+                DialogActions.Enqueue(frm =>
+                {
+                    foreach (string sGrid in new[] { "c1TrueDBGrid1", "c1TrueDBGrid2" })
+                    {
+                        DataGridView grd = Get<C1.Win.C1TrueDBGrid.C1TrueDBGrid>(frm, sGrid).Controls.OfType<DataGridView>().Single();
+                        for (int i = 1; i <= 10; i++)
+                        {
+                            grd.CurrentCell = grd[i + 1, 0];
+                            grd.BeginEdit(false);
+                            grd.EditingControl.Text = sGrid.EndsWith("1") ? (i * 28).ToString() : "0.9";
+                            grd.EndEdit();
+                        }
+                    }
+                    Call(frm, "c1Button2_Click", null, EventArgs.Empty);
+                    dMax = Get<C1.Win.C1Chart.C1Chart>(frm, "c1Chart1").ChartArea.AxisY.Max;
+                    Get<Control>(frm, "txtCalrivanFlowChar").Text = "Stepped";
+                    frm.Close();
+                });
+                Call(objMain, "CustomFlowCurveTSMI_Click", null, EventArgs.Empty);
+                Stop();
+            });
+            // 280 at 100 % travel is the curve's 100 %.
+            Assert.Equal(100, dMax);
+        }
     }
 }
