@@ -141,6 +141,8 @@ namespace C1.Win.C1FlexGrid
             View.AllowUserToDeleteRows = false;
             View.BackgroundColor = SystemColors.Window;
             View.CellFormatting += FormatCell;
+            // Mono's DataGridView keeps the cell font it was made with; its cells take the grid's.
+            View.FontChanged += (s, e) => View.DefaultCellStyle.Font = View.Font;
             Controls.Add(View);
             Rows = new RowCollection(this);
             Cols = new ColumnCollection(this);

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -318,6 +319,30 @@ namespace MelvaRo.Tests
             });
             // 280 at 100 % travel is the curve's 100 %.
             Assert.Equal(100, dMax);
+        }
+
+        [Fact]
+        public void Compare_FromTheMenu_DrawsTheNamesAndValues()
+        {
+            Run(() =>
+            {
+                MDIMain objMain = StartWithTwoSizedItems(NewProjectFile());
+                DialogActions.Enqueue(frm =>
+                {
+                    DataGridView grd = Get<C1.Win.C1FlexGrid.C1FlexGrid>(frm, "c1FlexGrid1").Controls.OfType<DataGridView>().Single();
+                    DataTable dtCompare = CompareGrid((frmCompare)frm);
+                    Rectangle rcCell = grd.GetCellDisplayRectangle(0, dtCompare.Rows.IndexOf(dtCompare.Select("Attribute = 'Flow Rate'")[0]), true);
+                    rcCell.Inflate(-2, -2);
+                    using (Bitmap bmp = new Bitmap(grd.Width, grd.Height))
+                    {
+                        grd.DrawToBitmap(bmp, new Rectangle(Point.Empty, grd.Size));
+                        Assert.Contains(Enumerable.Range(0, rcCell.Width * rcCell.Height), i => bmp.GetPixel(rcCell.X + i % rcCell.Width, rcCell.Y + i / rcCell.Width).GetBrightness() < 0.3);
+                    }
+                    frm.Close();
+                });
+                Call(objMain, "lineIteToolStripMenuItem_Click", null, EventArgs.Empty);
+                Stop();
+            });
         }
     }
 }
