@@ -344,5 +344,32 @@ namespace MelvaRo.Tests
                 Stop();
             });
         }
+
+        [Fact]
+        public void ActuatorSizingSheet_ShowsTheSavedActuator()
+        {
+            string sPath = NewProjectFile();
+            string sPdf = Path.Combine(Path.GetDirectoryName(sPath), "Actuator.pdf");
+            Run(() =>
+            {
+                MDIMain objMain = Start(sPath);
+                AddSizedItem(objMain, "450");
+                DialogActions.Enqueue(frm =>
+                {
+                    Get<CheckBox>(frm, "chkSpecSheet").Checked = false;
+                    Get<CheckBox>(frm, "chkSizeCalSheet").Checked = false;
+                    DialogActions.Enqueue(f => ChooseFile(f, sPdf));
+                    Call(frm, "btnGeneratePDF_Click_1", null, EventArgs.Empty);
+                    frm.Close();
+                });
+                Call(objMain, "specSheetToolStripMenuItem_Click", null, EventArgs.Empty);
+                Stop();
+            });
+            Process pdftotext = Process.Start(new ProcessStartInfo("pdftotext", "\"" + sPdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
+            string sText = pdftotext.StandardOutput.ReadToEnd();
+            pdftotext.WaitForExit();
+            foreach (string sField in new[] { "ValveModel\n\nSeries 230", "ActuatorType\n\nRack & Pinion - Spring Return", "ActModelSize\n\nRP-100", "BTO\n\n438" })
+                Assert.Contains(sField, sText);
+        }
     }
 }

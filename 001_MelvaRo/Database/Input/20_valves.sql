@@ -200,9 +200,9 @@ INSERT INTO Temperature (ValveModelID, AttributeID, AttributeValueid, FluidTypeI
  (230, 113, 101, -1, -50, 400),
  (230, 113, 102, -1, -70, 500),
  (230, 113, 104, -1, -325, 1000);
-INSERT INTO ValveModel_Ref (ValveModelID, ValveModel, CompanyID, ProductTypeId, ValveTypeID, BodyDesignID, PortTypeID, MaxCV, TrimSegCV, TrimVCtrlCV, MaxDesignPressure, MaxDesignTemp, MaxSteamPressure, MaxSteamTemp, MinTemp, Rank) VALUES
- (248, 'Series 248', 101, 101, 101, 104, 105, 3200, 3200, 2900, 2220, 1000, 1500, 800, -325, 1),
- (230, 'Series 230', 102, 102, 102, 106, 104, 5600, 0, 0, 740, 1000, 600, 750, -325, 1);
+INSERT INTO ValveModel_Ref (ValveModelID, ValveModel, ValveModelPrintDesc, CompanyID, ProductTypeId, ValveTypeID, BodyDesignID, PortTypeID, MaxCV, TrimSegCV, TrimVCtrlCV, MaxDesignPressure, MaxDesignTemp, MaxSteamPressure, MaxSteamTemp, MinTemp, Rank) VALUES
+ (248, 'Series 248', 'Series 248', 101, 101, 101, 104, 105, 3200, 3200, 2900, 2220, 1000, 1500, 800, -325, 1),
+ (230, 'Series 230', 'Series 230', 102, 102, 102, 106, 104, 5600, 0, 0, 740, 1000, 600, 750, -325, 1);
 INSERT INTO RatedCV_Ref (RatedCVID, RatedCV, RatedCVPrintDesc, Rank) VALUES
  (1001, '45', '45', 1),
  (1002, '110', '110', 2),

@@ -42,6 +42,9 @@ WITH t(id, name, rank) AS (VALUES
  s(id) AS (VALUES (101), (102))
 INSERT INTO ActType_Ref (ActTypeID, ActType, ActTypePrintDesc, BrandID, ServiceID, Rank)
  SELECT t.id, t.name, t.name, b.id, s.id, t.rank FROM t, b, s;
+-- The spec sheet names the actuator type of a brand 102 item from ActBType_Ref, by the same ids.
+INSERT INTO ActBType_Ref (ActBTypeID, ActBType, ActBTypePrintDesc, LanguageID, Rank)
+ SELECT DISTINCT ActTypeID, ActType, ActTypePrintDesc, -1, Rank FROM ActType_Ref;
 
 INSERT INTO ActApplicationFactors_Ref (MediaID, Media, Factor, Rank) VALUES
  (101, 'Clean liquid', 1.0, 1), (102, 'Dirty liquid', 1.3, 2), (103, 'Dry gas', 1.5, 3), (104, 'Steam', 1.2, 4);

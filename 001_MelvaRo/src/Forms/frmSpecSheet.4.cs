@@ -277,7 +277,8 @@ namespace MelvaRo.Forms
                         dr["Operation"] = "Fail Close";
                     else if (dtActuator.Rows[iRow]["ActFailPositionID"].ToString() == "103")
                         dr["Operation"] = "Lock";
-                    dr["ActModelSize"] = GetAttributeValue(Convert.ToInt32(dtActuator.Rows[iRow]["LineItemID"]), "ActBModel", "", "CustomActBModel", "Actuator", "ActBModel_Ref", dtActuator.Rows[iRow]["ActModelID"].ToString()) + " & " + GetAttributeValue(Convert.ToInt32(dtActuator.Rows[iRow]["LineItemID"]), "ActSize", "", "CustomActSize", "Actuator", "ActSize_Ref", dtActuator.Rows[iRow]["ActSizeID"].ToString());
+                    // A type without models (model 0) shows the size alone.
+                    dr["ActModelSize"] = (GetAttributeValue(Convert.ToInt32(dtActuator.Rows[iRow]["LineItemID"]), "ActBModel", "", "CustomActBModel", "Actuator", "ActBModel_Ref", dtActuator.Rows[iRow]["ActModelID"].ToString()) + " & " + GetAttributeValue(Convert.ToInt32(dtActuator.Rows[iRow]["LineItemID"]), "ActSize", "", "CustomActSize", "Actuator", "ActSize_Ref", dtActuator.Rows[iRow]["ActSizeID"].ToString())).TrimStart(' ', '&');
                 }
                 if (dtActuator.Rows[iRow]["ActTypeID"].ToString() == "108")
                 {
@@ -560,12 +561,14 @@ namespace MelvaRo.Forms
             br = null;
             dr["BallValve"] = "";
             dr["ActMastUOM"] = strServiceCaption;
-            dr["BTO"] = dtActuator.Rows[iRow]["ActBTOReqTorqueWithSF"];
-            dr["ETO"] = dtActuator.Rows[iRow]["ActETOReqTorqueWithSF"];
-            dr["RTO"] = dtActuator.Rows[iRow]["ActRTOReqTorqueWithSF"];
-            dr["BTC"] = dtActuator.Rows[iRow]["ActBTCReqTorqueWithSF"];
-            dr["ETC"] = dtActuator.Rows[iRow]["ActETCReqTorqueWithSF"];
-            dr["RTC"] = dtActuator.Rows[iRow]["ActRTCReqTorqueWithSF"];
+            // The required torques are saved in lbs-in for every actuator type (the lbf columns)
+            // and shown in the item's torque unit.
+            dr["BTO"] = clsObjectClass.objfrmActuator.ConvertStemThrust("lbs-in", strServiceCaption, dtActuator.Rows[iRow]["ActBTOReqTorqueWithSFlbf"].ToString());
+            dr["ETO"] = clsObjectClass.objfrmActuator.ConvertStemThrust("lbs-in", strServiceCaption, dtActuator.Rows[iRow]["ActETOReqTorqueWithSFlbf"].ToString());
+            dr["RTO"] = clsObjectClass.objfrmActuator.ConvertStemThrust("lbs-in", strServiceCaption, dtActuator.Rows[iRow]["ActRTOReqTorqueWithSFlbf"].ToString());
+            dr["BTC"] = clsObjectClass.objfrmActuator.ConvertStemThrust("lbs-in", strServiceCaption, dtActuator.Rows[iRow]["ActBTCReqTorqueWithSFlbf"].ToString());
+            dr["ETC"] = clsObjectClass.objfrmActuator.ConvertStemThrust("lbs-in", strServiceCaption, dtActuator.Rows[iRow]["ActETCReqTorqueWithSFlbf"].ToString());
+            dr["RTC"] = clsObjectClass.objfrmActuator.ConvertStemThrust("lbs-in", strServiceCaption, dtActuator.Rows[iRow]["ActRTCReqTorqueWithSFlbf"].ToString());
             dr["ActBTOSafetyFactor"] = dtActuator.Rows[iRow]["ActBTOSafetyFactor"];
             dr["ActETOSafetyFactor"] = dtActuator.Rows[iRow]["ActETOSafetyFactor"];
             dr["ActRTOSafetyFactor"] = dtActuator.Rows[iRow]["ActRTOSafetyFactor"];
