@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
@@ -283,6 +284,90 @@ namespace MelvaRo.Tests
             });
             foreach (string sConn in arrConn)
                 Assert.Null(Query("SELECT FluidID FROM FluidName_Ref WHERE FluidName = 'Glycol Mix'", sConn));
+        }
+
+        [Fact]
+        public void CustomFlowCurve_TypedIntoTheGrids_IsDrawnByGenerateGraph()
+        {
+            double dMax = 0;
+            Run(() =>
+            {
+                MDIMain objMain = Start(NewProjectFile());
+                AddSizedItem(objMain, "450");
+                DialogActions.Enqueue(frm =>
+                {
+                    foreach (string sGrid in new[] { "c1TrueDBGrid1", "c1TrueDBGrid2" })
+                    {
+                        DataGridView grd = Get<C1.Win.C1TrueDBGrid.C1TrueDBGrid>(frm, sGrid).Controls.OfType<DataGridView>().Single();
+                        for (int i = 1; i <= 10; i++)
+                        {
+                            grd.CurrentCell = grd[i + 1, 0];
+                            grd.BeginEdit(false);
+                            grd.EditingControl.Text = sGrid.EndsWith("1") ? (i * 28).ToString() : "0.9";
+                            grd.EndEdit();
+                        }
+                    }
+                    Call(frm, "c1Button2_Click", null, EventArgs.Empty);
+                    dMax = Get<C1.Win.C1Chart.C1Chart>(frm, "c1Chart1").ChartArea.AxisY.Max;
+                    Get<Control>(frm, "txtCalrivanFlowChar").Text = "Stepped";
+                    frm.Close();
+                });
+                Call(objMain, "CustomFlowCurveTSMI_Click", null, EventArgs.Empty);
+                Stop();
+            });
+            // 280 at 100 % travel is the curve's 100 %.
+            Assert.Equal(100, dMax);
+        }
+
+        [Fact]
+        public void Compare_FromTheMenu_DrawsTheNamesAndValues()
+        {
+            Run(() =>
+            {
+                MDIMain objMain = StartWithTwoSizedItems(NewProjectFile());
+                DialogActions.Enqueue(frm =>
+                {
+                    DataGridView grd = Get<C1.Win.C1FlexGrid.C1FlexGrid>(frm, "c1FlexGrid1").Controls.OfType<DataGridView>().Single();
+                    DataTable dtCompare = CompareGrid((frmCompare)frm);
+                    Rectangle rcCell = grd.GetCellDisplayRectangle(0, dtCompare.Rows.IndexOf(dtCompare.Select("Attribute = 'Flow Rate'")[0]), true);
+                    rcCell.Inflate(-2, -2);
+                    using (Bitmap bmp = new Bitmap(grd.Width, grd.Height))
+                    {
+                        grd.DrawToBitmap(bmp, new Rectangle(Point.Empty, grd.Size));
+                        Assert.Contains(Enumerable.Range(0, rcCell.Width * rcCell.Height), i => bmp.GetPixel(rcCell.X + i % rcCell.Width, rcCell.Y + i / rcCell.Width).GetBrightness() < 0.3);
+                    }
+                    frm.Close();
+                });
+                Call(objMain, "lineIteToolStripMenuItem_Click", null, EventArgs.Empty);
+                Stop();
+            });
+        }
+
+        [Fact]
+        public void ActuatorSizingSheet_ShowsTheSavedActuator()
+        {
+            string sPath = NewProjectFile();
+            string sPdf = Path.Combine(Path.GetDirectoryName(sPath), "Actuator.pdf");
+            Run(() =>
+            {
+                MDIMain objMain = Start(sPath);
+                AddSizedItem(objMain, "450");
+                DialogActions.Enqueue(frm =>
+                {
+                    Get<CheckBox>(frm, "chkSpecSheet").Checked = false;
+                    Get<CheckBox>(frm, "chkSizeCalSheet").Checked = false;
+                    DialogActions.Enqueue(f => ChooseFile(f, sPdf));
+                    Call(frm, "btnGeneratePDF_Click_1", null, EventArgs.Empty);
+                    frm.Close();
+                });
+                Call(objMain, "specSheetToolStripMenuItem_Click", null, EventArgs.Empty);
+                Stop();
+            });
+            Process pdftotext = Process.Start(new ProcessStartInfo("pdftotext", "\"" + sPdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
+            string sText = pdftotext.StandardOutput.ReadToEnd();
+            pdftotext.WaitForExit();
+            foreach (string sField in new[] { "ValveModel\n\nSeries 230", "ActuatorType\n\nRack & Pinion - Spring Return", "ActModelSize\n\nRP-100", "BTO\n\n438" })
+                Assert.Contains(sField, sText);
         }
     }
 }
