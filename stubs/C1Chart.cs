@@ -21,8 +21,10 @@ namespace C1.Win.C1Chart
     public class ChartDataArray
     {
         internal double[] Values = new double[0];
+        /// <summary>New data redraws the charts, as the control does.</summary>
+        internal static event Action DataChanged;
 
-        public void CopyDataIn(double[] values) { Values = (double[])values.Clone(); }
+        public void CopyDataIn(double[] values) { Values = (double[])values.Clone(); DataChanged?.Invoke(); }
     }
 
     public class ChartLineStyle
@@ -160,6 +162,13 @@ namespace C1.Win.C1Chart
         public C1Chart()
         {
             SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint, true);
+            ChartDataArray.DataChanged += Invalidate;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            ChartDataArray.DataChanged -= Invalidate;
+            base.Dispose(disposing);
         }
 
         public Area ChartArea { get; } = new Area();
