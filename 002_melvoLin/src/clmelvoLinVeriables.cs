@@ -132,7 +132,7 @@ namespace melvoLin
 
         /// <summary>
         /// Brand_Ref ids under the names the screens use: 101 the ball valves, 102 the butterfly
-        /// valves, 100 any other brand.
+        /// valves, 100 any other brand; makes that Brand_Ref does not hold have ids no row holds.
         /// </summary>
         public enum e_Brand
         {
@@ -140,12 +140,13 @@ namespace melvoLin
             Solreria = 101, Elsato = 101, ELSATO = 101, ElsaTo = 101, pElsato = 101, Elsato_Ball = 101,
             CyveVik = 101, SPL = 101, Zaldenex = 101, Braleza = 101, eWeldetecBrand = 101, eSeldatra = 101,
             Selnelia = 101, Telbevo = 101, TorvaDor = 101, Wellavan = 101, Tortador = 101, Fisher = 101,
-            e_Fisher = 101, FISHER = 101, Durco = 101, Kush = 101, Cameron = 101, BPV = 101, AUMA = 101,
-            Rotork = 101, BELRINIX = 101, Brand3 = 101, Energy = 101, FenraRel = 101,
+            e_Fisher = 101, FISHER = 101, Durco = 101, Kush = 101, Cameron = 101, BPV = 101,
+            BELRINIX = 101, Energy = 101, OpenValves = 101, Oseberg = 101, Ralnolio = 101,
             Calrivan = 102, CALRIVAN = 102, pCalrivan = 102, eCalrivan = 102, eCalrivanBrand = 102,
             e_Calrivan = 102, CalrivanOil = 102, Brav = 102, Blue = 102, Xomox = 102, Zenlavio = 102,
-            Oseberg = 102, PTC = 102, Vellatra = 102, Flowtech = 102, Axseal = 102, Ralnolio = 102,
-            OpenValves = 102, OVB = 102, ZENRIRO = 102, SUPERIORVALVE = 102, Nibco = 102, CRANE = 102
+            PTC = 102, Vellatra = 102, Flowtech = 102, Axseal = 102, Brand3 = 102, FenraRel = 102,
+            OVB = 102, ZENRIRO = 102, SUPERIORVALVE = 102, Nibco = 102, CRANE = 102,
+            AUMA = 103, Rotork = 104
         }
 
         /// <summary>ProductType_Ref ids (LineIndex.ProductID): 101 ball, 102 butterfly, 103 actuator only.</summary>
