@@ -14,16 +14,20 @@ INSERT INTO ProductType_Ref (ProductTypeId, ProductType, TableName) VALUES
 INSERT INTO Version (BuildVersion, BuildDate) VALUES ('V4.2.0', '2025-06-30');
 INSERT INTO Language_Ref (Language_id, language_Desc, STATUS) VALUES (1, 'English', 'A');
 
--- Units: UnitsValue is the text the unit conversions switch on.
+-- Units: UnitsValue is the text the unit conversions switch on. The actuator screen picks the
+-- air supply unit by its place in the pressure list: psi g (first) for lbs-in, bar g (tenth) for Nm.
 INSERT INTO Units_S (UnitsFor, UnitsValue, UnitsDisplay, Symbol, OrderId, fluidflowtype) VALUES
  ('Pressure', 'psi g', 'psi g', 'psig', 1, NULL),
  ('Pressure', 'psi a', 'psi a', 'psia', 2, NULL),
- ('Pressure', 'bar g', 'bar g', 'barg', 3, NULL),
- ('Pressure', 'bar a', 'bar a', 'bara', 4, NULL),
+ ('Pressure', 'inH2O g', 'inH2O g', 'inH2Og', 3, NULL),
+ ('Pressure', 'inHg g', 'inHg g', 'inHgg', 4, NULL),
  ('Pressure', 'kPa g', 'kPa g', 'kPag', 5, NULL),
  ('Pressure', 'kPa a', 'kPa a', 'kPaa', 6, NULL),
  ('Pressure', 'MPa g', 'MPa g', 'MPag', 7, NULL),
  ('Pressure', 'kgf/cm2 g', 'kgf/cm2 g', 'kgf/cm2g', 8, NULL),
+ ('Pressure', 'kgf/cm2 a', 'kgf/cm2 a', 'kgf/cm2a', 9, NULL),
+ ('Pressure', 'bar g', 'bar g', 'barg', 10, NULL),
+ ('Pressure', 'bar a', 'bar a', 'bara', 11, NULL),
  ('Temperature', 'deg F', 'deg F', '°F', 1, NULL),
  ('Temperature', 'deg C', 'deg C', '°C', 2, NULL),
  ('LiquidFlow', 'gpm', 'gpm', 'gpm', 1, 'Volume'),
