@@ -578,17 +578,19 @@ namespace MelvaRo.Classes
                                 dt.Columns.Add("ActSpringStrokeEnd");
                                 DataRow dr = dt.NewRow();
                                 dt.Rows.Add(dr);
-                                dt.Rows[0]["PneumaticStart"] = lsActStart;
-                                dt.Rows[0]["PneumaticEnd"] = lsActEnd;
-                                dt.Rows[0]["ActSpringStrokeStart"] = lsActSpringTorque;
-                                dt.Rows[0]["ActSpringStrokeEnd"] = leActSpringTorque;
+                                // The table hands back lbs-in, as in lbs-in mode; the screen
+                                // converts it for display.
+                                dt.Rows[0]["PneumaticStart"] = dInterpolatedStart;
+                                dt.Rows[0]["PneumaticEnd"] = dInterpolatedEnd;
+                                dt.Rows[0]["ActSpringStrokeStart"] = dSpringStart;
+                                dt.Rows[0]["ActSpringStrokeEnd"] = dSpringEnd;
                             }
                             else if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Rack_Pinion_Pnuematic_Double_Acting)
                             {
                                 dt.Columns.Add("Torque");
                                 DataRow dr = dt.NewRow();
                                 dt.Rows.Add(dr);
-                                // This stores the unconverted interpolated value, unlike the
+                                // This stores the unconverted interpolated value, like the
                                 // spring return branch above.
                                 dt.Rows[0]["Torque"] = dInterpolatedStart;
                             }

@@ -13,9 +13,9 @@ namespace MelvaRo.Forms
 	{
 		#region Declarations Section
 		/// <summary>
-		/// Switches every torque display between Nm and lb-in. The stored d* fields stay in Nm in
-		/// both branches, and only the text boxes are converted, so switching units back and forth
-		/// never compounds rounding.
+		/// Switches every torque display between Nm and lb-in. The stored d* fields stay in
+		/// lbs-in in both branches, and only the text boxes are converted, so switching units back
+		/// and forth never compounds rounding.
 		/// </summary>
 		private void cboActTorqueUnit_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
@@ -167,7 +167,7 @@ namespace MelvaRo.Forms
 						}
 						// The electric combos are still filtered with the Nm fields, even when
 						// lb-in is selected. cboActTorqueUnit is passed along for that.
-						txtTorqueWithSafetyFactor.Text = Convert.ToString(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", dTorqueWithSafetyFactor.ToString())));
+						txtTorqueWithSafetyFactor.Text = Convert.ToString(Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", dTorqueWithSafetyFactor.ToString()))));
 						if (Convert.ToInt32(cboActuatorType.SelectedValue) == Convert.ToInt32(clmelvoLinVeriables.e_ActuatorType.Electric))
 						{
 							string strActAvl = Convert.ToString(cboActBAvlTorqueElec.SelectedValue);

@@ -330,11 +330,12 @@ namespace MelvaRo.Forms
                     if (ValveConfigStore.Instance().BrandID == (int)clmelvoLinVeriables.e_Brand.Calrivan)
                     {
                         dTorqueWithSafetyFactor = clsObjectClass.objclsActuator.CalcTorqueWithSafetyFactor(dTorqur, dSafetyFactor);
-                        // The text is worked out from the box value rather than from dTorqur, so
-                        // it matches what the user typed in txtTorque. Setting it raises
+                        // In lbs-in the text is worked out from the box value rather than from
+                        // dTorqur, so it matches what the user typed in txtTorque; in Nm it is
+                        // converted from the lbs-in value. Setting it raises
                         // txtTorqueWithSafetyFactor_TextChanged, which re-sizes the actuator.
-                        txtTorqueWithSafetyFactor.Text = clsObjectClass.objclsActuator.CalcTorqueWithSafetyFactor(Convert.ToDouble(txtTorque.Text == string.Empty ? "0" : txtTorque.Text),
-                        dSafetyFactor).ToString();
+                        txtTorqueWithSafetyFactor.Text = Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102 ? Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", dTorqueWithSafetyFactor.ToString()))).ToString() :
+                        clsObjectClass.objclsActuator.CalcTorqueWithSafetyFactor(Convert.ToDouble(txtTorque.Text == string.Empty ? "0" : txtTorque.Text), dSafetyFactor).ToString();
                     }
                     else if (ValveConfigStore.Instance().BrandID == (int)clmelvoLinVeriables.e_Brand.OtherBrand)
                     {

@@ -74,11 +74,8 @@ namespace MelvaRo.Forms
                             //RPBTC
                             if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
                             {
-                                // Break-to-close takes the end-to-open textbox's text, which is
-                                // already in the display unit when unit 102 is selected. Here it
-                                // is passed through ConvertStemThrust a second time as if it were
-                                // lbs-in, so this path converts twice.
-                                txtRPBTCReqTorqueWithSF.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Convert.ToString(txtRPETOReqTorqueWithSF.Text)))).ToString();
+                                // Break-to-close equals end-to-open, converted from its lbs-in value.
+                                txtRPBTCReqTorqueWithSF.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Convert.ToString(dsum)))).ToString();
                             }
                             else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
                             {
@@ -162,10 +159,9 @@ namespace MelvaRo.Forms
                             //RPBTC
                             if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
                             {
-                                // As in the branch above, this reads the end-to-open text, which
-                                // has already been converted to the display unit when unit 102 is
-                                // active.
-                                txtRPBTCReqTorqueWithSF.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Convert.ToString(txtRPETOReqTorqueWithSF.Text)))).ToString();
+                                // As in the branch above, break-to-close equals end-to-open,
+                                // converted from its lbs-in value.
+                                txtRPBTCReqTorqueWithSF.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Convert.ToString(Dsum)))).ToString();
                             }
                             else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
                             {

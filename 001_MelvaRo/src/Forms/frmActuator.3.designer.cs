@@ -135,7 +135,7 @@ namespace MelvaRo.Forms
                         #region "BTO"
                         if (System.Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
                         {
-                            txtRPBTOAvailActTorque.Text = System.Convert.ToString(Math.Round(dBTOAvailActTorque));
+                            txtRPBTOAvailActTorque.Text = System.Convert.ToString(Math.Round(System.Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", System.Convert.ToString(dBTOAvailActTorque)))));
                         }
                         else if (System.Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
                         {
@@ -147,7 +147,7 @@ namespace MelvaRo.Forms
 
                         if (System.Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
                         {
-                            txtRPRTOAvailActTorque.Text = System.Convert.ToString(Math.Round(dRTOAvailActTorque));
+                            txtRPRTOAvailActTorque.Text = System.Convert.ToString(Math.Round(System.Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", System.Convert.ToString(dRTOAvailActTorque)))));
                         }
                         else if (System.Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
                         {
@@ -159,7 +159,7 @@ namespace MelvaRo.Forms
 
                         if (System.Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
                         {
-                            txtRPETOAvailActTorque.Text = System.Convert.ToString(Math.Round(dETOAvailActTorque));
+                            txtRPETOAvailActTorque.Text = System.Convert.ToString(Math.Round(System.Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", System.Convert.ToString(dETOAvailActTorque)))));
                         }
                         else if (System.Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
                         {
@@ -171,7 +171,7 @@ namespace MelvaRo.Forms
 
                         if (System.Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
                         {
-                            txtRPBTCAvailActTorque.Text = System.Convert.ToString(Math.Round(dBTCAvailActTorque));
+                            txtRPBTCAvailActTorque.Text = System.Convert.ToString(Math.Round(System.Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", System.Convert.ToString(dBTCAvailActTorque)))));
                         }
                         else if (System.Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
                         {
@@ -183,7 +183,7 @@ namespace MelvaRo.Forms
 
                         if (System.Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
                         {
-                            txtRPRTCAvailActTorque.Text = System.Convert.ToString(Math.Round(dRTCAvailActTorque));
+                            txtRPRTCAvailActTorque.Text = System.Convert.ToString(Math.Round(System.Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", System.Convert.ToString(dRTCAvailActTorque)))));
                         }
                         else if (System.Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
                         {
@@ -195,7 +195,7 @@ namespace MelvaRo.Forms
 
                         if (System.Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
                         {
-                            txtRPETCAvailActTorque.Text = System.Convert.ToString(Math.Round(dETCAvailActTorque));
+                            txtRPETCAvailActTorque.Text = System.Convert.ToString(Math.Round(System.Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", System.Convert.ToString(dETCAvailActTorque)))));
                         }
                         else if (System.Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
                         {
