@@ -35,16 +35,21 @@ namespace MelvaRo.Forms
 				{
 					bFlagForPickSetting = true;
 				}
-				// The display and value selectors restart at their first entry whenever one of
-				// these types is picked. Every other type disables both.
+				// The display and value selectors restart at their first entry, and the type's own
+				// result panel is shown, whenever one of these types is picked. Every other type
+				// disables both selectors.
 				if (Convert.ToInt32(cboActuatorType.SelectedValue) == 105 || Convert.ToInt32(cboActuatorType.SelectedValue) == 106)
 				{
 					cboRPDisplay.SelectedIndex = 0;
 					cboRPDisplay.Enabled = true;
+					pnlRPActuator.Visible = true;
+					pnlScotchYoke.Visible = false;
 				} else if (Convert.ToInt32(cboActuatorType.SelectedValue) == 107 || Convert.ToInt32(cboActuatorType.SelectedValue) == 108)
 				{
 					cmbValues.SelectedIndex = 0;
 					cmbValues.Enabled = true;
+					pnlScotchYoke.Visible = true;
+					pnlRPActuator.Visible = false;
 				} else
 				{
 					cboRPDisplay.Enabled = false;
@@ -118,7 +123,7 @@ namespace MelvaRo.Forms
 								{
 									// This gates only the dynamic-torque prompt, and that prompt
 									// also requires the OVB brand and a dynamic torque of "0".
-									if (melvoLin.ValveConfigStore.Instance().ValveSeriesID != 230 || !(melvoLin.ValveConfigStore.Instance().ValveSeriesID == 248))
+									if (melvoLin.ValveConfigStore.Instance().ValveSeriesID != 230 && melvoLin.ValveConfigStore.Instance().ValveSeriesID != 248)
 									{
 										if (txtDynamicTorque.Text == "0" && !melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_IsSavedDataLoading && melvoLin.ValveConfigStore.Instance().BrandID == System.Convert.ToInt32(melvoLin.clmelvoLinVeriables.e_Brand.OVB))
 										{
