@@ -73,6 +73,11 @@ namespace MelvaRo.Tests
                 Assert.Equal("1125", Text(fa, "txtTorqueWithSafetyFactor"));
                 Assert.Equal("RP-160", Text(fa, "cboActuatorSize"));
                 Assert.Equal("4", Text(fa, "cboNoOfSpring"));
+                // In Nm, from the lbs-in figures: 750 is 85, 1125 is 127, the 164 of BTC is 19,
+                // and the actuator's 4768 and 1232 are 539 and 139.
+                Pick(fa, "cboActTorqueUnit", 102);
+                Assert.Equal(new[] { "85", "127", "19", "539", "139" }, new[] { "txtTorque", "txtTorqueWithSafetyFactor",
+                    "txtRPBTCReqTorqueWithSF", "txtRPBTOAvailActTorque", "txtRPETCAvailActTorque" }.Select(c => Text(fa, c)));
                 Call(objMain, "acc_llbl_LinkClicked_1", null, null);
                 Pick(clsObjectClass.objfrmAccessories, "cboMfgandModel_Pstnr", 104);
                 ShowMaterial(objMain);
@@ -85,6 +90,7 @@ namespace MelvaRo.Tests
                 Assert.Equal("Series 230", Text(fa, "txtValveSeries"));
                 Assert.Equal(106, Convert.ToInt32(Get<ComboBox>(fa, "cboActuatorType").SelectedValue));
                 Assert.Equal("Close", Text(fa, "cboFailPosition"));
+                Assert.Equal("Clean liquid", Text(fa, "cboApplicationFactor"));
                 Assert.Equal("1.5", Text(fa, "txtSafetyFactor"));
                 Assert.Equal("RP-160", Text(fa, "cboActuatorSize"));
                 Call(objMain, "acc_llbl_LinkClicked_1", null, null);
@@ -101,16 +107,41 @@ namespace MelvaRo.Tests
         {
             Run(() =>
             {
-                frmActuator fa = ShowActuator(StartWithValve(NewProjectFile()));
+                MDIMain objMain = StartWithValve(NewProjectFile());
+                frmActuator fa = ShowActuator(objMain);
                 Pick(fa, "cboActuatorType", 104);
                 Assert.Equal("EQ-04", Text(fa, "cboActuatorSize"));
                 Assert.Equal("900", Text(fa, "txtAvailableActTorque"));
+                // Its accessories are chosen on the electric page.
+                Call(objMain, "acc_llbl_LinkClicked_1", null, null);
+                TabControl tab = Get<TabControl>(clsObjectClass.objfrmAccessories, "tabAccessory");
+                Assert.True(tab.Enabled && tab.TabPages[1].Enabled);
+                Assert.Equal("Electric Actuator", tab.TabPages[1].Text);
+                fa = ShowActuator(objMain);
 
                 Pick(fa, "cboActTorqueUnit", 102);
                 // In Nm: 750 lbs-in is 85 Nm, 900 lbs-in 102 Nm.
                 Assert.Equal("85", Text(fa, "txtValveTorque"));
                 Assert.Equal("85", Text(fa, "txtTorqueWithSafetyFactor"));
                 Assert.Equal("102", Text(fa, "txtAvailableActTorque"));
+                Stop();
+            });
+        }
+
+        [Fact]
+        public void NmFirst_TypeIsSizedWithTheAirSupplyInBar()
+        {
+            Run(() =>
+            {
+                frmActuator fa = ShowActuator(StartWithValve(NewProjectFile()));
+                Pick(fa, "cboActTorqueUnit", 102);
+                Pick(fa, "cboActuatorType", 106);
+                Assert.Equal("bar g", Text(fa, "cboMinAirSupplyUom"));
+                Assert.Equal("RP-160", Text(fa, "cboActuatorSize"));
+                Assert.Equal("199", Text(fa, "txtRPBTOAvailActTorque"));
+                Type(fa, "txtSafetyFactor", "1.5");
+                Assert.Equal("127", Text(fa, "txtTorqueWithSafetyFactor"));
+                Assert.Empty(Messages);
                 Stop();
             });
         }
@@ -124,6 +155,10 @@ namespace MelvaRo.Tests
                 Pick(fa, "cboActuatorType", 107);
                 Assert.Equal("45E1-2.5-SR0-DA", Text(fa, "cboActuatorSize"));
                 Assert.Equal("97.4", Text(fa, "lbl_MOP"));
+                Assert.True(Get<Panel>(fa, "pnlScotchYoke").Visible);
+                Assert.False(Get<Panel>(fa, "pnlRPActuator").Visible);
+                // Series 230 has no dynamic torque to enter.
+                Assert.Empty(Messages);
 
                 string sTitle = null;
                 DialogActions.Enqueue(frm =>
