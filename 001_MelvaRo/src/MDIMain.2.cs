@@ -39,10 +39,10 @@ namespace MelvaRo
                      if (melvoLin.ValveConfigStore.Instance().BrandID == 102)
                      {
                          // For brand 102 the accessory tab stays enabled only for actuator types
-                         // 0, 100, 101, 103, 104, 105, 106, 107 and 108. Any other actuator type,
-                         // including 102, disables it. Adding a new actuator type means deciding
-                         // whether it belongs in this list.
-                         if (melvoLin.ValveConfigStore.Instance().ActTypeID != 103 && melvoLin.ValveConfigStore.Instance().ActTypeID != 104 && melvoLin.ValveConfigStore.Instance().ActTypeID != 106 && melvoLin.ValveConfigStore.Instance().ActTypeID != 105 && melvoLin.ValveConfigStore.Instance().ActTypeID != 107 && melvoLin.ValveConfigStore.Instance().ActTypeID != 108 && melvoLin.ValveConfigStore.Instance().ActTypeID != 100 && melvoLin.ValveConfigStore.Instance().ActTypeID != 101 && melvoLin.ValveConfigStore.Instance().ActTypeID != 0)
+                         // 0, 100, 101, 103, 105, 106, 107 and 108. Any other actuator type,
+                         // including 102 and 104, disables it. Adding a new actuator type means
+                         // deciding whether it belongs in this list.
+                         if (melvoLin.ValveConfigStore.Instance().ActTypeID != 103 && melvoLin.ValveConfigStore.Instance().ActTypeID != 106 && melvoLin.ValveConfigStore.Instance().ActTypeID != 105 && melvoLin.ValveConfigStore.Instance().ActTypeID != 107 && melvoLin.ValveConfigStore.Instance().ActTypeID != 108 && melvoLin.ValveConfigStore.Instance().ActTypeID != 100 && melvoLin.ValveConfigStore.Instance().ActTypeID != 101 && melvoLin.ValveConfigStore.Instance().ActTypeID != 0)
                          {
                              Classes.clsObjectClass.objfrmAccessories.tabAccessory.Enabled = false;
                          }

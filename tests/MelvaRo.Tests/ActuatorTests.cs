@@ -107,17 +107,10 @@ namespace MelvaRo.Tests
         {
             Run(() =>
             {
-                MDIMain objMain = StartWithValve(NewProjectFile());
-                frmActuator fa = ShowActuator(objMain);
+                frmActuator fa = ShowActuator(StartWithValve(NewProjectFile()));
                 Pick(fa, "cboActuatorType", 104);
                 Assert.Equal("EQ-04", Text(fa, "cboActuatorSize"));
                 Assert.Equal("900", Text(fa, "txtAvailableActTorque"));
-                // Its accessories are chosen on the electric page.
-                Call(objMain, "acc_llbl_LinkClicked_1", null, null);
-                TabControl tab = Get<TabControl>(clsObjectClass.objfrmAccessories, "tabAccessory");
-                Assert.True(tab.Enabled && tab.TabPages[1].Enabled);
-                Assert.Equal("Electric Actuator", tab.TabPages[1].Text);
-                fa = ShowActuator(objMain);
 
                 Pick(fa, "cboActTorqueUnit", 102);
                 // In Nm: 750 lbs-in is 85 Nm, 900 lbs-in 102 Nm.

@@ -294,25 +294,25 @@ namespace MelvaRo.Tests
             {
                 MDIMain objMain = Start(NewProjectFile());
                 AddSizedItem(objMain, "450");
-                DialogActions.Enqueue(frm =>
-                {
-                    foreach (string sGrid in new[] { "c1TrueDBGrid1", "c1TrueDBGrid2" })
-                    {
-                        DataGridView grd = Get<C1.Win.C1TrueDBGrid.C1TrueDBGrid>(frm, sGrid).Controls.OfType<DataGridView>().Single();
-                        for (int i = 1; i <= 10; i++)
-                        {
-                            grd.CurrentCell = grd[i + 1, 0];
-                            grd.BeginEdit(false);
-                            grd.EditingControl.Text = sGrid.EndsWith("1") ? (i * 28).ToString() : "0.9";
-                            grd.EndEdit();
-                        }
-                    }
-                    Call(frm, "c1Button2_Click", null, EventArgs.Empty);
-                    dMax = Get<C1.Win.C1Chart.C1Chart>(frm, "c1Chart1").ChartArea.AxisY.Max;
-                    Get<Control>(frm, "txtCalrivanFlowChar").Text = "Stepped";
-                    frm.Close();
-                });
                 Call(objMain, "CustomFlowCurveTSMI_Click", null, EventArgs.Empty);
+                Form frm = Application.OpenForms.OfType<lblFlowChar>().Single();
+                foreach (string sGrid in new[] { "c1TrueDBGrid1", "c1TrueDBGrid2" })
+                {
+                    DataGridView grd = Get<C1.Win.C1TrueDBGrid.C1TrueDBGrid>(frm, sGrid).Controls.OfType<DataGridView>().Single();
+                    for (int i = 1; i <= 10; i++)
+                    {
+                        grd.CurrentCell = grd[i + 1, 0];
+                        grd.BeginEdit(false);
+                        grd.EditingControl.Text = sGrid.EndsWith("1") ? (i * 28).ToString() : "0.9";
+                        grd.EndEdit();
+                    }
+                }
+                Call(frm, "c1Button2_Click", null, EventArgs.Empty);
+                dMax = Get<C1.Win.C1Chart.C1Chart>(frm, "c1Chart1").ChartArea.AxisY.Max;
+                Call(frm, "cmdClose_Click", null, EventArgs.Empty);
+                // The item keeps its valve when the editor closes.
+                Assert.Equal(230, ValveConfigStore.Instance().ValveSeriesID);
+                Assert.Equal(104, ValveConfigStore.Instance().ValveSize);
                 Stop();
             });
             // 280 at 100 % travel is the curve's 100 %.

@@ -295,28 +295,6 @@ namespace MelvaRo.Tests
         }
 
         [Fact]
-        public void CustomCurveFromTheMenuKeepsTheItemsValve()
-        {
-            Run(() =>
-            {
-                NewButterfly(NewProjectFile());
-                Call(clsObjectClass.objMDIMain, "CustomFlowCurveTSMI_Click", null, EventArgs.Empty);
-                lblFlowChar frmCurve = Application.OpenForms.OfType<lblFlowChar>().Single();
-                DataTable dtCv = (DataTable)Get<C1.Win.C1TrueDBGrid.C1TrueDBGrid>(frmCurve, "c1TrueDBGrid1").DataSource;
-                DataTable dtFl = (DataTable)Get<C1.Win.C1TrueDBGrid.C1TrueDBGrid>(frmCurve, "c1TrueDBGrid2").DataSource;
-                for (int i = 2; i < 12; i++)
-                {
-                    dtCv.Rows[0][i] = i * 25;
-                    dtFl.Rows[0][i] = 0.8;
-                }
-                Call(frmCurve, "cmdClose_Click", null, EventArgs.Empty);
-                Assert.Equal(230, ValveConfigStore.Instance().ValveSeriesID);
-                Assert.Equal(104, ValveConfigStore.Instance().ValveSize);
-                Stop();
-            });
-        }
-
-        [Fact]
         public void MissingServiceDataGetsTheMessage()
         {
             Run(() =>

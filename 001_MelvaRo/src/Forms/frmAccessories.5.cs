@@ -523,22 +523,20 @@ namespace MelvaRo.Forms
                         cboMfgandModel_Slnd.Enabled = false;
                         cboMfgandModel_VolBstr.Enabled = false;
                         cboMfgandModel_VolTank.Enabled = false;
-                        // With brand 101 or 102 the electric page is enabled, titled and
-                        // selected for this actuator type, and the pneumatic page is disabled.
+                        // With brand 101 or 102 both tab pages end up disabled for this actuator
+                        // type. Page 0 is still kept selected and visible.
                         if(melvoLin.ValveConfigStore.Instance().BrandID == 101)
                         {
-                            tabAccessory.TabPages[1].Enabled = true;
-                            tabAccessory.TabPages[1].Text = "Electric Actuator";
+                            tabAccessory.TabPages[1].Enabled = false;
                             tabAccessory.TabPages[0].Enabled = false;
                             tabAccessory.TabPages[0].Focus();
-                            tabAccessory.SelectedIndex = 1;
+                            tabAccessory.SelectedIndex = 0;
                             tabAccessory.TabPages[0].Visible = true;
                         }
                         else if(melvoLin.ValveConfigStore.Instance().BrandID == 102)
                         {
-                            tabAccessory.TabPages[1].Enabled = true;
-                            tabAccessory.TabPages[1].Text = "Electric Actuator";
-                            tabAccessory.SelectedIndex = 1;
+                            tabAccessory.SelectedIndex = 0;
+                            tabAccessory.TabPages[1].Enabled = false;
                             tabAccessory.TabPages[0].Enabled = false;
                             tabAccessory.TabPages[0].Focus();
                             tabAccessory.TabPages[0].Visible = true;
@@ -636,9 +634,9 @@ namespace MelvaRo.Forms
                         break;
                 }
                 // Brand rules run after the type switch and override it. For brands 101 and 102
-                // the electric tab is disabled and untitled, and its combos are cleared, unless
-                // the actuator is electric.
-                if (melvoLin.ValveConfigStore.Instance().BrandID == 102 && ActTypeId != 104)
+                // the electric tab is always disabled and untitled, and its combos are cleared,
+                // whatever the actuator type was.
+                if (melvoLin.ValveConfigStore.Instance().BrandID == 102)
                 {
                     cboMfgandModel_TorqueLmtSw.SelectedIndex = -1;
                     cboMfgandModel_ServoCtrl.SelectedIndex = -1;
@@ -650,7 +648,7 @@ namespace MelvaRo.Forms
                     tabAccessory.TabPages[0].Focus();
                     tabAccessory.TabPages[0].Visible = true;
                 }
-                else if (melvoLin.ValveConfigStore.Instance().BrandID == 101 && ActTypeId != 104)
+                else if (melvoLin.ValveConfigStore.Instance().BrandID == 101)
                 {
                     // This goes through the shared form reference in clsObjectClass rather than
                     // this instance. It relies on that field pointing to this form, and it throws

@@ -336,14 +336,10 @@ namespace MelvaRo.Forms
                         {
                             Enabled = true;
                             // For this type, the first tab is disabled, and the accessories on it
-                            // are cleared and locked further down; the electric tab is enabled,
-                            // titled and selected. Its IsFromLoading flag is set and then cleared
-                            // right away, so the handlers in this branch run with it false, unlike
-                            // the other branches.
+                            // are cleared and locked further down. Its IsFromLoading flag is set
+                            // and then cleared right away, so the handlers in this branch run with
+                            // it false, unlike the other branches.
                             tabAccessory.TabPages[0].Enabled = false;
-                            tabAccessory.TabPages[1].Enabled = true;
-                            tabAccessory.TabPages[1].Text = "Electric Actuator";
-                            tabAccessory.SelectedIndex = 1;
                             ValveConfigStore.Instance().IsFromLoading = true;
 
                             ValveConfigStore.Instance().IsFromLoading = false;
@@ -516,10 +512,10 @@ namespace MelvaRo.Forms
                         }
                         break;
                 }
-                // This runs after every branch but the electric one, including the default one.
-                // For both brand IDs the second tab is blanked and disabled, and the first tab is
-                // shown, whatever the branch set before.
-                if (ValveConfigStore.Instance().BrandID == 101 && ActTypeId != 104)
+                // This runs after every branch, including the default one. For both brand IDs the
+                // second tab is blanked and disabled, and the first tab is shown, whatever the
+                // branch set before.
+                if (ValveConfigStore.Instance().BrandID == 101)
                 {
                     tabAccessory.TabPages[1].Text = "";
                     tabAccessory.TabPages[1].Enabled=false;
@@ -528,7 +524,7 @@ namespace MelvaRo.Forms
                     tabAccessory.TabPages[0].Focus();
                     tabAccessory.TabPages[0].Visible = true;                     
                 }
-                else if (ValveConfigStore.Instance().BrandID == 102 && ActTypeId != 104)
+                else if (ValveConfigStore.Instance().BrandID == 102)
                 {
                     tabAccessory.TabPages[1].Text = "";
                     tabAccessory.TabPages[1].Enabled=false;
