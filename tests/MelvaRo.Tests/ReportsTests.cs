@@ -86,8 +86,10 @@ namespace MelvaRo.Tests
             pdftotext.WaitForExit();
             Assert.True(sText.Split('\f').Length > 6);
             Assert.Equal("123456", string.Concat(Regex.Matches(sText, @"Sheet (\d) of 6").Cast<Match>().Select(m => m.Groups[1].Value)));
-            Assert.Contains("ActuatorSizingSheet", sText);
             Assert.Contains("450", sText);
+            // The actuator sizing sheet holds the saved actuator.
+            foreach (string sField in new[] { "ValveModel\n\nSeries 230", "ActuatorType\n\nRack & Pinion - Spring Return", "ActModelSize\n\nRP-100", "BTO\n\n438" })
+                Assert.Contains(sField, sText);
         }
 
         [Fact]
@@ -103,6 +105,15 @@ namespace MelvaRo.Tests
                 frm.Show();
                 DataRow drFlow = CompareGrid(frm).Select("Attribute = 'Flow Rate'")[0];
                 Assert.Equal(new object[] { "450  gpm", "300  gpm" }, new[] { drFlow[1], drFlow[2] });
+                // The grid draws the names: the Flow Rate cell holds dark text.
+                DataGridView grd = Get<C1.Win.C1FlexGrid.C1FlexGrid>(frm, "c1FlexGrid1").Controls.OfType<DataGridView>().Single();
+                Rectangle rcCell = grd.GetCellDisplayRectangle(0, CompareGrid(frm).Rows.IndexOf(drFlow), true);
+                rcCell.Inflate(-2, -2);
+                using (Bitmap bmp = new Bitmap(grd.Width, grd.Height))
+                {
+                    grd.DrawToBitmap(bmp, new Rectangle(Point.Empty, grd.Size));
+                    Assert.Contains(Enumerable.Range(0, rcCell.Width * rcCell.Height), i => bmp.GetPixel(rcCell.X + i % rcCell.Width, rcCell.Y + i / rcCell.Width).GetBrightness() < 0.3);
+                }
                 Assert.Empty(CompareGrid(frm).Select("Attribute = 'Valve Series'"));
                 Get<Control>(frm, "txtFileName").Text = sCsv;
                 Call(frm, "btnExport_Click_1", null, EventArgs.Empty);
@@ -317,57 +328,6 @@ namespace MelvaRo.Tests
             });
             // 280 at 100 % travel is the curve's 100 %.
             Assert.Equal(100, dMax);
-        }
-
-        [Fact]
-        public void Compare_FromTheMenu_DrawsTheNamesAndValues()
-        {
-            Run(() =>
-            {
-                MDIMain objMain = StartWithTwoSizedItems(NewProjectFile());
-                DialogActions.Enqueue(frm =>
-                {
-                    DataGridView grd = Get<C1.Win.C1FlexGrid.C1FlexGrid>(frm, "c1FlexGrid1").Controls.OfType<DataGridView>().Single();
-                    DataTable dtCompare = CompareGrid((frmCompare)frm);
-                    Rectangle rcCell = grd.GetCellDisplayRectangle(0, dtCompare.Rows.IndexOf(dtCompare.Select("Attribute = 'Flow Rate'")[0]), true);
-                    rcCell.Inflate(-2, -2);
-                    using (Bitmap bmp = new Bitmap(grd.Width, grd.Height))
-                    {
-                        grd.DrawToBitmap(bmp, new Rectangle(Point.Empty, grd.Size));
-                        Assert.Contains(Enumerable.Range(0, rcCell.Width * rcCell.Height), i => bmp.GetPixel(rcCell.X + i % rcCell.Width, rcCell.Y + i / rcCell.Width).GetBrightness() < 0.3);
-                    }
-                    frm.Close();
-                });
-                Call(objMain, "lineIteToolStripMenuItem_Click", null, EventArgs.Empty);
-                Stop();
-            });
-        }
-
-        [Fact]
-        public void ActuatorSizingSheet_ShowsTheSavedActuator()
-        {
-            string sPath = NewProjectFile();
-            string sPdf = Path.Combine(Path.GetDirectoryName(sPath), "Actuator.pdf");
-            Run(() =>
-            {
-                MDIMain objMain = Start(sPath);
-                AddSizedItem(objMain, "450");
-                DialogActions.Enqueue(frm =>
-                {
-                    Get<CheckBox>(frm, "chkSpecSheet").Checked = false;
-                    Get<CheckBox>(frm, "chkSizeCalSheet").Checked = false;
-                    DialogActions.Enqueue(f => ChooseFile(f, sPdf));
-                    Call(frm, "btnGeneratePDF_Click_1", null, EventArgs.Empty);
-                    frm.Close();
-                });
-                Call(objMain, "specSheetToolStripMenuItem_Click", null, EventArgs.Empty);
-                Stop();
-            });
-            Process pdftotext = Process.Start(new ProcessStartInfo("pdftotext", "\"" + sPdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
-            string sText = pdftotext.StandardOutput.ReadToEnd();
-            pdftotext.WaitForExit();
-            foreach (string sField in new[] { "ValveModel\n\nSeries 230", "ActuatorType\n\nRack & Pinion - Spring Return", "ActModelSize\n\nRP-100", "BTO\n\n438" })
-                Assert.Contains(sField, sText);
         }
     }
 }
