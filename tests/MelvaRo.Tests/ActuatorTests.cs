@@ -244,5 +244,37 @@ namespace MelvaRo.Tests
                 Stop();
             });
         }
+
+        [Fact]
+        public void Electric_SizeComesBackAfterReopening()
+        {
+            string sPath = NewProjectFile();
+            Run(() =>
+            {
+                MDIMain objMain = StartWithValve(sPath);
+                frmSizingSelection fs = clsObjectClass.objfrmSizingSelection;
+                foreach (string[] c in new[] { new[] { "1", "500", "75" }, new[] { "2", "300", "60" } })
+                {
+                    Type(fs, "txtFlowrate" + c[0], c[1]);
+                    Type(fs, "txtInletPressure" + c[0], "100");
+                    Type(fs, "txtOutletPressure" + c[0], c[2]);
+                    Type(fs, "txtTemperature" + c[0], "70");
+                }
+                Get<ComboBox>(fs, "cboPipeInSize").SelectedValue = 105;
+                Call(fs, "btnCalculate_Click", fs.btnCalculate, EventArgs.Empty);
+                frmActuator fa = ShowActuator(objMain);
+                Type(fa, "txtSafetyFactor", "1.5");
+                Pick(fa, "cboActuatorType", 104);
+                // 1125 lbs-in wants the 1800 of EQ-08.
+                Assert.Equal("EQ-08", Text(fa, "cboActuatorSize"));
+                Call(objMain, "save_Project_Info_ToolStripMenuItem_Click", null, EventArgs.Empty);
+                objMain = Start(sPath);
+                objMain.tvw_ProjInfo.SelectedNode = objMain.tvw_ProjInfo.Nodes[0].Nodes[0];
+                fa = ShowActuator(objMain);
+                Assert.Equal("1800", Text(fa, "cboActBAvlTorqueElec"));
+                Assert.Equal("EQ-08", Text(fa, "cboActuatorSize"));
+                Stop();
+            });
+        }
     }
 }

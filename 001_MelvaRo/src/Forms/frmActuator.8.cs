@@ -1149,7 +1149,7 @@ namespace MelvaRo.Forms
                 }
                 if (drActuator["ActBAvlTorqueElecID"].ToString() != "0")
                 {
-                    cboActBAvlTorqueElec.SelectedValue = drActuator["ActBAvlTorqueElecID"];
+                    cboActBAvlTorqueElec.SelectedIndex = FindInCombo1(cboActBAvlTorqueElec, drActuator["ActBAvlTorqueElecID"].ToString(), true);
                 }
                 if (drActuator["ActSizeID"].ToString() != "0")
                 {
