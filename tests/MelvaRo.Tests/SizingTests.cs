@@ -60,6 +60,8 @@ namespace MelvaRo.Tests
                 frmSizingSelection fs = NewButterfly(NewProjectFile());
                 Assert.Equal("Series 230-3\"-Class 300-WCB-Wafer-S1", fs.txtCalrivanCode.Text);
                 Assert.Equal(fs.txtCalrivanCode.Text, ValveConfigStore.Instance().OrderCode);
+                Get<ComboBox>(fs, "cboCalrivanBodyMaterial").SelectedValue = 102;
+                Assert.Equal("Series 230-3\"-Class 300-CF8M-Wafer-S1", fs.txtCalrivanCode.Text);
                 // NACE "Yes" sends the chosen materials to "Other" at once, for the user to name.
                 Get<ComboBox>(fs, "cboCalrivanNaceCompliance").SelectedValue = 101;
                 Assert.Equal("Other", Text(clsObjectClass.objfrmMaterial, "cboCalrivanStemMaterial"));

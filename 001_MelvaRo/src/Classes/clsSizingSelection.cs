@@ -1137,9 +1137,9 @@ namespace MelvaRo.Classes
             {
                 try
                 {
-                    if (clsObjectClass.objclmelvoLinVeriables.G_iBrandID == (int)clmelvoLinVeriables.e_Brand.Telbevo)
+                    if (clsObjectClass.objclmelvoLinVeriables.G_iBrandID == (int)clmelvoLinVeriables.e_Brand.Telbevo || clsObjectClass.objclmelvoLinVeriables.G_iBrandID == (int)clmelvoLinVeriables.e_Brand.Calrivan)
                     {
-                        // The material table name is looked up only for this brand. For any other
+                        // The material table name is looked up for these two brands. For any other
                         // brand sQuery keeps whatever a previous call left in it.
                         sQuery = "SELECT BodyMaterial, MaterialTableName, MaxANSI, MaxANSIField " + " FROM BodyMaterial_Ref, MaterialANSI " + " WHERE BodyMaterial_Ref.BodyMaterialID = " + BodyMaterialID + " " + " AND BodyMaterial_Ref.BodyMaterialID = MaterialANSI.MaterialID " + " AND MaterialANSI.valveModelid = " + ValveModelID.ToString() + " AND Materialansi.AttributeID= " + ((int)clmelvoLinVeriables.Attributes.BodyMaterials).ToString();
                     }
