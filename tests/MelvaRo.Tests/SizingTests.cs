@@ -72,6 +72,9 @@ namespace MelvaRo.Tests
                 Assert.StartsWith("7000S-01-RF-C-T-", fs.txtOrderCode.Text);
                 fs.cboValveSize.SelectedValue = 104;
                 Assert.StartsWith("7000S-03-RF-C-T-", fs.txtOrderCode.Text);
+                // At 300 psig: rating standard 103, and the PTFE seat (class 300) stays.
+                Type(fs, "txtDesignPress", "300");
+                Assert.Equal("ANSI B16 300", Text(fs, "cboRatingStd") + " " + Text(fs, "cboRating"));
                 Stop();
             });
         }

@@ -84,6 +84,7 @@ INSERT INTO Av_Ref (ValveSizeIn, Cls150, Cls300, Cls600, Cls900) VALUES
 INSERT INTO RatingStd_ref (RatingStdId, RatingStd, RatingStdPrintDesc, Rank) VALUES
  (101, 'ANSI', 'ASME B16.34', 1),
  (102, 'DIN', 'EN 1092-1', 2),
+ (103, 'ANSI B16', 'ASME B16.34 Class 300/600', 3),
  (100, 'Other', 'Other', 9);
 INSERT INTO Rating_ref (RatingId, rating, RatingPrintDesc, rank) VALUES
  (101, '150', '150', 1),

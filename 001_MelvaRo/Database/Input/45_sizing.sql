@@ -69,14 +69,17 @@ INSERT INTO RatedCV_Ref (RatedCVID, RatedCV, RatedCVPrintDesc, Rank) VALUES
 WITH c(cv, size) AS (VALUES (1014, 101), (1015, 102), (1016, 103), (1017, 104), (1018, 105), (1019, 107), (1020, 108))
 INSERT INTO RatedCV_L (RatedCVID, ValveModelID, ValveSizeID, RatingID, TrimTypeID, CageTypeID, TrimCharID, TravelID, languageid, MinPress, MaxPress, CV_Perc, CVType, PortAngle, OrderingCode, SortBy, SlotWidthID)
  SELECT cv, 105, size, -1, -1, -1, -1, -1, 1, -1, -1, '100', 'Full', '-Std', '105-' || size, 1, -1 FROM c;
-WITH v(attr, val) AS (VALUES (101, 101), (101, 102), (101, 103), (101, 104), (101, 105), (101, 107), (101, 108), (109, 101),
+WITH v(attr, val) AS (VALUES (101, 101), (101, 102), (101, 103), (101, 104), (101, 105), (101, 107), (101, 108), (109, 101), (109, 103),
   (105, 101), (105, 102), (105, 103), (111, 101), (111, 102), (111, 105), (127, 101), (127, 102), (127, 100), (119, 101),
   (119, 102), (119, 100), (107, 101), (107, 102), (107, 103), (113, 101), (113, 102), (113, 104), (115, 101), (115, 102),
   (106, 101), (106, 102), (112, 1014), (112, 1015), (112, 1016), (112, 1017), (112, 1018), (112, 1019), (112, 1020),
   (108, 102), (108, 101), (110, 101), (110, 102), (110, 103), (116, 101), (116, 102), (120, 102), (120, 105))
 INSERT INTO NonDependentAttr (ValveModelID, ValveTypeID, AttributeID, AttrvalueID) SELECT 105, 101, attr, val FROM v;
+-- Ratings under standard 101 and, for the screen's pick of standard 103 between 290 and 1000 psig,
+-- under 103 (classes 300 and 600).
 INSERT INTO Rating_L (ValveModelID, RatingId, RatingStdId, ValveSizeId, ShutOffPressPsig, DifferentialPressPsig) VALUES
- (105, 101, 101, -1, 285, 285), (105, 102, 101, -1, 740, 740), (105, 103, 101, -1, 1480, 1480);
+ (105, 101, 101, -1, 285, 285), (105, 102, 101, -1, 740, 740), (105, 103, 101, -1, 1480, 1480),
+ (105, 102, 103, -1, 740, 740), (105, 103, 103, -1, 1480, 1480);
 INSERT INTO EndConnection_L (EndConnectionID, ValveModelID, ValveTypeID) VALUES (101, 105, 101), (102, 105, 101), (105, 105, 101);
 INSERT INTO MaterialANSI (MaterialID, AttributeID, valveModelid, MaxANSI, MaxANSIField) VALUES
  (101, 107, 105, 600, 'ANSI600'), (102, 107, 105, 600, 'ANSI600'), (103, 107, 105, 600, 'ANSI600'),
