@@ -75,6 +75,7 @@ namespace MelvaRo.Tests
                 // At 300 psig: rating standard 103, and the PTFE seat (class 300) stays.
                 Type(fs, "txtDesignPress", "300");
                 Assert.Equal("ANSI B16 300", Text(fs, "cboRatingStd") + " " + Text(fs, "cboRating"));
+                Assert.StartsWith("7000S-03-RF-C-T-", fs.txtOrderCode.Text);
                 Stop();
             });
         }

@@ -118,11 +118,12 @@ CREATE TABLE [SeatMaterial_L] ([SeatMaterialID] INT, [ValveSizeID] INT, [ValveMo
 INSERT INTO SeatMaterial_L (SeatMaterialID, ValveSizeID, ValveModelID) VALUES (101, -1, 105), (102, -1, 105), (104, -1, 105);
 
 -- Seat ratings of series 105 (AvailableSeatMaterial reads MaterialTableNameGr2, plus "4" below
--- size 112 or "6" from it for the PTFE seat, in the ANSICL150 column): psi by deg F.
+-- size 112 or "6" from it for the PTFE seat, in the ANSICL150 column): psi by deg F, to the
+-- class MaterialANSI gives each seat (PEEK and Stellite 600, PTFE 300).
 UPDATE SeatMaterial_Ref SET MaterialTableNameGr2 = 'PT_Seat' WHERE SeatMaterialID IN (101, 102, 104);
 CREATE TABLE [PT_Seat] ([TempF] DOUBLE, [ANSICL150] DOUBLE);
 CREATE TABLE [PT_Seat4] ([TempF] DOUBLE, [ANSICL150] DOUBLE);
 CREATE TABLE [PT_Seat6] ([TempF] DOUBLE, [ANSICL150] DOUBLE);
-INSERT INTO PT_Seat (TempF, ANSICL150) VALUES (-325, 285), (100, 275), (200, 235), (300, 215), (400, 195), (500, 170), (600, 140), (800, 80);
-INSERT INTO PT_Seat4 (TempF, ANSICL150) VALUES (-50, 275), (100, 275), (200, 200), (300, 125), (400, 50);
-INSERT INTO PT_Seat6 (TempF, ANSICL150) VALUES (-50, 200), (100, 200), (200, 150), (300, 90), (400, 40);
+INSERT INTO PT_Seat (TempF, ANSICL150) VALUES (-325, 1440), (100, 1440), (200, 1240), (300, 1120), (400, 1025), (500, 955), (600, 900), (800, 845);
+INSERT INTO PT_Seat4 (TempF, ANSICL150) VALUES (-50, 740), (100, 740), (200, 680), (300, 470), (400, 200);
+INSERT INTO PT_Seat6 (TempF, ANSICL150) VALUES (-50, 740), (100, 740), (200, 600), (300, 375), (400, 150);
