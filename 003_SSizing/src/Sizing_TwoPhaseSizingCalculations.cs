@@ -112,7 +112,7 @@ namespace SSizing
                 // 0.28 * 0.5 = 0.82. A zero Pc gives infinity or NaN.
                 _sizingParameters.Ff = 0.96 - 0.28 * Math.Sqrt(_sizingParameters.Pv_InStandardUnit / _sizingParameters.Pc_InStandardUnit);
 
-                _sizingParameters.LiquidChokeDrop_TwoPhase = (_sizingParameters.P1_InStandardUnit - _sizingParameters.Ff * _sizingParameters.P1_InStandardUnit) * (Math.Pow(_sizingParameters.FL,2));
+                _sizingParameters.LiquidChokeDrop_TwoPhase = (_sizingParameters.P1_InStandardUnit - _sizingParameters.Ff * _sizingParameters.Pv_InStandardUnit) * (Math.Pow(_sizingParameters.FL,2));
 
                 // Converted from bar to psia so that the liquid choke drop is in the same unit as
                 // the gas choke drop at line 82.

@@ -157,7 +157,7 @@ namespace MelvaRo.Tests
         [Fact]
         public void TwoPhaseSizingWithItsDetails()
         {
-            double[] dDetails = new double[3];
+            double[] dDetails = new double[6];
             Run(() =>
             {
                 frmSizingSelection fs = NewButterfly(NewProjectFile());
@@ -168,7 +168,7 @@ namespace MelvaRo.Tests
                 DialogActions.Enqueue(frm =>
                 {
                     C1.Win.C1TrueDBGrid.C1TrueDBGrid grd = Get<C1.Win.C1TrueDBGrid.C1TrueDBGrid>(frm, "grdSizingDetails");
-                    for (int r = 0; r < 3; r++) dDetails[r] = Convert.ToDouble(grd[r, 0]);
+                    for (int r = 0; r < 6; r++) dDetails[r] = Convert.ToDouble(grd[r, 0]);
                     frm.Close();
                 });
                 Call(fs, "btnSizingDetails_Click", Get<Control>(fs, "btnSizingDetails"), EventArgs.Empty);
@@ -180,6 +180,8 @@ namespace MelvaRo.Tests
             Assert.Equal(22.35, dDetails[2], 1);
             Assert.Equal(3.86, dDetails[1], 1);
             Assert.InRange(dDetails[0], 29.5, 30.5);
+            // Liquid choked drop FL^2 (P1 - Ff Pv) = 0.624 (114.7 - 0.957 x 0.26) = 71.4 psi.
+            Assert.Equal(71.4, dDetails[5], 1);
         }
 
         [Fact]
