@@ -4,7 +4,9 @@
  * It computes from a few constants per fluid (critical point, molar mass, acentric factor, Rackett
  * factor, ideal-gas heat capacity ratio) with corresponding-states relations: Lee-Kesler vapour
  * pressure, Pitzer virial compressibility for the vapour, Rackett volume for the liquid, Pitzer
- * latent heat, Lucas gas viscosity and Letsou-Stiel liquid viscosity.
+ * latent heat, Lucas gas viscosity and Letsou-Stiel liquid viscosity. Water and steam take the
+ * program's own IAPWS-IF97 steam tables and IAPWS 2008 viscosity (clmelvoLinVeriables) instead, so
+ * this file is compiled into the program rather than into the Stubs library.
  * Unit sets: "SI" (K, MPa, m3/kg, kJ/kg, kg/m3), "Molar SI" (K, MPa, dm3/mol, J/mol, mol/dm3),
  * "E" (deg F, psia, ft3/lbm, Btu/lbm, lbm/ft3); viscosity is in cP in every set.
  * Input codes: "TP" (temperature, pressure), "TLiq"/"TVap" (saturated liquid/vapour at a
@@ -13,6 +15,7 @@
  */
 using System;
 using System.Collections.Generic;
+using melvoLin;
 
 namespace SSizing
 {
@@ -23,6 +26,7 @@ namespace SSizing
         private class Fluid
         {
             public double Tc, Pc, M, Omega, Zra, K; // K, MPa, g/mol, -, -, cp/cv
+            public bool IsWater;
             public Fluid(double tc, double pc, double m, double omega, double zra, double k)
             {
                 Tc = tc; Pc = pc; M = m; Omega = omega; Zra = zra; K = k;
@@ -31,8 +35,8 @@ namespace SSizing
 
         private static readonly Dictionary<string, Fluid> Fluids = new Dictionary<string, Fluid>(StringComparer.OrdinalIgnoreCase)
         {
-            { "Water", new Fluid(647.096, 22.064, 18.015, 0.3443, 0.2338, 1.33) },
-            { "Steam", new Fluid(647.096, 22.064, 18.015, 0.3443, 0.2338, 1.33) },
+            { "Water", new Fluid(647.096, 22.064, 18.015, 0.3443, 0.2338, 1.33) { IsWater = true } },
+            { "Steam", new Fluid(647.096, 22.064, 18.015, 0.3443, 0.2338, 1.33) { IsWater = true } },
             { "Air", new Fluid(132.53, 3.786, 28.965, 0.0335, 0.2900, 1.40) },
             { "Nitrogen", new Fluid(126.19, 3.3958, 28.013, 0.0372, 0.2900, 1.40) },
             { "Oxygen", new Fluid(154.58, 5.043, 31.999, 0.0222, 0.2908, 1.395) },
@@ -96,7 +100,7 @@ namespace SSizing
             if (double.IsNaN(T) || double.IsNaN(P))
                 return "Outside the two-phase range of " + fluid;
 
-            double volume = MolarVolume(f, T, P, isLiquid); // m3/mol
+            double volume = MolarVolume(f, T, P, isLiquid, code != "tp"); // m3/mol
             switch (property)
             {
                 case "Vapour Pressure":
@@ -108,17 +112,19 @@ namespace SSizing
                 case "CompressibilityFactor":
                     return P * 1e6 * volume / (R * T);
                 case "IsobaricHeatCapacity_Cp":
-                    return Energy(R * f.K / (f.K - 1), f, isMolar, isE) / (isE ? 1.8 : 1);
+                    return Energy(f.IsWater ? Steam(clmelvoLinVeriables.CPBPT(ref P, ref T)) * f.M : R * f.K / (f.K - 1), f, isMolar, isE) / (isE ? 1.8 : 1);
                 case "IsochoricHeatCapacity_CV":
-                    return Energy(R / (f.K - 1), f, isMolar, isE) / (isE ? 1.8 : 1);
+                    return Energy(f.IsWater ? Steam(clmelvoLinVeriables.CVBPT(ref P, ref T)) * f.M : R / (f.K - 1), f, isMolar, isE) / (isE ? 1.8 : 1);
                 case "Viscosity":
-                    return isLiquid ? LiquidViscosity(f, T) : GasViscosity(f, T);
+                    return f.IsWater ? Steam(clmelvoLinVeriables.VNUBPT(ref P, ref T)) : isLiquid ? LiquidViscosity(f, T) : GasViscosity(f, T);
                 case "Enthalpy":
-                    // Ideal-gas enthalpy from 0 K, less the latent heat for the liquid.
-                    double h = R * f.K / (f.K - 1) * T - (isLiquid ? LatentHeat(f, T) : 0);
+                    // Ideal-gas enthalpy from 0 K, less the latent heat for the liquid; water and
+                    // steam from the steam tables (saturated at P for the saturation codes).
+                    double h = f.IsWater ? Steam(code == "tp" ? clmelvoLinVeriables.HBPT(ref P, ref T) : isLiquid ? clmelvoLinVeriables.H1BP(ref P) : clmelvoLinVeriables.H2BP(ref P)) * f.M
+                        : R * f.K / (f.K - 1) * T - (isLiquid ? LatentHeat(f, T) : 0);
                     return Energy(h, f, isMolar, isE);
                 case "LatentHeat":
-                    return Energy(LatentHeat(f, T), f, isMolar, isE);
+                    return Energy(f.IsWater ? (Steam(clmelvoLinVeriables.H2BP(ref P)) - Steam(clmelvoLinVeriables.H1BP(ref P))) * f.M : LatentHeat(f, T), f, isMolar, isE);
                 default:
                     return "Property not available: " + property;
             }
@@ -213,6 +219,8 @@ namespace SSizing
         /// </summary>
         private static double VapourPressure(Fluid f, double T)
         {
+            if (f.IsWater)
+                return Steam(clmelvoLinVeriables.PBT(ref T));
             double Tr = T / f.Tc;
             if (Tr >= 1)
                 return double.NaN;
@@ -227,6 +235,8 @@ namespace SSizing
         /// </summary>
         private static double SaturationTemperature(Fluid f, double P)
         {
+            if (f.IsWater)
+                return Steam(clmelvoLinVeriables.TBP(ref P));
             if (P <= 0 || P >= f.Pc)
                 return double.NaN;
             double lo = 0.3 * f.Tc, hi = f.Tc * 0.999999;
@@ -240,10 +250,13 @@ namespace SSizing
 
         /// <summary>
         /// Molar volume (m3/mol): Rackett for the liquid, the Pitzer second-virial correlation
-        /// for the vapour and gas.
+        /// for the vapour and gas; water and steam from the steam tables (saturated liquid or
+        /// vapour at P when saturated).
         /// </summary>
-        private static double MolarVolume(Fluid f, double T, double P, bool isLiquid)
+        private static double MolarVolume(Fluid f, double T, double P, bool isLiquid, bool saturated)
         {
+            if (f.IsWater)
+                return Steam(saturated ? (isLiquid ? clmelvoLinVeriables.V1BP(ref P) : clmelvoLinVeriables.V2BP(ref P)) : clmelvoLinVeriables.VBPT(ref P, ref T)) * f.M / 1000;
             double Tr = T / f.Tc, Pr = P / f.Pc;
             if (isLiquid)
                 return R * f.Tc / (f.Pc * 1e6) * Math.Pow(f.Zra, 1 + Math.Pow(1 - Tr, 2.0 / 7.0));
@@ -251,6 +264,14 @@ namespace SSizing
             double B1 = 0.139 - 0.172 / Math.Pow(Tr, 4.2);
             double Z = 1 + (B0 + f.Omega * B1) * Pr / Tr;
             return Z * R * T / (P * 1e6);
+        }
+
+        /// <summary>
+        /// A steam-table value, NaN where the tables give none (-99999).
+        /// </summary>
+        private static double Steam(double value)
+        {
+            return value == -99999 ? double.NaN : value;
         }
 
         /// <summary>

@@ -196,9 +196,10 @@ namespace MelvaRo.Tests
                 Assert.Equal("1.1192", Text(fs, "txtViscosity1"));
                 Assert.Equal("0.9993", Text(fs, "txtLiquidGF1"));
 
+                // NIST water at 200 deg F: IAPWS-IF97 and IAPWS 2008, as the program's own.
                 fs.chkUseNISTFluid.Checked = true;
-                Type(fs, "txtTemperature1", "60");
-                Assert.NotEqual("1.1192", Text(fs, "txtViscosity1"));
+                Type(fs, "txtTemperature1", "200");
+                Assert.Equal("11.56 0.3026 0.9633", Text(fs, "txtVapourPressure1") + " " + Text(fs, "txtViscosity1") + " " + Text(fs, "txtLiquidGF1"));
                 double dGf = Convert.ToDouble(Text(fs, "txtLiquidGF1"));
                 Calculate(fs);
                 Assert.Equal(100 * Math.Sqrt(dGf / 25), Grid(fs, 0, 0), 1);
