@@ -60,6 +60,8 @@ namespace MelvaRo.Tests
                 frmSizingSelection fs = NewButterfly(NewProjectFile());
                 Assert.Equal("Series 230-3\"-Class 300-WCB-Wafer-S1", fs.txtCalrivanCode.Text);
                 Assert.Equal(fs.txtCalrivanCode.Text, ValveConfigStore.Instance().OrderCode);
+                Get<ComboBox>(fs, "cboCalrivanBodyMaterial").SelectedValue = 102;
+                Assert.Equal("Series 230-3\"-Class 300-CF8M-Wafer-S1", fs.txtCalrivanCode.Text);
                 // NACE "Yes" sends the chosen materials to "Other" at once, for the user to name.
                 Get<ComboBox>(fs, "cboCalrivanNaceCompliance").SelectedValue = 101;
                 Assert.Equal("Other", Text(clsObjectClass.objfrmMaterial, "cboCalrivanStemMaterial"));
@@ -69,6 +71,10 @@ namespace MelvaRo.Tests
                 fs.cboValveSeries.SelectedValue = 105;
                 Assert.StartsWith("7000S-01-RF-C-T-", fs.txtOrderCode.Text);
                 fs.cboValveSize.SelectedValue = 104;
+                Assert.StartsWith("7000S-03-RF-C-T-", fs.txtOrderCode.Text);
+                // At 300 psig: rating standard 103, and the PTFE seat (class 300) stays.
+                Type(fs, "txtDesignPress", "300");
+                Assert.Equal("ANSI B16 300", Text(fs, "cboRatingStd") + " " + Text(fs, "cboRating"));
                 Assert.StartsWith("7000S-03-RF-C-T-", fs.txtOrderCode.Text);
                 Stop();
             });
@@ -151,7 +157,7 @@ namespace MelvaRo.Tests
         [Fact]
         public void TwoPhaseSizingWithItsDetails()
         {
-            double[] dDetails = new double[3];
+            double[] dDetails = new double[6];
             Run(() =>
             {
                 frmSizingSelection fs = NewButterfly(NewProjectFile());
@@ -162,7 +168,7 @@ namespace MelvaRo.Tests
                 DialogActions.Enqueue(frm =>
                 {
                     C1.Win.C1TrueDBGrid.C1TrueDBGrid grd = Get<C1.Win.C1TrueDBGrid.C1TrueDBGrid>(frm, "grdSizingDetails");
-                    for (int r = 0; r < 3; r++) dDetails[r] = Convert.ToDouble(grd[r, 0]);
+                    for (int r = 0; r < 6; r++) dDetails[r] = Convert.ToDouble(grd[r, 0]);
                     frm.Close();
                 });
                 Call(fs, "btnSizingDetails_Click", Get<Control>(fs, "btnSizingDetails"), EventArgs.Empty);
@@ -174,6 +180,8 @@ namespace MelvaRo.Tests
             Assert.Equal(22.35, dDetails[2], 1);
             Assert.Equal(3.86, dDetails[1], 1);
             Assert.InRange(dDetails[0], 29.5, 30.5);
+            // Liquid choked drop FL^2 (P1 - Ff Pv) = 0.624 (114.7 - 0.957 x 0.26) = 71.4 psi.
+            Assert.Equal(71.4, dDetails[5], 1);
         }
 
         [Fact]
@@ -188,9 +196,10 @@ namespace MelvaRo.Tests
                 Assert.Equal("1.1192", Text(fs, "txtViscosity1"));
                 Assert.Equal("0.9993", Text(fs, "txtLiquidGF1"));
 
+                // NIST water at 200 deg F: IAPWS-IF97 and IAPWS 2008, as the program's own.
                 fs.chkUseNISTFluid.Checked = true;
-                Type(fs, "txtTemperature1", "60");
-                Assert.NotEqual("1.1192", Text(fs, "txtViscosity1"));
+                Type(fs, "txtTemperature1", "200");
+                Assert.Equal("11.56 0.3026 0.9633", Text(fs, "txtVapourPressure1") + " " + Text(fs, "txtViscosity1") + " " + Text(fs, "txtLiquidGF1"));
                 double dGf = Convert.ToDouble(Text(fs, "txtLiquidGF1"));
                 Calculate(fs);
                 Assert.Equal(100 * Math.Sqrt(dGf / 25), Grid(fs, 0, 0), 1);

@@ -69,14 +69,17 @@ INSERT INTO RatedCV_Ref (RatedCVID, RatedCV, RatedCVPrintDesc, Rank) VALUES
 WITH c(cv, size) AS (VALUES (1014, 101), (1015, 102), (1016, 103), (1017, 104), (1018, 105), (1019, 107), (1020, 108))
 INSERT INTO RatedCV_L (RatedCVID, ValveModelID, ValveSizeID, RatingID, TrimTypeID, CageTypeID, TrimCharID, TravelID, languageid, MinPress, MaxPress, CV_Perc, CVType, PortAngle, OrderingCode, SortBy, SlotWidthID)
  SELECT cv, 105, size, -1, -1, -1, -1, -1, 1, -1, -1, '100', 'Full', '-Std', '105-' || size, 1, -1 FROM c;
-WITH v(attr, val) AS (VALUES (101, 101), (101, 102), (101, 103), (101, 104), (101, 105), (101, 107), (101, 108), (109, 101),
+WITH v(attr, val) AS (VALUES (101, 101), (101, 102), (101, 103), (101, 104), (101, 105), (101, 107), (101, 108), (109, 101), (109, 103),
   (105, 101), (105, 102), (105, 103), (111, 101), (111, 102), (111, 105), (127, 101), (127, 102), (127, 100), (119, 101),
   (119, 102), (119, 100), (107, 101), (107, 102), (107, 103), (113, 101), (113, 102), (113, 104), (115, 101), (115, 102),
   (106, 101), (106, 102), (112, 1014), (112, 1015), (112, 1016), (112, 1017), (112, 1018), (112, 1019), (112, 1020),
   (108, 102), (108, 101), (110, 101), (110, 102), (110, 103), (116, 101), (116, 102), (120, 102), (120, 105))
 INSERT INTO NonDependentAttr (ValveModelID, ValveTypeID, AttributeID, AttrvalueID) SELECT 105, 101, attr, val FROM v;
+-- Ratings under standard 101 and, for the screen's pick of standard 103 between 290 and 1000 psig,
+-- under 103 (classes 300 and 600).
 INSERT INTO Rating_L (ValveModelID, RatingId, RatingStdId, ValveSizeId, ShutOffPressPsig, DifferentialPressPsig) VALUES
- (105, 101, 101, -1, 285, 285), (105, 102, 101, -1, 740, 740), (105, 103, 101, -1, 1480, 1480);
+ (105, 101, 101, -1, 285, 285), (105, 102, 101, -1, 740, 740), (105, 103, 101, -1, 1480, 1480),
+ (105, 102, 103, -1, 740, 740), (105, 103, 103, -1, 1480, 1480);
 INSERT INTO EndConnection_L (EndConnectionID, ValveModelID, ValveTypeID) VALUES (101, 105, 101), (102, 105, 101), (105, 105, 101);
 INSERT INTO MaterialANSI (MaterialID, AttributeID, valveModelid, MaxANSI, MaxANSIField) VALUES
  (101, 107, 105, 600, 'ANSI600'), (102, 107, 105, 600, 'ANSI600'), (103, 107, 105, 600, 'ANSI600'),
@@ -115,11 +118,12 @@ CREATE TABLE [SeatMaterial_L] ([SeatMaterialID] INT, [ValveSizeID] INT, [ValveMo
 INSERT INTO SeatMaterial_L (SeatMaterialID, ValveSizeID, ValveModelID) VALUES (101, -1, 105), (102, -1, 105), (104, -1, 105);
 
 -- Seat ratings of series 105 (AvailableSeatMaterial reads MaterialTableNameGr2, plus "4" below
--- size 112 or "6" from it for the PTFE seat, in the ANSICL150 column): psi by deg F.
+-- size 112 or "6" from it for the PTFE seat, in the ANSICL150 column): psi by deg F, to the
+-- class MaterialANSI gives each seat (PEEK and Stellite 600, PTFE 300).
 UPDATE SeatMaterial_Ref SET MaterialTableNameGr2 = 'PT_Seat' WHERE SeatMaterialID IN (101, 102, 104);
 CREATE TABLE [PT_Seat] ([TempF] DOUBLE, [ANSICL150] DOUBLE);
 CREATE TABLE [PT_Seat4] ([TempF] DOUBLE, [ANSICL150] DOUBLE);
 CREATE TABLE [PT_Seat6] ([TempF] DOUBLE, [ANSICL150] DOUBLE);
-INSERT INTO PT_Seat (TempF, ANSICL150) VALUES (-325, 285), (100, 275), (200, 235), (300, 215), (400, 195), (500, 170), (600, 140), (800, 80);
-INSERT INTO PT_Seat4 (TempF, ANSICL150) VALUES (-50, 275), (100, 275), (200, 200), (300, 125), (400, 50);
-INSERT INTO PT_Seat6 (TempF, ANSICL150) VALUES (-50, 200), (100, 200), (200, 150), (300, 90), (400, 40);
+INSERT INTO PT_Seat (TempF, ANSICL150) VALUES (-325, 1440), (100, 1440), (200, 1240), (300, 1120), (400, 1025), (500, 955), (600, 900), (800, 845);
+INSERT INTO PT_Seat4 (TempF, ANSICL150) VALUES (-50, 740), (100, 740), (200, 680), (300, 470), (400, 200);
+INSERT INTO PT_Seat6 (TempF, ANSICL150) VALUES (-50, 740), (100, 740), (200, 600), (300, 375), (400, 150);
