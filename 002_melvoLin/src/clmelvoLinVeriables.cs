@@ -161,8 +161,8 @@ namespace melvoLin
         /// <summary>Segments of sOrderCode ("prefix-size-end-body-seat-seals-ball-operator").</summary>
         public enum OrderCode { ValveSizeID = 1, EndConnectionID = 2, BodyMaterialID = 3, SeatMaterialID = 4, BodySealsID = 5, BallID = 6, ActOperatorID = 7 }
 
-        /// <summary>CalculationType ids: the calculation made from a given Cv/Kv (flow).</summary>
-        public static class E_UsCalcType { public const int FromCvKv = 102; }
+        /// <summary>CalculationType ids: 101 "Cv / Kv", the sizing that computes the Cv (e_CalculationTypeIndex.Cv).</summary>
+        public static class E_UsCalcType { public const int FromCvKv = 101; }
 
         /// <summary>Opening_Ref ids: 101 percent of travel, 102 degrees.</summary>
         public static class e_CvType { public const int Opening = 101, OpeningDeg = 102; }

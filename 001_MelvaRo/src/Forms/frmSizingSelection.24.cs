@@ -124,6 +124,9 @@ namespace MelvaRo.Forms
                     bIsProcessing = false;
                 }
 
+                // The Cv/Kv combo's choice is what the results below are shown and saved as.
+                clmelvoLinVeriables.IsShowingCV = cboCvKv.Text == "Cv";
+                clmelvoLinVeriables.objclmelvoLinVariables.dtServiceCondition.Rows[0]["IsCvKv"] = clmelvoLinVeriables.IsShowingCV;
                 if (chkUseNISTFluid.Checked)
                 {
                     // Call NIST Fluid calculation
