@@ -57,7 +57,7 @@ namespace MelvaRo.Forms
             _sizingDataFromUserInput.brandID = melvoLin.ValveConfigStore.Instance().BrandID;
 
 
-            if (melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt16(melvoLin.clmelvoLinVeriables.e_Brand.Vellatra))
+            if (melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt16(melvoLin.clmelvoLinVeriables.e_Brand.Selnelia))
                 _sizingDataFromUserInput.valveLine = cboValveSeries.Text;
             else if (melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt16(melvoLin.clmelvoLinVeriables.e_Brand.Calrivan))
                 _sizingDataFromUserInput.valveLine = cboCalrivanValveSeries.Text;
