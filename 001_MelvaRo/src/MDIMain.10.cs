@@ -702,7 +702,7 @@ namespace MelvaRo
         /// </summary>
         private void tvw_ProjInfo_AfterSelect(object sender, TreeViewEventArgs e)
         {
-            if (bIsAssigningNode || e.Node == null) return;
+            if (bIsAssigningNode || e.Node == null || clmelvoLinVeriables.objclmelvoLinVariables.sProjectConnString == string.Empty) return;
             try
             {
                 string sCurrent = ("" + ValveConfigStore.Instance().LineItemDescription).Trim();
