@@ -92,6 +92,7 @@ namespace MelvaRo.Tests
                 Stop();
             });
             Assert.Contains("File does not Exist. ", Messages);
+            Assert.Single(Messages);
         }
 
         [Fact]

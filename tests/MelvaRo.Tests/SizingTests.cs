@@ -307,5 +307,47 @@ namespace MelvaRo.Tests
                 Stop();
             });
         }
+
+        [Fact]
+        public void KvChosenForASecondCalculateIsShownAndSaved()
+        {
+            string sPath = NewProjectFile();
+            Run(() =>
+            {
+                frmSizingSelection fs = NewButterfly(sPath);
+                Condition(fs, 1, "100", "100", "75", "60");
+                Calculate(fs);
+                Get<ComboBox>(fs, "cboCvKv").SelectedIndex = 1;
+                Calculate(fs);
+                // Kv = 0.865 Cv = 0.865 x 19.99 = 17.29; the other results stay.
+                Assert.Equal(17.29, Grid(fs, 0, 0), 1);
+                Assert.InRange(Grid(fs, 2, 0), 10, 80);
+                Call(clsObjectClass.objMDIMain, "save_Project_Info_ToolStripMenuItem_Click", null, EventArgs.Empty);
+                Stop();
+            });
+            DataTable dt = new clsCommon().FillDataTable("SELECT IsCvKv, TravelSC1 FROM SERVICECONDITION", "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + sPath + ";");
+            Assert.False(Convert.ToBoolean(dt.Rows[0]["IsCvKv"]));
+            Assert.NotEqual(DBNull.Value, dt.Rows[0]["TravelSC1"]);
+        }
+
+        [Fact]
+        public void BallValveLiquidSizingUsesItsSeries()
+        {
+            Run(() =>
+            {
+                Start(NewProjectFile());
+                Call(clsObjectClass.objMDIMain, "ballValveToolStripMenuItem_Click", null, EventArgs.Empty);
+                frmSizingSelection fs = clsObjectClass.objfrmSizingSelection;
+                fs.cboValveSeries.SelectedValue = 105;
+                fs.cboValveSize.SelectedValue = 103;
+                Condition(fs, 1, "50", "100", "80", "70");
+                Get<ComboBox>(fs, "cboPipeInSize").SelectedValue = 103;
+                Call(fs, "btnCalculate_Click", fs.btnCalculate, EventArgs.Empty);
+                // The 7000S 2" curves: 58 % open and FL 0.77 for Cv 11.2.
+                Assert.Equal(58, Grid(fs, 2, 0), 0);
+                Assert.Equal(0.77, Grid(fs, 4, 0), 2);
+                Stop();
+            });
+        }
     }
 }
