@@ -1,9 +1,10 @@
 -- Schema of the per-user database, built as Database/Default.mdb (copied to
 -- Documents/CalrivanDefault on start).
+-- Yes/No (BIT) columns are never Null, as in Jet: a Null written to one is stored as No (0).
 
 CREATE TABLE [Customer_Info] ([Address] TEXT COLLATE NOCASE, [Country] TEXT COLLATE NOCASE, [CountryID] INT, [CustomerID] INT, [CustomerName] TEXT COLLATE NOCASE, [Email] TEXT COLLATE NOCASE, [FaxNumber] TEXT COLLATE NOCASE, [PhoneNumber] TEXT COLLATE NOCASE);
-CREATE TABLE [FactoryNotes] ([Classification] BIT, [DateModified] DATETIME, [Description] TEXT COLLATE NOCASE, [FactNotesID] INT, [GroupID] INT, [IsCountUsed] BIT, [Title] TEXT COLLATE NOCASE);
-CREATE TABLE [FluidListName_L] ([Acentricfactor] DOUBLE, [Fk] DOUBLE, [FluidID] INT, [ForGas] BIT, [ForLiquid] BIT, [k] DOUBLE, [MaxTempVisc] DOUBLE, [MinTempVisc] DOUBLE, [Mw] DOUBLE, [Pc] DOUBLE, [SoundSpeed] DOUBLE, [Tc] DOUBLE, [ZRA] DOUBLE, [ForSteam] BIT, [ForTwoPhase] BIT, [ForWater] BIT, [Symbol] TEXT COLLATE NOCASE, [maxVisc] DOUBLE, [minVisc] DOUBLE);
+CREATE TABLE [FactoryNotes] ([Classification] BIT NOT NULL ON CONFLICT REPLACE DEFAULT 0, [DateModified] DATETIME, [Description] TEXT COLLATE NOCASE, [FactNotesID] INT, [GroupID] INT, [IsCountUsed] BIT NOT NULL ON CONFLICT REPLACE DEFAULT 0, [Title] TEXT COLLATE NOCASE);
+CREATE TABLE [FluidListName_L] ([Acentricfactor] DOUBLE, [Fk] DOUBLE, [FluidID] INT, [ForGas] BIT NOT NULL ON CONFLICT REPLACE DEFAULT 0, [ForLiquid] BIT NOT NULL ON CONFLICT REPLACE DEFAULT 0, [k] DOUBLE, [MaxTempVisc] DOUBLE, [MinTempVisc] DOUBLE, [Mw] DOUBLE, [Pc] DOUBLE, [SoundSpeed] DOUBLE, [Tc] DOUBLE, [ZRA] DOUBLE, [ForSteam] BIT NOT NULL ON CONFLICT REPLACE DEFAULT 0, [ForTwoPhase] BIT NOT NULL ON CONFLICT REPLACE DEFAULT 0, [ForWater] BIT NOT NULL ON CONFLICT REPLACE DEFAULT 0, [Symbol] TEXT COLLATE NOCASE, [maxVisc] DOUBLE, [minVisc] DOUBLE);
 CREATE TABLE [FluidName_L] ([FluidID] INT, [FluidName] TEXT COLLATE NOCASE);
 CREATE TABLE [FluidName_Ref] ([Acentricfactor] DOUBLE, [Fk] DOUBLE, [FluidID] INT, [FluidName] TEXT COLLATE NOCASE, [FluidNamePrintDesc] TEXT COLLATE NOCASE, [k] DOUBLE, [LanguageId] INT, [Mw] DOUBLE, [Pc] DOUBLE, [Tc] DOUBLE);
 CREATE TABLE [Groups] ([GroupDesc] TEXT COLLATE NOCASE, [GroupID] INT);

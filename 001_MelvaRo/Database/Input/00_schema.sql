@@ -1,5 +1,6 @@
 -- Schema of the master (input) database, built as Database/Calrivan.mdb: every table the
 -- program reads, with the columns it reads. Text compares without case, as in Jet.
+-- Yes/No (BIT) columns are never Null, as in Jet: a Null written to one is stored as No (0).
 
 CREATE TABLE [Acc_Dependency] ([AccessoryID] INT, [AttributeID] INT, [BrandID] INT, [DependentAttrID] INT, [DependentAttrIDColName] TEXT COLLATE NOCASE);
 CREATE TABLE [AccAction_Ref] ([ActionID] INT, [Action] TEXT COLLATE NOCASE, [ActionPrintDesc] TEXT COLLATE NOCASE, [Rank] INT, [LanguageID] INT);
@@ -101,7 +102,7 @@ CREATE TABLE [FlangeFinish_Ref] ([FlangeFinishID] INT, [FlangeFinish] TEXT COLLA
 CREATE TABLE [FlowCharacteristics_Ref] ([FlowCharacteristics] TEXT COLLATE NOCASE, [FlowCharacteristicsID] INT, [Rank] INT, [FlowCharacteristicsPrintDesc] TEXT COLLATE NOCASE);
 CREATE TABLE [FlowDirection_Ref] ([FlowDirectionID] INT, [FlowDirection] TEXT COLLATE NOCASE, [FlowDirectionPrintDesc] TEXT COLLATE NOCASE, [Rank] INT, [LanguageID] INT);
 CREATE TABLE [flowstatecondition_ref] ([flowcondition] TEXT COLLATE NOCASE, [flowcondition_longdesc] TEXT COLLATE NOCASE, [flowstateid] INT, [languageid] INT);
-CREATE TABLE [FluidListName_L] ([Acentricfactor] DOUBLE, [Fk] DOUBLE, [Fluidid] INT, [ForGas] BIT, [ForLiquid] BIT, [ForSteam] BIT, [ForTwoPhase] BIT, [ForWater] BIT, [k] DOUBLE, [MaxTempVisc] DOUBLE, [maxVisc] DOUBLE, [MinTempVisc] DOUBLE, [minVisc] DOUBLE, [Mw] DOUBLE, [pc] DOUBLE, [SoundSpeed] DOUBLE, [Symbol] TEXT COLLATE NOCASE, [tc] DOUBLE, [ZRA] DOUBLE);
+CREATE TABLE [FluidListName_L] ([Acentricfactor] DOUBLE, [Fk] DOUBLE, [Fluidid] INT, [ForGas] BIT NOT NULL ON CONFLICT REPLACE DEFAULT 0, [ForLiquid] BIT NOT NULL ON CONFLICT REPLACE DEFAULT 0, [ForSteam] BIT NOT NULL ON CONFLICT REPLACE DEFAULT 0, [ForTwoPhase] BIT NOT NULL ON CONFLICT REPLACE DEFAULT 0, [ForWater] BIT NOT NULL ON CONFLICT REPLACE DEFAULT 0, [k] DOUBLE, [MaxTempVisc] DOUBLE, [maxVisc] DOUBLE, [MinTempVisc] DOUBLE, [minVisc] DOUBLE, [Mw] DOUBLE, [pc] DOUBLE, [SoundSpeed] DOUBLE, [Symbol] TEXT COLLATE NOCASE, [tc] DOUBLE, [ZRA] DOUBLE);
 CREATE TABLE [FLUIDLISTTYPE_LNG] ([FLUIDLISTTYPE_ID] INT, [FLUID_LIST_TYPE] TEXT COLLATE NOCASE, [LANGUAGE_ID] INT);
 CREATE TABLE [FluidName_Ref] ([Acentricfactor] DOUBLE, [Fk] DOUBLE, [FluidID] INT, [FluidName] TEXT COLLATE NOCASE, [FluidNamePrintDesc] TEXT COLLATE NOCASE, [k] DOUBLE, [Languageid] INT, [Mw] DOUBLE, [Pc] DOUBLE, [Tc] DOUBLE);
 CREATE TABLE [FluidType_Ref] ([Fluid_Type] TEXT COLLATE NOCASE, [FLUID_TYPE_ID] INT, [Language_id] INT, [SEQUENCE] INT);
@@ -119,7 +120,7 @@ CREATE TABLE [MachNumber_C] ([BodyMaterialID] INT, [MachNumber] DOUBLE);
 CREATE TABLE [MarketSegment_Ref] ([LanguageID] INT, [MarketSeg] TEXT COLLATE NOCASE, [MarketSegID] INT);
 CREATE TABLE [MaterialANSI] ([AttributeID] INT, [MaterialID] INT, [MaxANSI] INT, [MaxANSIField] TEXT COLLATE NOCASE, [valveModelid] INT);
 CREATE TABLE [Mcu_Ref] ([Mcu] TEXT COLLATE NOCASE, [McuID] INT, [Rank] INT, [McuPrintDesc] TEXT COLLATE NOCASE);
-CREATE TABLE [ModelConfig] ([AttributeID] INT, [IsMaterial] BIT, [IsVisible] BIT, [Sequence] INT, [ValveModelID] INT);
+CREATE TABLE [ModelConfig] ([AttributeID] INT, [IsMaterial] BIT NOT NULL ON CONFLICT REPLACE DEFAULT 0, [IsVisible] BIT NOT NULL ON CONFLICT REPLACE DEFAULT 0, [Sequence] INT, [ValveModelID] INT);
 CREATE TABLE [NISTFluidList_Ref] ([FluidID] INT, [FluidName] TEXT COLLATE NOCASE, [FluidNamePrintDesc] TEXT COLLATE NOCASE, [FluidState] TEXT COLLATE NOCASE, [FluidPC] DOUBLE, [MW] DOUBLE);
 CREATE TABLE [NonDependentAttr] ([AttributeID] INT, [AttrvalueID] INT, [ValveModelID] INT, [ValveTypeID] INT);
 CREATE TABLE [Opening_Ref] ([Opening] TEXT COLLATE NOCASE, [OpeningID] INT, [Rank] INT);
