@@ -846,6 +846,7 @@ namespace MelvaRo
                     clsObjectClass.objfrmItemInfo.SetLastItemInfoValue();
                     break;
                 case "ItemFactoryNotes":
+                    clsObjectClass.objfrmItemFactoryNotes.FillGridView();
                     clsObjectClass.objfrmItemFactoryNotes.setItemfactoryNotes();
                     break;
             }

@@ -60,6 +60,7 @@ namespace MelvaRo.Forms
             isFactryNoadLoad = true;
             datTGrd = CreateGridDatatable();
             CreatDataGrid(datTGrd);
+            setItemfactoryNotes();
             ValveConfigStore.Instance().IsItemFactoryNoteChanged = false;
         }
         /// <summary>
