@@ -241,9 +241,22 @@ namespace MelvaRo.Tests
                 grdNotes[0, 2] = true;
                 Call(clsObjectClass.objfrmItemFactoryNotes, "grdItemFactoryNotes_AfterColEdit", grdNotes, null);
                 Call(objMain, "save_Project_Info_ToolStripMenuItem_Click", null, EventArgs.Empty);
+                grdNotes.Row = 1;
+                grdNotes[1, 2] = true;
+                Call(clsObjectClass.objfrmItemFactoryNotes, "grdItemFactoryNotes_AfterColEdit", grdNotes, null);
+                Answers.Enqueue(DialogResult.Yes);
+                DialogActions.Enqueue(frm => Call(frm, "btnClose_Click_2", null, EventArgs.Empty));
+                Call(clsObjectClass.objfrmItemFactoryNotes, "btnManageFactoryNotes_Click", null, EventArgs.Empty);
+                objMain = Start(sPath);
+                ValveConfigStore.Instance().IsItemInfoValueChanged = true;
+                MessageActions.Enqueue(box => Find<Button>(box, "Yes").PerformClick());
+                Call(objMain, "save_Project_Info_ToolStripMenuItem_Click", null, EventArgs.Empty);
+                Call(objMain, "TopicBar_LinkClick_1", null, new C1.Win.C1Command.C1TopicBarClickEventArgs(Get<C1.Win.C1Command.C1TopicBar>(objMain, "TopicBar").Pages[1].Links[4]));
+                grdNotes = Get<C1.Win.C1TrueDBGrid.C1TrueDBGrid>(clsObjectClass.objfrmItemFactoryNotes, "grdItemFactoryNotes");
+                Assert.True(Convert.ToBoolean(grdNotes[0, 2]) && Convert.ToBoolean(grdNotes[1, 2]));
                 Stop();
             });
-            Assert.Equal(1L, Convert.ToInt64(Query("SELECT COUNT(*) FROM ItemFactoryNotes WHERE LineItemID = 1", sPath)));
+            Assert.Equal(2L, Convert.ToInt64(Query("SELECT COUNT(*) FROM ItemFactoryNotes WHERE LineItemID = 1", sPath)));
         }
         [Fact]
         public void FactoryNoteMasterListAddsANote()
@@ -260,6 +273,8 @@ namespace MelvaRo.Tests
                     Get<TextBox>(frm, "txtTitle").Text = sTitle;
                     Get<TextBox>(frm, "txtNoteDescription").Text = "Oxygen cleaning of wetted parts.";
                     Call(frm, "btnSave_Click", null, EventArgs.Empty);
+                    C1.Win.C1TrueDBGrid.C1TrueDBGrid grdNotes = Get<C1.Win.C1TrueDBGrid.C1TrueDBGrid>(frm, "grdFactoryNotes");
+                    Assert.Contains(sTitle, Enumerable.Range(0, grdNotes.RowCount).Select(i => grdNotes[i, 3].ToString()));
                     Call(frm, "btnClose_Click_2", null, EventArgs.Empty);
                 });
                 Call(clsObjectClass.objfrmItemFactoryNotes, "btnManageFactoryNotes_Click", null, EventArgs.Empty);
