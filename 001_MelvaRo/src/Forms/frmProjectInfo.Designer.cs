@@ -684,7 +684,7 @@ namespace MelvaRo.Forms
                     {   
                         if (sResult != "100")
                         {
-                        cboMarketSegment.SelectedValue = sResult;
+                        cboMarketSegment.SelectedValue = Convert.ToInt32(sResult);
                         cboMarketSegment.BringToFront();
                         txtcustommarketsegment.SendToBack();
                         }
@@ -778,7 +778,7 @@ namespace MelvaRo.Forms
                                 {
                                     if (sResult != "100")
                                     {
-                                        cboCuntry.SelectedValue = sResult;
+                                        cboCuntry.SelectedValue = Convert.ToInt32(sResult);
                                         cboCuntry.BringToFront();
                                         txtothercountry.SendToBack();
                                     }
@@ -828,7 +828,7 @@ namespace MelvaRo.Forms
                     {
                         if (sResult != "100")
                         {
-                            cboIndustry.SelectedValue = sResult;
+                            cboIndustry.SelectedValue = Convert.ToInt32(sResult);
                             cboIndustry.BringToFront();
                             txtOtherIndustry.SendToBack();
                         }
@@ -858,7 +858,7 @@ namespace MelvaRo.Forms
                     {
                         if (sResult != "100")
                         {
-                            cboProcess.SelectedValue = sResult;
+                            cboProcess.SelectedValue = Convert.ToInt32(sResult);
                             cboProcess.BringToFront();
                             txtOtherProcess.SendToBack();
                         }
@@ -866,7 +866,7 @@ namespace MelvaRo.Forms
                         {
                             if (Rows["Industry"].ToString() != "100")
                             {
-                                cboProcess.SelectedValue = sResult;
+                                cboProcess.SelectedValue = Convert.ToInt32(sResult);
                                 cboProcess.BringToFront();
                                 txtOtherProcess.SendToBack();
                             }
