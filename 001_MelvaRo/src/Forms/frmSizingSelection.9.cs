@@ -521,10 +521,10 @@ namespace MelvaRo.Forms
                         || (txtService.Text == "" && Convert.ToInt16(cboService.SelectedValue) == 100)
                         || (txtTrimType.Text == "" && Convert.ToInt16(cboTrimType.SelectedValue) == 100)
                         || (txtValveSize.Text == "" && Convert.ToInt16(cboValveSize.SelectedValue) == 100)
-                        || (txtPipeInSize.Text == "" && Convert.ToInt16(cboPipeInSize.SelectedValue) != clmelvoLinVeriables.OtherValveSize)
-                        || (txtPipeOutSize.Text == "" && Convert.ToInt16(cboPipeOutSize.SelectedValue) != clmelvoLinVeriables.OtherValveSize)
-                        || (txtpipeOutSch.Text == "" && Convert.ToInt16(cboPipeOutSch.SelectedValue) != 100)
-                        || (txtPipeInSch.Text == "" && Convert.ToInt16(cboPipeInSch.SelectedValue) != 100)
+                        || (txtPipeInSize.Text == "" && Convert.ToInt16(cboPipeInSize.SelectedValue) == clmelvoLinVeriables.OtherValveSize)
+                        || (txtPipeOutSize.Text == "" && Convert.ToInt16(cboPipeOutSize.SelectedValue) == clmelvoLinVeriables.OtherValveSize)
+                        || (txtpipeOutSch.Text == "" && Convert.ToInt16(cboPipeOutSize.SelectedValue) == clmelvoLinVeriables.OtherValveSize)
+                        || (txtPipeInSch.Text == "" && Convert.ToInt16(cboPipeInSize.SelectedValue) == clmelvoLinVeriables.OtherValveSize)
                         || (txtOtherFluidName.Text == "" && Convert.ToInt16(cboFluidName.SelectedValue) == 41))
                     {
                         frmMsgBox.Show("Blank Custom Fields On Selection Tab", frmMsgBox.Buttons.OK, frmMsgBox.Icons.Exclamation);
