@@ -165,6 +165,7 @@ namespace MelvaRo
                             melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_iProductType = 102;
                             lblValveName.Text = "Butterfly Valves";
                         }
+                        melvoLin.ValveConfigStore.Instance().ProductID = melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_iProductType;
 
                         // The line item description keeps only the text before the first '-' and
                         // gets the revision suffix "-[0]". For example, "Item 3-[2]" becomes "Item
