@@ -98,13 +98,24 @@ namespace MelvaRo.Tests
         public void ProjectInformationIsSavedAndReadBack()
         {
             string sPath = NewProjectFile();
+            string sName = "Delta " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            string[] sCombos = { "cboCustomerName", "cboMarketSegment", "cboCuntry", "cboIndustry", "cboProcess" };
+            string[] sPicks = { sName, "Chemical", "Canada", "Petrochemical", "Ethylene Cracking" };
             Run(() =>
             {
                 Start(sPath);
+                DialogActions.Enqueue(frm => { Call(frm, "btnAdd_Click_1", null, EventArgs.Empty); Get<TextBox>(frm, "txtCustomerName").Text = sName; Call(frm, "btnSave_Click", null, EventArgs.Empty); Call(frm, "btnClose_Click_1", null, EventArgs.Empty); });
+                Call(clsObjectClass.objMDIMain, "customerManagementToolStripMenuItem_Click", null, EventArgs.Empty);
                 Get<TextBox>(clsObjectClass.objfrmProjectInfo, "txtPlantName").Text = "North Plant";
+                for (int i = 0; i < sCombos.Length; i++)
+                {
+                    ComboBox cbo = Get<ComboBox>(clsObjectClass.objfrmProjectInfo, sCombos[i]);
+                    cbo.SelectedIndex = cbo.FindStringExact(sPicks[i]);
+                }
                 Call(clsObjectClass.objMDIMain, "save_Project_Info_ToolStripMenuItem_Click", null, EventArgs.Empty);
                 Start(sPath);
                 Assert.Equal("North Plant", Get<TextBox>(clsObjectClass.objfrmProjectInfo, "txtPlantName").Text);
+                Assert.Equal(sPicks, sCombos.Select(s => Text(clsObjectClass.objfrmProjectInfo, s)));
                 Stop();
             });
             Assert.Equal("North Plant", Query("SELECT PlantName FROM Project_Info", sPath));
@@ -135,7 +146,9 @@ namespace MelvaRo.Tests
                 Call(objMain, "butterflyValveToolStripMenuItem_Click", null, EventArgs.Empty);
                 Call(objMain, "save_Project_Info_ToolStripMenuItem_Click", null, EventArgs.Empty);
                 Call(objMain, "ballValveToolStripMenuItem_Click", null, EventArgs.Empty);
+                Type(clsObjectClass.objfrmSizingSelection, "txtTag", "FV-101");
                 Call(objMain, "save_Project_Info_ToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.DoesNotContain("Blank Custom Fields On Selection Tab", Messages);
                 objMain = Start(sPath);
                 Assert.Equal(2, objMain.tvw_ProjInfo.Nodes[0].Nodes.Count);
                 Assert.Equal(102, ValveConfigStore.Instance().BrandID);
@@ -266,6 +279,24 @@ namespace MelvaRo.Tests
                 Stop();
             });
             Assert.Equal("Oxygen cleaning of wetted parts.", Query("SELECT Description FROM FactoryNotes WHERE Title = '" + sTitle + "'", sUserDb));
+        }
+
+        [Fact]
+        public void BrandChangeOnTheMainWindowChangesTheItemsProduct()
+        {
+            string sPath = NewProjectFile();
+            Run(() =>
+            {
+                MDIMain objMain = Start(sPath);
+                Call(objMain, "butterflyValveToolStripMenuItem_Click", null, EventArgs.Empty);
+                Call(objMain, "save_Project_Info_ToolStripMenuItem_Click", null, EventArgs.Empty);
+                Answers.Enqueue(DialogResult.Yes);
+                ComboBox cboBrand = Get<ComboBox>(objMain, "cboBrand");
+                cboBrand.SelectedIndex = cboBrand.FindStringExact("Riverline");
+                Call(objMain, "save_Project_Info_ToolStripMenuItem_Click", null, EventArgs.Empty);
+                Stop();
+            });
+            Assert.Equal(101L, Convert.ToInt64(Query("SELECT ProductID FROM LineIndex WHERE BrandID = 101", sPath)));
         }
     }
 }
