@@ -332,6 +332,11 @@ namespace MelvaRo.Tests
                 Assert.Equal(17.29, Grid(fs, 0, 0), 1);
                 Assert.InRange(Grid(fs, 2, 0), 10, 80);
                 Call(clsObjectClass.objMDIMain, "save_Project_Info_ToolStripMenuItem_Click", null, EventArgs.Empty);
+                // Back to Cv: the values and their label.
+                Get<ComboBox>(fs, "cboCvKv").SelectedIndex = 0;
+                Calculate(fs);
+                Assert.Equal("Rated Cv", Text(fs, "lblRatedCV"));
+                Assert.Equal(19.99, Grid(fs, 0, 0), 1);
                 Stop();
             });
             DataTable dt = new clsCommon().FillDataTable("SELECT IsCvKv, TravelSC1 FROM SERVICECONDITION", "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + sPath + ";");

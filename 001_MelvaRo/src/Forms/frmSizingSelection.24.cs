@@ -126,6 +126,7 @@ namespace MelvaRo.Forms
 
                 // The Cv/Kv combo's choice is what the results below are shown and saved as.
                 clmelvoLinVeriables.IsShowingCV = cboCvKv.Text == "Cv";
+                if (clmelvoLinVeriables.IsShowingCV) lblRatedCV.Text = "Rated Cv";
                 clmelvoLinVeriables.objclmelvoLinVariables.dtServiceCondition.Rows[0]["IsCvKv"] = clmelvoLinVeriables.IsShowingCV;
                 if (chkUseNISTFluid.Checked)
                 {
