@@ -274,7 +274,7 @@ INSERT INTO Dependency (ValveModelID, AttributeID, DependentAttrID) VALUES
  (248, 107, -1),
  (248, 113, -1),
  (248, 106, -1),
- (248, 112, -1),
+ (248, 112, 101),
  (248, 108, -1),
  (248, 110, -1),
  (230, 101, -1),
@@ -282,7 +282,7 @@ INSERT INTO Dependency (ValveModelID, AttributeID, DependentAttrID) VALUES
  (230, 105, -1),
  (230, 107, -1),
  (230, 115, -1),
- (230, 112, -1),
+ (230, 112, 101),
  (230, 108, -1),
  (230, 110, -1);
 INSERT INTO NonDependentAttr (ValveModelID, ValveTypeID, AttributeID, AttrvalueID) VALUES

@@ -62,7 +62,7 @@ WITH a(id, seq) AS (VALUES (100, 1), (101, 2), (109, 3), (105, 4), (111, 5), (12
   (106, 11), (112, 12), (108, 13), (110, 14), (116, 15), (120, 16))
 INSERT INTO ModelConfig (ValveModelID, AttributeID, Sequence, IsMaterial, IsVisible) SELECT 105, id, seq, CASE WHEN id IN (107, 113) THEN -1 ELSE 0 END, CASE WHEN id = 100 THEN 0 ELSE -1 END FROM a;
 INSERT INTO Dependency (ValveModelID, AttributeID, DependentAttrID)
- SELECT 105, AttributeID, CASE WHEN AttributeID = 113 THEN 101 ELSE -1 END FROM ModelConfig WHERE ValveModelID = 105 AND AttributeID <> 100;
+ SELECT 105, AttributeID, CASE WHEN AttributeID IN (112, 113) THEN 101 ELSE -1 END FROM ModelConfig WHERE ValveModelID = 105 AND AttributeID <> 100;
 INSERT INTO RatedCV_Ref (RatedCVID, RatedCV, RatedCVPrintDesc, Rank) VALUES
  (1014, '40', '40', 1), (1015, '100', '100', 2), (1016, '170', '170', 3), (1017, '400', '400', 4), (1018, '700', '700', 5),
  (1019, '1600', '1600', 6), (1020, '2900', '2900', 7);
