@@ -125,6 +125,26 @@ namespace MelvaRo.Tests
         }
 
         [Fact]
+        public void RatedCvFollowsTheValveSize()
+        {
+            Run(() =>
+            {
+                frmSizingSelection fs = NewButterfly(NewProjectFile());
+                // RatedCV_L: 3" 280, 6" 1300, 4" 520.
+                string[] sRatedCv = new[] { 104, 107, 105 }.Select(i => { fs.cboCalrivanValveSize.SelectedValue = i; return Text(fs, "cboCalrivanRatedCV"); }).ToArray();
+                Assert.Equal(new[] { "280", "1300", "520" }, sRatedCv);
+                // Water 100 gpm over 20 psi on the 4" valve: Cv 22.35 is 4.3 % of the rated 520,
+                // 20.7 % travel on the butterfly curve (4 % at 20, 8 % at 30).
+                Condition(fs, 1, "100", "100", "80", "60");
+                Get<ComboBox>(fs, "cboPipeInSize").SelectedValue = 105;
+                Call(fs, "btnCalculate_Click", fs.btnCalculate, EventArgs.Empty);
+                Assert.Equal(520, Grid(fs, 1, 0));
+                Assert.Equal(20.7, Grid(fs, 2, 0), 1);
+                Stop();
+            });
+        }
+
+        [Fact]
         public void GasAndSteamSizing()
         {
             Run(() =>
@@ -357,9 +377,10 @@ namespace MelvaRo.Tests
                 Condition(fs, 1, "50", "100", "80", "70");
                 Get<ComboBox>(fs, "cboPipeInSize").SelectedValue = 103;
                 Call(fs, "btnCalculate_Click", fs.btnCalculate, EventArgs.Empty);
-                // The 7000S 2" curves: 58 % open and FL 0.77 for Cv 11.2.
-                Assert.Equal(58, Grid(fs, 2, 0), 0);
-                Assert.Equal(0.77, Grid(fs, 4, 0), 2);
+                // The 7000S 2" (rated Cv 170) curves: Cv 11.2 is 6.6 % of 170, 25.9 % open
+                // (4.5 % at 20, 8 % at 30), and FL 0.87 there (0.89 at 20, 0.86 at 30).
+                Assert.Equal(25.9, Grid(fs, 2, 0), 1);
+                Assert.Equal(0.87, Grid(fs, 4, 0), 2);
                 Stop();
             });
         }
