@@ -246,6 +246,29 @@ namespace MelvaRo.Tests
         }
 
         [Fact]
+        public void BallItem_TakesItsMcuAndShutOff_AndLooksUpItsValveTorque()
+        {
+            Run(() =>
+            {
+                MDIMain objMain = Start(NewProjectFile());
+                Call(objMain, "ballValveToolStripMenuItem_Click", null, EventArgs.Empty);
+                frmSizingSelection fs = clsObjectClass.objfrmSizingSelection;
+                fs.cboValveSeries.SelectedValue = 105;
+                fs.cboValveSize.SelectedValue = 103;
+                Type(fs, "txtShutOffPress", "150");
+                Messages.Clear();
+                frmActuator fa = ShowActuator(objMain);
+                Assert.Empty(Messages);
+                Assert.Equal("Direct mount", Text(fa, "cboActMcu"));
+                Assert.Equal("150", Text(fa, "txtShutOfPressure"));
+                // 7000S 2" (class A, full port) at 150 psig, and its MAST.
+                Assert.Equal("480", Text(fa, "txtValveTorque"));
+                Assert.Equal("2000", Text(fa, "txtMast"));
+                Stop();
+            });
+        }
+
+        [Fact]
         public void Electric_SizeComesBackAfterReopening()
         {
             string sPath = NewProjectFile();

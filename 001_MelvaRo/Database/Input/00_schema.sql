@@ -30,9 +30,9 @@ CREATE TABLE [ActBasicTorqueSegemented] ([BearingTorqueFactor] DOUBLE, [SeatTorq
 CREATE TABLE [ActBAvlTorqueElec_Ref] ([ActBAvlTorqueElecID] INT, [ActBAvlTorqueElecNmPrintDesc] TEXT COLLATE NOCASE, [ActBAvlTorqueElec] TEXT COLLATE NOCASE, [ActBAvlTorqueElecPrintDesc] TEXT COLLATE NOCASE);
 CREATE TABLE [ActBCharOfApp_L] ([ValveModelID] INT, [ActBCharOfAppID] INT);
 CREATE TABLE [ActBCharOfApp_Ref] ([ActBCharOfApp] TEXT COLLATE NOCASE, [ActBCharOfAppID] INT, [LanguageID] INT, [Rank] INT);
-CREATE TABLE [ActBClassA] ([ValveSize] DOUBLE);
-CREATE TABLE [ActBClassB] ([ValveSize] DOUBLE);
-CREATE TABLE [ActBClassC] ([ValveSize] DOUBLE);
+CREATE TABLE [ActBClassA] ([ValveSize] DOUBLE, [Full0] DOUBLE, [Full50] DOUBLE, [Full100] DOUBLE, [Full150] DOUBLE, [Full175] DOUBLE, [Red0] DOUBLE, [Red50] DOUBLE, [Red100] DOUBLE, [Red150] DOUBLE, [Red175] DOUBLE);
+CREATE TABLE [ActBClassB] ([ValveSize] DOUBLE, [Full0] DOUBLE, [Full50] DOUBLE, [Full100] DOUBLE, [Full150] DOUBLE, [Full175] DOUBLE, [Red0] DOUBLE, [Red50] DOUBLE, [Red100] DOUBLE, [Red150] DOUBLE, [Red175] DOUBLE);
+CREATE TABLE [ActBClassC] ([ValveSize] DOUBLE, [Full0] DOUBLE, [Full50] DOUBLE, [Full100] DOUBLE, [Full150] DOUBLE, [Full175] DOUBLE, [Red0] DOUBLE, [Red50] DOUBLE, [Red100] DOUBLE, [Red150] DOUBLE, [Red175] DOUBLE);
 CREATE TABLE [ActBMast] ([MastLbf] DOUBLE, [StemMaterialID] INT, [StemPostID] INT, [ValveSeriesID] INT, [ValveSizeID] INT);
 CREATE TABLE [ActBModel_L] ([ActBModelID] INT, [ActTypeID] INT, [Rank] INT, [ServiceID] INT);
 CREATE TABLE [ActBModel_Ref] ([ActBModel] TEXT COLLATE NOCASE, [ActBModelID] INT, [ActBModelPrintDesc] TEXT COLLATE NOCASE);

@@ -1,4 +1,4 @@
--- The actuator screen's data for the two seeded series (230 butterfly, brand 102; 248 ball,
+-- The actuator screen's data for the seeded series (230 butterfly, brand 102; 248 and 105 ball,
 -- brand 101). Torques are in lbs-in, pressures in psig, MAST of series 230 and 248 in Nm.
 -- Actuator types (the ids the code compares with): 100 other, 101 none, 104 electric, 105 rack and
 -- pinion double acting, 106 rack and pinion spring return, 107 scotch yoke double acting.
@@ -53,6 +53,13 @@ INSERT INTO ActFrequencyFactors_Ref (FrequencyID, Frequency, Factor, Rank) VALUE
 INSERT INTO Mcu_Ref (McuID, Mcu, McuPrintDesc, Rank) VALUES
  (101, 'Direct mount', 'Direct mount', 1), (102, 'Bracket and coupling', 'Bracket and coupling', 2);
 INSERT INTO ActMCU_Ref (MCUID, Factor_lbins) VALUES (101, 0), (102, 120);
+-- The ball series choose their MCU on the sizing screen; the actuator screen copies it.
+INSERT INTO Attributes (AttributeID, AttributeColName, AttributeIDColName, AttributeTableName, AttributeDesc, ResourceName) VALUES
+ (114, 'Mcu', 'McuID', 'Mcu_Ref', 'MCU', 'Mcu');
+INSERT INTO ModelConfig (ValveModelID, AttributeID, Sequence, IsMaterial, IsVisible) VALUES (248, 114, 13, 0, -1), (105, 114, 17, 0, -1);
+INSERT INTO Dependency (ValveModelID, AttributeID, DependentAttrID) VALUES (248, 114, -1), (105, 114, -1);
+INSERT INTO NonDependentAttr (ValveModelID, ValveTypeID, AttributeID, AttrvalueID) VALUES
+ (248, 101, 114, 101), (248, 101, 114, 102), (105, 101, 114, 101), (105, 101, 114, 102);
 INSERT INTO ActFailPosition_Ref (ActFailPositionID, ActFailPosition, ActFailPositionPrintDesc, Rank) VALUES
  (101, 'Open', 'Fail open', 1), (102, 'Close', 'Fail close', 2),
  (103, 'In Place (Lock in Last Position)', 'Fail in place', 3);
@@ -90,6 +97,22 @@ WITH v(series, size, mast) AS (VALUES
  m(id, f) AS (VALUES (118, 1.0), (119, 0.8))
 INSERT INTO ActBMast (ValveSeriesID, ValveSizeID, StemPostID, StemMaterialID, MastLbf)
  SELECT v.series, v.size, r.id, m.id, ROUND(v.mast * m.f) FROM v, r, m;
+
+-- Basic torque (lbs-in) of series 105 by size in inches and shut-off pressure (the column's
+-- psig: above 150 reads 175), full or reduced port, for the three characters of application
+-- (class A clean, B dirty, C slurry service); and its MAST (lbs-in) by size, for the ball
+-- item's stem material (none: 0).
+WITH s(size, base) AS (VALUES (1, 90), (1.5, 180), (2, 300), (3, 650), (4, 1100), (6, 2600), (8, 4800))
+INSERT INTO ActBClassA (ValveSize, Full0, Full50, Full100, Full150, Full175, Red0, Red50, Red100, Red150, Red175)
+ SELECT size, base, ROUND(base * 1.2), ROUND(base * 1.4), ROUND(base * 1.6), ROUND(base * 1.7),
+  ROUND(base * 0.6), ROUND(base * 0.72), ROUND(base * 0.84), ROUND(base * 0.96), ROUND(base * 1.02) FROM s;
+INSERT INTO ActBClassB SELECT ValveSize, ROUND(Full0 * 1.25), ROUND(Full50 * 1.25), ROUND(Full100 * 1.25), ROUND(Full150 * 1.25), ROUND(Full175 * 1.25),
+ ROUND(Red0 * 1.25), ROUND(Red50 * 1.25), ROUND(Red100 * 1.25), ROUND(Red150 * 1.25), ROUND(Red175 * 1.25) FROM ActBClassA;
+INSERT INTO ActBClassC SELECT ValveSize, ROUND(Full0 * 1.5), ROUND(Full50 * 1.5), ROUND(Full100 * 1.5), ROUND(Full150 * 1.5), ROUND(Full175 * 1.5),
+ ROUND(Red0 * 1.5), ROUND(Red50 * 1.5), ROUND(Red100 * 1.5), ROUND(Red150 * 1.5), ROUND(Red175 * 1.5) FROM ActBClassA;
+INSERT INTO ActBMast (ValveSeriesID, ValveSizeID, StemPostID, StemMaterialID, MastLbf) VALUES
+ (105, 101, 0, 0, 950), (105, 102, 0, 0, 1400), (105, 103, 0, 0, 2000), (105, 104, 0, 0, 3800), (105, 105, 0, 0, 6000),
+ (105, 107, 0, 0, 13500), (105, 108, 0, 0, 26500);
 
 -- Electric actuators: models by service, and the output torque of each size.
 INSERT INTO ActBModel_Ref (ActBModelID, ActBModel, ActBModelPrintDesc) VALUES
