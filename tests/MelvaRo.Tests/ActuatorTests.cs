@@ -103,6 +103,34 @@ namespace MelvaRo.Tests
         }
 
         [Fact]
+        public void RackAndPinion_FollowsANewShutOffPressure()
+        {
+            Run(() =>
+            {
+                MDIMain objMain = StartWithValve(NewProjectFile());
+                frmSizingSelection fs = clsObjectClass.objfrmSizingSelection;
+                fs.cboCalrivanValveSize.SelectedValue = 107;
+                Type(fs, "txtShutOffPress", "100");
+                frmActuator fa = ShowActuator(objMain);
+                Pick(fa, "cboActuatorType", 106);
+                Pick(fa, "cboFailPosition", 102);
+                Assert.Equal("RP-160", Text(fa, "cboActuatorSize"));
+                Assert.Equal("5", Text(fa, "cboNoOfSpring"));
+
+                // A new shut-off pressure resets the type; chosen again, it is sized for 2080
+                // lbs-in (end to close 0.9 of it), which RP-160's 1540 to close does not meet.
+                Call(objMain, "ss_llbl_LinkClicked_1", null, null);
+                Type(fs, "txtShutOffPress", "250");
+                fa = ShowActuator(objMain);
+                Pick(fa, "cboActuatorType", 106);
+                Pick(fa, "cboFailPosition", 102);
+                Assert.Equal(new[] { "2080", "2080", "1872", "RP-250", "4" }, new[] { "txtValveTorque", "txtRPBTOReqTorqueWithSF",
+                    "txtRPETCReqTorqueWithSF", "cboActuatorSize", "cboNoOfSpring" }.Select(c => Text(fa, c)));
+                Stop();
+            });
+        }
+
+        [Fact]
         public void Electric_IsSizedByOutputTorque_InBothUnits()
         {
             Run(() =>

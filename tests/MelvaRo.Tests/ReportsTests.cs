@@ -81,15 +81,45 @@ namespace MelvaRo.Tests
                 frm.Close();
                 Stop();
             });
-            Process pdftotext = Process.Start(new ProcessStartInfo("pdftotext", "\"" + sPdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
-            string sText = pdftotext.StandardOutput.ReadToEnd();
-            pdftotext.WaitForExit();
+            string sText = PdfText(sPdf);
             Assert.True(sText.Split('\f').Length > 6);
             Assert.Equal("123456", string.Concat(Regex.Matches(sText, @"Sheet (\d) of 6").Cast<Match>().Select(m => m.Groups[1].Value)));
             Assert.Contains("450", sText);
             // The actuator sizing sheet holds the saved actuator.
             foreach (string sField in new[] { "ValveModel\n\nSeries 230", "ActuatorType\n\nRack & Pinion - Spring Return", "ActModelSize\n\nRP-100", "BTO\n\n438" })
                 Assert.Contains(sField, sText);
+        }
+
+        static string PdfText(string sPdf)
+        {
+            Process pdftotext = Process.Start(new ProcessStartInfo("pdftotext", "\"" + sPdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
+            string sText = pdftotext.StandardOutput.ReadToEnd();
+            pdftotext.WaitForExit();
+            return sText;
+        }
+
+        [Fact]
+        public void SpecSheet_OfASpringReturnBallItem_NamesItsFailPosition()
+        {
+            string sPath = NewProjectFile();
+            string sPdf = Path.Combine(Path.GetDirectoryName(sPath), "Plant.pdf");
+            Run(() =>
+            {
+                MDIMain objMain = Start(sPath);
+                Call(objMain, "ballValveToolStripMenuItem_Click", null, EventArgs.Empty);
+                clsObjectClass.objfrmSizingSelection.cboValveSeries.SelectedValue = 105;
+                Call(objMain, "Act_llbl_LinkClicked_1", null, null);
+                Get<ComboBox>(clsObjectClass.objfrmActuator, "cboActuatorType").SelectedValue = 106;
+                Get<ComboBox>(clsObjectClass.objfrmActuator, "cboFailPosition").SelectedValue = 102;
+                Call(objMain, "save_Project_Info_ToolStripMenuItem_Click", null, EventArgs.Empty);
+                frmSpecSheet frm = new frmSpecSheet();
+                frm.Show();
+                DialogActions.Enqueue(f => ChooseFile(f, sPdf));
+                Call(frm, "btnGeneratePDF_Click_1", null, EventArgs.Empty);
+                frm.Close();
+                Stop();
+            });
+            Assert.Contains("Operation\n\nSpring Return (Fail Close)", PdfText(sPdf));
         }
 
         [Fact]

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using C1.Win.C1Command;
 using melvoLin;
 using MelvaRo.Classes;
 using MelvaRo.Forms;
@@ -342,6 +343,21 @@ namespace MelvaRo.Tests
             DataTable dt = new clsCommon().FillDataTable("SELECT IsCvKv, TravelSC1 FROM SERVICECONDITION", "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + sPath + ";");
             Assert.False(Convert.ToBoolean(dt.Rows[0]["IsCvKv"]));
             Assert.NotEqual(DBNull.Value, dt.Rows[0]["TravelSC1"]);
+        }
+
+        [Fact]
+        public void BallItemMaterialPage_ShowsTheSeatOfTheSizingPage()
+        {
+            Run(() =>
+            {
+                MDIMain objMain = Start(NewProjectFile());
+                Call(objMain, "ballValveToolStripMenuItem_Click", null, EventArgs.Empty);
+                clsObjectClass.objfrmSizingSelection.cboValveSeries.SelectedValue = 105;
+                // The Material link of the main window's topic bar.
+                Call(objMain, "TopicBar_LinkClick_1", null, new C1TopicBarClickEventArgs(Get<C1TopicBar>(objMain, "TopicBar").Pages[1].Links[3]));
+                Assert.Equal("PTFE", Text(clsObjectClass.objfrmMaterial, "cboSeatMaterial"));
+                Stop();
+            });
         }
 
         [Fact]

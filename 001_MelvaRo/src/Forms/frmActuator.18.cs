@@ -31,9 +31,9 @@ namespace MelvaRo.Forms
                     if (ValveConfigStore.Instance().ValveSeriesID == 230)
                     {
                         // The cached OT/RT/CT values are used only while the valve torque box is
-                        // disabled. Typing in a valve torque forces a fresh lookup in the else
-                        // branch.
-                        if (!string.IsNullOrEmpty(Torque_OT) && !string.IsNullOrEmpty(Torque_RT) && !string.IsNullOrEmpty(Torque_CT) && txtValveTorque.Enabled == false)
+                        // disabled and OT still matches the basic torque. Typing in a valve torque
+                        // or a new basic torque forces a fresh lookup in the else branch.
+                        if (!string.IsNullOrEmpty(Torque_OT) && !string.IsNullOrEmpty(Torque_RT) && !string.IsNullOrEmpty(Torque_CT) && txtValveTorque.Enabled == false && Torque_OT == Math.Round(dBasicTorque).ToString())
                         {
                             //OT & RT
                             if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)

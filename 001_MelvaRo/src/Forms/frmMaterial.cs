@@ -217,7 +217,7 @@ namespace MelvaRo.Forms
 					}
 					else
 					{
-						this.cboSeatMaterial.SelectedValue = Convert.ToString(MelvaRo.Classes.clsObjectClass.objfrmSizingSelection.cboSeatMaterial.SelectedValue);
+						this.cboSeatMaterial.SelectedValue = Convert.ToInt32(MelvaRo.Classes.clsObjectClass.objfrmSizingSelection.cboSeatMaterial.SelectedValue);
 					}
 					
 				}
