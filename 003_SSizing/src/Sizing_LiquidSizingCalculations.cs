@@ -672,6 +672,7 @@ namespace SSizing
                             // formulas never get zero.
                             if (_sizingParameters.FL == 0) _sizingParameters.FL = 0.75;
                             objSizingCommon.Calculate_FpFlp(_sizingParameters.ValveInletDia_InStandardUnit, _sizingParameters.KSummation, _sizingParameters.Ki, tempCv1, _sizingParameters.FL, ref _sizingParameters.Fp, ref _sizingParameters.FLp);
+                            _sizingParameters.Cv = tempCv1;
                             tempCv2 = Calculate_UnCorrectedCv(ref _sizingDataFromUserInput, ref _sizingDataFromDatabase, ref _sizingParameters);
                             // Flow states 5 and 6 end the refinement at once with the latest Cv.
                             if (_sizingParameters.FlowStateCondition == 5 || _sizingParameters.FlowStateCondition == 6)

@@ -145,11 +145,11 @@ namespace MelvaRo.Tests
                 Condition(fs, 1, "5000", "150", "100", "400");
                 Calculate(fs);
                 // Steam, 5000 lb/h, 164.7 -> 114.7 psia, 400 deg F (0.3425 lb/ft3, k 1.3):
-                // Y = 1 - x / (3 (k / 1.4) xT), Cv = W / (63.3 Y sqrt(dP rho1)) = 24.7 with xT 0.477.
+                // Y = 1 - x / (3 (k / 1.4) xT), Cv = W / (63.3 Y sqrt(dP rho1)) = 24.7 with xT 0.481.
                 x = 50 / 164.7;
                 dY = 1 - x / (3 * (1.3 / 1.4) * Grid(fs, 4, 0));
                 dHand = 5000 / (63.3 * dY * Math.Sqrt(50 * 0.3425));
-                Assert.InRange(Grid(fs, 0, 0), dHand * 0.95, dHand * 1.05);
+                Assert.InRange(Grid(fs, 0, 0), dHand * 0.99, dHand * 1.01);
                 Stop();
             });
         }
