@@ -155,6 +155,33 @@ namespace MelvaRo.Tests
         }
 
         [Fact]
+        public void ChokedLiquidTakesTheCustomFlWhichIsSavedWithTheItem()
+        {
+            string sPath = NewProjectFile();
+            Run(() =>
+            {
+                frmSizingSelection fs = NewButterfly(sPath);
+                Condition(fs, 1, "300", "100", "5", "60");
+                Calculate(fs);
+                // Choked water: Cv = Q / (FL sqrt((P1 - FF Pv) / SG)) = 300 / (FL sqrt((114.7 - 0.25) / 0.9993)),
+                // with the FL shown, then with the custom FL 0.9: 31.1.
+                Assert.Equal(300 / (Grid(fs, 4, 0) * Math.Sqrt(114.45 / 0.9993)), Grid(fs, 0, 0), 1);
+                Get<CheckBox>(fs, "chkCustomFl").Checked = true;
+                fs.grdSizing.Row = 4;
+                fs.grdSizing.Col = 0;
+                fs.grdSizing[4, 0] = "0.9";
+                Call(fs, "grdSizing_AfterColEdit", fs.grdSizing, new C1.Win.C1TrueDBGrid.ColEventArgs(0));
+                Calculate(fs);
+                Assert.Equal(31.1, Grid(fs, 0, 0), 1);
+                Call(clsObjectClass.objMDIMain, "save_Project_Info_ToolStripMenuItem_Click", null, EventArgs.Empty);
+
+                Start(sPath);
+                Assert.True(Get<CheckBox>(clsObjectClass.objfrmSizingSelection, "chkCustomFl").Checked);
+                Stop();
+            });
+        }
+
+        [Fact]
         public void TwoPhaseSizingWithItsDetails()
         {
             double[] dDetails = new double[6];

@@ -263,6 +263,9 @@ namespace MelvaRo.Forms
                     {
                         err.Append("Set data from user selection \r\n");
                         SetDataFromUserSelection(i);
+                        double[] dCustom = { Fl_Xt1, Fl_Xt2, Fl_Xt3, Fl_Xt4, Fl_Xt5 };
+                        _sizingParameters.IsCustomFl_Xt = chkCustomFl.Checked && dCustom[i - 1] != 0;
+                        if (_sizingParameters.IsCustomFl_Xt) _sizingParameters.FL = dCustom[i - 1];
 
                         if (pnlServiceCondition.Controls["txtVapourPressure" + i.ToString()].Text != "" && pnlServiceCondition.Controls["txtVapourPressure" + i.ToString()].Text != "0.0")
                             _sizingParameters.Pv = PressureUnitChange(Convert.ToDouble(pnlServiceCondition.Controls["txtVapourPressure" + i.ToString()].Text), cboVapourPressUnit.SelectedValue.ToString(), cboInletPressureUnit.SelectedValue.ToString());

@@ -206,6 +206,9 @@ namespace MelvaRo.Forms
                         if (pnlServiceCondition.Controls["txtFlowrate" + iIndex.ToString()].Text != string.Empty)
                         {
                             SetDataFromUserSelection(iIndex);
+                            double[] dCustom = { Fl_Xt1, Fl_Xt2, Fl_Xt3, Fl_Xt4, Fl_Xt5 };
+                            _sizingParameters.IsCustomFl_Xt = chkCustomFl.Checked && dCustom[iIndex - 1] != 0;
+                            if (_sizingParameters.IsCustomFl_Xt) _sizingParameters.Xt = dCustom[iIndex - 1];
                             sbCal.Append("Gas Property set for molecular weight\r\n");
                             if (cboFluidType.Text == "Gas")
                             {

@@ -128,6 +128,7 @@ namespace MelvaRo.Forms
                 clmelvoLinVeriables.IsShowingCV = cboCvKv.Text == "Cv";
                 if (clmelvoLinVeriables.IsShowingCV) lblRatedCV.Text = "Rated Cv";
                 clmelvoLinVeriables.objclmelvoLinVariables.dtServiceCondition.Rows[0]["IsCvKv"] = clmelvoLinVeriables.IsShowingCV;
+                clmelvoLinVeriables.objclmelvoLinVariables.dtServiceCondition.Rows[0]["IsCustomFl"] = chkCustomFl.Checked;
                 if (chkUseNISTFluid.Checked)
                 {
                     // Call NIST Fluid calculation
