@@ -166,11 +166,38 @@ namespace MelvaRo.Tests
                 Condition(fs, 1, "5000", "150", "100", "400");
                 Calculate(fs);
                 // Steam, 5000 lb/h, 164.7 -> 114.7 psia, 400 deg F (0.3425 lb/ft3, k 1.3):
-                // Y = 1 - x / (3 (k / 1.4) xT), Cv = W / (63.3 Y sqrt(dP rho1)) = 24.7 with xT 0.477.
+                // Y = 1 - x / (3 (k / 1.4) xT), Cv = W / (63.3 Y sqrt(dP rho1)) = 24.7 with xT 0.481.
                 x = 50 / 164.7;
                 dY = 1 - x / (3 * (1.3 / 1.4) * Grid(fs, 4, 0));
                 dHand = 5000 / (63.3 * dY * Math.Sqrt(50 * 0.3425));
-                Assert.InRange(Grid(fs, 0, 0), dHand * 0.95, dHand * 1.05);
+                Assert.InRange(Grid(fs, 0, 0), dHand * 0.99, dHand * 1.01);
+                Stop();
+            });
+        }
+
+        [Fact]
+        public void ChokedLiquidTakesTheCustomFlWhichIsSavedWithTheItem()
+        {
+            string sPath = NewProjectFile();
+            Run(() =>
+            {
+                frmSizingSelection fs = NewButterfly(sPath);
+                Condition(fs, 1, "300", "100", "5", "60");
+                Calculate(fs);
+                // Choked water: Cv = Q / (FL sqrt((P1 - FF Pv) / SG)) = 300 / (FL sqrt((114.7 - 0.25) / 0.9993)),
+                // with the FL shown, then with the custom FL 0.9: 31.1.
+                Assert.Equal(300 / (Grid(fs, 4, 0) * Math.Sqrt(114.45 / 0.9993)), Grid(fs, 0, 0), 1);
+                Get<CheckBox>(fs, "chkCustomFl").Checked = true;
+                fs.grdSizing.Row = 4;
+                fs.grdSizing.Col = 0;
+                fs.grdSizing[4, 0] = "0.9";
+                Call(fs, "grdSizing_AfterColEdit", fs.grdSizing, new C1.Win.C1TrueDBGrid.ColEventArgs(0));
+                Calculate(fs);
+                Assert.Equal(31.1, Grid(fs, 0, 0), 1);
+                Call(clsObjectClass.objMDIMain, "save_Project_Info_ToolStripMenuItem_Click", null, EventArgs.Empty);
+
+                Start(sPath);
+                Assert.True(Get<CheckBox>(clsObjectClass.objfrmSizingSelection, "chkCustomFl").Checked);
                 Stop();
             });
         }
