@@ -453,6 +453,36 @@ namespace MelvaRo
         }
 
         /// <summary>
+        /// Puts the loaded item's row of each named table into the ValveConfigStore members that
+        /// NewItemRow saves it from, so a page that is not visited saves what was loaded; with
+        /// bReset (a new item) the members go back to 0, false or empty text instead.
+        /// </summary>
+        public void SetStoreValues(bool bReset, params string[] arrTables)
+        {
+            const BindingFlags flags = BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase;
+            ValveConfigStore objStore = ValveConfigStore.Instance();
+            foreach (string sTable in arrTables)
+            {
+                DataTable dtTable = objStore.GlobalDataSet.Tables[sTable];
+                if (dtTable == null || (!bReset && dtTable.Rows.Count == 0)) continue;
+                foreach (DataColumn dc in dtTable.Columns)
+                {
+                    string sName = dc.ColumnName;
+                    if (sName.Equals("LineItemID", StringComparison.OrdinalIgnoreCase) || sName.Equals("Revision", StringComparison.OrdinalIgnoreCase)) continue;
+                    for (int i = 0; i < arrStoreNames.GetLength(0); i++)
+                        if (arrStoreNames[i, 0].Equals(sName, StringComparison.OrdinalIgnoreCase)) sName = arrStoreNames[i, 1];
+                    FieldInfo fi = typeof(ValveConfigStore).GetField(sName, flags);
+                    if (fi == null || fi.IsInitOnly) continue;
+                    object oValue = bReset ? DBNull.Value : dtTable.Rows[0][dc];
+                    if (oValue == DBNull.Value)
+                        oValue = fi.FieldType == typeof(string) ? string.Empty : fi.FieldType.IsValueType ? Activator.CreateInstance(fi.FieldType) : null;
+                    try { fi.SetValue(objStore, Convert.ChangeType(oValue, fi.FieldType, CultureInfo.InvariantCulture)); }
+                    catch (Exception) { }
+                }
+            }
+        }
+
+        /// <summary>
         /// Sets a column when the table has it, converting to the column's type; a value that is
         /// missing or does not convert gives 0, false or empty text.
         /// </summary>
@@ -803,6 +833,8 @@ namespace MelvaRo
             AssignValuesToForm(objStore.GlobalDataSet.Tables["SERVICECONDITION"]);
             AssignValuesToForm(objStore.GlobalDataSet.Tables["Selection"]);
             AssignValuesToForm(objStore.GlobalDataSet.Tables["Material"]);
+            // The MAST flag raised by the last item's sizing page is not this item's, as on a first load.
+            clsObjectClass.objclsActuator.IsMastLessAvailable = false;
             if (objStore.GlobalDataSet.Tables["Actuator"].Rows.Count > 0)
                 clsObjectClass.objfrmActuator.SetActuatorForm();
             if (objStore.GlobalDataSet.Tables["Accessory"].Rows.Count > 0)
@@ -810,6 +842,7 @@ namespace MelvaRo
             AssignValuesToForm(objStore.GlobalDataSet.Tables["ItemInfo"]);
             AssignValuesToForm(objStore.GlobalDataSet.Tables["ItemFactoryNotes"]);
             InitialiseCustomGraphTable();
+            SetStoreValues(false, "ItemInfo", "Actuator", "Accessory", "Material");
             objStore.IsAccessoryFilled = false;
             objStore.IsAccessoryValuesChanged = false;
             objStore.IsItemFactoryNoteChanged = false;
@@ -829,7 +862,8 @@ namespace MelvaRo
         /// </summary>
         private void AssignValuesToForm(DataTable dtTable)
         {
-            if (dtTable == null || dtTable.Rows.Count == 0) return;
+            // An item without factory notes still goes through, so the last item's notes are cleared.
+            if (dtTable == null || (dtTable.Rows.Count == 0 && dtTable.TableName != "ItemFactoryNotes")) return;
             switch (dtTable.TableName)
             {
                 case "SERVICECONDITION":

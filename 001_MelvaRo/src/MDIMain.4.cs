@@ -296,6 +296,7 @@ namespace MelvaRo
                     // Actuator and accessory data are cleared before the sizing form is prepared,
                     // so nothing from the last item shows up on the new one.
                     clsObjectClass.objfrmActuator.ClearActuator();
+                    SetStoreValues(true, "Actuator");
                     clsObjectClass.objfrmAccessories.ClearAccessory();
 
                     clsObjectClass.objfrmSizingSelection.Add_NewLineItem();

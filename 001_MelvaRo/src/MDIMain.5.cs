@@ -289,6 +289,7 @@ namespace MelvaRo
                     tvw_ProjInfo.Nodes[0].Nodes[ValveConfigStore.Instance().LineItemDescription.Trim()].ImageIndex = 1;
 
                     clsObjectClass.objfrmActuator.ClearActuator();
+                    SetStoreValues(true, "Actuator");
                     clsObjectClass.objfrmAccessories.ClearAccessory();
                     clsObjectClass.objfrmSizingSelection.Add_NewLineItem();
 

@@ -386,6 +386,7 @@ namespace MelvaRo
                     ValveConfigStore.Instance().CurrentFormName = "frmSizingSelection";
                     //Added to clear the Actuator field values
                     clsObjectClass.objfrmActuator.ClearActuator();
+                    SetStoreValues(true, "Actuator");
 
                     // The new node is the last child, because it was appended after RefreshTree.
                     tvw_ProjInfo.SelectedNode = tvw_ProjInfo.Nodes[0].Nodes[tvw_ProjInfo.Nodes[0].Nodes.Count - 1];

@@ -318,6 +318,7 @@ namespace MelvaRo
                     clsObjectClass.objfrmItemFactoryNotes.Hide();
                     ValveConfigStore.Instance().CurrentFormName = "frmSizingSelection";
                     clsObjectClass.objfrmActuator.ClearActuator();
+                    SetStoreValues(true, "Actuator");
 
                     //Next Two Lines will focus to the last LineItem
                     tvw_ProjInfo.SelectedNode = tvw_ProjInfo.Nodes[0].Nodes[tvw_ProjInfo.Nodes[0].Nodes.Count - 1];

@@ -224,6 +224,7 @@ namespace MelvaRo
 
 
                 clsObjectClass.objfrmActuator.ClearActuator();
+                SetStoreValues(true, "Actuator");
                 clsObjectClass.objfrmAccessories.ClearAccessory();
                 clsObjectClass.objfrmSizingSelection.Add_NewLineItem();
 

@@ -297,6 +297,7 @@ namespace MelvaRo
                     clmelvoLinVeriables.objclmelvoLinVariables.StatusChar = sStr;
                     AssignValuesToForm(melvoLin.ValveConfigStore.Instance().GlobalDataSet.Tables["ItemInfo"]);
                     AssignValuesToForm(melvoLin.ValveConfigStore.Instance().GlobalDataSet.Tables["ItemFactoryNotes"]);
+                    SetStoreValues(false, "ItemInfo", "Actuator", "Accessory", "Material");
                     // These change flags are cleared after loading, so loading saved data does not
                     // count as an unsaved edit.
                     melvoLin.ValveConfigStore.Instance().IsItemFactoryNoteChanged = false;

@@ -273,6 +273,34 @@ namespace MelvaRo.Tests
             Assert.Equal(2L, Convert.ToInt64(Query("SELECT COUNT(*) FROM ItemFactoryNotes WHERE LineItemID = 1", sPath)));
         }
         [Fact]
+        public void ItemWithoutNotes_ShownAfterOneWithNotes_IsSavedWithoutThem()
+        {
+            string sPath = NewProjectFile();
+            Run(() =>
+            {
+                MDIMain objMain = Start(sPath);
+                Call(objMain, "butterflyValveToolStripMenuItem_Click", null, EventArgs.Empty);
+                Call(objMain, "TopicBar_LinkClick_1", null, new C1.Win.C1Command.C1TopicBarClickEventArgs(Get<C1.Win.C1Command.C1TopicBar>(objMain, "TopicBar").Pages[1].Links[4]));
+                C1.Win.C1TrueDBGrid.C1TrueDBGrid grdNotes = Get<C1.Win.C1TrueDBGrid.C1TrueDBGrid>(clsObjectClass.objfrmItemFactoryNotes, "grdItemFactoryNotes");
+                grdNotes.Row = 0;
+                grdNotes[0, 2] = true;
+                Call(clsObjectClass.objfrmItemFactoryNotes, "grdItemFactoryNotes_AfterColEdit", grdNotes, null);
+                Call(objMain, "save_Project_Info_ToolStripMenuItem_Click", null, EventArgs.Empty);
+                Call(objMain, "ballValveToolStripMenuItem_Click", null, EventArgs.Empty);
+                Call(objMain, "save_Project_Info_ToolStripMenuItem_Click", null, EventArgs.Empty);
+                // Reopened on #1 with its note, then #2 saved as a revision.
+                objMain = Start(sPath);
+                objMain.tvw_ProjInfo.SelectedNode = objMain.tvw_ProjInfo.Nodes[0].Nodes[1];
+                ValveConfigStore.Instance().IsItemInfoValueChanged = true;
+                MessageActions.Enqueue(box => { Find<CheckBox>(box, "Save as Revision").Checked = true; Find<Button>(box, "Yes").PerformClick(); });
+                Call(objMain, "save_Project_Info_ToolStripMenuItem_Click", null, EventArgs.Empty);
+                Stop();
+            });
+            Assert.Equal(1L, Convert.ToInt64(Query("SELECT MAX(Revision) FROM LineIndex WHERE LineItemID = 2", sPath)));
+            Assert.Equal(0L, Convert.ToInt64(Query("SELECT COUNT(*) FROM ItemFactoryNotes WHERE LineItemID = 2", sPath)));
+        }
+
+        [Fact]
         public void FactoryNoteMasterListAddsANote()
         {
             string sTitle = "Cleaning " + Guid.NewGuid().ToString("N").Substring(0, 6);

@@ -194,6 +194,9 @@ namespace MelvaRo.Tests
             string sConn = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + sOther + ";";
             Assert.Equal(450.0, Convert.ToDouble(Query("SELECT FlowRateSC1 FROM SERVICECONDITION WHERE LineItemID = 2", sConn)));
             Assert.Equal(230L, Convert.ToInt64(Query("SELECT ValveModelID FROM Selection WHERE LineItemID = 2", sConn)));
+            // The actuator's service and valve size are written as ids and kept.
+            Assert.Equal(101L, Convert.ToInt64(Query("SELECT ActService FROM Actuator WHERE LineItemID = 2", sConn)));
+            Assert.Equal(104L, Convert.ToInt64(Query("SELECT ActValveSize FROM Actuator WHERE LineItemID = 2", sConn)));
         }
 
         [Fact]

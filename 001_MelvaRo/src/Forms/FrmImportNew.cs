@@ -1522,6 +1522,9 @@ namespace MelvaRo.Forms
         {
             string sQuery = "Select " + sreturnValue + " from " + sTablename + " Where " + coloumnname + "='" + (p ?? "").Replace("'", "''") + "' ";
             object Returnval = objclsCommon.GetQueryValue(sQuery, objclmelvoLinVeriables.sInputConnString);
+            // A value that is not a display text but already an id, as the XML export writes it, is kept.
+            int iId;
+            if ((Returnval == null || Returnval == DBNull.Value) && int.TryParse(p, out iId)) return iId;
             return Returnval;
         }
 

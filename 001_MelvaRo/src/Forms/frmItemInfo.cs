@@ -701,13 +701,13 @@ namespace MelvaRo.Forms
                 // effect.
                 if (dr["EquipmentLocation"].ToString() != null && dr["EquipmentLocation"].ToString() != "0")
                 {
-                    cboEquipmentLocation.SelectedValue = dr["EquipmentLocation"].ToString();
+                    cboEquipmentLocation.SelectedValue = Convert.ToInt32(dr["EquipmentLocation"]);
                 }
 
                 if (cboAreaClassification.DataSource == null) FillAreaClassification();
                 if (dr["AreaClassification"].ToString() != null && dr["AreaClassification"].ToString() != "0")
                 {
-                    cboAreaClassification.SelectedValue = dr["AreaClassification"].ToString();
+                    cboAreaClassification.SelectedValue = Convert.ToInt32(dr["AreaClassification"]);
                 }
 
                 txtItemDesc.Text = dr["ItemDesc"].ToString();
