@@ -297,22 +297,28 @@ namespace MelvaRo.Tests
             });
         }
 
+        /// <summary>Saves #1 with a rack and pinion actuator at Equipment Location Outdoor, then a new ball item #2.</summary>
+        static void SaveActuatorItemAndABallItem(string sPath)
+        {
+            MDIMain objMain = StartWithValve(sPath);
+            Pick(ShowActuator(objMain), "cboActuatorType", 106);
+            Call(objMain, "TopicBar_LinkClick_1", null, new C1TopicBarClickEventArgs(Get<C1TopicBar>(objMain, "TopicBar").Pages[1].Links[5]));
+            clsObjectClass.objfrmItemInfo.cboEquipmentLocation.SelectedValue = 102;
+            Call(objMain, "save_Project_Info_ToolStripMenuItem_Click", null, EventArgs.Empty);
+            Call(objMain, "ballValveToolStripMenuItem_Click", null, EventArgs.Empty);
+            Call(objMain, "save_Project_Info_ToolStripMenuItem_Click", null, EventArgs.Empty);
+        }
+
         [Fact]
         public void ReopenedItemSavedAgain_KeepsActuatorAndLocation_AndANewItemHasNoActuator()
         {
             string sPath = NewProjectFile();
             Run(() =>
             {
-                MDIMain objMain = StartWithValve(sPath);
-                Pick(ShowActuator(objMain), "cboActuatorType", 106);
-                Call(objMain, "TopicBar_LinkClick_1", null, new C1TopicBarClickEventArgs(Get<C1TopicBar>(objMain, "TopicBar").Pages[1].Links[5]));
-                clsObjectClass.objfrmItemInfo.cboEquipmentLocation.SelectedValue = 101;
-                Call(objMain, "save_Project_Info_ToolStripMenuItem_Click", null, EventArgs.Empty);
-                Call(objMain, "ballValveToolStripMenuItem_Click", null, EventArgs.Empty);
-                Call(objMain, "save_Project_Info_ToolStripMenuItem_Click", null, EventArgs.Empty);
-
+                SaveActuatorItemAndABallItem(sPath);
                 // Reopened, #1 is saved as a revision without a visit to its pages.
-                objMain = Start(sPath);
+                MDIMain objMain = Start(sPath);
+                Assert.Equal("Outdoor", clsObjectClass.objfrmItemInfo.cboEquipmentLocation.Text);
                 ValveConfigStore.Instance().IsItemInfoValueChanged = true;
                 MessageActions.Enqueue(box => { Find<CheckBox>(box, "Save as Revision").Checked = true; Find<Button>(box, "Yes").PerformClick(); });
                 Call(objMain, "save_Project_Info_ToolStripMenuItem_Click", null, EventArgs.Empty);
@@ -320,7 +326,7 @@ namespace MelvaRo.Tests
             });
             string sConn = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + sPath + ";";
             Func<string, long> Value = sSql => Convert.ToInt64(new clsCommon().GetQueryValue(sSql, sConn));
-            Assert.Equal(new long[] { 101, 105, 101 }, new[] { Value("SELECT ActService FROM Actuator WHERE LineItemID = 1 AND Revision = 1"),
+            Assert.Equal(new long[] { 101, 105, 102 }, new[] { Value("SELECT ActService FROM Actuator WHERE LineItemID = 1 AND Revision = 1"),
                 Value("SELECT ActValveSize FROM Actuator WHERE LineItemID = 1 AND Revision = 1"), Value("SELECT EquipmentLocation FROM ItemInfo WHERE LineItemID = 1 AND Revision = 1") });
             Assert.Equal(new long[] { 0, 0 }, new[] { Value("SELECT ActService FROM Actuator WHERE LineItemID = 2"), Value("SELECT ActValveSize FROM Actuator WHERE LineItemID = 2") });
         }
@@ -331,12 +337,8 @@ namespace MelvaRo.Tests
             string sPath = NewProjectFile();
             Run(() =>
             {
-                MDIMain objMain = StartWithValve(sPath);
-                Pick(ShowActuator(objMain), "cboActuatorType", 106);
-                Call(objMain, "save_Project_Info_ToolStripMenuItem_Click", null, EventArgs.Empty);
-                Call(objMain, "ballValveToolStripMenuItem_Click", null, EventArgs.Empty);
-                Call(objMain, "save_Project_Info_ToolStripMenuItem_Click", null, EventArgs.Empty);
-                objMain = Start(sPath);
+                SaveActuatorItemAndABallItem(sPath);
+                MDIMain objMain = Start(sPath);
                 objMain.tvw_ProjInfo.SelectedNode = objMain.tvw_ProjInfo.Nodes[0].Nodes[1];
                 objMain.tvw_ProjInfo.SelectedNode = objMain.tvw_ProjInfo.Nodes[0].Nodes[0];
                 Assert.DoesNotContain(Messages, m => m.StartsWith("MAST value is less"));
