@@ -433,14 +433,18 @@ namespace MelvaRo
                     if (drSource.Table.Columns.Contains(sName)) oValue = drSource[sName];
                 }
                 else
-                {
-                    for (int i = 0; i < arrStoreNames.GetLength(0); i++)
-                        if (arrStoreNames[i, 0].Equals(sName, StringComparison.OrdinalIgnoreCase)) sName = arrStoreNames[i, 1];
-                    oValue = GetStoreValue(objStore, sName);
-                }
+                    oValue = GetStoreValue(objStore, StoreName(sName));
                 SetColumn(dr, dc.ColumnName, oValue);
             }
             return dr;
+        }
+
+        /// <summary>The ValveConfigStore member that a project column is saved from.</summary>
+        private static string StoreName(string sColumn)
+        {
+            for (int i = 0; i < arrStoreNames.GetLength(0); i++)
+                if (arrStoreNames[i, 0].Equals(sColumn, StringComparison.OrdinalIgnoreCase)) return arrStoreNames[i, 1];
+            return sColumn;
         }
 
         private static object GetStoreValue(ValveConfigStore objStore, string sName)
@@ -457,7 +461,7 @@ namespace MelvaRo
         /// NewItemRow saves it from, so a page that is not visited saves what was loaded; with
         /// bReset (a new item) the members go back to 0, false or empty text instead.
         /// </summary>
-        public void SetStoreValues(bool bReset, params string[] arrTables)
+        private void SetStoreValues(bool bReset, params string[] arrTables)
         {
             const BindingFlags flags = BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase;
             ValveConfigStore objStore = ValveConfigStore.Instance();
@@ -467,12 +471,9 @@ namespace MelvaRo
                 if (dtTable == null || (!bReset && dtTable.Rows.Count == 0)) continue;
                 foreach (DataColumn dc in dtTable.Columns)
                 {
-                    string sName = dc.ColumnName;
-                    if (sName.Equals("LineItemID", StringComparison.OrdinalIgnoreCase) || sName.Equals("Revision", StringComparison.OrdinalIgnoreCase)) continue;
-                    for (int i = 0; i < arrStoreNames.GetLength(0); i++)
-                        if (arrStoreNames[i, 0].Equals(sName, StringComparison.OrdinalIgnoreCase)) sName = arrStoreNames[i, 1];
-                    FieldInfo fi = typeof(ValveConfigStore).GetField(sName, flags);
-                    if (fi == null || fi.IsInitOnly) continue;
+                    if (dc.ColumnName.Equals("LineItemID", StringComparison.OrdinalIgnoreCase) || dc.ColumnName.Equals("Revision", StringComparison.OrdinalIgnoreCase)) continue;
+                    FieldInfo fi = typeof(ValveConfigStore).GetField(StoreName(dc.ColumnName), flags);
+                    if (fi == null) continue;
                     object oValue = bReset ? DBNull.Value : dtTable.Rows[0][dc];
                     if (oValue == DBNull.Value)
                         oValue = fi.FieldType == typeof(string) ? string.Empty : fi.FieldType.IsValueType ? Activator.CreateInstance(fi.FieldType) : null;
