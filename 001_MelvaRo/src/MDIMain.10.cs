@@ -959,7 +959,16 @@ namespace MelvaRo
                     MdiClient mdiClient = ctl as MdiClient;
                     if (mdiClient == null) continue;
                     mdiClient.BringToFront();
-                    clsObjectClass.objfrmImport.FormClosed += (s, a) => mdiClient.SendToBack();
+                    clsObjectClass.objfrmImport.FormClosed += (s, a) =>
+                    {
+                        mdiClient.SendToBack();
+                        // As at load, an import form with this window as MdiParent stands ready:
+                        // frmImportLib and frmItemInfo find the tree through it.
+                        if (s != clsObjectClass.objfrmImport) return;
+                        clsObjectClass.objfrmImport = null;
+                        clsObjectClass.frmImport_Instance();
+                        clsObjectClass.objfrmImport.MdiParent = this;
+                    };
                 }
                 clsObjectClass.objfrmImport.WindowState = FormWindowState.Maximized;
                 clsObjectClass.objfrmImport.Show();

@@ -216,9 +216,10 @@ namespace MelvaRo.Tests
         }
 
         [Fact]
-        public void LineItemCopiedToTheLibrary_IsImportedIntoAnotherProject()
+        public void LineItemCopiedToTheLibrary_IsImportedIntoAnotherProject_AlsoAfterAnXmlImportWasClosed()
         {
             string sPath = NewProjectFile();
+            string sXml = Path.Combine(Path.GetDirectoryName(sPath), "Plant.xml");
             string sOther = Path.Combine(Path.GetDirectoryName(NewProjectFile()), "Plant.ssp");
             Run(() =>
             {
@@ -226,7 +227,17 @@ namespace MelvaRo.Tests
                 AddSizedItem(objMain, "375");
                 new clsCommon().ExecuteQuery("DELETE FROM LineIndex", clmelvoLinVeriables.objclmelvoLinVariables.sDefaultTempConnString);
                 Call(objMain, "copyToLibraryToolStripMenuItem_Click", null, EventArgs.Empty);
+                DialogActions.Enqueue(frm =>
+                {
+                    DialogActions.Enqueue(f => ChooseFile(f, sXml));
+                    Call(frm, "btnBwose_Click", null, EventArgs.Empty);
+                    Call(frm, "btnExport_Click", null, EventArgs.Empty);
+                    frm.Close();
+                });
+                Call(objMain, "exportToolStripMenuItem_Click", null, EventArgs.Empty);
                 objMain = Start(sOther);
+                Import(objMain, sXml);
+                Call(clsObjectClass.objfrmImport, "btnClose_Click", null, EventArgs.Empty);
                 DialogActions.Enqueue(frm =>
                 {
                     C1.Win.C1TrueDBGrid.C1TrueDBGrid grd = Get<C1.Win.C1TrueDBGrid.C1TrueDBGrid>(frm, "grdItems");
@@ -235,13 +246,13 @@ namespace MelvaRo.Tests
                     Call(frm, "cmdImport_Click", null, EventArgs.Empty);
                 });
                 Call(objMain, "importLibraryToolStripMenuItem_Click", null, EventArgs.Empty);
-                Assert.Contains("Copied successfully from library.", Messages);
-                Assert.Single(objMain.tvw_ProjInfo.Nodes[0].Nodes);
+                Assert.Equal(new[] { "Configuration Import Successfully... ", "Copied successfully from library." }, Messages.ToArray());
+                Assert.Equal(2, objMain.tvw_ProjInfo.Nodes[0].Nodes.Count);
                 Stop();
             });
             string sConn = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + sOther + ";";
-            Assert.Equal(375.0, Convert.ToDouble(Query("SELECT FlowRateSC1 FROM SERVICECONDITION", sConn)));
-            Assert.Equal(230L, Convert.ToInt64(Query("SELECT ValveModelID FROM Selection", sConn)));
+            Assert.Equal(375.0, Convert.ToDouble(Query("SELECT FlowRateSC1 FROM SERVICECONDITION WHERE LineItemID = 2", sConn)));
+            Assert.Equal(230L, Convert.ToInt64(Query("SELECT ValveModelID FROM Selection WHERE LineItemID = 2", sConn)));
         }
 
         [Fact]

@@ -62,7 +62,7 @@ INSERT INTO AccMfgandModel_L (AccessoryID, BrandID, PstnFbID, MfgandModelID) VAL
 -- Positions: the limit switch's, and the fail position (ActFailPosition_Ref ids) that the
 -- actuator sizing sheet prints for a brand 101 spring-return item.
 INSERT INTO AccPosition_Ref (PositionID, Position, PositionPrintDesc, Rank, LanguageID) VALUES
- (101, 'Open', 'Open', 1, 1), (102, 'Close', 'Close', 2, 1);
+ (101, 'Open', 'Open', 1, 1), (102, 'Close', 'Close', 2, 1), (103, 'In Place', 'In Place', 3, 1);
 INSERT INTO AccType_Ref (TypeID, Type, TypePrintDesc, Rank, LanguageID) VALUES
  (101, 'Single acting', 'Single acting', 1, 1), (102, 'Double acting', 'Double acting', 2, 1),
  (103, 'SPDT mechanical', 'SPDT mechanical switches', 3, 1), (104, 'Inductive proximity', 'Inductive proximity sensors', 4, 1),
