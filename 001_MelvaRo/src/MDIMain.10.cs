@@ -948,12 +948,6 @@ namespace MelvaRo
                 if (!LeaveLineItem()) return;
                 // The import screen is an MDI child and closes itself; its window area (the
                 // MdiClient) is shown over the panels while it is open.
-                if (clsObjectClass.objfrmImport == null || clsObjectClass.objfrmImport.IsDisposed)
-                {
-                    clsObjectClass.objfrmImport = null;
-                    clsObjectClass.frmImport_Instance();
-                    clsObjectClass.objfrmImport.MdiParent = this;
-                }
                 foreach (Control ctl in Controls)
                 {
                     MdiClient mdiClient = ctl as MdiClient;
@@ -962,8 +956,8 @@ namespace MelvaRo
                     clsObjectClass.objfrmImport.FormClosed += (s, a) =>
                     {
                         mdiClient.SendToBack();
-                        // As at load, an import form with this window as MdiParent stands ready:
-                        // frmImportLib and frmItemInfo find the tree through it.
+                        // As at load, an import form with this window as MdiParent stands ready for
+                        // the next Import, and frmImportLib and frmItemInfo find the tree through it.
                         if (s != clsObjectClass.objfrmImport) return;
                         clsObjectClass.objfrmImport = null;
                         clsObjectClass.frmImport_Instance();
