@@ -18,6 +18,8 @@ namespace MelvaRo.Classes
             Graphics g = Graphics.FromImage(b);
             LinearGradientBrush brush = new LinearGradientBrush(rect, c, c, LinearGradientMode.Vertical);
             g.FillRectangle(brush, 0, 0, 400, 300);
+            brush.Dispose();
+            g.Dispose();
             return b;
         }
     }
