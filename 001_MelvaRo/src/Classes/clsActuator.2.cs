@@ -350,11 +350,10 @@ namespace MelvaRo.Classes
                 /**************************************** END (SET RANK 14,15 FOR LARGER ACT SIZE NOT IN MANUFACTURING) ****************************************/
 
                 /**************************************** SHOW COMPACT TYPE(-C) ****************************************/
-                if (Convert.ToInt32(ival) != 0 && Convert.ToInt32(ival) == (int)clmelvoLinVeriables.ActuatorYokeType.COMPACT &&
+                if (dtRetData.Rows.Count > 0 && Convert.ToInt32(ival) != 0 && Convert.ToInt32(ival) == (int)clmelvoLinVeriables.ActuatorYokeType.COMPACT &&
                     Convert.ToInt32(cmbActType.SelectedValue) == (int)clmelvoLinVeriables.ActuatorType.SPRINGRETURN)
                 {
-                    // This reads row 0, so it assumes a size was chosen. With an empty dtRetData,
-                    // this throws and lands in the catch below.
+                    // This reads row 0, so it runs only when a size was chosen.
                     dtRetData.Rows[0]["ActSize"] = dtRetData.Rows[0]["ActSize"]?.ToString() + "-C";
                 }
                 /**************************************** End (SHOW COMPACT TYPE(-C)) ****************************************/
@@ -572,7 +571,7 @@ namespace MelvaRo.Classes
                 else if (Convert.ToInt32(cmbActType.SelectedValue) == (int)clmelvoLinVeriables.ActuatorType.SPRINGRETURN)
                 {
                     // Unlike the yoke searches, this query keeps the flag-dependent supply filter.
-                    strSQL = "SELECT  R.ActSize,R.ActSizeID,SpringTorqueStart,SpringTorqueMid,SpringTorqueEnd ,(" + dAvailableAirSupply.ToString() + " * [F1StartMidEnd]-Ls)*F2Start  as StartTorque,( " + dAvailableAirSupply.ToString() + " * [F1StartMidEnd]-(Ls+Le)/2)*F2Mid as MidTorque, (" + dAvailableAirSupply.ToString() + " * [F1StartMidEnd]-Le)*F2End as EndTorque ,MaxStartValue ,MaxMIdValue ,MaxEndValue,ActSizeIdRank";
+                    strSQL = "SELECT  R.ActSize,R.ActSizeID,SpringTorqueStart,SpringTorqueMid,SpringTorqueEnd ,(" + dAvailableAirSupply.ToString() + " * [F1StartMidEnd]-Ls)*F2Start  as StartTorque,( " + dAvailableAirSupply.ToString() + " * [F1StartMidEnd]-(Ls+Le)/2)*F2Mid as MidTorque, (" + dAvailableAirSupply.ToString() + " * [F1StartMidEnd]-Le)*F2End as EndTorque ,MaxStartValue ,MaxMIdValue ,MaxEndValue,ActSizeIdRank,AvailableAirSupplyUpperLimit";
                     strSQL += " FROM ActSize_L as L,ActSize_Ref as R ";
                     strSQL = strSQL + " WHERE R.ActSizeID=L.ActSizeID AND ActTypeID = " + Convert.ToString(cmbActType.SelectedValue) + " AND ";
                     strSQL = strSQL + " ActYokeTypeID=" + Convert.ToString(ival);
@@ -616,7 +615,7 @@ namespace MelvaRo.Classes
                                         dMAST >= Math.Round(Convert.ToDouble(drRow["SpringTorqueMid"])) &&
                                         dMAST >= Math.Round(Convert.ToDouble(drRow["SpringTorqueEnd"])))
                                         {
-                                            dtRetData.ImportRow(drRow);
+                                            dtLowerActs.ImportRow(drRow);
                                             break;
                                         }
                                     }
@@ -627,7 +626,7 @@ namespace MelvaRo.Classes
                                     RTOReqTorqueWithSF <= Math.Round(Convert.ToDouble(drRow["MaxMIdValue"])) &&
                                     ETCReqTorqueWithSF <= Math.Round(Convert.ToDouble(drRow["SpringTorqueEnd"])))
                                     {
-                                        dtRetData.ImportRow(drRow);
+                                        dtLowerActs.ImportRow(drRow);
                                         break;
                                     }
                                 }
@@ -649,7 +648,7 @@ namespace MelvaRo.Classes
                                         dMAST >= Math.Round(Convert.ToDouble(drRow["MaxMIdValue"])) &&
                                         dMAST >= Math.Round(Convert.ToDouble(drRow["MaxEndValue"])))
                                         {
-                                            dtRetData.ImportRow(drRow);
+                                            dtLowerActs.ImportRow(drRow);
                                             break;
                                         }
                                     }
@@ -660,7 +659,7 @@ namespace MelvaRo.Classes
                                     RTOReqTorqueWithSF <= Math.Round(Convert.ToDouble(drRow["SpringTorqueMid"])) &&
                                     ETCReqTorqueWithSF <= Math.Round(Convert.ToDouble(drRow["MaxEndValue"])))
                                     {
-                                        dtRetData.ImportRow(drRow);
+                                        dtLowerActs.ImportRow(drRow);
                                         break;
                                     }
                                 }
@@ -683,7 +682,7 @@ namespace MelvaRo.Classes
                                 if (BTOReqTorqueWithSF <= Math.Round(Convert.ToDouble(drRow["MaxEndValue"])) &&
                               BTOReqTorqueWithSF <= Math.Round(Convert.ToDouble(drRow["SpringTorqueEnd"])))
                                 {
-                                    dtRetData.ImportRow(drRow);
+                                    dtLowerActs.ImportRow(drRow);
                                     break;
                                 }
                             }
