@@ -342,7 +342,7 @@ namespace MelvaRo.Classes
                     {
                         PneumaticStartMaxTorque = dAvailableAirSupply * (ActArea - RodArea);
                     }
-                    else if (Convert.ToInt32(cmbActFailPosition.SelectedValue) == 102 && Convert.ToInt32(cmbActType.SelectedValue) == 108)
+                    else if ((Convert.ToInt32(cmbActFailPosition.SelectedValue) == 102 || Convert.ToInt32(cmbActFailPosition.SelectedValue) == 103) && Convert.ToInt32(cmbActType.SelectedValue) == 108)
                     {
                         PneumaticStartMaxTorque = dAvailableAirSupply * (ActArea - RodArea);
                     }
@@ -436,9 +436,9 @@ namespace MelvaRo.Classes
                 double dPneumaticMin = Math.Round(melvoLin.clmelvoLinVeriables.SYPneuMin);
                 double dPneumaticMin2 = Math.Round(melvoLin.clmelvoLinVeriables.SYPneuMin2);
                 double dStringMin = Math.Round(melvoLin.clmelvoLinVeriables.SYSpringMin);
-                // Fail position 102 checks the spring against the close torques and the pneumatic
+                // Fail positions 102 and 103 check the spring against the close torques and the pneumatic
                 // output against the open torques. Fail position 101, below, swaps these pairs.
-                if (Convert.ToInt32(cmbActType.SelectedValue) == 108 && Convert.ToInt32(cmbActFailPosition.SelectedValue) == 102)
+                if (Convert.ToInt32(cmbActType.SelectedValue) == 108 && (Convert.ToInt32(cmbActFailPosition.SelectedValue) == 102 || Convert.ToInt32(cmbActFailPosition.SelectedValue) == 103))
                 {
 
                     if (dStringStart >= BTCReqTorqueWithSF && dStringMin >= RTCReqTorqueWithSF && dStringEnd >= ETCReqTorqueWithSF && dPneumaticStartStart >= BTOReqTorqueWithSF && dPneumaticMin >= RTOReqTorqueWithSF && dPneumaticStartEnd >= ETOReqTorqueWithSF)
@@ -706,7 +706,7 @@ namespace MelvaRo.Classes
                             dr["EndTorque2"] = dtAvailable.Rows[iScothSize]["EndTorque2"];
                             dr["StartTorque"] = dtAvailable.Rows[iScothSize]["StartTorque"];
                             dr["MidTorque"] = PneumaticStartMin;
-                            if (dAvailableAirSupply2 != 0)
+                            if (dAvailableAirSupply2 != 0 && melvoLin.ValveConfigStore.Instance().ValveSeriesID == 230)
                                 dr["EndTorque"] = SpringEnd1;
                             else
                                 dr["EndTorque"] = dtAvailable.Rows[iScothSize]["EndTorque"];
