@@ -472,7 +472,7 @@ namespace MelvaRo.Classes
                         dcrReqPressure = (dcrOutputTorqueAvailable / ((2.0 * dcrPistonArea) - dcrRodArea));
                     else if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clmelvoLin.enum_ActuatorType.Linear && Convert.ToInt32(cboActfailPosition.SelectedValue) == (int)clmelvoLin.enum_ActFailPosition.Fail_Direct)
                         dcrReqPressure = (dcrOutputTorqueAvailable / (dcrPistonArea - dcrRodArea));
-                    else if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clmelvoLin.enum_ActuatorType.Rotary && Convert.ToInt32(cboActfailPosition.SelectedValue) == (int)clmelvoLin.enum_ActFailPosition.Fail_Reverse)
+                    else if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clmelvoLin.enum_ActuatorType.Linear && Convert.ToInt32(cboActfailPosition.SelectedValue) == (int)clmelvoLin.enum_ActFailPosition.Fail_Reverse)
                         dcrReqPressure = (dcrOutputTorqueAvailable / (dcrPistonArea - dcrRodArea));
                     else
                     {
