@@ -337,11 +337,11 @@ namespace MelvaRo.Classes
                         DataRow row = dt_Final.NewRow();
                         dt_Final.Rows.Add(row);
 
-                        // Both pneumatic columns are computed from column 1 of the source rows, so
-                        // PneumaticStart and PneumaticEnd get the same value here before the
+                        // PneumaticStart is computed from column 1 and PneumaticEnd from column 2
+                        // of the source rows, before the
                         // spring stroke values are subtracted below.
                         dt_Final.Rows[i][1] = (Math.Round(dAirSupply * ((Convert.ToDouble(dt_HA_U.Rows[i][1]) - Convert.ToDouble(dt_HA_R.Rows[i][1])) / (20) * (dAirSupply - dAirSupply_L) + Convert.ToDouble(dt_HA_R.Rows[i][1]))));
-                        dt_Final.Rows[i][2] = (Math.Round(dAirSupply * ((Convert.ToDouble(dt_HA_U.Rows[i][1]) - Convert.ToDouble(dt_HA_R.Rows[i][1])) / (20) * (dAirSupply - dAirSupply_L) + Convert.ToDouble(dt_HA_R.Rows[i][1]))));
+                        dt_Final.Rows[i][2] = (Math.Round(dAirSupply * ((Convert.ToDouble(dt_HA_U.Rows[i][2]) - Convert.ToDouble(dt_HA_R.Rows[i][2])) / (20) * (dAirSupply - dAirSupply_L) + Convert.ToDouble(dt_HA_R.Rows[i][2]))));
                         dt_Final.Rows[i][0] = (Math.Round(Convert.ToDouble(dt_HA_R.Rows[i][0])));
 
                         dt_Final.Rows[i][3] = (Math.Round(Convert.ToDouble(dt_HA_R.Rows[i][3])));
@@ -419,10 +419,10 @@ namespace MelvaRo.Classes
 
                 if (Convert.ToInt32(cmbActType.SelectedValue) == 106)
                 {
-                    sQuery = " SELECT  ActSpringNo, PneumaticStart , PneumaticEnd , ActSpringStrokeStart , ActSpringStrokeEnd FROM  ActFilterActuaterSize_L  WHERE AvailableAirSupply = " + dAirSupply_L.ToString() + " AND ActTypeID = " + cmbActType.SelectedValue.ToString() + " AND ActSizeID = " + cmbActSize.SelectedValue.ToString() +  " ORDER BY ActSizeID ASC ";
+                    sQuery = " SELECT  ActSpringNo, PneumaticStart , PneumaticEnd , ActSpringStrokeStart , ActSpringStrokeEnd FROM  ActFilterActuaterSize_L  WHERE AvailableAirSupply = " + dAirSupply_L.ToString() + " AND ActTypeID = " + cmbActType.SelectedValue.ToString() + " AND ActSizeID = " + cmbActSize.SelectedValue.ToString() +  " ORDER BY ActSpringNo ASC ";
                     dt_HA_R = clsObjectClass.objclsCommon.FillDataTable(sQuery, clsObjectClass.objclmelvoLinVeriables.sInputConnString);
 
-                    sQuery = " SELECT ActSpringNo, PneumaticStart , PneumaticEnd , ActSpringStrokeStart , ActSpringStrokeEnd FROM ActFilterActuaterSize_L  WHERE AvailableAirSupply = " + dAirSupply_H.ToString() + " AND ActTypeID = " + cmbActType.SelectedValue.ToString() + " AND ActSizeID = " + cmbActSize.SelectedValue.ToString() + " ORDER BY ActSizeID ASC ";
+                    sQuery = " SELECT ActSpringNo, PneumaticStart , PneumaticEnd , ActSpringStrokeStart , ActSpringStrokeEnd FROM ActFilterActuaterSize_L  WHERE AvailableAirSupply = " + dAirSupply_H.ToString() + " AND ActTypeID = " + cmbActType.SelectedValue.ToString() + " AND ActSizeID = " + cmbActSize.SelectedValue.ToString() + " ORDER BY ActSpringNo ASC ";
                     dt_HA_U = clsObjectClass.objclsCommon.FillDataTable(sQuery, clsObjectClass.objclmelvoLinVeriables.sInputConnString);
 
                     dt_Final.Columns.Add("ActSpringNo");
@@ -437,10 +437,10 @@ namespace MelvaRo.Classes
                         dt_Final.Rows.Add(row);
 
                         // Same formula as the other overload, with dt_HA_R and dt_HA_U matched row
-                        // by row. The query orders by ActSizeID, which is fixed by the filter, so
-                        // the pairing rests on the order the rows come back in.
+                        // by row. The queries order by ActSpringNo, so rows pair spring by
+                        // spring.
                         dt_Final.Rows[i][1] = (Math.Round(dAirSupply * ((Convert.ToDouble(dt_HA_U.Rows[i][1]) - Convert.ToDouble(dt_HA_R.Rows[i][1])) / (20) * (dAirSupply - dAirSupply_L) + Convert.ToDouble(dt_HA_R.Rows[i][1]))));
-                        dt_Final.Rows[i][2] = (Math.Round(dAirSupply * ((Convert.ToDouble(dt_HA_U.Rows[i][1]) - Convert.ToDouble(dt_HA_R.Rows[i][1])) / (20) * (dAirSupply - dAirSupply_L) + Convert.ToDouble(dt_HA_R.Rows[i][1]))));
+                        dt_Final.Rows[i][2] = (Math.Round(dAirSupply * ((Convert.ToDouble(dt_HA_U.Rows[i][2]) - Convert.ToDouble(dt_HA_R.Rows[i][2])) / (20) * (dAirSupply - dAirSupply_L) + Convert.ToDouble(dt_HA_R.Rows[i][2]))));
                         dt_Final.Rows[i][0] = (Math.Round(Convert.ToDouble(dt_HA_R.Rows[i][0])));
 
                         dt_Final.Rows[i][3] = (Math.Round(Convert.ToDouble(dt_HA_R.Rows[i][3])));
