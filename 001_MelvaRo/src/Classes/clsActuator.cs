@@ -388,8 +388,8 @@ namespace MelvaRo.Classes
                 string strQry = "SELECT ActBCharOfApp,ActBCharOfAppID  from ActBCharOfApp_Ref where ActBCharOfAppID "
                             + "IN ( " + "SELECT ActBCharOfAppID  from ActBCharOfApp_L where ValveModelID = "
                             + ValveConfigStore.Instance().ValveSeriesID.ToString() + ")"
-                            + " AND LanguageID = " + clmelvoLinVeriables.objclmelvoLinVariables.G_LanguageID.ToString()
-                            + " OR LanguageID =-1 ORDER BY Rank";
+                            + " AND (LanguageID = " + clmelvoLinVeriables.objclmelvoLinVariables.G_LanguageID.ToString()
+                            + " OR LanguageID =-1) ORDER BY Rank";
 
                 DataTable dtTemp = clsObjectClass.objclsCommon.FillDataTable(strQry, clsObjectClass.objclmelvoLinVeriables.sInputConnString);
 
