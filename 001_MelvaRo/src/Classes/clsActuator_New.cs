@@ -273,7 +273,7 @@ namespace MelvaRo.Classes
                 }
                 else if (Convert.ToInt32(cmbActType.SelectedValue) == 108)
                 {
-                    strsql = "SELECT  R.ActSize,R.ActSizeID,SpringTorqueStart,SpringTorqueMid,SpringTorqueEnd ,(" + dAvailableAirSupply.ToString() + " * [F1StartMidEnd]-Ls)*F2Start  as StartTorque,( " + dAvailableAirSupply.ToString() + " * [F1StartMidEnd]-(Ls+Le)/2)*F2Mid as MidTorque, (" + dAvailableAirSupply.ToString() + " * [F1StartMidEnd]-Le)*F2End as EndTorque ,MaxStartValue ,MaxMIdValue ,MaxEndValue,ActSizeIdRank";
+                    strsql = "SELECT  R.ActSize,R.ActSizeID,SpringTorqueStart,SpringTorqueMid,SpringTorqueEnd ,(" + dAvailableAirSupply.ToString() + " * [F1StartMidEnd]-Ls)*F2Start  as StartTorque,( " + dAvailableAirSupply.ToString() + " * [F1StartMidEnd]-(Ls+Le)/2)*F2Mid as MidTorque, (" + dAvailableAirSupply.ToString() + " * [F1StartMidEnd]-Le)*F2End as EndTorque ,MaxStartValue ,MaxMIdValue ,MaxEndValue,ActSizeIdRank,PistonDia,RodDia,MomentArm ,Ls,Le ";
                     strsql += " FROM ActSize_L as L,ActSize_Ref as R ";
                     strsql = strsql + " WHERE R.ActSizeID=L.ActSizeID AND ActTypeID = " + Convert.ToInt32(cmbActType.SelectedValue).ToString() + " AND ";
                     strsql = strsql + " ActYokeTypeID=" + Convert.ToInt32(cmbActYokeType.SelectedValue).ToString();
