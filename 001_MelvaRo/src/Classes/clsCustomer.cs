@@ -26,9 +26,10 @@ namespace MelvaRo.Classes
             }
             catch (Exception Ex)
             {
-                // On failure the table is disposed and the combo box is left unbound. Nothing is
-                // reported.
+                // On failure the table is disposed and the combo box is left unbound. The
+                // exception is passed on to the caller.
                 dt.Dispose();
+                throw;
             }
         }
         public void PopCountry(ref ComboBox cmbBox)
@@ -52,6 +53,7 @@ namespace MelvaRo.Classes
             catch (Exception Ex)
             {
                 dt.Dispose();
+                throw;
             }
         }
 
