@@ -150,11 +150,14 @@ namespace MelvaRo.Tests
                 Type(clsObjectClass.objfrmSizingSelection, "txtTag", "FV-101");
                 Call(objMain, "save_Project_Info_ToolStripMenuItem_Click", null, EventArgs.Empty);
                 Assert.DoesNotContain("Blank Custom Fields On Selection Tab", Messages);
+                // An item of an older project file, whose MCUID column the upgrade added empty.
+                Query("UPDATE Selection SET MCUID = NULL WHERE LineItemID = 2", sPath);
                 objMain = Start(sPath);
                 Assert.Equal(2, objMain.tvw_ProjInfo.Nodes[0].Nodes.Count);
                 Assert.Equal(102, ValveConfigStore.Instance().BrandID);
                 objMain.tvw_ProjInfo.SelectedNode = objMain.tvw_ProjInfo.Nodes[0].Nodes[1];
                 Assert.Equal(101, ValveConfigStore.Instance().BrandID);
+                Assert.Empty(Messages);
                 Stop();
             });
             Assert.Equal(2L, Convert.ToInt64(Query("SELECT COUNT(*) FROM LineIndex", sPath)));

@@ -41,50 +41,50 @@ namespace MelvaRo.Classes
 
             // An ID of "0" means nothing was chosen, so the store keeps its current value for that
             // field.
-            if (dr["ValveModelID"].ToString() != "0" && (object)dr["ValveModelID"].ToString() != null)
+            if (dr["ValveModelID"].ToString() != "0" && dr["ValveModelID"] != DBNull.Value)
                 melvoLin.ValveConfigStore.Instance().ValveSeriesID = Convert.ToInt32(dr["ValveModelID"]);
 
-            if (dr["ServiceID"].ToString() != "0" && (object)dr["ServiceID"].ToString() != null)
+            if (dr["ServiceID"].ToString() != "0" && dr["ServiceID"] != DBNull.Value)
                 melvoLin.ValveConfigStore.Instance().ServiceID = Convert.ToInt32(dr["ServiceID"]);
 
-            if (dr["BodyDesignID"].ToString() != "0" && (object)dr["BodyDesignID"].ToString() != null)
+            if (dr["BodyDesignID"].ToString() != "0" && dr["BodyDesignID"] != DBNull.Value)
                 melvoLin.ValveConfigStore.Instance().BodyDesignID = Convert.ToInt32(dr["BodyDesignID"]);
 
-            if (dr["PortTypeID"].ToString() != "0" && (object)dr["PortTypeID"].ToString() != null)
+            if (dr["PortTypeID"].ToString() != "0" && dr["PortTypeID"] != DBNull.Value)
                 melvoLin.ValveConfigStore.Instance().PortTypeID = Convert.ToInt32(dr["PortTypeID"]);
 
-            if (dr["BodyMaterialID"].ToString() != "0" && (object)dr["BodyMaterialID"].ToString() != null)
+            if (dr["BodyMaterialID"].ToString() != "0" && dr["BodyMaterialID"] != DBNull.Value)
                 melvoLin.ValveConfigStore.Instance().BodyMaterialId = Convert.ToInt32(dr["BodyMaterialID"]);
 
-            if (dr["ValveSizeID"].ToString() != "0" && (object)dr["ValveSizeID"].ToString() != null)
+            if (dr["ValveSizeID"].ToString() != "0" && dr["ValveSizeID"] != DBNull.Value)
                 melvoLin.ValveConfigStore.Instance().ValveSize = Convert.ToInt32(dr["ValveSizeID"]);
 
-            if (dr["RatingStdID"].ToString() != "0" && (object)dr["RatingStdID"].ToString() != null)
+            if (dr["RatingStdID"].ToString() != "0" && dr["RatingStdID"] != DBNull.Value)
                 melvoLin.ValveConfigStore.Instance().RatingStdID = Convert.ToInt32(dr["RatingStdID"]);
 
-            if (dr["RatingID"].ToString() != "0" && (object)dr["RatingID"].ToString() != null)
+            if (dr["RatingID"].ToString() != "0" && dr["RatingID"] != DBNull.Value)
                 melvoLin.ValveConfigStore.Instance().RatingID = Convert.ToInt32(dr["RatingID"]);
 
-            if (dr["EndConnectionID"].ToString() != "0" && (object)dr["EndConnectionID"].ToString() != null)
+            if (dr["EndConnectionID"].ToString() != "0" && dr["EndConnectionID"] != DBNull.Value)
                 melvoLin.ValveConfigStore.Instance().EndConnID = Convert.ToInt32(dr["EndConnectionID"]);
 
 
-            if (dr["SeatMaterialID"].ToString() != "0" && (object)dr["SeatMaterialID"].ToString() != null)
+            if (dr["SeatMaterialID"].ToString() != "0" && dr["SeatMaterialID"] != DBNull.Value)
                 melvoLin.ValveConfigStore.Instance().SeatMaterialID = Convert.ToInt32(dr["SeatMaterialID"]);
 
-            if (dr["TrimTypeID"].ToString() != "0" && (object)dr["TrimTypeID"].ToString() != null)
+            if (dr["TrimTypeID"].ToString() != "0" && dr["TrimTypeID"] != DBNull.Value)
                 melvoLin.ValveConfigStore.Instance().TrimTypeID = Convert.ToInt32(dr["TrimTypeID"]);
 
-            if (dr["RatedCvID"].ToString() != "0" && (object)dr["RatedCvID"].ToString() != null)
+            if (dr["RatedCvID"].ToString() != "0" && dr["RatedCvID"] != DBNull.Value)
                 melvoLin.ValveConfigStore.Instance().RatedCVID = Convert.ToInt32(dr["RatedCvID"]);
 
-            if (dr["FlowCharacteristicsID"].ToString() != "0" && (object)dr["FlowCharacteristicsID"].ToString() != null)
+            if (dr["FlowCharacteristicsID"].ToString() != "0" && dr["FlowCharacteristicsID"] != DBNull.Value)
                 melvoLin.ValveConfigStore.Instance().FlowCharacteristicID = Convert.ToInt32(dr["FlowCharacteristicsID"]);
 
-            if (dr["LeakageClassID"].ToString() != "0" && (object)dr["LeakageClassID"].ToString() != null)
+            if (dr["LeakageClassID"].ToString() != "0" && dr["LeakageClassID"] != DBNull.Value)
                 melvoLin.ValveConfigStore.Instance().LeakageClassID = Convert.ToInt32(dr["LeakageClassID"]);
 
-            if (dr["MCUID"].ToString() != "0" && (object)dr["MCUID"].ToString() != null)
+            if (dr["MCUID"].ToString() != "0" && dr["MCUID"] != DBNull.Value)
                 melvoLin.ValveConfigStore.Instance().McuID = Convert.ToInt32(dr["MCUID"]);
 
 
