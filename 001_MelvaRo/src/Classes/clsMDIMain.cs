@@ -24,13 +24,13 @@ namespace MelvaRo.Classes
                 dt = clsObjectClass.objclsCommon.FillDataTable(sQuery, clsObjectClass.objclmelvoLinVeriables.sInputConnString);
 
                 clsObjectClass.objclsCommon.BindComboBox(ref cmbBox, dt);
-                // With no rows SelectedValue is null, so this throws inside the try and sBrandId
-                // keeps its earlier value.
+                // With no rows SelectedValue is null, so this throws inside the try; sBrandId
+                // keeps its earlier value and the error is shown.
                 clsObjectClass.objclmelvoLinVeriables.sBrandId = cmbBox.SelectedValue.ToString();
             }
             catch (Exception Ex)
             {
-
+                MelvaRo.Forms.frmMsgBox.Show("clsMDIMain : fn_PupulateBrandName -" + Ex.Message, MelvaRo.Forms.frmMsgBox.Buttons.OK, MelvaRo.Forms.frmMsgBox.Icons.Error);
             }
             finally
             {
