@@ -108,6 +108,7 @@ namespace MelvaRo.Tests
                 DialogActions.Enqueue(frm => { Call(frm, "btnAdd_Click_1", null, EventArgs.Empty); Get<TextBox>(frm, "txtCustomerName").Text = sName; Call(frm, "btnSave_Click", null, EventArgs.Empty); Call(frm, "btnClose_Click_1", null, EventArgs.Empty); });
                 Call(clsObjectClass.objMDIMain, "customerManagementToolStripMenuItem_Click", null, EventArgs.Empty);
                 Get<TextBox>(clsObjectClass.objfrmProjectInfo, "txtPlantName").Text = "North Plant";
+                Get<TextBox>(clsObjectClass.objfrmProjectInfo, "txtReqDelivery").Text = "";
                 for (int i = 0; i < sCombos.Length; i++)
                 {
                     ComboBox cbo = Get<ComboBox>(clsObjectClass.objfrmProjectInfo, sCombos[i]);

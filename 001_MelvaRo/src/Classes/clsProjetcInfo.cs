@@ -61,6 +61,7 @@ namespace MelvaRo.Classes
             }
             catch (Exception ex) {
                 dt.Dispose();
+                MelvaRo.Forms.frmMsgBox.Show("ClsProjectInfo: PopUserLocation " + ex.Message, MelvaRo.Forms.frmMsgBox.Buttons.OK, MelvaRo.Forms.frmMsgBox.Icons.Error);
                    }
         }
 
@@ -84,6 +85,7 @@ namespace MelvaRo.Classes
 
             }
             catch (Exception ex) {
+                MelvaRo.Forms.frmMsgBox.Show("ClsProjectInfo: PopCustomerName " + ex.Message, MelvaRo.Forms.frmMsgBox.Buttons.OK, MelvaRo.Forms.frmMsgBox.Icons.Error);
                 dt.Dispose();
                 
             }
@@ -112,6 +114,7 @@ namespace MelvaRo.Classes
             catch (Exception ex)
             {
                 dt.Dispose();
+                MelvaRo.Forms.frmMsgBox.Show("ClsProjectInfo: PopMarketSeg " + ex.Message, MelvaRo.Forms.frmMsgBox.Buttons.OK, MelvaRo.Forms.frmMsgBox.Icons.Error);
                    }
         }
 
@@ -195,10 +198,10 @@ namespace MelvaRo.Classes
               CustomerRFQNo = clsObjectClass.objfrmProjectInfo.txtCustomerRFQNo.Text.Trim().Replace("'", "''");
             
 
-            sReqDelivery = Convert.ToInt32(clsObjectClass.objfrmProjectInfo.txtReqDelivery.Text.Trim());
+            int.TryParse(clsObjectClass.objfrmProjectInfo.txtReqDelivery.Text.Trim(), out sReqDelivery);
       
             CustomerName = Convert.ToString(clsObjectClass.objfrmProjectInfo.cboCustomerName.Text).Replace("'", "''");
-            CustomerID = Convert.ToInt16(clsObjectClass.objfrmProjectInfo.cboCustomerName.SelectedValue); 
+            CustomerID = Convert.ToInt32(clsObjectClass.objfrmProjectInfo.cboCustomerName.SelectedValue); 
             Email = clsObjectClass.objfrmProjectInfo.txtEmail.Text.Trim().Replace("'", "''");
             PhoneNumber = clsObjectClass.objfrmProjectInfo.txtPhoneNumber.Text.Trim().Replace("'", "''");
             FaxNumber = clsObjectClass.objfrmProjectInfo.txtFaxNumber.Text.Trim().Replace("'", "''");
@@ -336,7 +339,7 @@ namespace MelvaRo.Classes
                             tdb.Splits[0].DisplayColumns[i].Visible = false;
                         else
                             tdb.Splits[0].DisplayColumns[i].Width = Convert.ToInt32(warr[i]) * 10;
-                        if (darr.Length != 0)
+                        if (i < darr.Length && darr[i].Trim().Length != 0)
                         {
                             if (Convert.ToInt32(darr[i].Trim()) != 0)
                             {
