@@ -215,7 +215,7 @@ namespace MelvaRo.Classes
 
         public void FillBodyDesign(ref System.Windows.Forms.ComboBox cmbBox)
         {
-            sQuery = "SELECT BodyDesign,BodyDesignID  FROM BodyDesign_ref WHERE BodyDesignID NOT IN(101,102) AND LanguageID = " + clsObjectClass.objclmelvoLinVeriables.G_LanguageID + " OR LanguageID = -1 ORDER BY Rank";
+            sQuery = "SELECT BodyDesign,BodyDesignID  FROM BodyDesign_ref WHERE BodyDesignID NOT IN(101,102) AND (LanguageID = " + clsObjectClass.objclmelvoLinVeriables.G_LanguageID + " OR LanguageID = -1) ORDER BY Rank";
             clsObjectClass.objclsCommon.BindComboBox(ref cmbBox, clsObjectClass.objclsCommon.FillDataTable(sQuery, clsObjectClass.objclmelvoLinVeriables.sInputConnString));
             // Setting SelectedIndex to 0 throws if the query returned no rows.
             cmbBox.SelectedIndex = 0;
@@ -227,11 +227,11 @@ namespace MelvaRo.Classes
             // 104.
             if (ValveConfigStore.Instance().SelBodyDesignID == 105)
             {
-                sQuery = "SELECT PortType,PortTypeID  FROM PortType_ref WHERE PortTypeID NOT IN(101,102,104) AND LanguageID = " + clsObjectClass.objclmelvoLinVeriables.G_LanguageID + " OR LanguageID = -1 ORDER BY Rank";
+                sQuery = "SELECT PortType,PortTypeID  FROM PortType_ref WHERE PortTypeID NOT IN(101,102,104) AND (LanguageID = " + clsObjectClass.objclmelvoLinVeriables.G_LanguageID + " OR LanguageID = -1) ORDER BY Rank";
             }
             else
             {
-                sQuery = "SELECT PortType,PortTypeID  FROM PortType_ref WHERE PortTypeID<> 104 AND LanguageID = " + clsObjectClass.objclmelvoLinVeriables.G_LanguageID + " OR LanguageID = -1 ORDER BY Rank";
+                sQuery = "SELECT PortType,PortTypeID  FROM PortType_ref WHERE PortTypeID<> 104 AND (LanguageID = " + clsObjectClass.objclmelvoLinVeriables.G_LanguageID + " OR LanguageID = -1) ORDER BY Rank";
             }
             clsObjectClass.objclsCommon.BindComboBox(ref cmbBox, clsObjectClass.objclsCommon.FillDataTable(sQuery, clsObjectClass.objclmelvoLinVeriables.sInputConnString));
             cmbBox.SelectedIndex = 0;
@@ -243,35 +243,35 @@ namespace MelvaRo.Classes
             // covers every pair not listed and hides only ID 100.
             if ((ValveConfigStore.Instance().SelPortTypeID == (int)clmelvoLinVeriables.PortType.Any && ValveConfigStore.Instance().SelBodyDesignID == (int)clmelvoLinVeriables.BodyDesign.Any))
             {
-                sQuery = "SELECT TrimType,TrimTypeID  FROM TrimType_ref WHERE TrimTypeID<>100 AND LanguageID = " + clsObjectClass.objclmelvoLinVeriables.G_LanguageID + " OR LanguageID = -1 ORDER BY Rank";
+                sQuery = "SELECT TrimType,TrimTypeID  FROM TrimType_ref WHERE TrimTypeID<>100 AND (LanguageID = " + clsObjectClass.objclmelvoLinVeriables.G_LanguageID + " OR LanguageID = -1) ORDER BY Rank";
             }
             else if ((ValveConfigStore.Instance().SelPortTypeID == (int)clmelvoLinVeriables.PortType.Globe && ValveConfigStore.Instance().SelBodyDesignID == (int)clmelvoLinVeriables.BodyDesign.Any))
             {
-                sQuery = "SELECT TrimType,TrimTypeID  FROM TrimType_ref WHERE TrimTypeID NOT IN(100,103,104) AND LanguageID = " + clsObjectClass.objclmelvoLinVeriables.G_LanguageID + " OR LanguageID = -1 ORDER BY Rank";
+                sQuery = "SELECT TrimType,TrimTypeID  FROM TrimType_ref WHERE TrimTypeID NOT IN(100,103,104) AND (LanguageID = " + clsObjectClass.objclmelvoLinVeriables.G_LanguageID + " OR LanguageID = -1) ORDER BY Rank";
             }
             else if ((ValveConfigStore.Instance().SelPortTypeID == (int)clmelvoLinVeriables.PortType.Plugged && ValveConfigStore.Instance().SelBodyDesignID == (int)clmelvoLinVeriables.BodyDesign.Any))
             {
-                sQuery = "SELECT TrimType,TrimTypeID  FROM TrimType_ref WHERE TrimTypeID NOT IN(100,104) AND LanguageID = " + clsObjectClass.objclmelvoLinVeriables.G_LanguageID + " OR LanguageID = -1 ORDER BY Rank";
+                sQuery = "SELECT TrimType,TrimTypeID  FROM TrimType_ref WHERE TrimTypeID NOT IN(100,104) AND (LanguageID = " + clsObjectClass.objclmelvoLinVeriables.G_LanguageID + " OR LanguageID = -1) ORDER BY Rank";
             }
             else if ((ValveConfigStore.Instance().SelPortTypeID == (int)clmelvoLinVeriables.PortType.Any && (ValveConfigStore.Instance().SelBodyDesignID == (int)clmelvoLinVeriables.BodyDesign.ThreeWayDiverting || ValveConfigStore.Instance().SelBodyDesignID == (int)clmelvoLinVeriables.BodyDesign.ThreeWayMixing || ValveConfigStore.Instance().SelBodyDesignID == (int)clmelvoLinVeriables.BodyDesign.Other)))
             {
-                sQuery = "SELECT TrimType,TrimTypeID  FROM TrimType_ref WHERE TrimTypeID NOT IN(100,104) AND LanguageID = " + clsObjectClass.objclmelvoLinVeriables.G_LanguageID + " OR LanguageID = -1 ORDER BY Rank";
+                sQuery = "SELECT TrimType,TrimTypeID  FROM TrimType_ref WHERE TrimTypeID NOT IN(100,104) AND (LanguageID = " + clsObjectClass.objclmelvoLinVeriables.G_LanguageID + " OR LanguageID = -1) ORDER BY Rank";
             }
             else if ((ValveConfigStore.Instance().SelPortTypeID == (int)clmelvoLinVeriables.PortType.Globe && (ValveConfigStore.Instance().SelBodyDesignID == (int)clmelvoLinVeriables.BodyDesign.ThreeWayDiverting || ValveConfigStore.Instance().SelBodyDesignID == (int)clmelvoLinVeriables.BodyDesign.ThreeWayMixing || ValveConfigStore.Instance().SelBodyDesignID == (int)clmelvoLinVeriables.BodyDesign.Other)))
             {
-                sQuery = "SELECT TrimType,TrimTypeID  FROM TrimType_ref WHERE TrimTypeID NOT IN(100,103,104) AND LanguageID = " + clsObjectClass.objclmelvoLinVeriables.G_LanguageID + " OR LanguageID = -1 ORDER BY Rank";
+                sQuery = "SELECT TrimType,TrimTypeID  FROM TrimType_ref WHERE TrimTypeID NOT IN(100,103,104) AND (LanguageID = " + clsObjectClass.objclmelvoLinVeriables.G_LanguageID + " OR LanguageID = -1) ORDER BY Rank";
             }
             else if ((ValveConfigStore.Instance().SelPortTypeID == (int)clmelvoLinVeriables.PortType.Plugged && (ValveConfigStore.Instance().SelBodyDesignID == (int)clmelvoLinVeriables.BodyDesign.ThreeWayDiverting || ValveConfigStore.Instance().SelBodyDesignID == (int)clmelvoLinVeriables.BodyDesign.ThreeWayMixing || ValveConfigStore.Instance().SelBodyDesignID == (int)clmelvoLinVeriables.BodyDesign.Other)))
             {
-                sQuery = "SELECT TrimType,TrimTypeID  FROM TrimType_ref WHERE TrimTypeID NOT IN(100,104) AND LanguageID = " + clsObjectClass.objclmelvoLinVeriables.G_LanguageID + " OR LanguageID = -1 ORDER BY Rank";
+                sQuery = "SELECT TrimType,TrimTypeID  FROM TrimType_ref WHERE TrimTypeID NOT IN(100,104) AND (LanguageID = " + clsObjectClass.objclmelvoLinVeriables.G_LanguageID + " OR LanguageID = -1) ORDER BY Rank";
             }
             else if ((ValveConfigStore.Instance().SelPortTypeID == (int)clmelvoLinVeriables.PortType.Any && ValveConfigStore.Instance().SelBodyDesignID == (int)clmelvoLinVeriables.BodyDesign.Diaphragm))
             {
-                sQuery = "SELECT TrimType,TrimTypeID  FROM TrimType_ref WHERE TrimTypeID NOT IN(100,101,102,103) AND LanguageID = " + clsObjectClass.objclmelvoLinVeriables.G_LanguageID + " OR LanguageID = -1 ORDER BY Rank";
+                sQuery = "SELECT TrimType,TrimTypeID  FROM TrimType_ref WHERE TrimTypeID NOT IN(100,101,102,103) AND (LanguageID = " + clsObjectClass.objclmelvoLinVeriables.G_LanguageID + " OR LanguageID = -1) ORDER BY Rank";
             }
             else
             {
-                sQuery = "SELECT TrimType,TrimTypeID  FROM TrimType_ref WHERE TrimTypeID<>100 AND LanguageID = " + clsObjectClass.objclmelvoLinVeriables.G_LanguageID + " OR LanguageID = -1 ORDER BY Rank";
+                sQuery = "SELECT TrimType,TrimTypeID  FROM TrimType_ref WHERE TrimTypeID<>100 AND (LanguageID = " + clsObjectClass.objclmelvoLinVeriables.G_LanguageID + " OR LanguageID = -1) ORDER BY Rank";
             }
 
             clsObjectClass.objclsCommon.BindComboBox(ref cmbBox, clsObjectClass.objclsCommon.FillDataTable(sQuery, clsObjectClass.objclmelvoLinVeriables.sInputConnString));
@@ -344,6 +344,12 @@ namespace MelvaRo.Classes
                         }
                         bAva = false;
                         attr = null;
+                        sTableName = string.Empty;
+                        sMaxANSIField = string.Empty;
+                        iMaxANSI = 0;
+                        dMaxTemp = 0;
+                        dMinTemp = 0;
+                        iSeatMaterialID = 0;
                         // Materials are checked only for these two brands. For any other brand no
                         // row is marked available and the result stays empty.
                         if (clsObjectClass.objclmelvoLinVeriables.G_iBrandID == (int)clmelvoLinVeriables.e_Brand.Telbevo || clsObjectClass.objclmelvoLinVeriables.G_iBrandID == (int)clmelvoLinVeriables.e_Brand.Calrivan)
@@ -519,18 +525,23 @@ namespace MelvaRo.Classes
                         }
                         // The reader is closed for each row because the next row opens a new
                         // reader on the same shared connection.
-                        dr.Close();
+                        if (dr != null)
+                            dr.Close();
                         if (bAva)
                             dt.ImportRow(dRow);
                     }
                     catch (System.Exception exp)
                     {
+                        if (dr != null && !dr.IsClosed)
+                            dr.Close();
                         MessageBox.Show(exp.ToString());
                     }
                 }
-                dr.Dispose();
+                if (dr != null)
+                    dr.Dispose();
                 dr = null;
-                cmd.Dispose();
+                if (cmd != null)
+                    cmd.Dispose();
                 cmd = null;
             }
 
