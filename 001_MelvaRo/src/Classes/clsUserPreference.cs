@@ -46,6 +46,7 @@ namespace MelvaRo.Classes
             catch (Exception ex)
             {
                 dt.Dispose();                
+                throw;
             }
         }
         #endregion
@@ -98,6 +99,8 @@ namespace MelvaRo.Classes
             }
             catch (Exception ex)
             {
+                dt.Dispose();
+                throw;
             }
             dt.Dispose();
         }
@@ -134,6 +137,7 @@ namespace MelvaRo.Classes
             }
             catch (Exception ex)
             {
+                throw;
             }
             finally
             {
@@ -172,6 +176,8 @@ namespace MelvaRo.Classes
             }
             catch (Exception ex)
             {
+                if (!(ex is ArgumentOutOfRangeException))
+                    throw;
             }
             finally
             {
