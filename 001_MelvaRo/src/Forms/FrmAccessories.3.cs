@@ -528,6 +528,7 @@ namespace MelvaRo.Forms
                     if (cboMfgandModel_VolBstr.Text == "Integral with Positioner" && Convert.ToInt32(cboVolumeBooster_Pstnr.SelectedValue) == 101)
                     {
                         txtQty_VolBstr.Text = string.Empty;
+                        melvoLin.ValveConfigStore.Instance().Quantity_VolBstr = 0;
                     }
                     else
                     {
@@ -710,6 +711,7 @@ namespace MelvaRo.Forms
                     if (cboMfgandModel_PosInd.Text == "Integral with Positioner" && Convert.ToInt32(cboPstnFb_Pstnr.SelectedValue) == 101)
                     {
                         txtQty__PosInd.Text = string.Empty;
+                        melvoLin.ValveConfigStore.Instance().Quantity_PosInd = 0;
                     }
                     else
                     {
