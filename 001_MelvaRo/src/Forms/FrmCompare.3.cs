@@ -164,7 +164,7 @@ namespace MelvaRo.Forms
                             {
                                 UnitCompData = "psid";
                             }
-                            else if ((dtAttributes.Rows[i]["AttributeDesc"].ToString().Trim() == "Diff. Press.") && (UnitCompData.Trim() != "psi g" || UnitCompData.Trim() != "psi a"))
+                            else if ((dtAttributes.Rows[i]["AttributeDesc"].ToString().Trim() == "Diff. Press.") && (UnitCompData.Trim() != "psi g" || UnitCompData.Trim() != "psi a") && !string.IsNullOrEmpty(UnitCompData))
                             {
                                 UnitCompData = GetDisplayUnitValue(UnitCompData);
                                 if (UnitCompData.Substring(UnitCompData.Length - 1, 1).ToUpper() == "G" || UnitCompData.Substring(UnitCompData.Length - 1, 1).ToUpper() == "A")
