@@ -62,11 +62,10 @@ namespace MelvaRo.Forms
 
                 // ServiceCondition details
                 if (ValveConfigStore.Instance().GlobalDataSet.Tables["SERVICECONDITION"].Rows.Count > 0)
-                    dr = ValveConfigStore.Instance().GlobalDataSet.Tables["SERVICECONDITION"].Select("LineItemID = " + ValveConfigStore.Instance().CurrentLineItem.ToString())[0];
+                    dr = ValveConfigStore.Instance().GlobalDataSet.Tables["SERVICECONDITION"].Select("LineItemID = " + ValveConfigStore.Instance().CurrentLineItem.ToString()).FirstOrDefault();
 
                 // Select() returns an empty array when no row matches the current LineItemID, so
-                // indexing [0] throws. The outer catch then reports it and nothing below is
-                // loaded.
+                // dr stays null and the row-based loading below is skipped.
                 clmelvoLinVeriables.objclmelvoLinVariables.G_CurrentLineItem = ValveConfigStore.Instance().CurrentLineItem;
 
                 if (dr != null) {
@@ -143,9 +142,9 @@ namespace MelvaRo.Forms
                     PreferenceOutletVelocity = OutletVelocityUnit;
                     lblBodyVelocity.Text = "Outlet Pipe Vel.";
                     // Gas and steam show the valve velocity as a Mach value. Every other fluid
-                    // shows a velocity in the selected outlet unit. This label uses
-                    // cboValveOutletUnit.Text before that combo is restored from the row below, so
-                    // it shows whatever unit was selected before.
+                    // shows a velocity in the selected outlet unit. The outlet unit combo is
+                    // restored from the row first, so this label shows the saved unit.
+                    cboValveOutletUnit.SelectedValue = dr["OutletVelocityUnit"].ToString();
                     if (cboFluidType.SelectedValue != null && (cboFluidType.Text == "Gas" || cboFluidType.Text == "Steam")) {
                         lblValveVelocity.Text = "Valve Mach(" + cboValveOutletUnit.Text + ")";
                     }
@@ -256,14 +255,13 @@ namespace MelvaRo.Forms
                     if (!((dr["IsServiceConditionChecked"].ToString() == string.Empty ? false : (bool)dr["IsServiceConditionChecked"]))) {
 
                         // i runs from 1 to 5 to match the SC1 to SC5 column and control suffixes.
-                        // ExistCondition is only written for conditions 1 to 4, so it must hold at
-                        // least four entries.
+                        // ExistCondition is written for conditions 1 to 5.
                         for (byte i = 1; i < 6; i++) {
-                            if (i != 5) clmelvoLinVeriables.ExistCondition[i - 1] = false;
+                            clmelvoLinVeriables.ExistCondition[i - 1] = false;
                             if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4) {
                                 pnlServiceCondition.Controls["txtTotalFlowrate" + i.ToString()].Text = dr["TotalFlowRateSC" + i.ToString()].ToString() == "" ? "" : dr["TotalFlowRateSC" + i.ToString()].ToString();
                                 if (!string.IsNullOrEmpty(pnlServiceCondition.Controls["txtTotalFlowrate" + i.ToString()].Text)) {
-                                    if (i != 5) clmelvoLinVeriables.ExistCondition[i - 1] = true;
+                                    clmelvoLinVeriables.ExistCondition[i - 1] = true;
                                 }
                             }
                             pnlServiceCondition.Controls["txtFlowrate" + i.ToString()].Text = dr["FlowRateSC" + i.ToString()].ToString() == "" ? "" : dr["FlowRateSC" + i.ToString()].ToString();
@@ -305,9 +303,9 @@ namespace MelvaRo.Forms
                             }
                         }
 
-                        // This cast is unguarded. A DBNull in IsOpeningPercent throws an
-                        // InvalidCastException, unlike the empty-string checks above.
-                        if ((bool)dr["IsOpeningPercent"]) {
+                        // An empty IsOpeningPercent value is treated as false, like the
+                        // empty-string checks above.
+                        if (dr["IsOpeningPercent"].ToString() != string.Empty && (bool)dr["IsOpeningPercent"]) {
                             Opening = clmelvoLinVeriables.e_CvType.Opening;
                             lblTravelPercent.Text = "Opening %";
                         }
@@ -533,9 +531,9 @@ namespace MelvaRo.Forms
                                 if (grdSizing.DataSource != null) {
                                   
                                     // In Kv mode, rows 0 and 1 are multiplied by 0.865 and rounded
-                                    // to 2 decimals. For example, a Cv of 100 becomes 86.5. Only
-                                    // indexes 0 to 3 are visited, not 4.
-                                    for (int i = 0; i < 4; i++) {
+                                    // to 2 decimals. For example, a Cv of 100 becomes 86.5. All
+                                    // indexes 0 to 4 are visited, one per condition.
+                                    for (int i = 0; i < 5; i++) {
                                         if (grdSizing[0, i].ToString() != string.Empty) {
                                             grdSizing[0, i] = Math.Round(Convert.ToDouble(grdSizing[0, i]) * 0.865, 2);
                                         }
@@ -592,7 +590,7 @@ namespace MelvaRo.Forms
                     }
                     else if ((bool)dr["IsServiceConditionChecked"]) {
                         chkNoServiceConditions.Checked = (bool)dr["IsServiceConditionChecked"];
-                        if ((bool)dr["IsOpeningPercent"]) {
+                        if (dr["IsOpeningPercent"].ToString() != string.Empty && (bool)dr["IsOpeningPercent"]) {
                             Opening = clmelvoLinVeriables.e_CvType.Opening;
                             lblTravelPercent.Text = "Opening %";
                         }
