@@ -257,9 +257,19 @@ namespace MelvaRo.Forms
              frmMsgBox.Show("frmSizingSelection : GetInitialDataCalculationForLiquidCalculation() -" + ex.Message, frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
              // The catch rewrites the same log with whatever steps were recorded before the
              // failure, so the last logged step marks where it stopped.
-             StreamWriter objFile = new StreamWriter(melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.sProjectFilePath.Replace(".ssp", "") + "_LiquidCalculation.txt");
-             objFile.Write(objStringBuilder.ToString());
-             objFile.Close();
+             try
+             {
+                 using (StreamWriter objFile = new StreamWriter(melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.sProjectFilePath.Replace(".ssp", "") + "_LiquidCalculation.txt"))
+                 {
+                     objFile.Write(objStringBuilder.ToString());
+                 }
+             }
+             catch (IOException)
+             {
+             }
+             catch (UnauthorizedAccessException)
+             {
+             }
          }
          
         }
@@ -534,11 +544,21 @@ namespace MelvaRo.Forms
                 frmMsgBox.Show("frmSizingSelection : GetInitialDataForGasCalculation() -" + ex.Message, frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
                 // The exception message is added to the log before it is written, unlike the
                 // liquid path.
-                StreamWriter objFile = new StreamWriter(melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.sProjectFilePath.Replace(".ssp", "") + "_GasCalculation.txt");
-                objStringBuilder.Append("Exception :" + "\r\n");
-                objStringBuilder.Append(ex.Message + "\r\n");
-                objFile.Write(objStringBuilder.ToString());
-                objFile.Close();
+                try
+                {
+                    using (StreamWriter objFile = new StreamWriter(melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.sProjectFilePath.Replace(".ssp", "") + "_GasCalculation.txt"))
+                    {
+                        objStringBuilder.Append("Exception :" + "\r\n");
+                        objStringBuilder.Append(ex.Message + "\r\n");
+                        objFile.Write(objStringBuilder.ToString());
+                    }
+                }
+                catch (IOException)
+                {
+                }
+                catch (UnauthorizedAccessException)
+                {
+                }
             }
         }
         #endregion -  GasProperty CheckedChanged methods-
