@@ -400,7 +400,7 @@ namespace MelvaRo.Forms {
                 // one, the key is inserted at the caret. For example, "12" with the caret at 1 and
                 // key '3' gives "132".
                 if (txtbox.SelectionLength > 0)
-                    strTempText = txtbox.Text.Replace((string)txtbox.SelectedText, e.KeyChar.ToString());
+                    strTempText = txtbox.Text.Remove(txtbox.SelectionStart, txtbox.SelectionLength).Insert(txtbox.SelectionStart, e.KeyChar.ToString());
                 else
                     strTempText = txtbox.Text.Insert(txtbox.SelectionStart, e.KeyChar.ToString());
                 // Setting e.Handled to true discards the key. The 5 and 2 limits and the false
