@@ -662,7 +662,7 @@ namespace MelvaRo.Forms
                 {
                     txtMfgandModel_TorqueLmtSw.Visible = true;
                 }
-                else if (cboMfgandModel_TorqueLmtSw.SelectedValue != null)
+                else
                 {
                     txtMfgandModel_TorqueLmtSw.Visible = false;
                     txtMfgandModel_TorqueLmtSw.Clear();
