@@ -203,6 +203,12 @@ namespace MelvaRo.Forms
                             {
                                 cboMfgandModel_Pstnr_SelectedIndexChanged(cboMfgandModel_Pstnr, e);
                                 cboMfgandModel_LmtSw_SelectedIndexChanged(cboMfgandModel_LmtSw, e);
+                                cboMfgandModel_Airset_SelectedIndexChanged(cboMfgandModel_Airset, e);
+                                if (cboMfgandModel_DCS.Items.Count > 0)
+                                {
+                                    cboMfgandModel_DCS.SelectedIndex = 0;
+                                }
+                                cboMfgandModel_DCS_SelectedIndexChanged(cboMfgandModel_DCS, e);
                                 cboMfgandModel_LkupValve_SelectedIndexChanged(cboMfgandModel_LkupValve, e);
                                 cboMfgandModel_PosInd_SelectedIndexChanged(cboMfgandModel_PosInd, e);
                                 cboMfgandModel_Slnd_SelectedIndexChanged(cboMfgandModel_Slnd, e);
