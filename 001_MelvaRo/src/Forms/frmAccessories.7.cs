@@ -156,8 +156,8 @@ namespace MelvaRo.Forms
                 if (iCount > 0)
                 {
 
-                    // Same precedence as the dependent query: rows with LanguageID -1 are returned
-                    // even when their ID is not in the AccNonDependentAttr list.
+                    // As in the dependent query, rows with LanguageID -1 are returned only when
+                    // their ID is in the AccNonDependentAttr list.
                     sQuery = " SELECT [" + AttrName + "]," + AttrColName + " FROM " + AccRefTableName  + " WHERE " + AttrColName + " IN (" +
                             "SELECT AttrValueID " +
                             "            FROM AccNonDependentAttr " +
@@ -165,8 +165,8 @@ namespace MelvaRo.Forms
                              " AND  AttributeID = " + sAttributeID +
                              " AND BrandID = " + melvoLin.ValveConfigStore.Instance().BrandID.ToString() +
                           ")" +
-                         " AND LanguageID = " + melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_LanguageID.ToString() +
-                          " OR  LanguageID =-1 " +
+                         " AND (LanguageID = " + melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_LanguageID.ToString() +
+                          " OR  LanguageID =-1) " +
                         " ORDER BY Rank ";
 
 
@@ -309,15 +309,15 @@ namespace MelvaRo.Forms
 
                         sQuery = sQuery + "AccessoryID = " + AccID;
 
-                        // AND binds tighter than OR, so this reads "(ID IN list AND LanguageID =
-                        // current) OR LanguageID = -1": every LanguageID -1 row is returned
-                        // whether or not it is in the allowed list.
+                        // The LanguageID conditions are grouped, so this reads "ID IN list AND
+                        // (LanguageID = current OR LanguageID = -1)": a LanguageID -1 row is
+                        // returned only when it is in the allowed list.
                         var sInnerSql = " SELECT [" + AttrName + "], " + sSrcAttrIDName + "" +
                                         " FROM " + AccRefTableName +
                                         " WHERE " + sSrcAttrIDName + " IN (" +
                                         sQuery + ")" +
-                                        "  AND  LanguageID = " + melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_LanguageID.ToString() +
-                                        " OR   LanguageID =-1 " +
+                                        "  AND  (LanguageID = " + melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_LanguageID.ToString() +
+                                        " OR   LanguageID =-1) " +
                                         " ORDER BY Rank";
 
                         dtDepAttrVal = objclsCommon.FillDataTable(sInnerSql, objclmelvoLinVeriables.sInputConnString);
@@ -565,7 +565,8 @@ namespace MelvaRo.Forms
                 var sControlName = EffAttrIDColName + "_" + Accessory;
 
                 if (EffAttrIDColName == "BrandID" || EffAttrIDColName == "ServiceID" || EffAttrIDColName == "ActTypeID" || EffAttrIDColName == "ActModelID"
-                    || EffAttrIDColName == "ActOperatorID" || EffAttrIDColName == "ActFailPositionID")
+                    || EffAttrIDColName == "ActOperatorID" || EffAttrIDColName == "ActFailPositionID"
+                    || EffAttrIDColName == "ValveSizeID" || EffAttrIDColName == "ValveModelID")
                 {
                     switch (EffAttrIDColName)
                     {
@@ -629,7 +630,7 @@ namespace MelvaRo.Forms
                         case "CharacteristicID_Pstnr":
                             ivalue = melvoLin.ValveConfigStore.Instance().CharacteristicID_Pstnr;
                             break;
-                        case "VolumeBooster_Pstnr":
+                        case "VolumeBoosterID_Pstnr":
                             ivalue = melvoLin.ValveConfigStore.Instance().VolumeBoosterID_Pstnr;
                             break;
                         case "PstnFbID_Pstnr":
@@ -688,7 +689,7 @@ namespace MelvaRo.Forms
                         case "EnclosureID_PosInd":
                             ivalue = melvoLin.ValveConfigStore.Instance().EnclosureID_PosInd;
                             break;
-                        case "SwitchType_PosInd":
+                        case "SwitchTypeID_PosInd":
                             ivalue = melvoLin.ValveConfigStore.Instance().SwitchTypeID_PosInd;
                             break;
                         case "MfgandModelID_DCS":
@@ -736,7 +737,7 @@ namespace MelvaRo.Forms
                         case "RatingID_LmtSw":
                             ivalue = melvoLin.ValveConfigStore.Instance().RatingID_LmtSw;
                             break;
-                        case "EnclosureID_LmtSwitch":
+                        case "EnclosureID_LmtSw":
                             ivalue = melvoLin.ValveConfigStore.Instance().EnclosureID_LmtSw;
                             break;
                         case "TypeID_LmtSw":
