@@ -192,6 +192,19 @@ namespace MelvaRo.Tests
                 Type(fa, "txtAvailableAirSupply", "100");
                 Assert.Equal("Supply Pressure Exceeds Actuator MOP", sTitle);
                 Assert.Equal("97.4", Text(fa, "txtAvailableAirSupply"));
+
+                // In bar g the 97.4 psig MOP is 6.7: 7 bar g exceeds it.
+                Get<ComboBox>(fa, "cboMinAirSupplyUom").SelectedValue = "bar g";
+                sTitle = null;
+                DialogActions.Enqueue(frm =>
+                {
+                    sTitle = frm.Text;
+                    clsObjectClass.objfrmExceedingMOP.RbtnReducePr.Checked = true;
+                    clsObjectClass.objfrmExceedingMOP.BtnSubmit.PerformClick();
+                });
+                Type(fa, "txtAvailableAirSupply", "7");
+                Assert.Equal("Supply Pressure Exceeds Actuator MOP", sTitle);
+                Assert.Equal("6.7", Text(fa, "txtAvailableAirSupply"));
                 Stop();
             });
         }

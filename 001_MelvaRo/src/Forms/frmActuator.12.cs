@@ -50,7 +50,8 @@ namespace MelvaRo.Forms
                             // greater than 1.05, so it is the same as supply greater than MOP. For
                             // example, supply 90 with MOP 80 gives 1.18, which triggers the
                             // dialog. Supply 80 gives exactly 1.05, which does not.
-                            dActAvailableAirSupply = Convert.ToDouble(txtAvailableAirSupply.Text) / MOP_Value;
+                            double dEnteredSupply;
+                            dActAvailableAirSupply = double.TryParse(txtAvailableAirSupply.Text, out dEnteredSupply) ? SupplyInBaseUnit(dEnteredSupply) / MOP_Value : 0;
                             dActAvailableAirSupply = dActAvailableAirSupply * 1.05;
 
                             if (dActAvailableAirSupply > 1.05) // For Spring Return
@@ -65,7 +66,7 @@ namespace MelvaRo.Forms
                                     clsObjectClass.objfrmExceedingMOP.ShowDialog();
                                     if (clsObjectClass.objfrmExceedingMOP.RbtnReducePr.Checked)
                                     {
-                                        txtAvailableAirSupply.Text = Convert.ToString(Math.Round(MOP_Value, 1));
+                                        txtAvailableAirSupply.Text = Convert.ToString(Math.Round(MopInSupplyUnit(), 1));
                                     }
                                 }
                             }
@@ -97,9 +98,9 @@ namespace MelvaRo.Forms
                                     double dAvlActSFBTO = dBTOAvailActTorque / Convert.ToDouble(txtBTOReqTorqueWithSF.Text);
 
                                     // A regulated seating pressure is suggested only when the BTO
-                                    // safety factor is smaller than the ETC one. Otherwise nothing
-                                    // is recalculated.
-                                    if (dAvlActSFBTO < dAvlActSFETC)
+                                    // safety factor is smaller than the ETC one and the start is
+                                    // below the end. Otherwise nothing is recalculated.
+                                    if (dAvlActSFBTO < dAvlActSFETC && dReqSpgStart < dReqSpgEnd)
                                     {
                                         int iRoundVar = 0;
                                         dRoundOffData = Math.Round(((dReqSpgStart + dReqSpgEnd) / 2), iRoundVar, MidpointRounding.AwayFromZero);
@@ -108,8 +109,8 @@ namespace MelvaRo.Forms
                                         // midpoint lies strictly between start and end. For
                                         // example, start 4.2 and end 4.6 give 4 at precision 0,
                                         // which is not above the start, then 4.4 at precision 1.
-                                        // If start equals end, or end is below start, no value can
-                                        // pass and the loop never ends.
+                                        // Start equal to or above end is excluded above, because
+                                        // no value could pass.
                                         while (dRoundOffData <= dReqSpgStart || dRoundOffData >= dReqSpgEnd)
                                         {
                                             iRoundVar = iRoundVar + 1;
@@ -187,7 +188,7 @@ namespace MelvaRo.Forms
                                     clsObjectClass.objfrmExceedingMOP.ShowDialog();
                                     if (clsObjectClass.objfrmExceedingMOP.RbtnReducePr.Checked)
                                     {
-                                        txtAvailableAirSupply.Text = Convert.ToString(Math.Round(MOP_Value, 1));
+                                        txtAvailableAirSupply.Text = Convert.ToString(Math.Round(MopInSupplyUnit(), 1));
                                     }
                                 }
                             }
@@ -202,14 +203,14 @@ namespace MelvaRo.Forms
                                     {
                                         dReqSpgEnd = MOP_Value;
                                     }
-                                    if (dAvlActSFBTO < dAvlActSFETC)
+                                    if (dAvlActSFBTO < dAvlActSFETC && dReqSpgStart < dReqSpgEnd)
                                     {
                                         int iRoundVar = 0;
                                         dRoundOffData = Math.Round(((dReqSpgStart + dReqSpgEnd) / 2), iRoundVar, MidpointRounding.AwayFromZero);
                                         // The same midpoint search as the spring-return branch.
-                                        // Clamping end to MOP above keeps the result below MOP. If
-                                        // the required start is already at or above the clamped
-                                        // end, this loop never terminates.
+                                        // Clamping end to MOP above keeps the result below MOP. A
+                                        // required start at or above the clamped end is excluded
+                                        // above, because no value could pass.
                                         while (dRoundOffData <= dReqSpgStart || dRoundOffData >= dReqSpgEnd)
                                         {
                                             iRoundVar = iRoundVar + 1;
@@ -293,7 +294,7 @@ namespace MelvaRo.Forms
                                 clsObjectClass.objfrmExceedingMOP.ShowDialog();
                                 if (clsObjectClass.objfrmExceedingMOP.RbtnReducePr.Checked)
                                 {
-                                    txtAvailableAirSupply.Text = Convert.ToString(Math.Round(MOP_Value, 1));
+                                    txtAvailableAirSupply.Text = Convert.ToString(Math.Round(MopInSupplyUnit(), 1));
                                 }
                                 else if (clsObjectClass.objfrmExceedingMOP.RbtnReSize.Checked)
                                 {
@@ -319,6 +320,24 @@ namespace MelvaRo.Forms
             }
 
 
+        }
+
+        private double SupplyInBaseUnit(double dValue)
+        {
+            if (cboActTorqueUnit.Text.Trim() == "lbs-in" && cboMinAirSupplyUom.Text != "psig")
+                return objUnitconversion.convertPressure(dValue, Convert.ToString(cboMinAirSupplyUom.SelectedValue), "psig");
+            if (cboActTorqueUnit.Text.Trim() == "Nm" && cboMinAirSupplyUom.Text != "bar[g]")
+                return objUnitconversion.convertPressure(dValue, Convert.ToString(cboMinAirSupplyUom.SelectedValue), "bar g");
+            return dValue;
+        }
+
+        private double MopInSupplyUnit()
+        {
+            if (cboActTorqueUnit.Text.Trim() == "lbs-in" && cboMinAirSupplyUom.Text != "psig")
+                return objUnitconversion.convertPressure(MOP_Value, "psig", Convert.ToString(cboMinAirSupplyUom.SelectedValue));
+            if (cboActTorqueUnit.Text.Trim() == "Nm" && cboMinAirSupplyUom.Text != "bar[g]")
+                return objUnitconversion.convertPressure(MOP_Value, "bar g", Convert.ToString(cboMinAirSupplyUom.SelectedValue));
+            return MOP_Value;
         }
 
         private void cboActNoOfCylinders_SelectedIndexChanged(object sender, EventArgs e)
@@ -416,8 +435,14 @@ namespace MelvaRo.Forms
                 }
                 // The MOP check runs last, after the sizes and flags are settled, and before the
                 // loading flag is cleared.
-                CalculateSYActPressure();
-                bformdataloading = false;
+                try
+                {
+                    CalculateSYActPressure();
+                }
+                finally
+                {
+                    bformdataloading = false;
+                }
             }
             // Runs on every call, nested or not, so the properties always reflect the current
             // controls.
@@ -477,7 +502,15 @@ namespace MelvaRo.Forms
                         txtAvailableAirSupply_TextChanged(txtAvailableAirSupply, e);
                         melvoLin.clmelvoLinVeriables.bMopSubmit = false;
 
-                        CalculateSYActPressure();
+                        try
+                        {
+                            CalculateSYActPressure();
+                        }
+                        catch
+                        {
+                            bformdataloading = false;
+                            throw;
+                        }
                   
                 }
 
