@@ -296,17 +296,31 @@ namespace MelvaRo.Forms
 					frmMain.SetImageStatus(MDIMain.EnumSetImageFor.Accessories, clsObjectClass.objfrmAccessories.InvalidateAccessory());
 				}
 
-				// Unlike the size and unit handlers, this handler always uses the torque with
-				// safety factor here and has no Brand3/series 110 case.
+				// As in the size and unit handlers, Brand3 series 110 at the other valve size
+				// uses dTorqur; otherwise the torque with safety factor is used.
 				double dTempTorque = 0;
 
-				if (dDynamicTorque > dTorqueWithSafetyFactor)
+				if (ValveConfigStore.Instance().BrandID == Convert.ToInt32(clmelvoLinVeriables.e_Brand.Brand3) && ValveConfigStore.Instance().ValveSeriesID == 110 && ValveConfigStore.Instance().ValveSize == clmelvoLinVeriables.OtherValveSize)
 				{
-					dTempTorque = dDynamicTorque;
+					if (dDynamicTorque > dTorqur)
+					{
+						dTempTorque = dDynamicTorque;
+					}
+					else
+					{
+						dTempTorque = dTorqur;
+					}
 				}
 				else
 				{
-					dTempTorque = dTorqueWithSafetyFactor;
+					if (dDynamicTorque > dTorqueWithSafetyFactor)
+					{
+						dTempTorque = dDynamicTorque;
+					}
+					else
+					{
+						dTempTorque = dTorqueWithSafetyFactor;
+					}
 				}
 								
 				if (Convert.ToInt32(cboActuatorType.SelectedValue) == Convert.ToInt32(clmelvoLinVeriables.e_ActuatorType.Electric))
@@ -491,8 +505,8 @@ namespace MelvaRo.Forms
 		}
 
 		/// <summary>
-		/// Refreshes the displayed torques for the chosen spring count without updating the d*
-		/// fields. In lb-in, the values are rounded before conversion, so the shown figure is not
+		/// Refreshes the stored d* fields and the displayed torques for the chosen spring count.
+		/// In lb-in, the values are rounded before conversion, so the shown figure is not
 		/// rounded again.
 		/// </summary>
 		private void cboNoOfSpring_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -503,7 +517,11 @@ namespace MelvaRo.Forms
 				if (cboNoOfSpring.SelectedValue != null)
 				{
 					double dTempTorque = 0;
-					if (dDynamicTorque > dTorqueWithSafetyFactor)
+					if (ValveConfigStore.Instance().BrandID == Convert.ToInt32(clmelvoLinVeriables.e_Brand.Brand3) && ValveConfigStore.Instance().ValveSeriesID == 110 && ValveConfigStore.Instance().ValveSize == clmelvoLinVeriables.OtherValveSize)
+					{
+						dTempTorque = dDynamicTorque > dTorqur ? dDynamicTorque : dTorqur;
+					}
+					else if (dDynamicTorque > dTorqueWithSafetyFactor)
 					{
 						dTempTorque = dDynamicTorque;
 					}
@@ -518,6 +536,10 @@ namespace MelvaRo.Forms
 					{
 						if ((dtblSize != null) && dtblSize.Rows.Count > 0)
 						{
+							dPnematicstart = Convert.ToDouble(dtblSize.Rows[dtblSize.Rows.Count - 1][0]);
+							dPnematicEnd = Convert.ToDouble(dtblSize.Rows[dtblSize.Rows.Count - 1][1]);
+							dSpringstart = Convert.ToDouble(dtblSize.Rows[dtblSize.Rows.Count - 1][2]);
+							dSpringEnd = Convert.ToDouble(dtblSize.Rows[dtblSize.Rows.Count - 1][3]);
 							if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == Convert.ToInt32(clmelvoLinVeriables.e_TorqueUnit.Lb_in))
 							{
 								txtPneumaticStartTorque.Text = ConvertStemThrust("lbs-in", "Nm", Math.Round(Convert.ToDouble(dtblSize.Rows[dtblSize.Rows.Count - 1][0])).ToString());
@@ -538,6 +560,7 @@ namespace MelvaRo.Forms
 					{
 						if ((dtblSize != null) && dtblSize.Rows.Count > 0)
 						{
+							dAvailTorque = Convert.ToDouble(dtblSize.Rows[dtblSize.Rows.Count - 1][0]);
 							if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == Convert.ToInt32(clmelvoLinVeriables.e_TorqueUnit.Lb_in))
 							{
 								txtAvailableActTorque.Text = ConvertStemThrust("lbs-in", "Nm", Math.Round(Convert.ToDouble(dtblSize.Rows[dtblSize.Rows.Count - 1][0])).ToString());
