@@ -13,10 +13,10 @@ namespace MelvaRo.Forms
 		#region " cboFailPosition_SelectedIndexChanged Event "
 		private void cboFailPosition_SelectedIndexChanged(System.Object sender, System.EventArgs e)
 		{
+			bool bFormsave = false;
 			try 
 			{
                 MDIMain objMDI = ((MDIMain)ParentForm);
-                bool bFormsave = false;
 
                 // The bformdataloading flag acts as a reentrancy guard. Only the outermost handler
                 // call, the one that finds it false, sets it, and later clears it and runs the
@@ -61,6 +61,7 @@ namespace MelvaRo.Forms
                             if (dDynamicTorque > dTorqur)
                             {
                                 DrequirdTorque = dDynamicTorque;
+                                ToolTipString = "Dynamic Torque";
                             }
                             else
                             {
@@ -163,7 +164,7 @@ namespace MelvaRo.Forms
                         // until it is raised anew.
                         if ((cboActuatorSize.DataSource == null) && Convert.ToInt32(cboActuatorType.SelectedValue) != (int)clsActuator.ActuatorType.Electric && Convert.ToInt32(cboActuatorType.SelectedValue) != (int)clsActuator.ActuatorType.Manual)
                         {
-                            if ((txtMast.Text != "0" || txtMast.Text != "") && dMast != 0)
+                            if ((txtMast.Text != "0" && txtMast.Text != "") && dMast != 0)
                             {
                                 frmMsgBox.Show("MAST value is less for the selected stem. Please select alternate stem material to select actuator .", frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
                                 clsObjectClass.objclsActuator.IsMastLessAvailable = false;
@@ -189,6 +190,10 @@ namespace MelvaRo.Forms
 			}
 			catch (Exception ex)
 			{
+				if (bFormsave == false)
+				{
+					bformdataloading = false;
+				}
 				frmMsgBox.Show("frmActuator : cboFailPosition_SelectedIndexChanged -" + ex.Message, frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
 			} 
 
@@ -283,6 +288,8 @@ namespace MelvaRo.Forms
 			// Basic torque is derived from the application characteristic only for the CALRIVAN
 			// brand. When it is positive, the valve torque box is locked and shows that value in
 			// the selected unit.
+			try
+			{
 			if (melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.clmelvoLinVeriables.e_Brand.CALRIVAN) && cboActBCharOfApp.SelectedValue != null)
 			{
 				dBasicTorque = CalcBasicTorue();
@@ -313,6 +320,15 @@ namespace MelvaRo.Forms
                 // therefore differ in unit.
                 txtTorqueWithSafetyFactor.Text = Convert.ToString(Convert.ToDouble(txtValveTorque.Text == "" ? "0" : txtValveTorque.Text) * Convert.ToDouble(txtSafetyFactor.Text == string.Empty ? "1" : txtSafetyFactor.Text));
             }
+			}
+			catch
+			{
+				if (bFormsave == false)
+				{
+					bformdataloading = false;
+				}
+				throw;
+			}
 
 			if (bFormsave == false)
 			{                
@@ -514,6 +530,7 @@ namespace MelvaRo.Forms
                         if (dDynamicTorque > dTorqur)
                         {
                             DrequirdTorque = dDynamicTorque;
+                            ToolTipString = "Dynamic Torque";
                         }
                         else
                         {
@@ -565,7 +582,7 @@ namespace MelvaRo.Forms
                             {
                                 if ((cboActuatorSize.DataSource == null) && Convert.ToInt32(cboActuatorType.SelectedValue) != (int)clsActuator.ActuatorType.Electric && Convert.ToInt32(cboActuatorType.SelectedValue) != (int)clsActuator.ActuatorType.Manual)
                                 {
-                                    if ((txtMast.Text != "0" || txtMast.Text != "") && dMast != 0)
+                                    if ((txtMast.Text != "0" && txtMast.Text != "") && dMast != 0)
                                     {
                                         frmMsgBox.Show("MAST value is less for the selected stem. Please select alternate stem material to select actuator .", frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
                                         clsObjectClass.objclsActuator.IsMastLessAvailable = false;
@@ -576,6 +593,10 @@ namespace MelvaRo.Forms
                         }
 					}
 				}
+            if (bFormsave == false)
+            {
+                bformdataloading = false;
+            }
             SetValuesToProperty();
 		}
 		#endregion
