@@ -332,7 +332,7 @@ namespace MelvaRo.Forms
                     {
                         // This is only an info message. Size selection itself already uses the
                         // larger torque (see 414/470).
-                        if (this.dDynamicTorque > this.dBasicTorque)
+                        if (this.dDynamicTorque > this.dBasicTorque && this.dDynamicTorque > this.dTorqueWithSafetyFactor)
                         {
                             string msg = "Dynamic Torque is greater than valve basic torque. Hence actuator selection is based on Dynamic Torque.";
                             frmMsgBox.Show(msg, frmMsgBox.Buttons.OK, frmMsgBox.Icons.Info, 150, 435);
@@ -513,13 +513,13 @@ namespace MelvaRo.Forms
                             {
                                 sTorqueCaption = "Required Valve Torque";
                                 // For this brand/series/size combination, dTorqur replaces the
-                                // safety-factor torque. The caption then stays "Required Valve
-                                // Torque" even when dynamic torque wins.
+                                // safety-factor torque.
                                 if (melvoLin.ValveConfigStore.Instance().BrandID == 101 && melvoLin.ValveConfigStore.Instance().ValveSeriesID == 110 && melvoLin.ValveConfigStore.Instance().ValveSize == melvoLin.clmelvoLinVeriables.OtherValveSize)
                                 {
                                     if (this.dDynamicTorque > this.dTorqur)
                                     {
                                         dSelectedTorque = this.dDynamicTorque;
+                                        sTorqueCaption = "Dynamic Torque";
                                     }
                                     else
                                     {
