@@ -17,11 +17,11 @@ namespace MelvaRo.Forms
         /// </summary>
         private void txtTorqueWithSafetyFactor_TextChanged(object sender, EventArgs e)
         {
+            // True when the flag was already set on entry, which means this is a nested or
+            // load-driven call. Only the call that set the flag may clear it at the end.
+            bool isFormDataLoadingFlagToBeReset = false;
             try
             {
-                // True when the flag was already set on entry, which means this is a nested or
-                // load-driven call. Only the call that set the flag may clear it at the end.
-                bool isFormDataLoadingFlagToBeReset = false;
                 // Air supply is rounded to a whole number before it is passed to the size lookups
                 // below.
                 dAviAirSup = Math.Round(dAviAirSup);
@@ -62,14 +62,14 @@ namespace MelvaRo.Forms
                     double dTrqSF = 0;
                     string strMsgString = "Required Valve Torque";
                     // For this brand, series and size, the larger of the dynamic torque and the
-                    // raw torque drives sizing. The message label always says "Required Valve
-                    // Torque" in this case.
+                    // raw torque drives sizing.
                     if (ValveConfigStore.Instance().BrandID == (int)clmelvoLinVeriables.e_Brand.Calrivan && ValveConfigStore.Instance().ValveSeriesID == 110 &&
                         ValveConfigStore.Instance().ValveSize == clmelvoLinVeriables.OtherValveSize)
                     {
                         if (dDynamicTorque > dTorqur)
                         {
                             dTrqSF = dDynamicTorque;
+                            strMsgString = "Dynamic Torque";
 
                         }
                         else
@@ -183,6 +183,10 @@ namespace MelvaRo.Forms
             }
             catch (Exception ex)
             {
+                if (!isFormDataLoadingFlagToBeReset)
+                {
+                    bformdataloading = false;
+                }
                 frmMsgBox.Show("frmActuator : txtTorqueWithSafetyFactor_TextChanged -" + ex.Message, frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
             }
         }
@@ -551,10 +555,10 @@ namespace MelvaRo.Forms
                 string strChar;
 
                 // Builds the text as it would look after this key, so validateDecimal checks the
-                // result and not only the single character. With a selection, Replace swaps every
-                // occurrence of the selected text, not only the selected span.
+                // result and not only the single character. With a selection, only the selected
+                // span is replaced by the key.
                 if (txtAvailableAirSupply.SelectionLength > 0)
-                    strChar = txtAvailableAirSupply.Text.Replace(txtAvailableAirSupply.SelectedText, e.KeyChar.ToString());
+                    strChar = txtAvailableAirSupply.Text.Remove(txtAvailableAirSupply.SelectionStart, txtAvailableAirSupply.SelectionLength).Insert(txtAvailableAirSupply.SelectionStart, e.KeyChar.ToString());
                 else
                     strChar = txtAvailableAirSupply.Text.Insert(txtAvailableAirSupply.SelectionStart, e.KeyChar.ToString());
 
@@ -590,7 +594,7 @@ namespace MelvaRo.Forms
                 // Builds the candidate text the same way as for the available air supply box, so
                 // both boxes follow the same entry rules.
                 if (txtMaxAirSupply.SelectionLength > 0)
-                    strChar = txtMaxAirSupply.Text.Replace(txtMaxAirSupply.SelectedText, e.KeyChar.ToString());
+                    strChar = txtMaxAirSupply.Text.Remove(txtMaxAirSupply.SelectionStart, txtMaxAirSupply.SelectionLength).Insert(txtMaxAirSupply.SelectionStart, e.KeyChar.ToString());
                 else
                     strChar = txtMaxAirSupply.Text.Insert(txtMaxAirSupply.SelectionStart, e.KeyChar.ToString());
 
@@ -623,7 +627,7 @@ namespace MelvaRo.Forms
                 // This box has no Quaterturn exception. Every key goes through validateDecimal,
                 // and a "." is refused while the box is empty.
                 if (txtAvailableActTorque.SelectionLength > 0)
-                    strChar = txtAvailableActTorque.Text.Replace(txtAvailableActTorque.SelectedText, e.KeyChar.ToString());
+                    strChar = txtAvailableActTorque.Text.Remove(txtAvailableActTorque.SelectionStart, txtAvailableActTorque.SelectionLength).Insert(txtAvailableActTorque.SelectionStart, e.KeyChar.ToString());
                 else
                     strChar = txtAvailableActTorque.Text.Insert(txtAvailableActTorque.SelectionStart, e.KeyChar.ToString());
 
