@@ -23,7 +23,7 @@ namespace MelvaRo.Forms
                 // it is inserted at the caret. Either way, validation sees the resulting text.
                 if (txtDynamicTorque.SelectionLength > 0)
                 {
-                    sValue = txtDynamicTorque.Text.Replace(txtDynamicTorque.SelectedText, e.KeyChar.ToString());
+                    sValue = txtDynamicTorque.Text.Remove(txtDynamicTorque.SelectionStart, txtDynamicTorque.SelectionLength).Insert(txtDynamicTorque.SelectionStart, e.KeyChar.ToString());
                 }
                 else
                 {
@@ -67,7 +67,7 @@ namespace MelvaRo.Forms
                     // Types 100 and 101 are left out of the mast-less warning.
                     if (Convert.ToInt32(cboActuatorType.SelectedValue) != 101 && Convert.ToInt32(cboActuatorType.SelectedValue) != 100)
                     {
-                        if ((txtMast.Text != "0") || (txtMast.Text != ""))
+                        if ((txtMast.Text != "0") && (txtMast.Text != ""))
                         {
                             if (dMast != 0)
                             {
@@ -84,13 +84,17 @@ namespace MelvaRo.Forms
             }
         }
 
+        private System.Windows.Forms.ToolTip objSafetyFactorToolTip;
+
         /// <summary>
-        /// A new ToolTip is created and attached on every hover.
+        /// One ToolTip is created on the first hover and reused after that.
         /// </summary>
         private void lblSafetyFactor_MouseHover(object sender, System.EventArgs e)
         {
             System.Windows.Forms.ToolTip objToolTip;
-            objToolTip = new System.Windows.Forms.ToolTip();
+            if (objSafetyFactorToolTip == null)
+                objSafetyFactorToolTip = new System.Windows.Forms.ToolTip();
+            objToolTip = objSafetyFactorToolTip;
             objToolTip.SetToolTip((System.Windows.Forms.Control)lblSafetyFactor, "This is an Additional Safety factor over and above, the manufacturer’s recommended Operational Torque (Total Torque)");
         }
 
@@ -320,6 +324,8 @@ namespace MelvaRo.Forms
             }
             // Sizing only happens once bPopActSizeCondition allows it. Even then,
             // SetValuesToProperty runs at the end every time.
+            try
+            {
             if (bPopActSizeCondition == true)
             {
                 if (bFromLoad == false)
@@ -335,7 +341,7 @@ namespace MelvaRo.Forms
                     // A mast value with a decimal point is rounded up to the next whole number,
                     // the same way as the required torque boxes. For example, "4.2" becomes "5".
                     // bDotcontains is set while this happens and cleared afterwards. The unit-102
-                    // conversion right after the rewrite is therefore skipped in this pass.
+                    // conversion right after the rewrite uses the rounded text in this pass.
                     if (txtMast.Text.Contains("."))
                     {
                         if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
@@ -351,7 +357,7 @@ namespace MelvaRo.Forms
                             txtMast.Text = Convert.ToString(Convert.ToInt32(sSplitValue[0]) + 1);
                         if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
                         {
-                            if (bDotcontains == false)
+                            if (bDotcontains == true)
                             {
                                 dMast = Convert.ToDouble(ConvertStemThrust("Nm", "lbs-in", txtMast.Text == string.Empty ? "0" : txtMast.Text));
                             }
@@ -384,13 +390,13 @@ namespace MelvaRo.Forms
                 double dTorque = 0;
                 string sTorque = "Required Valve Torque";
                 // For this brand, valve series 110 and the "other" valve size, the comparison is
-                // against dTorqur instead of the safety-factored torque, and the label stays
-                // "Required Valve Torque".
+                // against dTorqur instead of the safety-factored torque.
                 if (melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.clmelvoLinVeriables.e_Brand.Blue) && melvoLin.ValveConfigStore.Instance().ValveSeriesID == 110 && melvoLin.ValveConfigStore.Instance().ValveSize == melvoLin.clmelvoLinVeriables.OtherValveSize)
                 {
                     if (dDynamicTorque > dTorqur)
                     {
                         dTorque = dDynamicTorque;
+                        sTorque = "Dynamic Torque";
                     }
                     else
                     {
@@ -470,6 +476,11 @@ namespace MelvaRo.Forms
                     lblMsgforsize.Visible = false;
                 }
             }
+            }
+            catch (Exception ex)
+            {
+                frmMsgBox.Show("frmActuator : txtMast_TextChanged -" + ex.Message, frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
+            }
             // Only the call that set the guard clears it. A nested call leaves it for the outer
             // call.
             if (!bFromLoad)
@@ -491,7 +502,7 @@ namespace MelvaRo.Forms
                 string sValue = null;
                 if (txtMast.SelectionLength > 0)
                 {
-                    sValue = txtMast.Text.Replace(txtMast.SelectedText, e.KeyChar.ToString());
+                    sValue = txtMast.Text.Remove(txtMast.SelectionStart, txtMast.SelectionLength).Insert(txtMast.SelectionStart, e.KeyChar.ToString());
                 }
                 else
                 {
