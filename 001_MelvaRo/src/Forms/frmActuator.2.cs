@@ -27,10 +27,10 @@ namespace MelvaRo.Forms
                 string strCalc;
 
                 #region max air supply
-                // Air supply is only converted when both boxes are filled and the unit is not
-                // psig. The conversion goes through bar absolute and back to psig, so the stored
-                // values are always in psig, rounded to 2 decimals.
-                if (txtMaxAirSupply.Text != string.Empty && txtAvailableAirSupply.Text != string.Empty && cboMinAirSupplyUom.Text != "psig")
+                // Air supply is converted when a box is filled and the unit is not psig. The
+                // conversion goes through bar absolute and back to psig, so the stored values are
+                // always in psig, rounded to 2 decimals.
+                if ((txtMaxAirSupply.Text != string.Empty || txtAvailableAirSupply.Text != string.Empty) && cboMinAirSupplyUom.Text != "psig")
                 {
                     double num;
                     // TryParse only gates the conversion. The text is then parsed again without
@@ -309,7 +309,7 @@ namespace MelvaRo.Forms
                                 dMcuTorque = Convert.ToDouble(sActuatorLoad == string.Empty ? "0" : sActuatorLoad);
                             }
 
-                            if (txtValveThrust != "CF") dBasicTorque = Convert.ToDouble(ConvertStemThrust("Nm", "lbs-in", txtValveTorque.Text));
+                            if (txtValveThrust == "CF") dBasicTorque = Convert.ToDouble(ConvertStemThrust("Nm", "lbs-in", txtValveTorque.Text));
                         }
                         else
                         {
@@ -535,9 +535,9 @@ namespace MelvaRo.Forms
                         dSafetyFactor = Convert.ToDouble(txtSafetyFactor.Text == string.Empty ? "1" : txtSafetyFactor.Text);
                         dTorqueWithSafetyFactor = clsObjectClass.objclsActuator.CalcTorqueWithSafetyFactor(dBasicTorque, dSafetyFactor);
 
-                        // Convert.ToInt32 throws on a decimal valve torque such as "12.5". The
-                        // exception goes to the catch block and no result is shown.
-                        txtTorqueWithSafetyFactor.Text = Convert.ToString(Convert.ToInt32(txtValveTorque.Text == "" ? "0" : txtValveTorque.Text) * Convert.ToDouble(txtSafetyFactor.Text == string.Empty ? "1" : txtSafetyFactor.Text));
+                        // The valve torque is read as a decimal, so a value such as "12.5" is
+                        // multiplied by the safety factor as entered.
+                        txtTorqueWithSafetyFactor.Text = Convert.ToString(Convert.ToDouble(txtValveTorque.Text == "" ? "0" : txtValveTorque.Text) * Convert.ToDouble(txtSafetyFactor.Text == string.Empty ? "1" : txtSafetyFactor.Text));
 
 
                     }
