@@ -155,7 +155,8 @@ namespace MelvaRo.Tests
         {
             Run(() =>
             {
-                frmActuator fa = ShowActuator(StartWithValve(NewProjectFile()));
+                MDIMain objMain = StartWithValve(NewProjectFile());
+                frmActuator fa = ShowActuator(objMain);
                 Pick(fa, "cboActTorqueUnit", 102);
                 Pick(fa, "cboActuatorType", 106);
                 Assert.Equal("bar g", Text(fa, "cboMinAirSupplyUom"));
@@ -164,6 +165,15 @@ namespace MelvaRo.Tests
                 Type(fa, "txtSafetyFactor", "1.5");
                 Assert.Equal("127", Text(fa, "txtTorqueWithSafetyFactor"));
                 Assert.Empty(Messages);
+
+                // Series 230's MAST is held in Nm (700 for 4"): a new shut-off keeps it 700 Nm,
+                // which is 6196 lbs-in.
+                Call(objMain, "ss_llbl_LinkClicked_1", null, null);
+                Type(clsObjectClass.objfrmSizingSelection, "txtShutOffPress", "100");
+                ShowActuator(objMain);
+                Assert.Equal("700", Text(fa, "txtMast"));
+                Pick(fa, "cboActTorqueUnit", 101);
+                Assert.Equal("6196", Text(fa, "txtMast"));
                 Stop();
             });
         }

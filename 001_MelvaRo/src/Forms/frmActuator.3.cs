@@ -55,7 +55,8 @@ namespace MelvaRo.Forms
 
                     // Conversion happens only for series 230 and 248 with lbs-in chosen. For other
                     // series in lbs-in the value is shown unchanged, and any other unit goes
-                    // through the lbs-in to Nm conversion.
+                    // through the lbs-in to Nm conversion, except series 230 and 248, whose
+                    // value is already in Nm.
                     if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)(clmelvoLinVeriables.ValveBodyTorqueUnit.lbsIn))
                     {
                         if (ValveConfigStore.Instance().ValveSeriesID == 230 || ValveConfigStore.Instance().ValveSeriesID == 248)
@@ -79,7 +80,13 @@ namespace MelvaRo.Forms
                         // ConvertStemThrust rounds to two places and this line rounds again to a
                         // whole number. For example, 100 lbs-in gives 11.29848, then 11.3, then
                         // 11.
-                        txtMast.Text = Convert.ToString(Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", dMast.ToString()))));
+                        if (ValveConfigStore.Instance().ValveSeriesID == 230 || ValveConfigStore.Instance().ValveSeriesID == 248)
+                        {
+                            txtMast.Text = Convert.ToString(dMast);
+                            dMast = dMast * 8.85075;
+                        }
+                        else
+                            txtMast.Text = Convert.ToString(Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", dMast.ToString()))));
                     }
                     this.dMast = dMast;
                     bPopActSizeCondition = true;
