@@ -339,10 +339,10 @@ namespace MelvaRo.Forms
                             double TorquettoLB = 0;
                             if (!string.IsNullOrEmpty(txtBTOReqTorqueWithSF.Text) && !string.IsNullOrEmpty(Torque_RT))
                             {
-                                // Sums the stored open torque and the running box text, then
+                                // Sums the stored open torque and the stored running torque, then
                                 // divides by 8 and rounds. Example: 800 and 240 give 1040 / 8 =
                                 // 130.
-                                TorquettoLB = Math.Round(Convert.ToDouble((Convert.ToDouble(Torque_OT) + Convert.ToDouble(txtRTOReqTorqueWithSF.Text)) / 8));
+                                TorquettoLB = Math.Round(Convert.ToDouble((Convert.ToDouble(Torque_OT) + Convert.ToDouble(Torque_RT)) / 8));
                             }
 
                             if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == Convert.ToInt32(clmelvoLinVeriables.e_Torque_Units.lbfin))
@@ -358,7 +358,7 @@ namespace MelvaRo.Forms
                             {
                                 // Breakaway close is based on the end open text written just
                                 // above, so end open must be filled first.
-                                txtBTCReqTorqueWithSF.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Convert.ToString(txtETOReqTorqueWithSF.Text)))).ToString();
+                                txtBTCReqTorqueWithSF.Text = txtETOReqTorqueWithSF.Text;
                             }
                             else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == Convert.ToInt32(clmelvoLinVeriables.e_Torque_Units.Nm))
                             {
@@ -413,7 +413,7 @@ namespace MelvaRo.Forms
                             double TorquettoLB = 0;
                             if (!string.IsNullOrEmpty(txtBTOReqTorqueWithSF.Text) && !string.IsNullOrEmpty(Torque_RT))
                             {
-                                TorquettoLB = Math.Round(Convert.ToDouble((Convert.ToDouble(Torque_OT) + Convert.ToDouble(txtRTOReqTorqueWithSF.Text)) / 8));
+                                TorquettoLB = Math.Round(Convert.ToDouble((Convert.ToDouble(Torque_OT) + Convert.ToDouble(Torque_RT)) / 8));
                             }
 
                             if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == Convert.ToInt32(clmelvoLinVeriables.e_Torque_Units.lbfin))
@@ -427,7 +427,7 @@ namespace MelvaRo.Forms
 
                             if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == Convert.ToInt32(clmelvoLinVeriables.e_Torque_Units.lbfin))
                             {
-                                txtBTCReqTorqueWithSF.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Convert.ToString(txtETOReqTorqueWithSF.Text)))).ToString();
+                                txtBTCReqTorqueWithSF.Text = txtETOReqTorqueWithSF.Text;
                             }
                             else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == Convert.ToInt32(clmelvoLinVeriables.e_Torque_Units.Nm))
                             {
