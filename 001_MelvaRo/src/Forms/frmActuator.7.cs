@@ -499,12 +499,8 @@ namespace MelvaRo.Forms
                     }
                     // A blank dynamic torque fails only when a valve series is set. The CRANE
                     // brand is exempt.
-                    if (txtDynamicTorque.Text == string.Empty && valveSeriesID != 0)
+                    if (txtDynamicTorque.Text == string.Empty && valveSeriesID != 0 && melvoLin.ValveConfigStore.Instance().BrandID != Convert.ToInt32(melvoLin.clmelvoLinVeriables.e_Brand.CRANE))
                     {
-                        if (melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.clmelvoLinVeriables.e_Brand.CRANE) && txtDynamicTorque.Text == string.Empty)
-                        {
-                            return true;
-                        }
                         return false;
                     }
                     else
