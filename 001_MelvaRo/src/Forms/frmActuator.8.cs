@@ -422,8 +422,11 @@ namespace MelvaRo.Forms
                         {
                             // For trims other than high pressure recovery, the required torque is
                             // the valve torque from the factors and shut-off pressure plus the MCU
-                            // torque, and the dynamic torque is zero. iAppFactorID, iFreFactID and
-                            // dTorqur still hold their values from before this call at this point.
+                            // torque, and the dynamic torque is zero. The factor and MCU ids are
+                            // first re-read from the restored controls.
+                            iAppFactorID = Convert.ToInt32(cboApplicationFactor.SelectedValue);
+                            iFreFactID = Convert.ToInt32(cboFrequencyFactor.SelectedValue);
+                            iMCUId = melvoLin.ValveConfigStore.Instance().McuID;
                             strTorqueReq = Convert.ToString(Convert.ToDouble(objclsActuator.CalcValveTorque(iAppFactorID, iFreFactID, dShutOffPress)) + objclsActuator.PopActMCUTorque(iMCUId, dTorqur));
                             sdynamictorque = "0";
                         }
@@ -580,6 +583,17 @@ namespace MelvaRo.Forms
                     txtMaxAirSupply.Enabled = true;
                     cboSupplyVoltage.BringToFront();
                     txtCustumSupplyVoltage.SendToBack();
+                    lblSupplyVoltage.Visible = false;
+                    cboSupplyVoltage.Visible = false;
+                    Setlocation();
+                    txtCustumSupplyVoltage.Visible = false;
+                    txtAvailableAirSupply.Visible = true;
+                    lblAvaiAirSupply.Visible = true;
+                    lblUom.Visible = true;
+                    cboMinAirSupplyUom.Visible = true;
+                    txtMaxAirSupply.Visible = true;
+                    lblMaxAirSupplyUOM.Visible = true;
+                    lblMaxAirSupply.Visible = true;
                 }
                 else
                 {
@@ -633,13 +647,13 @@ namespace MelvaRo.Forms
                     if (drActuator["ActTypeID"].ToString() != ((int)DatabaseValues.ActuatorType.customActuatorId).ToString())
                     {
                         // Air supplies in another unit are converted to psig and kept to 2
-                        // decimals. Both boxes must be filled for the conversion. Otherwise the
-                        // values are taken as psig, with blanks defaulting to a maximum of 120 and
-                        // an available supply of 80.
-                        if (txtMaxAirSupply.Text != string.Empty && txtAvailableAirSupply.Text != string.Empty && cboMinAirSupplyUom.Text != "psig")
+                        // decimals. Blanks default to a maximum of 120 and an available supply
+                        // of 80 psig. With both boxes blank or a psig unit, the values are taken
+                        // as psig.
+                        if ((txtMaxAirSupply.Text != string.Empty || txtAvailableAirSupply.Text != string.Empty) && cboMinAirSupplyUom.Text != "psig")
                         {
-                            dMaxAirSup = Math.Round(objUnitconversion.convertPressureFromBarA(objUnitconversion.convertPressureToBarA(Convert.ToDouble(txtMaxAirSupply.Text), Convert.ToString(cboMinAirSupplyUom.SelectedValue)), "psig"), 2);
-                            dAviAirSup = Math.Round(objUnitconversion.convertPressureFromBarA(objUnitconversion.convertPressureToBarA(Convert.ToDouble(txtAvailableAirSupply.Text), Convert.ToString(cboMinAirSupplyUom.SelectedValue)), "psig"), 2);
+                            dMaxAirSup = txtMaxAirSupply.Text == string.Empty ? 120 : Math.Round(objUnitconversion.convertPressureFromBarA(objUnitconversion.convertPressureToBarA(Convert.ToDouble(txtMaxAirSupply.Text), Convert.ToString(cboMinAirSupplyUom.SelectedValue)), "psig"), 2);
+                            dAviAirSup = txtAvailableAirSupply.Text == string.Empty ? 80 : Math.Round(objUnitconversion.convertPressureFromBarA(objUnitconversion.convertPressureToBarA(Convert.ToDouble(txtAvailableAirSupply.Text), Convert.ToString(cboMinAirSupplyUom.SelectedValue)), "psig"), 2);
 
                             // After conversion, values just under a standard supply are snapped
                             // onto it, so a lookup by supply finds the listed row. For example
@@ -721,8 +735,7 @@ namespace MelvaRo.Forms
                         }
                         string strTorqueReq = string.Empty;
                         // Factor and MCU ids are re-read from the now-restored controls. The
-                        // earlier calculation at the top of this method ran with the previous
-                        // values.
+                        // earlier calculation above read them the same way.
                         iAppFactorID = Convert.ToInt32(cboApplicationFactor.SelectedValue);
                         iFreFactID = Convert.ToInt32(cboFrequencyFactor.SelectedValue);
                         iMCUId = melvoLin.ValveConfigStore.Instance().McuID;
