@@ -662,6 +662,10 @@ namespace MelvaRo.Forms
                 {
                     pressCol = "150";
                 }
+                else if (dblShutOffPress > 150)
+                {
+                    pressCol = "150";
+                }
 
 
 
