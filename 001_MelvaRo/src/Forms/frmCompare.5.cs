@@ -819,7 +819,7 @@ namespace MelvaRo.Forms
                     // Accessories are fetched as nine sub-sections, each with its own header row.
                     // Brands 101 and 102 fetch the same ids but in a different order, and the grid
                     // shows blocks in merge order. For any other brand the DataSet stays empty, so
-                    // diff mode binds nothing and all-rows mode binds a table with no columns.
+                    // neither diff mode nor all-rows mode binds anything.
                     case 4:
                         {
                             if (c1FlexGrid1.DataSource != null)
@@ -997,7 +997,7 @@ namespace MelvaRo.Forms
                                     c1FlexGrid1.DataSource = dtCopyAccDiff;
                                 }
                             }
-                            else
+                            else if (dtCopyAccAll.Columns.Count > 2)
                             {
                                 dtCopyAccAll.Columns[1].Caption = headerFirstLineItemDesc;
                                 dtCopyAccAll.Columns[2].Caption = headerSecondLineItemDesc;
