@@ -315,9 +315,9 @@ namespace MelvaRo.Forms
 
                     if (RevisionFirstComboChange == false)
                     {
-                        // The default left value is the row count minus one. With revisions 0,1,2
-                        // this gives 2, the highest revision.
-                        LeftComboRevision = dt.Rows.Count - 1;
+                        // The default left value is the revision in the last row, the highest
+                        // revision. With revisions 0,1,2 this gives 2.
+                        LeftComboRevision = Convert.ToInt32(dt.Rows[dt.Rows.Count - 1][0]);
                     }
                     else
                     {
@@ -476,7 +476,7 @@ namespace MelvaRo.Forms
                     Row = dtTRan.NewRow();
                     Row["Attribute"] = "TempUOM";
                     Row["FirstData"] = dtBuildFirst.Rows[0]["TempUOM"];
-                    Row["SecondData"] = dtBuildSecond.Rows[0]["TempUOM"];
+                    Row["SecondData"] = dtBuildSecond.Rows.Count > 0 ? dtBuildSecond.Rows[0]["TempUOM"] : "";
                     dtTRan.Rows.Add(Row);
                 }
 
@@ -673,7 +673,7 @@ namespace MelvaRo.Forms
                     Row = dtTRan.NewRow();
                     Row["Attribute"] = "PipeSizeuom";
                     Row["FirstData"] = dtBuildFirst.Rows[0]["PipeSizeuom"];
-                    Row["SecondData"] = dtBuildSecond.Rows[0]["PipeSizeuom"];
+                    Row["SecondData"] = dtBuildSecond.Rows.Count > 0 ? dtBuildSecond.Rows[0]["PipeSizeuom"] : "";
                     dtTRan.Rows.Add(Row);
                 }
 
