@@ -677,7 +677,7 @@ namespace MelvaRo.Forms
                 }
                 // Setting Project_Info.CustomerID to 0 removes the project's reference to this
                 // key; 0 is also the value customerID uses for "no record".
-                if (intCustomerID == customerId)
+                if (Result == DialogResult.Yes && intCustomerID == customerId)
                 {
                     Str = "UPDATE PROJECT_INFO SET CustomerID =0";
                     clsObjectClass.objclsCommon.ExecuteQuery(Str, melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.sProjectConnString);
@@ -696,8 +696,8 @@ namespace MelvaRo.Forms
         }
 
         /// <summary>
-        /// Checks the name, then saves through SaveCustomerData. Afterwards the panel is cleared
-        /// and locked, and the buttons return to the browse state.
+        /// Checks the name, then saves through SaveCustomerData. After a successful save the panel
+        /// is cleared and locked, and the buttons return to the browse state.
         /// </summary>
         private void btnSave_Click(object sender, EventArgs e)
         {
@@ -718,13 +718,15 @@ namespace MelvaRo.Forms
                 // customerID 0 takes the insert branch; every other value updates that key.
                 if (Convert.ToString(customerID) == "" || Convert.ToString(customerID) == "0")
                 {
-                    SaveCustomerData(0, txtCustomerName.Text, txtEmail.Text, txtPhoneNo.Text, txtFaxNo.Text, txtAddress.Text, Convert.ToString(cboCountry.Text), CountryID);
+                    if (!SaveCustomerData(0, txtCustomerName.Text, txtEmail.Text, txtPhoneNo.Text, txtFaxNo.Text, txtAddress.Text, Convert.ToString(cboCountry.Text), CountryID))
+                        return;
                     ClearTextData();
                     txtCustomerName.Focus();
                 }
                 else
                 {
-                    SaveCustomerData(Convert.ToInt32(customerID), txtCustomerName.Text, txtEmail.Text, txtPhoneNo.Text, txtFaxNo.Text, txtAddress.Text, Convert.ToString(cboCountry.Text), CountryID);
+                    if (!SaveCustomerData(Convert.ToInt32(customerID), txtCustomerName.Text, txtEmail.Text, txtPhoneNo.Text, txtFaxNo.Text, txtAddress.Text, Convert.ToString(cboCountry.Text), CountryID))
+                        return;
                     ClearTextData();
                     txtCustomerName.Focus();
                 }
@@ -815,7 +817,16 @@ namespace MelvaRo.Forms
                 Help.ShowHelp(this, melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.sDBPath + "\\Help" + "\\DrateLix.chm", HelpNavigator.TopicId, "10");
             }
             else
-                System.Diagnostics.Process.Start(melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.sDBPath + "\\Help" + @"\DrateLix.chm");
+            {
+                try
+                {
+                    System.Diagnostics.Process.Start(melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.sDBPath + "\\Help" + @"\DrateLix.chm");
+                }
+                catch (Exception helpEx)
+                {
+                    frmMsgBox.Show("frmCustomer : frmCustomer_HelpRequested -" + helpEx.Message, frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
+                }
+            }
         }
 
     #region Dispose
