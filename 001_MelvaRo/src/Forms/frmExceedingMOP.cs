@@ -30,9 +30,9 @@ namespace MelvaRo.Forms
         private void BtnSubmit_Click(object sender, EventArgs e)
         {
             clmelvoLinVeriables.MOP_ReSize = false;
-            // The flag becomes true when either option is checked and stays false only if neither
-            // is.
-            if (this.RbtnReSize.Checked || this.RbtnReducePr.Checked)
+            // The flag becomes true only when the re-size option is checked and stays false
+            // otherwise.
+            if (this.RbtnReSize.Checked)
             {
                 clmelvoLinVeriables.MOP_ReSize = true;
             }
