@@ -369,6 +369,8 @@ namespace MelvaRo.Forms
 					// The StreamWriter creates or overwrites the file as soon as it is
 					// constructed, before any query runs.
 					StreamWriter sw = new StreamWriter(txtFileName.Text);
+					try
+					{
 					sw.Write(innerStr);
 
 					objConnection.ConnectionString = melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.sProjectConnString;
@@ -407,11 +409,12 @@ namespace MelvaRo.Forms
 						grdItem.Row = iCtrC;
 						if (Convert.ToBoolean(grdItem.Columns[0].Value))
 						{
-							// This query has no Revision filter and each read overwrites innerStr,
-							// so the LineItem tag written after the loop comes from the last row
-							// the reader returns; Convert.ToInt16 throws for IDs above 32767.
+							// This query has no Revision filter and each read overwrites innerStr;
+							// the rows come in Revision order, so the LineItem tag written after
+							// the loop comes from the highest revision; Convert.ToInt16 throws
+							// for IDs above 32767.
 							query = "SELECT LineItemDescription,LineItemID,LineItemGUID, ProductID ,BrandID,ConfigStatus,StatusChars,Rank FROM LineIndex WHERE LineItemID="
-							+ Convert.ToInt16(grdItem.Columns["LineItemID"].Value).ToString();
+							+ Convert.ToInt16(grdItem.Columns["LineItemID"].Value).ToString() + " ORDER BY Revision";
 							objSQLCommand.CommandText = query;
 							objSQLCommand.Connection = objConnection;
 							objRecordset = objSQLCommand.ExecuteReader();
@@ -424,7 +427,7 @@ namespace MelvaRo.Forms
 								// not the project connection.
 								Brand = "SELECT BrandName FROM Brands_Ref WHERE Brandid = " + objRecordset["BrandID"];
 								sBrand = clsObjectClass.objclsCommon.GetQueryValue(Brand, melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.sInputConnString).ToString();
-								innerStr = "<LineItem LineNo=\"" + objRecordset["LineItemID"] + " \" Description=\"" + HttpUtility.HtmlEncode(Convert.ToString(objRecordset["LineItemDescription"])) + "\" Brand=\"" + sBrand + "\" GUID=\"" + objRecordset["LineItemGUID"] + "\" ProductType=\"" + objRecordset["ProductID"] + "\" Rank=\"" + objRecordset["Rank"] + "\">";
+								innerStr = "<LineItem LineNo=\"" + objRecordset["LineItemID"] + " \" Description=\"" + HttpUtility.HtmlEncode(Convert.ToString(objRecordset["LineItemDescription"])) + "\" Brand=\"" + HttpUtility.HtmlEncode(sBrand) + "\" GUID=\"" + objRecordset["LineItemGUID"] + "\" ProductType=\"" + objRecordset["ProductID"] + "\" Rank=\"" + objRecordset["Rank"] + "\">";
 								#endregion Brand
 							}
 							sw.Write(innerStr);
@@ -509,8 +512,12 @@ namespace MelvaRo.Forms
 					}
 					innerStr = "</PROJECT>";
 					sw.Write(innerStr);
+					}
+					finally
+					{
 					sw.Close();
 					objConnection.Close();
+					}
 					// The bar runs only after the file is closed, so it shows nothing of the
 					// export itself; Maximum is the path's character count while the loop steps
 					// 100 times.
@@ -636,7 +643,16 @@ namespace MelvaRo.Forms
 				Help.ShowHelp(this, melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.sDBPath + "\\Help\\DrateLix.chm", HelpNavigator.TopicId, "14");
 			}
 			else
-				System.Diagnostics.Process.Start(melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.sDBPath + "\\Help\\DrateLix.chm");
+			{
+				try
+				{
+					System.Diagnostics.Process.Start(melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.sDBPath + "\\Help\\DrateLix.chm");
+				}
+				catch (Exception ex)
+				{
+					frmMsgBox.Show("frmExportNew : frmExportNew_HelpRequested - " + ex.Message, frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
+				}
+			}
 		}
 	}
 }
