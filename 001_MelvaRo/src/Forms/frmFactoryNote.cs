@@ -49,7 +49,7 @@ namespace MelvaRo.Forms
 
         private void txtTitle_TextChanged(object sender, EventArgs e)
         {
-            if (isvaluecheck == true)
+            if (isvaluecheck == true || txtTitle.Focused)
             {
                 istextchange = true;
             }
@@ -57,7 +57,7 @@ namespace MelvaRo.Forms
 
         private void cboAssignedCategory_TextChanged(object sender, EventArgs e)
         {
-            if (isvaluecheck == true)
+            if (isvaluecheck == true || cboAssignedCategory.Focused)
             {
                 istextchange = true;
             }
@@ -65,7 +65,7 @@ namespace MelvaRo.Forms
 
         private void txtNoteDescription_TextChanged(object sender, EventArgs e)
         {
-            if (isvaluecheck == true)
+            if (isvaluecheck == true || txtNoteDescription.Focused)
             {
                 istextchange = true;
             }
@@ -555,7 +555,7 @@ namespace MelvaRo.Forms
 
 
 
-                sColHead = "FactNotesID, GroupID, Category, Description , Title ";
+                sColHead = "FactNotesID, GroupID, Category, Title , Description ";
                 sWidth = "0,0,35,10,10";
                 sAlign = "0,0,50,150,50";
 
@@ -699,7 +699,16 @@ namespace MelvaRo.Forms
                 Help.ShowHelp(this, melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.sDBPath + "\\Help\\Calrivan_Help.chm", HelpNavigator.TopicId, "5");
             }
             else
-                System.Diagnostics.Process.Start(melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.sDBPath + "\\Help\\Calrivan_Help.chm");
+            {
+                try
+                {
+                    System.Diagnostics.Process.Start(melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.sDBPath + "\\Help\\Calrivan_Help.chm");
+                }
+                catch (Exception ex)
+                {
+                    frmMsgBox.Show("Factory Note: frmFactoryNote_HelpRequested " + ex.Message, frmMsgBox.Buttons.OK, frmMsgBox.Icons.Exclamation);
+                }
+            }
         }
     }
 }
