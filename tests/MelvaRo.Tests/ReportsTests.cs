@@ -330,8 +330,14 @@ namespace MelvaRo.Tests
                     Call(frm, "btnSave_Click", null, EventArgs.Empty);
                     foreach (string sConn in arrConn)
                         Assert.Equal(64.5, Convert.ToDouble(Query("SELECT Mw FROM FluidName_Ref WHERE FluidName = 'Glycol Mix'", sConn)));
+                    // A blank name is refused on update too.
+                    Get<Control>(frm, "txtFluidName").Text = "";
+                    Call(frm, "btnSave_Click", null, EventArgs.Empty);
+                    Assert.Equal(64.5, Convert.ToDouble(Query("SELECT Mw FROM FluidName_Ref WHERE FluidName = 'Glycol Mix'", arrConn[1])));
                     Answers.Enqueue(DialogResult.Yes);
                     Call(frm, "btnDelete_Click", null, EventArgs.Empty);
+                    C1.Win.C1TrueDBGrid.C1TrueDBGrid grdFluids = Get<C1.Win.C1TrueDBGrid.C1TrueDBGrid>(frm, "grdFluidData");
+                    Assert.DoesNotContain("Glycol Mix", Enumerable.Range(0, grdFluids.RowCount).Select(i => grdFluids[i, 1].ToString()));
                     Call(frm, "btnClose_Click", null, EventArgs.Empty);
                 });
                 Call(objMain, "fluidDataToolStripMenuItem_Click", null, EventArgs.Empty);

@@ -118,6 +118,9 @@ namespace MelvaRo.Forms
                 objConnection.Open();
                 objCommand.Connection = objConnection;
                 objCommand.CommandType = CommandType.Text;
+                objCommand.Dispose();
+                objConnection.Close();
+                objConnection.Dispose();
 
                 DataTable objData = new DataTable();
                 objData.Clear();
@@ -129,6 +132,13 @@ namespace MelvaRo.Forms
 
                 if (objData.Rows.Count > 0)
                 {
+                    if (txtFluidName.Text.Trim() == "")
+                    {
+                        frmMsgBox.Show("Please Enter Fluid Name", frmMsgBox.Buttons.OK, frmMsgBox.Icons.Info);
+                        txtFluidName.Clear();
+                        txtFluidName.Focus();
+                        return;
+                    }
                     // FluidName_Ref is written first and FluidListName_L second. Each method
                     // catches its own errors, so a failure in the first does not stop the second.
                     // Both rebuild the grid, and only upDateFluidList shows a success message.
@@ -140,7 +150,7 @@ namespace MelvaRo.Forms
                     // --Code to add the records 
                     if (txtFluidName.Text.Trim() == "")
                     {
-                        // Insert path only: a blank or whitespace-only name stops the save before
+                        // A blank or whitespace-only name stops the save before
                         // any query runs. The return skips the button reset at the end of the
                         // method, leaving Save and Cancel enabled.
                         frmMsgBox.Show("Please Enter Fluid Name", frmMsgBox.Buttons.OK, frmMsgBox.Icons.Info);
@@ -166,8 +176,8 @@ namespace MelvaRo.Forms
                     // get the Last FluidID to Increment +1
                     strQuery = "select MAX(FluidID)+1 from FluidName_Ref";
                     // Next free ID taken from FluidName_Ref; with a highest ID of 57 this yields
-                    // 58. It only decides whether the save methods insert, since each of them
-                    // recomputes its own ID from its own table.
+                    // 58. It only decides whether the save methods insert, since SaveFluidData
+                    // recomputes the ID and SaveFluidlListData reuses the one it inserted.
                     int iLastFluidID = Convert.ToInt32(MelvaRo.Classes.clsObjectClass.objclsCommon.GetQueryValue(strQuery, melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.sMydocConnString));
 
                     
@@ -189,9 +199,7 @@ namespace MelvaRo.Forms
                 strQuery = "select * from FluidName_L where FluidID=" + FluidID.ToString() + "";
                 string strQuery2 = "SELECT Max(FluidID)+1 FROM FluidListName_L";
                 int iFluidListID = Convert.ToInt32(MelvaRo.Classes.clsObjectClass.objclsCommon.GetQueryValue(strQuery2, melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.sMydocConnString));
-                // Runs after either path. A blank name returns here before the state reset below,
-                // so on the update path the rows have already been written by the time this check
-                // fires.
+                // Runs after either path. A blank name returns here before the state reset below.
                 if (txtFluidName.Text.Trim() == "")
                 {
                     txtFluidName.Clear();
@@ -223,13 +231,13 @@ namespace MelvaRo.Forms
         /// </summary>
         private void upDateFluidList(int FluidID, double MolecularWeight, double specifiHeatRatio, double SpecificHeatRatioFactor, double CriticalPress, double CriticalTemp, double Acentricfactor, double SoundSpeed, double zra, double minTempVisc, double maxTempVisc, bool ForGas, bool ForLiquid)
         {
+            OleDbConnection objConnection = new OleDbConnection(MelvaRo.Classes.clsObjectClass.objclmelvoLinVeriables.sMydocConnString);
+            OleDbConnection objConnection1 = new OleDbConnection(MelvaRo.Classes.clsObjectClass.objclmelvoLinVeriables.sInputConnString);
+            OleDbCommand objCommand1 = new OleDbCommand();
+            OleDbCommand objCommand = new OleDbCommand();
             try
             {
                 string strQuery = "";
-                OleDbConnection objConnection = new OleDbConnection(MelvaRo.Classes.clsObjectClass.objclmelvoLinVeriables.sMydocConnString);
-                OleDbConnection objConnection1 = new OleDbConnection(MelvaRo.Classes.clsObjectClass.objclmelvoLinVeriables.sInputConnString);
-                OleDbCommand objCommand1 = new OleDbCommand();
-                OleDbCommand objCommand = new OleDbCommand();
                 objConnection.Open();
                 objConnection1.Open();
                 objCommand1.Connection = objConnection1;
@@ -253,6 +261,15 @@ namespace MelvaRo.Forms
             {
                 frmMsgBox.Show("frmFluidData : upDateFluidList -" + Ex.Message, frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
             }
+            finally
+            {
+                objCommand.Dispose();
+                objCommand1.Dispose();
+                objConnection.Close();
+                objConnection1.Close();
+                objConnection.Dispose();
+                objConnection1.Dispose();
+            }
         }
 
 
@@ -264,13 +281,13 @@ namespace MelvaRo.Forms
         /// </summary>
         private void upDateFluidData(int FluidID, int p, string FluidName, double MolecularWeight, double specifiHeatRatio, double SpecificHeatRatioFactor, double CriticalPress, double CriticalTemp, double Acentricfactor)
         {
+            OleDbConnection objConnection = new OleDbConnection(MelvaRo.Classes.clsObjectClass.objclmelvoLinVeriables.sMydocConnString);
+            OleDbConnection objConnection1 = new OleDbConnection(MelvaRo.Classes.clsObjectClass.objclmelvoLinVeriables.sInputConnString);
+            OleDbCommand objCommand = new OleDbCommand();
+            OleDbCommand objCommand1 = new OleDbCommand();
             try
             {
                 string strQuery = "";
-                OleDbConnection objConnection = new OleDbConnection(MelvaRo.Classes.clsObjectClass.objclmelvoLinVeriables.sMydocConnString);
-                OleDbConnection objConnection1 = new OleDbConnection(MelvaRo.Classes.clsObjectClass.objclmelvoLinVeriables.sInputConnString);
-                OleDbCommand objCommand = new OleDbCommand();
-                OleDbCommand objCommand1 = new OleDbCommand();
                 objConnection.Open();
                 objConnection1.Open();
                 objCommand.Connection = objConnection;
@@ -290,6 +307,15 @@ namespace MelvaRo.Forms
             catch (Exception Ex)
             {
                 frmMsgBox.Show("frmFluidData : upDateFluidData -" + Ex.Message, frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
+            }
+            finally
+            {
+                objCommand.Dispose();
+                objCommand1.Dispose();
+                objConnection.Close();
+                objConnection1.Close();
+                objConnection.Dispose();
+                objConnection1.Dispose();
             }
         }
 
@@ -317,8 +343,8 @@ namespace MelvaRo.Forms
 
 
         /// <summary>
-        /// Binds the grid and formats it. Only when the table has rows are the data source, column
-        /// visibility and alignment set. With no rows the grid keeps whatever it showed before,
+        /// Binds the grid and formats it. The data source is always set, but column visibility and
+        /// alignment only when the table has rows. With no rows the grid shows an empty table,
         /// while captions and widths are still applied.
         /// </summary>
         private void CreateDataGrid(DataTable dtFluidData)
@@ -333,11 +359,11 @@ namespace MelvaRo.Forms
                 C1.Win.C1TrueDBGrid.Style styleOdd;
                 C1.Win.C1TrueDBGrid.Style styleEven;
 
+                // The grid gets a copy, so the table passed in can be disposed at the end of
+                // this method without affecting the bound data.
+                this.grdFluidData.DataSource = dtFluidData.Copy();
                 if (dtFluidData.Rows.Count > 0)
                 {
-                    // The grid gets a copy, so the table passed in can be disposed at the end of
-                    // this method without affecting the bound data.
-                    this.grdFluidData.DataSource = dtFluidData.Copy();
                     this.grdFluidData.FetchRowStyles = true;
                     this.grdFluidData.Splits[0].DisplayColumns[Convert.ToInt32(e_FluidData.FluidID)].Visible = false;
                     this.grdFluidData.Splits[0].DisplayColumns[Convert.ToInt32(e_FluidData.FluiidName)].Visible = true;
@@ -353,8 +379,8 @@ namespace MelvaRo.Forms
                     this.grdFluidData.Splits[0].DisplayColumns[Convert.ToInt32(e_FluidData.SoundSpeed)].Visible = false;
                     this.grdFluidData.Splits[0].DisplayColumns[Convert.ToInt32(e_FluidData.ZRA)].Visible = false;
                     this.grdFluidData.Splits[0].DisplayColumns[Convert.ToInt32(e_FluidData.MinTempVis)].Visible = false;
-                    // Columns 10 to 19 are hidden by raw position. In the query's column order
-                    // these are ForGas through MaxTempVisc and the first five FluidListName_L
+                    // Columns 10 to 20 are hidden by raw position. In the query's column order
+                    // these are ForGas through MaxTempVisc and all six FluidListName_L
                     // property copies.
                     this.grdFluidData.Splits[0].DisplayColumns[10].Visible = false;
                     this.grdFluidData.Splits[0].DisplayColumns[11].Visible = false;
@@ -366,6 +392,7 @@ namespace MelvaRo.Forms
                     this.grdFluidData.Splits[0].DisplayColumns[17].Visible = false;
                     this.grdFluidData.Splits[0].DisplayColumns[18].Visible = false;
                     this.grdFluidData.Splits[0].DisplayColumns[19].Visible = false;
+                    this.grdFluidData.Splits[0].DisplayColumns[20].Visible = false;
 
                     // Every column, hidden or not, is centred and locked against resizing by the
                     // user.
@@ -457,18 +484,20 @@ namespace MelvaRo.Forms
             }
             finally
             {
-                // Closes and disposes the Mydoc connection and the command whether the insert
+                // Closes and disposes both connections and the command whether the insert
                 // succeeded or threw.
                 objConnection.Close();
                 objCommand.Dispose();
                 objConnection.Dispose();
+                objConnection1.Close();
+                objConnection1.Dispose();
             }
         }
         /// <summary>
         /// Inserts one FluidListName_L row into both databases when FluidID is above 41, then
-        /// rebuilds the grid. As in SaveFluidData, the stored ID comes from this table's own
-        /// maximum. The rows of the two tables therefore meet in the CreateGridDatatable join only
-        /// while both tables' highest IDs match. Returns false only when an exception is thrown.
+        /// rebuilds the grid. The stored ID is FluidName_Ref's highest ID, the row SaveFluidData
+        /// has just inserted, so the rows of the two tables meet in the CreateGridDatatable join.
+        /// Returns false only when an exception is thrown.
         /// </summary>
         public bool SaveFluidlListData(int FluidID, double MolecularWeight, double SpecificHeatRatio, double SpecificHeatRatioFactor, double CriticalPress, double CriticalTemp, double Acentricfactor, bool ForGas, bool ForLiquid, double SoundSpeed, double ZRA, double MinTempVisco, double MaxTempVisco)
         {
@@ -486,9 +515,9 @@ namespace MelvaRo.Forms
                 if (FluidID > 41)
                 {
                     int iLastFluidListID;
-                    // Same empty-table handling as in SaveFluidData: a NULL maximum becomes 0,
-                    // giving ID 1.
-                    string strQ = " SELECT IIF(ISNULL(MAX(FluidID))=true,0,MAX(FluidID))+1 FROM FluidListName_L";
+                    // Takes FluidName_Ref's highest ID, which SaveFluidData has just inserted; a
+                    // NULL maximum becomes 0.
+                    string strQ = " SELECT IIF(ISNULL(MAX(FluidID))=true,0,MAX(FluidID)) FROM FluidName_Ref";
                     iLastFluidListID = Convert.ToInt32(MelvaRo.Classes.clsObjectClass.objclsCommon.GetQueryValue(strQ, melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.sMydocConnString));
 
                     // ForGas and ForLiquid are written as the unquoted text True or False produced
