@@ -78,8 +78,7 @@ namespace MelvaRo.Forms
         /// </summary>
         public double bmaxCv = 0;
         /// <summary>
-        /// Static IDs copied from the store in Load. iTrimTypeId is assigned only on the Elsato
-        /// branch, so on the other branch it keeps the value from an earlier load, or 0.
+        /// Static IDs copied from the store in Load on both brand branches.
         /// </summary>
         public static int iValveModelId;
         public static int iTrimTypeId;
@@ -194,6 +193,7 @@ namespace MelvaRo.Forms
                     pnlCalrivan_Graph.BringToFront();
                     string strSQL = string.Empty;
                     iValveModelId = melvoLin.ValveConfigStore.Instance().ValveSeriesID;
+                    iTrimTypeId = melvoLin.ValveConfigStore.Instance().TrimTypeID;
                     iValveSizeID = melvoLin.ValveConfigStore.Instance().ValveSize;
                     iFlowCharId = melvoLin.ValveConfigStore.Instance().FlowCharacteristicID;
                     txtCalrivanGValveSeries.Text = GetValveModel(iValveModelId);
@@ -1472,7 +1472,16 @@ namespace MelvaRo.Forms
                 System.Windows.Forms.Help.ShowHelp(this, (clmelvoLinVeriables.objclmelvoLinVariables.sDBPath + "\\Help\\Calrivan_Help.chm"), System.Windows.Forms.HelpNavigator.TopicId, "15");
             }
             else
-                System.Diagnostics.Process.Start(clmelvoLinVeriables.objclmelvoLinVariables.sDBPath + "\\Help\\Calrivan_Help.chm");
+            {
+                try
+                {
+                    System.Diagnostics.Process.Start(clmelvoLinVeriables.objclmelvoLinVariables.sDBPath + "\\Help\\Calrivan_Help.chm");
+                }
+                catch (Exception ex)
+                {
+                    frmMsgBox.Show("FrmGraph: frmGraph_HelpRequested " + ex.Message, frmMsgBox.Buttons.OK, frmMsgBox.Icons.Exclamation);
+                }
+            }
         }
 
         #endregion Help Button
