@@ -49,6 +49,7 @@ namespace MelvaRo.Forms
         /// one caused by grdItems_MouseClick (leave the rows alone).
         /// </summary>
         bool bFlagGrdLinChk = true;
+        bool bImportOk = false;
         public frmImportLib()
         {
             InitializeComponent();
@@ -258,7 +259,8 @@ namespace MelvaRo.Forms
                     clsObjectClass.objMDIMain.bIsFromImport = true;
                     cmdImport.Enabled = false;
                     importData();
-                    frmMsgBox.Show("Copied successfully from library.", frmMsgBox.Buttons.OK, frmMsgBox.Icons.Info);
+                    if (bImportOk)
+                        frmMsgBox.Show("Copied successfully from library.", frmMsgBox.Buttons.OK, frmMsgBox.Icons.Info);
                     cmdImport.Enabled = true;
                 }
                 else if (sRetMsg[1] == e_ResOfDesc.Exist.ToString())//Resoponse for check the Description Column
@@ -270,8 +272,8 @@ namespace MelvaRo.Forms
                     DialogResult result = melvoLin.clsCommon.InputBox("Copy From Library", "Enter Description", ref sDescRes); //to copy the config we need to enter unique description
                     if (result == DialogResult.OK)
                     {
-                        // Quotes are doubled here before IsDescriptionPresent runs.
-                        sDescRes = sDescRes.Trim().Replace("'", "''");
+                        // Surrounding spaces are trimmed here before IsDescriptionPresent runs.
+                        sDescRes = sDescRes.Trim();
                         if (IsDescriptionPresent(sDescRes))
                         {
                             frmMsgBox.Show("Description already Present", frmMsgBox.Buttons.OK, frmMsgBox.Icons.Info);
@@ -296,14 +298,14 @@ namespace MelvaRo.Forms
                     // Moves the grid cursor to the row reported by IsDescription and gives the
                     // grid focus.
                     grdItems.Row = Convert.ToInt32(sRetMsg[0].ToString());
-                    grdItems.Col = Convert.ToInt32(e_GridColName.NewDescription);
+                    grdItems.Col = Convert.ToInt32(e_GridColName.Description);
                     grdItems.Focus();
                 }
                 else if (sRetMsg[1] == e_ResOfDesc.Empty.ToString())//Resoponse for check the Description Column
                 {
                     frmMsgBox.Show("Please Enter Description... ", frmMsgBox.Buttons.OK, frmMsgBox.Icons.Info);
                     grdItems.Row = Convert.ToInt32(sRetMsg[0].ToString());
-                    grdItems.Col = Convert.ToInt32(e_GridColName.NewDescription);
+                    grdItems.Col = Convert.ToInt32(e_GridColName.Description);
                     grdItems.Focus();
                 }
             }
@@ -315,6 +317,7 @@ namespace MelvaRo.Forms
         /// </summary>
         public void importData()
         {
+            bImportOk = false;
             try
             {
                 // For each ticked row, copies the library item's rows from every table in the
@@ -387,12 +390,15 @@ namespace MelvaRo.Forms
                         }
                         // Reading used the default temp database; the inserts go to the temp
                         // database on a separate connection that carries the transaction.
+                        conn.Close();
                         conn = new OleDbConnection(clmelvoLinVeriables.objclmelvoLinVariables.sTempConnString);
                         if (conn.State != ConnectionState.Open)
                         {
                             conn.Open();
                         }
                         myTrans = conn.BeginTransaction();
+                        try
+                        {
                         foreach (DataTable dt in ValveConfigStore.Instance().GlobalDataSet.Tables)
                         {
                             if (dt.Rows.Count > 0)
@@ -463,6 +469,16 @@ namespace MelvaRo.Forms
                         // project database with the new ID before the transaction is committed.
                         clsObjectClass.objMDIMain.RetriveGraphFromDefault(sLineItemId, clmelvoLinVeriables.objclmelvoLinVariables.sDefaultTempConnString, clmelvoLinVeriables.objclmelvoLinVariables.sProjectConnString, maxLineIndex);
                         myTrans.Commit();
+                        }
+                        catch
+                        {
+                            myTrans.Rollback();
+                            throw;
+                        }
+                        finally
+                        {
+                            conn.Close();
+                        }
                     }
                 }
 
@@ -479,6 +495,7 @@ namespace MelvaRo.Forms
                 objMDIMain.RecreateTree();
                 objMDIMain.RefreshTree();
                 Application.DoEvents();
+                bImportOk = true;
                 Close();
             }
             catch (Exception ex)
@@ -571,9 +588,9 @@ namespace MelvaRo.Forms
         }
         /// <summary>
         /// Same copy as importData, but every ticked row's LineIndex description becomes
-        /// NewDescription + "-[0]" (for example "Gate-[0]"). This path has no try/catch, no Rank
-        /// update, no Selection adjustment and no ItemInfo or ItemFactoryNotes handling; only the
-        /// first row of each table gets the new ID and revision 0.
+        /// NewDescription + "-[0]" (for example "Gate-[0]"). This path has no Rank update, no
+        /// Selection adjustment and no ItemInfo handling; only the first row of each table, and
+        /// every ItemFactoryNotes row, gets the new ID and revision 0.
         /// </summary>
         public void ImportdataForNewDescription(string NewDescription)
         {
@@ -603,12 +620,15 @@ namespace MelvaRo.Forms
                         OleDbDataAdapter da = new OleDbDataAdapter(sQuery, conn);
                         da.Fill(ValveConfigStore.Instance().GlobalDataSet, dt.TableName);
                     }
+                    conn.Close();
                     conn = new OleDbConnection(clmelvoLinVeriables.objclmelvoLinVariables.sTempConnString);
                     if (conn.State != ConnectionState.Open)
                     {
                         conn.Open();
                     }
                     myTrans = conn.BeginTransaction();
+                    try
+                    {
                     foreach (DataTable dt in ValveConfigStore.Instance().GlobalDataSet.Tables)
                     {
                         if (dt.Rows.Count > 0)
@@ -625,6 +645,14 @@ namespace MelvaRo.Forms
                             }
                             dt.Rows[0]["LineItemID"] = maxLineIndex;
                             dt.Rows[0]["Revision"] = 0;
+                            if (dt.TableName == "ItemFactoryNotes")
+                            {
+                                for (int iRow = 0; iRow < dt.Rows.Count; iRow++)
+                                {
+                                    dt.Rows[iRow]["LineItemID"] = maxLineIndex;
+                                    dt.Rows[iRow]["Revision"] = 0;
+                                }
+                            }
                             foreach (DataRow dr in dt.Rows)
                             {
                                 DataTable dtInsert = dt.Clone();
@@ -642,6 +670,16 @@ namespace MelvaRo.Forms
                     }
                     // Commits this item's inserts before the loop moves on to the next ticked row.
                     myTrans.Commit();
+                    }
+                    catch
+                    {
+                        myTrans.Rollback();
+                        throw;
+                    }
+                    finally
+                    {
+                        conn.Close();
+                    }
                 }
             }
             // Same refresh as at the end of importData: count the latest revision of each item,
@@ -666,7 +704,16 @@ namespace MelvaRo.Forms
             if ((System.IO.Directory.Exists(clmelvoLinVeriables.objclmelvoLinVariables.sDBPath + "\\Help")))
                 Help.ShowHelp(this, clmelvoLinVeriables.objclmelvoLinVariables.sDBPath + "\\Help\\Calrivan_Help.chm", HelpNavigator.TopicId, "8");
             else
-                System.Diagnostics.Process.Start(clmelvoLinVeriables.objclmelvoLinVariables.sDBPath + "\\Help\\Calrivan_Help.chm");
+            {
+                try
+                {
+                    System.Diagnostics.Process.Start(clmelvoLinVeriables.objclmelvoLinVariables.sDBPath + "\\Help\\Calrivan_Help.chm");
+                }
+                catch (Exception ex)
+                {
+                    frmMsgBox.Show("frmImportLib : frmImportLib_HelpRequested - " + ex.Message, frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
+                }
+            }
         }
         #endregion
     }
