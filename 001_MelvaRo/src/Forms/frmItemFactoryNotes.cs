@@ -191,7 +191,7 @@ namespace MelvaRo.Forms
 
             strQuery = "SELECT  groupID, '' as Category,'',FactNotesID,Title,Description FROM ItemFactoryNotes "
             + " WHERE LineItemID=" + ValveConfigStore.Instance().CurrentLineItem.ToString()
-            + " AND IsCustomFactory = true And Revision=(SELECT MAX(Revision)  FROM ItemFactoryNotes)" + ValveConfigStore.Instance().Revision + "  " + strTitle;
+            + " AND IsCustomFactory = true And Revision=" + ValveConfigStore.Instance().Revision + "  " + strTitle;
 
             datTDisplay = clsObjectClass.objclsCommon.FillDataTable(strQuery, clmelvoLinVeriables.objclmelvoLinVariables.sProjectConnString);
             if (datTDisplay.Rows.Count > 0)
@@ -361,6 +361,7 @@ namespace MelvaRo.Forms
                     txtRemarkFactoryNote.Text = "";
                     ValveConfigStore.Instance().dtFactoryNotes.Rows.RemoveAt(i);
                     ValveConfigStore.Instance().dtFactoryNotes.AcceptChanges();
+                    i--;
                 }
             }
         }
@@ -656,7 +657,7 @@ namespace MelvaRo.Forms
                 {
                     if (Convert.ToInt32(ValveConfigStore.Instance().GlobalDataSet.Tables["ItemFactoryNotes"].Rows[count]["FactNotesID"]) > 131)
                     {
-                        string sqlQuery = "UPDATE ItemFactoryNotes SET Remarks='" + ValveConfigStore.Instance().GlobalDataSet.Tables["ItemFactoryNotes"].Rows[count]["Remarks"]?.ToString().Replace("'", "''") + "'   WHERE FactNotesID=" + ValveConfigStore.Instance().GlobalDataSet.Tables["ItemFactoryNotes"].Rows[count]["FactNotesID"]?.ToString() + " ";
+                        string sqlQuery = "UPDATE ItemFactoryNotes SET Remarks='" + ValveConfigStore.Instance().GlobalDataSet.Tables["ItemFactoryNotes"].Rows[count]["Remarks"]?.ToString().Replace("'", "''") + "'   WHERE FactNotesID=" + ValveConfigStore.Instance().GlobalDataSet.Tables["ItemFactoryNotes"].Rows[count]["FactNotesID"]?.ToString() + " AND LineItemID=" + ValveConfigStore.Instance().CurrentLineItem.ToString() + " ";
                         clsObjectClass.objclsCommon.ExecuteQuery(sqlQuery, clmelvoLinVeriables.objclmelvoLinVariables.sProjectConnString);
                     }
                 }
