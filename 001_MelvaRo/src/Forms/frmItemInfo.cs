@@ -760,6 +760,7 @@ namespace MelvaRo.Forms
                 txtRank.Text = Convert.ToString(melvoLin.ValveConfigStore.Instance().Rank);
                 bIsValueSet = false;
                 FillRevisionGrid();
+                melvoLin.ValveConfigStore.Instance().IsItemInfoValueChanged = !melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_IsSavedDataLoading;
             }
 
             catch (Exception ex)
@@ -1098,7 +1099,8 @@ namespace MelvaRo.Forms
         private void txtMinAmbTemp_Leave(object sender, EventArgs e)
         {
 
-            if (txtMinAmbTemp.Text == string.Empty)
+            double dMinTemp;
+            if (txtMinAmbTemp.Text == string.Empty || !double.TryParse(txtMinAmbTemp.Text, out dMinTemp))
                 txtMinAmbTemp.Text = "0";
 
             if ((Convert.ToDouble(txtMinAmbTemp.Text) < 0 || Convert.ToDouble(txtMinAmbTemp.Text) > Convert.ToDouble(txtMaxAmbTemp.Text)))
@@ -1118,7 +1120,8 @@ namespace MelvaRo.Forms
         /// </summary>
         private void txtMaxAmbTemp_Leave(object sender, EventArgs e)
         {
-            if (txtMaxAmbTemp.Text == string.Empty)
+            double dMaxTemp;
+            if (txtMaxAmbTemp.Text == string.Empty || !double.TryParse(txtMaxAmbTemp.Text, out dMaxTemp))
                 txtMaxAmbTemp.Text = "0";
 
             if (Convert.ToDouble(txtMaxAmbTemp.Text) < 0 || Convert.ToDouble(txtMaxAmbTemp.Text) < Convert.ToDouble(txtMinAmbTemp.Text))
