@@ -334,12 +334,14 @@ namespace MelvaRo.Forms
                 // empty list rather than an error.
                 rkSubKey = _mainKey.OpenSubKey(_key);
                 if (rkSubKey == null) CreateRegistrySubKey();
+                else rkSubKey.Close();
                 rkSubKey = _mainKey.OpenSubKey(_key);
                 if (_key != null)
                 {
                     // Names come back in the order the registry enumerates them; BuildMruMenu and
                     // BuildMruRegistry treat the last name as the newest entry.
                     tempNameValues = rkSubKey.GetValueNames();
+                    rkSubKey.Close();
                     foreach (string name in tempNameValues)
                     {
                         Items.Add(name);
@@ -381,6 +383,7 @@ namespace MelvaRo.Forms
                 // the error box is then shown, nameValue is left null and an empty string is
                 // returned.
                 nameValue = rkSubKey.GetValue(_keyName);
+                rkSubKey.Close();
                 returnValue = nameValue.ToString();
             }
             catch (Exception err)
@@ -399,7 +402,7 @@ namespace MelvaRo.Forms
         {
             try
             {
-                _mainKey.CreateSubKey(_key);
+                _mainKey.CreateSubKey(_key).Close();
                 _success = true;
             }
             catch (Exception err)
@@ -468,7 +471,14 @@ namespace MelvaRo.Forms
                 {
                     // DeleteValue throws when no value has that name, so deleting a missing entry
                     // shows the error box and returns false.
-                    rkSubKey.DeleteValue(sValue);
+                    try
+                    {
+                        rkSubKey.DeleteValue(sValue);
+                    }
+                    finally
+                    {
+                        rkSubKey.Close();
+                    }
                     _success = true;
                 }
                 else
@@ -506,6 +516,7 @@ namespace MelvaRo.Forms
                 // Writes under _keyName, so the caller sets KeyName first; an existing value of
                 // that name is overwritten.
                 rkSubKey.SetValue(_keyName, oNameValue, RegType);
+                rkSubKey.Close();
                 _success = true;
             }
             catch (Exception err)
@@ -803,7 +814,7 @@ namespace MelvaRo.Forms
                 // Configures the openDialog field created with the form; that field is set to null
                 // after a successful open.
                 openDialog.DefaultExt = ".ssp";
-                openDialog.Filter = clsObjectClass.objclmelvoLinVeriables.G_sAppTitle + "(.ssp)| * .ssp";
+                openDialog.Filter = clsObjectClass.objclmelvoLinVeriables.G_sAppTitle + "(.ssp)|*.ssp";
                 openDialog.Title = clsObjectClass.objclmelvoLinVeriables.G_sAppTitle + " Open Project";
                 openDialog.Multiselect = false;
                 DialogResult dlg = openDialog.ShowDialog();
@@ -829,9 +840,9 @@ namespace MelvaRo.Forms
                     melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.sProjectFilePath = SelectedFile;
                     clsObjectClass.objclsCommon.GetConnectionForProject(SelectedFile);
                     clsObjectClass.objclsCommon.GetConnectionForProject(melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.sProjectFilePath);
-                    clsObjectClass.objfrmProjectInfo.Checkdate = true;
                     if (clsObjectClass.objfrmProjectInfo == null)
                         clsObjectClass.frmProjectInfo_Instance();
+                    clsObjectClass.objfrmProjectInfo.Checkdate = true;
                     clsObjectClass.objfrmProjectInfo.InitializeForm();
                     clsObjectClass.objfrmItemInfo.checkiteminfo = true;
                     // Sets IsProjectOpenMode on the shared ValveConfigStore instance, as LinkClick
@@ -894,7 +905,16 @@ namespace MelvaRo.Forms
             if(Directory.Exists(melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.sDBPath + "\\Help"))
                 Help.ShowHelp(this, melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.sDBPath + "\\Help\\Calrivan_Help.chm", HelpNavigator.TopicId, "31");
             else
-                System.Diagnostics.Process.Start(melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.sDBPath + "\\Help\\Calrivan_Help.chm");
+            {
+                try
+                {
+                    System.Diagnostics.Process.Start(melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.sDBPath + "\\Help\\Calrivan_Help.chm");
+                }
+                catch (Exception err)
+                {
+                    frmMsgBox.Show("frmMain : frmMain_HelpRequested -" + err.Message, frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
+                }
+            }
         }
 
         /// <summary>
