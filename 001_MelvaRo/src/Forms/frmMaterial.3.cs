@@ -769,14 +769,14 @@ namespace MelvaRo.Forms
                             {
                                 temp2S = Convert.ToInt32(Classes.clsObjectClass.objfrmSizingSelection.cboCalrivanSeatType.SelectedValue);
                             }
-                            // This is the raw max temperature text from the sizing screen, not the
-                            // converted °F value used in the query. Text that is not a number
+                            // This is the max temperature text from the sizing screen, converted
+                            // to °F like the value used in the query. Text that is not a number
                             // throws a FormatException, which is reported by the catch block.
                             // Empty text leaves the value at 0, and 0 never matches any band
                             // below.
                             if (!(string.IsNullOrEmpty(Classes.clsObjectClass.objfrmSizingSelection.txtMaxDesignTemperature.Text)))
                             {
-                                temp4 = Convert.ToDouble(Classes.clsObjectClass.objfrmSizingSelection.txtMaxDesignTemperature.Text);
+                                temp4 = jj.ConvertTemperatureToDegF(Convert.ToDouble(Classes.clsObjectClass.objfrmSizingSelection.txtMaxDesignTemperature.Text), Classes.clsObjectClass.objfrmSizingSelection.cboDesignTempUom.SelectedValue.ToString());
                             }
 
                             // The disc becomes 139 only with seat type 102 and a temperature band
@@ -805,7 +805,7 @@ namespace MelvaRo.Forms
                             }
                             if (!(string.IsNullOrEmpty(Classes.clsObjectClass.objfrmSizingSelection.txtMaxDesignTemperature.Text)))
                             {
-                                temp4 = Convert.ToDouble(Classes.clsObjectClass.objfrmSizingSelection.txtMaxDesignTemperature.Text);
+                                temp4 = jj.ConvertTemperatureToDegF(Convert.ToDouble(Classes.clsObjectClass.objfrmSizingSelection.txtMaxDesignTemperature.Text), Classes.clsObjectClass.objfrmSizingSelection.cboDesignTempUom.SelectedValue.ToString());
                             }
                             // The stem bands are 500–750 for 119, and above 750 up to 800 (body
                             // 102) or 900 (body 101) for 131. The upper edge of 750 belongs to the
@@ -838,7 +838,7 @@ namespace MelvaRo.Forms
                             }
                             if (!(string.IsNullOrEmpty(Classes.clsObjectClass.objfrmSizingSelection.txtMaxDesignTemperature.Text)))
                             {
-                                temp4S = Convert.ToDouble(Classes.clsObjectClass.objfrmSizingSelection.txtMaxDesignTemperature.Text);
+                                temp4S = jj.ConvertTemperatureToDegF(Convert.ToDouble(Classes.clsObjectClass.objfrmSizingSelection.txtMaxDesignTemperature.Text), Classes.clsObjectClass.objfrmSizingSelection.cboDesignTempUom.SelectedValue.ToString());
                             }
                             // The seat becomes 150 under the same body, seat type and temperature
                             // bands as the disc rule above.
@@ -863,7 +863,7 @@ namespace MelvaRo.Forms
                             }
                             if (!(string.IsNullOrEmpty(Classes.clsObjectClass.objfrmSizingSelection.txtMaxDesignTemperature.Text)))
                             {
-                                temp4S = Convert.ToDouble(Classes.clsObjectClass.objfrmSizingSelection.txtMaxDesignTemperature.Text);
+                                temp4S = jj.ConvertTemperatureToDegF(Convert.ToDouble(Classes.clsObjectClass.objfrmSizingSelection.txtMaxDesignTemperature.Text), Classes.clsObjectClass.objfrmSizingSelection.cboDesignTempUom.SelectedValue.ToString());
                             }
                             // For packing, 500 itself falls in the lower band (108), while the
                             // disc and seat rules include 500 in their upper band. Above 500 and
