@@ -286,14 +286,14 @@ namespace MelvaRo.Forms
                             {
                                 foreach(DataRow r1  in dtTemp.Rows)
                                 {
-                                    if(r[1]== r1[1])
+                                    if(object.Equals(r[1], r1[1]))
                                     {
                                         isrowValCheck =  true;                                    
                                     }
                                 }
                                 if (isrowValCheck==false)
                                 {
-                                    isValueChanged = false;
+                                    isValueChanged = true;
                                     break;
                                 }
                                     isrowValCheck = false;
@@ -322,14 +322,14 @@ namespace MelvaRo.Forms
                             {
                                 foreach (DataRow r1 in dtTemp.Rows)
                                 {
-                                    if (r[1] == r1[1])
+                                    if (object.Equals(r[1], r1[1]))
                                     {
                                         isrowValCheck = true;
                                     }
                                 }
                                 if (isrowValCheck == false)
                                 {
-                                    bIsDiscMtrl = false;
+                                    bIsDiscMtrl = true;
                                     break;
                                 }
                                 isrowValCheck = false;
@@ -522,7 +522,7 @@ namespace MelvaRo.Forms
                                 }
                             }
                             else
-                                FindInCombo(ref cboCombo, ValveConfigStore.Instance().DiscMaterialID);
+                                FindInCombo(ref cboCombo, ValveConfigStore.Instance().SeatMaterialID);
                         }
                     }
                     else if (cboCombo.Name == "cboCalrivanBodyBolting" && ValveConfigStore.Instance().NaceComplianceID == 101)
@@ -941,8 +941,8 @@ namespace MelvaRo.Forms
                         }
 
 
-                        // Disc material 139 is chosen when the maximum design temperature, in the
-                        // sizing form's unit, falls in a band. The band is 500 to 800 for body 102
+                        // Disc material 139 is chosen when the maximum design temperature, in
+                        // degF, falls in a band. The band is 500 to 800 for body 102
                         // or 500 to 900 for body 101, with seat type 102 in both cases. For
                         // example, 850 selects 139 with body 101 but not with body 102. Bounds are
                         // inclusive.
@@ -963,7 +963,7 @@ namespace MelvaRo.Forms
                             // band. Text that is not numeric throws and lands in the catch.
                             if (!string.IsNullOrEmpty(objfrmSizingSelection.txtMaxDesignTemperature.Text))
                             {
-                                defTemp = Convert.ToDouble(objfrmSizingSelection.txtMaxDesignTemperature.Text);
+                                defTemp = objclsUnitsConverstion.ConvertTemperatureToDegF(Convert.ToDouble(objfrmSizingSelection.txtMaxDesignTemperature.Text), objfrmSizingSelection.cboDesignTempUom.SelectedValue.ToString());
                             }
                             if (cboCombo.Name == "cboCalrivanDiscMaterial")
 
@@ -998,7 +998,7 @@ namespace MelvaRo.Forms
                             }
                             if (!string.IsNullOrEmpty(objfrmSizingSelection.txtMaxDesignTemperature.Text))
                             {
-                                defTemp = Convert.ToDouble(objfrmSizingSelection.txtMaxDesignTemperature.Text);
+                                defTemp = objclsUnitsConverstion.ConvertTemperatureToDegF(Convert.ToDouble(objfrmSizingSelection.txtMaxDesignTemperature.Text), objfrmSizingSelection.cboDesignTempUom.SelectedValue.ToString());
                             }
                             // For the listed series, stem material resolves to 119 whether or not
                             // the 500 to 750 band matches. The band test only affects which branch
@@ -1056,8 +1056,8 @@ namespace MelvaRo.Forms
                                         || ValveConfigStore.Instance().ValveSeriesID == 218 && ValveConfigStore.Instance().ValveSize > 120
                                         || ValveConfigStore.Instance().ValveSeriesID == 223 && ValveConfigStore.Instance().ValveSize > 119
                                         || ValveConfigStore.Instance().ValveSeriesID == 224 && ValveConfigStore.Instance().ValveSize > 119
-                                        || ValveConfigStore.Instance().ValveSeriesID == 225 && ValveConfigStore.Instance().ValveSize <= 119
-                                        || ValveConfigStore.Instance().ValveSeriesID == 226 && ValveConfigStore.Instance().ValveSize <= 119
+                                        || ValveConfigStore.Instance().ValveSeriesID == 225 && ValveConfigStore.Instance().ValveSize > 114
+                                        || ValveConfigStore.Instance().ValveSeriesID == 226 && ValveConfigStore.Instance().ValveSize > 114
                                         || ValveConfigStore.Instance().ValveSeriesID == 229 && ValveConfigStore.Instance().ValveSize > 120
                                         || ValveConfigStore.Instance().ValveSeriesID == 231 && ValveConfigStore.Instance().ValveSize > 119)
                                             FindInCombo(ref cboCombo, 132);
@@ -1079,7 +1079,7 @@ namespace MelvaRo.Forms
                             }
                             if (!string.IsNullOrEmpty(objfrmSizingSelection.txtMaxDesignTemperature.Text))
                             {
-                                defMaxTemp = Convert.ToDouble(objfrmSizingSelection.txtMaxDesignTemperature.Text);
+                                defMaxTemp = objclsUnitsConverstion.ConvertTemperatureToDegF(Convert.ToDouble(objfrmSizingSelection.txtMaxDesignTemperature.Text), objfrmSizingSelection.cboDesignTempUom.SelectedValue.ToString());
                             }
                             // Seat material 150 uses the same temperature bands as disc material
                             // 139.
@@ -1113,7 +1113,7 @@ namespace MelvaRo.Forms
                             }
                             if (!string.IsNullOrEmpty(objfrmSizingSelection.txtMaxDesignTemperature.Text))
                             {
-                                defMaxTemp = Convert.ToDouble(objfrmSizingSelection.txtMaxDesignTemperature.Text);
+                                defMaxTemp = objclsUnitsConverstion.ConvertTemperatureToDegF(Convert.ToDouble(objfrmSizingSelection.txtMaxDesignTemperature.Text), objfrmSizingSelection.cboDesignTempUom.SelectedValue.ToString());
                             }
                             // Stem packing is 102 above 500 up to 800 or 900, depending on body
                             // material, and 108 at or below 500. Exactly 500 selects 108. Above
