@@ -70,7 +70,7 @@ namespace MelvaRo.Forms
         {
             try
             {
-                squery = "SELECT A.AttributeID,A.AttributeColName,A.AttributeIDColName,A.AttributeTableName,M.Sequence,M.IsMaterial,M.IsVisible FROM ModelConfig M , Attributes A WHERE M.AttributeID=A.AttributeID" + " AND ValveModelID = " + ValveConfigStore.Instance().ValveSeriesID.ToString() + "AND M.IsMaterial=TRUE ORDER BY Sequence ";
+                squery = "SELECT A.AttributeID,A.AttributeColName,A.AttributeIDColName,A.AttributeTableName,M.Sequence,M.IsMaterial,M.IsVisible FROM ModelConfig M , Attributes A WHERE M.AttributeID=A.AttributeID" + " AND ValveModelID = " + ValveConfigStore.Instance().ValveSeriesID.ToString() + " AND M.IsMaterial=TRUE ORDER BY Sequence ";
 
                 dtMain = clsObjectClass.objclsCommon.FillDataTable(squery, clsObjectClass.objclmelvoLinVeriables.sInputConnString);
 
@@ -668,12 +668,12 @@ namespace MelvaRo.Forms
                         return 0;
                     }
                     // Returns 0 when the body material ID is one of the listed values or the seat
-                    // ID is 100. The list repeats 112 and does not contain 101, 102 or 113, so
-                    // those IDs fall through to 1.
+                    // ID is 100. The list does not contain 101 or 102, so those IDs fall
+                    // through to 1.
                     if (!(ValveConfigStore.Instance().BodyMaterialId != 100 && ValveConfigStore.Instance().BodyMaterialId != 103 && ValveConfigStore.Instance().BodyMaterialId != 104
                         && ValveConfigStore.Instance().BodyMaterialId != 105 && ValveConfigStore.Instance().BodyMaterialId != 106 && ValveConfigStore.Instance().BodyMaterialId != 107
                         && ValveConfigStore.Instance().BodyMaterialId != 108 && ValveConfigStore.Instance().BodyMaterialId != 109 && ValveConfigStore.Instance().BodyMaterialId != 110
-                        && ValveConfigStore.Instance().BodyMaterialId != 111 && ValveConfigStore.Instance().BodyMaterialId != 112 && ValveConfigStore.Instance().BodyMaterialId != 112
+                        && ValveConfigStore.Instance().BodyMaterialId != 111 && ValveConfigStore.Instance().BodyMaterialId != 112 && ValveConfigStore.Instance().BodyMaterialId != 113
                         && ValveConfigStore.Instance().BodyMaterialId != 114 && ValveConfigStore.Instance().BodyMaterialId != 115 && ValveConfigStore.Instance().BodyMaterialId != 116)
                         || ValveConfigStore.Instance().SeatMaterialID == 100)
 
