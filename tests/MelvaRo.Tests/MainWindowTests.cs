@@ -182,6 +182,30 @@ namespace MelvaRo.Tests
             });
             Assert.Equal(1L, Convert.ToInt64(Query("SELECT MAX(Revision) FROM LineIndex WHERE LineItemID = 1", sPath)));
         }
+
+        [Fact]
+        public void RevisionKeepsTheDatePickedInTheSaveBox()
+        {
+            string sPath = NewProjectFile();
+            DateTime dtPicked = DateTime.Today.AddDays(-1);
+            Run(() =>
+            {
+                MDIMain objMain = Start(sPath);
+                Call(objMain, "butterflyValveToolStripMenuItem_Click", null, EventArgs.Empty);
+                Call(objMain, "save_Project_Info_ToolStripMenuItem_Click", null, EventArgs.Empty);
+                new clsCommon().ExecuteQuery("UPDATE ItemInfo SET RevisionDate = #" + DateTime.Today.AddDays(-10).ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "#", ConnString(sPath));
+                ValveConfigStore.Instance().IsItemInfoValueChanged = true;
+                MessageActions.Enqueue(box =>
+                {
+                    Find<CheckBox>(box, "Save as Revision").Checked = true;
+                    ((DateTimePicker)typeof(frmMsgBox).GetField("dateTimePickerRevisionDate", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null)).Value = dtPicked;
+                    Find<Button>(box, "Yes").PerformClick();
+                });
+                Call(objMain, "save_Project_Info_ToolStripMenuItem_Click", null, EventArgs.Empty);
+                Stop();
+            });
+            Assert.Equal(dtPicked, Convert.ToDateTime(Query("SELECT RevisionDate FROM ItemInfo WHERE LineItemID = 1 AND Revision = 1", sPath)).Date);
+        }
         [Fact]
         public void UserPreferencesApplyToUserAndProject()
         {

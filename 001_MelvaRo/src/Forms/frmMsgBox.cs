@@ -161,7 +161,7 @@ namespace MelvaRo.Forms
                         break;
                     }
                     else
-                        if (j < 38)
+                        if (j >= 0 && j < 38)
                         {
                             Lines++;
                             // Skips past the break that was found; the loop's own increment then
@@ -674,7 +674,9 @@ namespace MelvaRo.Forms
         private static void ShowRevisionDateComment()
         {
             #region Events
+            chkRevision.CheckedChanged -= new EventHandler(chkRevision_CheckedChanged);
             chkRevision.CheckedChanged += new EventHandler(chkRevision_CheckedChanged);
+            picInvalidteRevisionDate.MouseMove -= new MouseEventHandler(picInvalidteRevisionDate_MouseMove);
             picInvalidteRevisionDate.MouseMove += new MouseEventHandler(picInvalidteRevisionDate_MouseMove);
             // Removing before adding leaves a single ValueChanged and CloseUp handler, even though
             // this runs for every revision dialog.
@@ -683,6 +685,7 @@ namespace MelvaRo.Forms
             dateTimePickerRevisionDate.CloseUp -= new System.EventHandler(dateTimePickerRevisionDate_CloseUp);
             dateTimePickerRevisionDate.ValueChanged += new System.EventHandler(dateTimePickerRevisionDate_ValueChanged);
             dateTimePickerRevisionDate.CloseUp += new System.EventHandler(dateTimePickerRevisionDate_CloseUp);
+            txtRevisionComment.TextChanged -= new EventHandler(txtRevisionComment_TextChanged);
             txtRevisionComment.TextChanged += new EventHandler(txtRevisionComment_TextChanged);
             #endregion
 
@@ -836,13 +839,14 @@ namespace MelvaRo.Forms
             frmMsgBox.msgBoxResult = DialogResult.Yes;
             frmMsgBox.IsRevisionCheck = chkRevision.Checked;
 
-            // The revision date is read from the item form's picker, which
-            // chkRevision_CheckedChanged filled from this dialog's picker. It is stored as day,
+            // The revision date is read from this dialog's picker and copied to the item form's
+            // picker. It is stored as day,
             // abbreviated month and four-digit year in the invariant culture, so the month name
             // does not depend on the user's locale.
             if (chkRevision.Checked)
             {
-                DateTime revDate = clsObjectClass.objfrmItemInfo.dtpRevisionDate.Value;
+                DateTime revDate = dateTimePickerRevisionDate.Value;
+                clsObjectClass.objfrmItemInfo.dtpRevisionDate.Value = revDate;
                 melvoLin.ValveConfigStore.Instance().RevisionDate = revDate.ToString("dd-MMM-yyyy", CultureInfo.InvariantCulture);
             }
             frmMsgBox.IsLoading = false;
@@ -907,6 +911,8 @@ namespace MelvaRo.Forms
             OleDbConnection connection = new OleDbConnection(strConnectionString);
             OleDbCommand command = new OleDbCommand(sqlQuery, connection);
             DataTable rows = MelvaRo.Classes.clsObjectClass.objclsCommon.FillDataTable(sqlQuery, connection);
+            command.Dispose();
+            connection.Dispose();
             // When the line item has no saved revision, no check is made and the warning keeps its
             // current state.
             if (rows.Rows.Count > 0)
