@@ -168,6 +168,7 @@ namespace MelvaRo.Forms
         /// </summary>
         private void cboValveSeries_SelectedIndexChanged(object sender, EventArgs e)
         {
+            bool bIsSelectedIndexChanged1 = true;
             try
             {
             try
@@ -251,7 +252,7 @@ namespace MelvaRo.Forms
                 // The finally block still runs.
                 if (bIsCalculating)
                     return;
-                bool bIsSelectedIndexChanged1 = false;
+                bIsSelectedIndexChanged1 = false;
                 if (!bIsProcessing)
                 {
                     bIsProcessing = true;
@@ -354,11 +355,14 @@ namespace MelvaRo.Forms
             catch (Exception)
             {
                 Cursor = Cursors.Default;
+                if (!bIsSelectedIndexChanged1)
+                    bIsProcessing = false;
             }
         }
             finally
             {
                 isBodyMaterialChange = true;
+                Cursor = Cursors.Default;
             }
         }
 
@@ -565,7 +569,7 @@ namespace MelvaRo.Forms
                     {
                         setReCal();
                     }
-                    else if (ValveConfigStore.Instance().ValveSeriesID != 110 || ValveConfigStore.Instance().ValveSeriesID == 248)
+                    else if (ValveConfigStore.Instance().ValveSeriesID != 110 && ValveConfigStore.Instance().ValveSeriesID != 248)
                     {
                         setReCal();
                     }
@@ -623,7 +627,7 @@ namespace MelvaRo.Forms
 
                 //TFS 1753 - Query fixes
                 DataRow[] drs = dsTemperature.Tables[0].Rows.Cast<DataRow>().Where(row => row["AttributeID"].ToString() == "107").ToArray();
-                string query = " SELECT BodyMaterial,BodyMaterialId FROM BodyMaterial_ref, Temperature WHERE BodyMaterialId IN (SELECT AttrvalueID " +
+                string query = " SELECT BodyMaterial,BodyMaterialId FROM BodyMaterial_ref" + (drs.Length != 0 ? ", Temperature" : "") + " WHERE BodyMaterialId IN (SELECT AttrvalueID " +
                     " FROM NonDependentAttr " +
                     " WHERE AttributeID = 107 " +
                     "AND ValveModelID = " + Convert.ToInt16(cboValveSeries.SelectedValue).ToString() + " )";
