@@ -363,11 +363,11 @@ namespace MelvaRo.Forms
       
         private void cboRating_SelectedIndexChanged(System.Object eventSender, System.EventArgs eventArgs)
         {
+            bool IsProcessAlreadyRunning = false;
             try
             {
                 if (cboRating.SelectedIndex == -1 || cboRating.SelectedValue == null) return;
 
-                bool IsProcessAlreadyRunning = false;
                
                 Int32 custVal;
                 if (bIsProcessing == false)
@@ -510,6 +510,10 @@ namespace MelvaRo.Forms
             }
             catch (Exception)
             {
+                if (IsProcessAlreadyRunning == false)
+                {
+                    bIsProcessing = false;
+                }
             }
             finally
             {
@@ -610,10 +614,10 @@ namespace MelvaRo.Forms
         private void cboRatedCv_SelectedIndexChanged(System.Object eventSender, System.EventArgs eventArgs)
         {
             DataTable tmpTable = new DataTable();
+            bool IsProcessAlreadyRunning = false;
             try
             {
                 if (cboRatedCv.SelectedIndex == -1) return;
-                bool IsProcessAlreadyRunning = false;
                 if (bIsProcessing == false)
                 {
                     bIsProcessing = true;
@@ -707,6 +711,10 @@ namespace MelvaRo.Forms
             }
             catch (Exception ex)
             {
+                if (IsProcessAlreadyRunning == false)
+                {
+                    bIsProcessing = false;
+                }
             }
             finally
             {
@@ -921,9 +929,8 @@ namespace MelvaRo.Forms
             if (IsProcessAlreadyRunning == false)
             {
                 // The S19 size filter runs once, by the outermost handler, with the final
-                // pressure; empty temperature text or a null size would make these conversions
-                // throw.
-                FilterValveSizeForS19(Convert.ToInt32(cboService.SelectedValue), Convert.ToDouble(txtMaxDesignTemperature.Text), Convert.ToDouble(txtDesignPress.Text), Convert.ToDouble(cboValveSize.SelectedValue));
+                // pressure; empty temperature text is read as 0.
+                FilterValveSizeForS19(Convert.ToInt32(cboService.SelectedValue), Convert.ToDouble(txtMaxDesignTemperature.Text == "" ? "0" : txtMaxDesignTemperature.Text), Convert.ToDouble(txtDesignPress.Text), Convert.ToDouble(cboValveSize.SelectedValue));
 
                 bIsProcessing = false;
             }
