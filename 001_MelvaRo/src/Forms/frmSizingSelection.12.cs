@@ -237,9 +237,11 @@ namespace MelvaRo.Forms
                 txtMinDesignTemperature.SelectionStart = 2;
             }
 
-            // This converts the previously stored min value, not the new text. The Leave handler
+            // This converts the new text when it parses. The Leave handler
             // recomputes it from the text.
-            dMINTemperatureInF = objclsUnitConversions.ConvertTemperatureToDegF(dMINTemperatureInF, cboDesignTempUom.SelectedValue.ToString());
+            double dMinText;
+            if (double.TryParse(txtMinDesignTemperature.Text, out dMinText))
+                dMINTemperatureInF = dMinText == 0 ? 0 : objclsUnitConversions.ConvertTemperatureToDegF(dMinText, cboDesignTempUom.SelectedValue.ToString());
             
             if (clmelvoLinVeriables.objclmelvoLinVariables.G_IsSavedDataLoading == false)
             {
@@ -557,12 +559,12 @@ namespace MelvaRo.Forms
             if (clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != 103 && clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != 104)
             {
               CalculateDP(2);
-                // For this row only, the pattern check is skipped when the calculation type is 103
-                // or 104.
-                if (!Regex.IsMatch(((TextBox)sender).Text, "^-?[0-9]{0,6}(\\.[0-9]{0,4})?$|^-?(100)(\\.[0]{1,2})?$"))
-                {
-                    ((TextBox)sender).Text = string.Empty;
-                }
+            }
+
+            // The pattern check runs for every calculation type.
+            if (!Regex.IsMatch(((TextBox)sender).Text, "^-?[0-9]{0,6}(\\.[0-9]{0,4})?$|^-?(100)(\\.[0]{1,2})?$"))
+            {
+                ((TextBox)sender).Text = string.Empty;
             }
 
             txtoutletpreesureoriginalvalue2.Text = txtOutletPressure2.Text;
