@@ -361,6 +361,10 @@ namespace MelvaRo.Tests
                 Calculate(fs);
                 Assert.Contains("Enter Missing Data For Service Condition", Messages);
                 Assert.Equal("", fs.grdSizing[0, 0].ToString());
+                // An outlet pressure above the inlet pressure gives no pressure drop, but the message.
+                Condition(fs, 1, "100", "75", "100", "60");
+                Assert.Contains("Inlet Pressure Should be greater than Outlet Pressure", Messages);
+                Assert.Equal("", Text(fs, "txtPressureDrop1"));
                 Stop();
             });
         }

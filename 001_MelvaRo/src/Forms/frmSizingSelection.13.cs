@@ -289,7 +289,14 @@ namespace MelvaRo.Forms
                         if (txtInletPressure.Text != string.Empty && txtOutletPressure.Text != string.Empty)
                         {
                             txtOutletPressure.BackColor = Color.White;
-                            txtDelPress.Text = (Math.Round(inP - outP, 4)).ToString();
+                            if (inP <= outP)
+                            {
+                                txtOutletPressure.BackColor = Color.Red;
+                                txtDelPress.Text = string.Empty;
+                                messageflag = 1;
+                            }
+                            else
+                                txtDelPress.Text = (Math.Round(inP - outP, 4)).ToString();
 
                         }
                         else
