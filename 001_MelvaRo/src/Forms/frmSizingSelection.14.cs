@@ -201,7 +201,7 @@ namespace MelvaRo.Forms
                                                     txtViscosity.Text = string.Empty;
                                                 }
                                                 if (bIsFromFluidname)
-                                                    arrServicePara[0, txtNo - 1, 1] = -1;
+                                                    arrServicePara[1, txtNo - 1, 1] = -1;
                                             }
                                             if (!(arrServicePara[2, txtNo - 1, 1] != -1 & ((Control)this.pnlServiceCondition).Controls["txtLiquidGF" + txtNo.ToString()].Text != string.Empty) | bIsFromFluidname)
                                             {
@@ -222,7 +222,7 @@ namespace MelvaRo.Forms
                                                     txtDensity.Text = string.Empty;
                                                 }
                                                 if (bIsFromFluidname)
-                                                    arrServicePara[0, txtNo - 1, 1] = -1;
+                                                    arrServicePara[2, txtNo - 1, 1] = -1;
                                             }
 
                                         }
@@ -337,9 +337,9 @@ namespace MelvaRo.Forms
                                                     txtSatPres.Enabled = true;
                                                 }
                                                 if (txtSatPres.Text == string.Empty)
-                                                    txtSatPres.Text = Math.Round(SatPressure, 4).ToString();
+                                                    txtSatPres.Text = Math.Round(PressureUnitChange(SatPressure, cboInletPressureUnit.SelectedValue.ToString(), cboVapourPressUnit.SelectedValue.ToString()), 2).ToString();
                                                 else if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) != (int)eFluidTypes.TwoPhase)
-                                                    txtSatPres.Text = string.Empty;
+                                                    txtSatPres.Text = Math.Round(PressureUnitChange(SatPressure, cboInletPressureUnit.SelectedValue.ToString(), cboVapourPressUnit.SelectedValue.ToString()), 2).ToString();
                                             }
 
                                             else
