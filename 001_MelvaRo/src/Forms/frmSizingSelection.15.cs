@@ -52,10 +52,10 @@ namespace MelvaRo.Forms
                     ClearPreviousData();
                     ClearGridColumns(i);
                     _sizingParameters.IsBackPressure = false;
-                    // Flags are cleared only for conditions 1 to 4. When condition 5 has no flow,
-                    // its flag keeps its earlier value.
-                    if (i != 5)
-                        clmelvoLinVeriables.ExistCondition[i - 1] = false;
+                    // The flag and the stored Cv are cleared for every condition, so a condition
+                    // with no flow keeps no earlier value.
+                    clmelvoLinVeriables.ExistCondition[i - 1] = false;
+                    clmelvoLinVeriables._SizingInputLiquidCVForTwoPhase[i - 1] = 0;
                    
                     //If condition grid has data
                     if (pnlServiceCondition.Controls["txtFlowrate" + i.ToString()].Text != string.Empty)
@@ -180,7 +180,7 @@ namespace MelvaRo.Forms
                     }
                 }
                 // Joins every slot of the array, not only the conditions filled in this run. Slots
-                // for empty conditions keep whatever they held before. With values 12.5 and 0 the
+                // for empty conditions hold 0 after the reset above. With values 12.5 and 0 the
                 // result is ",12.5,0", and the leading comma is stripped below.
                 for (int i = 0; i < clmelvoLinVeriables._SizingInputLiquidCVForTwoPhase.Length; i++)
                 {
@@ -200,10 +200,17 @@ namespace MelvaRo.Forms
             {
                 frmMsgBox.Show("frmSizingSelection : GetInitialDataCalculationForLiquidCalculation() -" + (ex.Message), frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
                 // Writes the log up to the step that failed. The progress lines appended before
-                // each call exist so this file shows where the run stopped.
-                StreamWriter sw = new StreamWriter((clmelvoLinVeriables.objclmelvoLinVariables.sProjectFilePath.Replace(".ssp", "")) + "_LiquidCalculation.txt");
-                sw.Write(err.ToString());
-                sw.Close();
+                // each call exist so this file shows where the run stopped. A failure while
+                // writing here is ignored.
+                try
+                {
+                    StreamWriter sw = new StreamWriter((clmelvoLinVeriables.objclmelvoLinVariables.sProjectFilePath.Replace(".ssp", "")) + "_LiquidCalculation.txt");
+                    sw.Write(err.ToString());
+                    sw.Close();
+                }
+                catch
+                {
+                }
             }
         }
 
@@ -432,9 +439,15 @@ namespace MelvaRo.Forms
             catch (Exception ex)
             {
                 frmMsgBox.Show("frmSizingSelection : GetInitialDataCalculationForLiquidCalculation() -" + (ex.Message), frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
-                StreamWriter sw = new StreamWriter((clmelvoLinVeriables.objclmelvoLinVariables.sProjectFilePath.Replace(".ssp", "")) + "_LiquidCalculation.txt");
-                sw.Write(err.ToString());
-                sw.Close();
+                try
+                {
+                    StreamWriter sw = new StreamWriter((clmelvoLinVeriables.objclmelvoLinVariables.sProjectFilePath.Replace(".ssp", "")) + "_LiquidCalculation.txt");
+                    sw.Write(err.ToString());
+                    sw.Close();
+                }
+                catch
+                {
+                }
             }
         }
         #endregion
