@@ -458,13 +458,19 @@ namespace MelvaRo.Forms
             catch (Exception ex)
             {
                 // The exception text is appended to the log and the log file is written again. A
-                // failure while writing here is not caught.
+                // failure while writing here is ignored.
                 frmMsgBox.Show("frmSizingSelection : GetInitialDataForGasCalculation() -" + ex.Message, frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
-                StreamWriter objstreamWriter = new StreamWriter(clmelvoLinVeriables.objclmelvoLinVariables.sProjectFilePath.Replace(".ssp", "") + "_GasCalculation.txt");
-                sbCal.Append("Exception :" + "\r\n");
-                sbCal.Append(ex.Message + "\r\n");
-                objstreamWriter.Write(sbCal.ToString());
-                objstreamWriter.Close();
+                try
+                {
+                    StreamWriter objstreamWriter = new StreamWriter(clmelvoLinVeriables.objclmelvoLinVariables.sProjectFilePath.Replace(".ssp", "") + "_GasCalculation.txt");
+                    sbCal.Append("Exception :" + "\r\n");
+                    sbCal.Append(ex.Message + "\r\n");
+                    objstreamWriter.Write(sbCal.ToString());
+                    objstreamWriter.Close();
+                }
+                catch
+                {
+                }
 
             }
         }
@@ -501,11 +507,8 @@ namespace MelvaRo.Forms
                         ClearPreviousData();
                         _sizingDataFromUserInput.isRevisedNoiseCalculation = chkRevisedNoiseCalc.Checked;
                         _sizingParameters.IsBackPressure = false;
-                        // Flags for conditions 1 to 4 are reset to false before the check below.
-                        // The fifth flag is never reset here and is only set to true when that row
-                        // has a flow rate.
-                        if (iIndex != 5)
-                            clmelvoLinVeriables.ExistCondition[iIndex - 1] = false;
+                        // Each condition's flag is reset to false before the check below.
+                        clmelvoLinVeriables.ExistCondition[iIndex - 1] = false;
                         if (pnlServiceCondition.Controls["txtFlowrate" + iIndex.ToString()].Text != string.Empty)
                         {
                             // The flag is set only for rows that have a flow rate. Rows without
@@ -641,11 +644,17 @@ namespace MelvaRo.Forms
             catch (Exception ex)
             {
                 frmMsgBox.Show("frmSizingSelection : GetInitialDataForGasCalculation() -" + ex.Message, frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
-                StreamWriter objstreamWriter = new StreamWriter(clmelvoLinVeriables.objclmelvoLinVariables.sProjectFilePath.Replace(".ssp", "") + "_GasCalculation.txt");
-                sbCal.Append("Exception :" + "\r\n");
-                sbCal.Append(ex.Message + "\r\n");
-                objstreamWriter.Write(sbCal.ToString());
-                objstreamWriter.Close();
+                try
+                {
+                    StreamWriter objstreamWriter = new StreamWriter(clmelvoLinVeriables.objclmelvoLinVariables.sProjectFilePath.Replace(".ssp", "") + "_GasCalculation.txt");
+                    sbCal.Append("Exception :" + "\r\n");
+                    sbCal.Append(ex.Message + "\r\n");
+                    objstreamWriter.Write(sbCal.ToString());
+                    objstreamWriter.Close();
+                }
+                catch
+                {
+                }
 
             }
         }
