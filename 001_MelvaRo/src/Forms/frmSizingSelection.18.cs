@@ -214,11 +214,10 @@ namespace MelvaRo.Forms
             _sizingDataFromUserInput.valveSizeUnit = cboPipesizeuom.SelectedValue.ToString();
 
             // Custom sizes are typed in inches, so in mm mode they are scaled by 25.4, e.g. 2
-            // gives 50.8. The check is on the text of either brand's combo, not only the active
-            // one.
+            // gives 50.8. The check is on the text of the active brand's combo only.
             if (_sizingDataFromUserInput.valveSizeUnit == "mm")
             {
-                if (cboCalrivanValveSize.Text == "Custom [DN Custom]" || cboValveSize.Text == "Custom [DN Custom]")
+                if ((melvoLin.ValveConfigStore.Instance().BrandID == 102 && cboCalrivanValveSize.Text == "Custom [DN Custom]") || (melvoLin.ValveConfigStore.Instance().BrandID == 101 && cboValveSize.Text == "Custom [DN Custom]"))
                 {
                     _sizingDataFromUserInput.valveSize = _sizingDataFromUserInput.valveSize * 25.4;
                 }
