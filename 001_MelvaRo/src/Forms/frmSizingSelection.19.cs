@@ -326,8 +326,9 @@ namespace MelvaRo.Forms
                 }
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                frmMsgBox.Show("frmSizingSelection : setFlowrate_onUnitChange() -" + ex.Message, frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
             }
         }
 
@@ -420,7 +421,7 @@ namespace MelvaRo.Forms
             }
             catch (Exception ex)
             {
-
+                frmMsgBox.Show("frmSizingSelection : setTotalFlowrate_onUnitChange() -" + ex.Message, frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
             }
         }
 
@@ -457,15 +458,15 @@ namespace MelvaRo.Forms
                                 (TextBox)((Control)pnlServiceCondition).Controls["txtPressureDrop" + i.ToString()]};
 
                             // In P1 mode only the outlet pressure is converted, and in P2 mode
-                            // only the inlet pressure. Because the counter is 0 for the single box
-                            // in these modes, its original value is read from the inlet original
-                            // box.
+                            // only the inlet pressure. The counter starts at 1 in P1 mode so the
+                            // outlet original box is read, and at 0 otherwise so the inlet
+                            // original box is read.
                             if (clmelvoLinVeriables.objclmelvoLinVariables.G_CalCulationType == "P1")
                                 txtPressure = new TextBox[] { (TextBox)((Control)pnlServiceCondition).Controls["txtOutletPressure" + i.ToString()] };
                             else if (clmelvoLinVeriables.objclmelvoLinVariables.G_CalCulationType == "P2")
                                 txtPressure = new TextBox[] { (TextBox)((Control)pnlServiceCondition).Controls["txtInletPressure" + i.ToString()] };
 
-                            int intCnt = 0;
+                            int intCnt = clmelvoLinVeriables.objclmelvoLinVariables.G_CalCulationType == "P1" ? 1 : 0;
                             foreach (TextBox txtInPress in txtPressure)
                             {
                                 if (txtInPress.Text != string.Empty)
