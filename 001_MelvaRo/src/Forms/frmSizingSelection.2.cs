@@ -462,7 +462,7 @@ namespace MelvaRo.Forms
 
                     DataRow[] rowsTemperature = dsTemperature.Tables[0].Rows.Cast<DataRow>().Where(row => row["AttributeID"].ToString() == "107").ToArray();
 
-                    sQuery = " SELECT BodyMaterial,BodyMaterialId FROM BodyMaterial_ref, Temperature " +
+                    sQuery = " SELECT BodyMaterial,BodyMaterialId FROM BodyMaterial_ref" + (rowsTemperature.Length != 0 ? ", Temperature " : " ") +
                   "WHERE BodyMaterialId IN (SELECT AttrvalueID  FROM NonDependentAttr  " +
                     " WHERE AttributeID = 107 AND ValveModelID = " + Convert.ToInt16(cboCalrivanValveSeries.SelectedValue).ToString() + " )";
 
@@ -486,10 +486,10 @@ namespace MelvaRo.Forms
 
                     foreach (DataRow sRow in dtRatingStd.Rows)
                     {
-                        if (sRow["RatingStdId"].ToString() != "101" || sRow["RatingStdId"].ToString() != "102")
+                        if (sRow["RatingStdId"].ToString() != "101" && sRow["RatingStdId"].ToString() != "102")
                             dtRatingStdnew.ImportRow(sRow);
                     }
-                    cboCalrivanRatingStd.DataSource = dtRatingStd.Copy();
+                    cboCalrivanRatingStd.DataSource = dtRatingStdnew.Copy();
                     cboCalrivanRatingStd.SelectedIndex = 0;
 
 
@@ -499,7 +499,7 @@ namespace MelvaRo.Forms
                     DataRow[] rowsTemperatureforCustom = dsTemperature.Tables[0].Rows.Cast<DataRow>().Where(row => row["AttributeID"].ToString() == "107").ToArray();
 
 
-                    sQuery = " SELECT BodyMaterial,BodyMaterialId FROM BodyMaterial_ref, Temperature " +
+                    sQuery = " SELECT BodyMaterial,BodyMaterialId FROM BodyMaterial_ref" + (rowsTemperatureforCustom.Length != 0 ? ", Temperature " : " ") +
                 "WHERE BodyMaterialId IN (SELECT AttrvalueID  FROM NonDependentAttr  " +
                   " WHERE AttributeID = 107 AND ValveModelID = " + Convert.ToInt16(cboCalrivanValveSeries.SelectedValue).ToString() + " )";
 
