@@ -24,9 +24,9 @@ namespace MelvaRo.Forms
             txtFlowrate1.BackColor = Color.White; txtFlowrate2.BackColor = Color.White; txtFlowrate3.BackColor = Color.White;
             // Column 5 is always greyed, in every group here and in both branches below.
             txtFlowrate4.BackColor = Color.White; txtFlowrate5.BackColor = Color.Gainsboro;
-            txtTwoPhaseCompFact5.BackColor = Color.White; txtTwoPhaseCompFact5.BackColor = Color.White; txtTwoPhaseCompFact5.BackColor = Color.White; txtTwoPhaseCompFact5.BackColor = Color.White; txtTwoPhaseCompFact5.BackColor = Color.Gainsboro;
+            txtTwoPhaseCompFact1.BackColor = Color.White; txtTwoPhaseCompFact2.BackColor = Color.White; txtTwoPhaseCompFact3.BackColor = Color.White; txtTwoPhaseCompFact4.BackColor = Color.White; txtTwoPhaseCompFact5.BackColor = Color.Gainsboro;
 
-            txtSpecificHeat5.BackColor = Color.White; txtSpecificHeat5.BackColor = Color.White; txtSpecificHeat5.BackColor = Color.White; txtSpecificHeat5.BackColor = Color.White; txtSpecificHeat5.BackColor = Color.Gainsboro;
+            txtSpecificHeat1.BackColor = Color.White; txtSpecificHeat2.BackColor = Color.White; txtSpecificHeat3.BackColor = Color.White; txtSpecificHeat4.BackColor = Color.White; txtSpecificHeat5.BackColor = Color.Gainsboro;
             txtTotalFlowrate1.BackColor = Color.White; txtTotalFlowrate2.BackColor = Color.White; txtTotalFlowrate3.BackColor = Color.White; txtTotalFlowrate4.BackColor = Color.White; txtTotalFlowrate5.BackColor = Color.Gainsboro;
             txtInletPressure1.BackColor = Color.White; txtInletPressure2.BackColor = Color.White; txtInletPressure3.BackColor = Color.White; txtInletPressure4.BackColor = Color.White; txtInletPressure5.BackColor = Color.Gainsboro;
             txtTemperature1.BackColor = Color.White; txtTemperature2.BackColor = Color.White; txtTemperature3.BackColor = Color.White; txtTemperature4.BackColor = Color.White; txtTemperature5.BackColor = Color.Gainsboro;
