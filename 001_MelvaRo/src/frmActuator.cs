@@ -453,7 +453,7 @@ namespace MelvaRo
 
 					if (this.txtSafetyFactor.SelectionLength > 0)
 					{
-						mytext = this.txtSafetyFactor.Text.Replace(this.txtSafetyFactor.SelectedText, e.KeyChar.ToString());
+						mytext = this.txtSafetyFactor.Text.Remove(this.txtSafetyFactor.SelectionStart, this.txtSafetyFactor.SelectionLength).Insert(this.txtSafetyFactor.SelectionStart, e.KeyChar.ToString());
 					}
 					else
 					{
@@ -665,7 +665,7 @@ namespace MelvaRo
 					string mytext = null;
 					if (this.txtValveTorque.SelectionLength > 0)
 					{
-						mytext = this.txtValveTorque.Text.Replace(this.txtValveTorque.SelectedText, e.KeyChar.ToString());
+						mytext = this.txtValveTorque.Text.Remove(this.txtValveTorque.SelectionStart, this.txtValveTorque.SelectionLength).Insert(this.txtValveTorque.SelectionStart, e.KeyChar.ToString());
 					}
 					else
 					{

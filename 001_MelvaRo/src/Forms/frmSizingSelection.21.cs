@@ -777,7 +777,7 @@ namespace MelvaRo.Forms
             //function to insert a text in c# textbox at a selected position or replace the text if a part of the Text is selected
             if (txtTotalFlowrate1.SelectionLength > 0)
             {
-                StrTemp = txtTotalFlowrate1.Text.Replace(txtTotalFlowrate1.SelectedText, e.KeyChar.ToString());
+                StrTemp = txtTotalFlowrate1.Text.Remove(txtTotalFlowrate1.SelectionStart, txtTotalFlowrate1.SelectionLength).Insert(txtTotalFlowrate1.SelectionStart, e.KeyChar.ToString());
             }
             else
             {
@@ -985,7 +985,7 @@ namespace MelvaRo.Forms
             if (txtFlowrate1.SelectionLength > 0)
             {
                 // Same prospective-text check as the total flow rate box.
-                StrTemp = txtFlowrate1.Text.Replace(txtFlowrate1.SelectedText, e.KeyChar.ToString());
+                StrTemp = txtFlowrate1.Text.Remove(txtFlowrate1.SelectionStart, txtFlowrate1.SelectionLength).Insert(txtFlowrate1.SelectionStart, e.KeyChar.ToString());
             }
             else
             {

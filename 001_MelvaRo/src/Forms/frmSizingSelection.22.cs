@@ -30,7 +30,7 @@ namespace MelvaRo.Forms
 			{
 				// For example, with "12.5" and "2" selected, pressing '3' gives "13.5" as the
 				// candidate.
-				strText2 = txtInletPressure1.Text.Replace(txtInletPressure1.SelectedText, e.KeyChar.ToString());
+				strText2 = txtInletPressure1.Text.Remove(txtInletPressure1.SelectionStart, txtInletPressure1.SelectionLength).Insert(txtInletPressure1.SelectionStart, e.KeyChar.ToString());
 			}
 			else
 			{
@@ -62,7 +62,7 @@ namespace MelvaRo.Forms
 			string strText2;
 			if (txtOutletPressure1.SelectionLength > 0)
 			{
-				strText2 = txtOutletPressure1.Text.Replace(txtOutletPressure1.SelectedText, e.KeyChar.ToString());
+				strText2 = txtOutletPressure1.Text.Remove(txtOutletPressure1.SelectionStart, txtOutletPressure1.SelectionLength).Insert(txtOutletPressure1.SelectionStart, e.KeyChar.ToString());
 			}
 			else
 			{
@@ -81,7 +81,7 @@ namespace MelvaRo.Forms
 			string strText2;
 			if (txtPressureDrop1.SelectionLength > 0)
 			{
-				strText2 = txtPressureDrop1.Text.Replace(txtPressureDrop1.SelectedText, e.KeyChar.ToString());
+				strText2 = txtPressureDrop1.Text.Remove(txtPressureDrop1.SelectionStart, txtPressureDrop1.SelectionLength).Insert(txtPressureDrop1.SelectionStart, e.KeyChar.ToString());
 			}
 			else
 			{
@@ -100,7 +100,7 @@ namespace MelvaRo.Forms
 			string strText2;
 			if (txtTemperature1.SelectionLength > 0)
 			{
-				strText2 = txtTemperature1.Text.Replace(txtTemperature1.SelectedText, e.KeyChar.ToString());
+				strText2 = txtTemperature1.Text.Remove(txtTemperature1.SelectionStart, txtTemperature1.SelectionLength).Insert(txtTemperature1.SelectionStart, e.KeyChar.ToString());
 			}
 			else
 			{
@@ -154,7 +154,7 @@ namespace MelvaRo.Forms
 			string strText2;
 			if (txtVapourPressure1.SelectionLength > 0)
 			{
-				strText2 = txtVapourPressure1.Text.Replace(txtVapourPressure1.SelectedText, e.KeyChar.ToString());
+				strText2 = txtVapourPressure1.Text.Remove(txtVapourPressure1.SelectionStart, txtVapourPressure1.SelectionLength).Insert(txtVapourPressure1.SelectionStart, e.KeyChar.ToString());
 			}
 			else
 			{
@@ -174,7 +174,7 @@ namespace MelvaRo.Forms
 			string strText2;
 			if (txtCriticalPressure1.SelectionLength > 0)
 			{
-				strText2 = txtCriticalPressure1.Text.Replace(txtCriticalPressure1.SelectedText, e.KeyChar.ToString());
+				strText2 = txtCriticalPressure1.Text.Remove(txtCriticalPressure1.SelectionStart, txtCriticalPressure1.SelectionLength).Insert(txtCriticalPressure1.SelectionStart, e.KeyChar.ToString());
 			}
 			else
 			{
@@ -191,7 +191,7 @@ namespace MelvaRo.Forms
 			string strText2;
 			if (txtViscosity1.SelectionLength > 0)
 			{
-				strText2 = txtViscosity1.Text.Replace(txtViscosity1.SelectedText, e.KeyChar.ToString());
+				strText2 = txtViscosity1.Text.Remove(txtViscosity1.SelectionStart, txtViscosity1.SelectionLength).Insert(txtViscosity1.SelectionStart, e.KeyChar.ToString());
 			}
 			else
 			{
@@ -208,7 +208,7 @@ namespace MelvaRo.Forms
 			string strText2;
 			if (txtLiquidGF1.SelectionLength > 0)
 			{
-				strText2 = txtLiquidGF1.Text.Replace(txtLiquidGF1.SelectedText, e.KeyChar.ToString());
+				strText2 = txtLiquidGF1.Text.Remove(txtLiquidGF1.SelectionStart, txtLiquidGF1.SelectionLength).Insert(txtLiquidGF1.SelectionStart, e.KeyChar.ToString());
 			}
 			else
 			{
@@ -225,7 +225,7 @@ namespace MelvaRo.Forms
 			string strText2;
 			if (txtSpecificHeat1.SelectionLength > 0)
 			{
-				strText2 = txtSpecificHeat1.Text.Replace(txtSpecificHeat1.SelectedText, e.KeyChar.ToString());
+				strText2 = txtSpecificHeat1.Text.Remove(txtSpecificHeat1.SelectionStart, txtSpecificHeat1.SelectionLength).Insert(txtSpecificHeat1.SelectionStart, e.KeyChar.ToString());
 			}
 			else
 			{
@@ -245,7 +245,7 @@ namespace MelvaRo.Forms
 			string strText2;
 			if (txtTotalFlowrate2.SelectionLength > 0)
 			{
-				strText2 = txtTotalFlowrate2.Text.Replace(txtTotalFlowrate2.SelectedText, e.KeyChar.ToString());
+				strText2 = txtTotalFlowrate2.Text.Remove(txtTotalFlowrate2.SelectionStart, txtTotalFlowrate2.SelectionLength).Insert(txtTotalFlowrate2.SelectionStart, e.KeyChar.ToString());
 			}
 			else
 			{
@@ -263,7 +263,7 @@ namespace MelvaRo.Forms
 			string strText2;
 			if (txtFlowrate2.SelectionLength > 0)
 			{
-				strText2 = txtFlowrate2.Text.Replace(txtFlowrate2.SelectedText, e.KeyChar.ToString());
+				strText2 = txtFlowrate2.Text.Remove(txtFlowrate2.SelectionStart, txtFlowrate2.SelectionLength).Insert(txtFlowrate2.SelectionStart, e.KeyChar.ToString());
 			}
 			else
 			{
@@ -282,7 +282,7 @@ namespace MelvaRo.Forms
 			string strText2;
 			if (txtInletPressure2.SelectionLength > 0)
 			{
-				strText2 = txtInletPressure2.Text.Replace(txtInletPressure2.SelectedText, e.KeyChar.ToString());
+				strText2 = txtInletPressure2.Text.Remove(txtInletPressure2.SelectionStart, txtInletPressure2.SelectionLength).Insert(txtInletPressure2.SelectionStart, e.KeyChar.ToString());
 			}
 			else
 			{
@@ -302,7 +302,7 @@ namespace MelvaRo.Forms
 			string strText2;
 			if (txtOutletPressure2.SelectionLength > 0)
 			{
-				strText2 = txtOutletPressure2.Text.Replace(txtOutletPressure2.SelectedText, e.KeyChar.ToString());
+				strText2 = txtOutletPressure2.Text.Remove(txtOutletPressure2.SelectionStart, txtOutletPressure2.SelectionLength).Insert(txtOutletPressure2.SelectionStart, e.KeyChar.ToString());
 			}
 			else
 			{
@@ -319,7 +319,7 @@ namespace MelvaRo.Forms
 			string strText2;
 			if (txtPressureDrop2.SelectionLength > 0)
 			{
-				strText2 = txtPressureDrop2.Text.Replace(txtPressureDrop2.SelectedText, e.KeyChar.ToString());
+				strText2 = txtPressureDrop2.Text.Remove(txtPressureDrop2.SelectionStart, txtPressureDrop2.SelectionLength).Insert(txtPressureDrop2.SelectionStart, e.KeyChar.ToString());
 			}
 			else
 			{
@@ -336,7 +336,7 @@ namespace MelvaRo.Forms
 			string strText2;
 			if (txtTemperature2.SelectionLength > 0)
 			{
-				strText2 = txtTemperature2.Text.Replace(txtTemperature2.SelectedText, e.KeyChar.ToString());
+				strText2 = txtTemperature2.Text.Remove(txtTemperature2.SelectionStart, txtTemperature2.SelectionLength).Insert(txtTemperature2.SelectionStart, e.KeyChar.ToString());
 			}
 			else
 			{
@@ -381,7 +381,7 @@ namespace MelvaRo.Forms
 			string strText2;
 			if (txtVapourPressure2.SelectionLength > 0)
 			{
-				strText2 = txtVapourPressure2.Text.Replace(txtVapourPressure2.SelectedText, e.KeyChar.ToString());
+				strText2 = txtVapourPressure2.Text.Remove(txtVapourPressure2.SelectionStart, txtVapourPressure2.SelectionLength).Insert(txtVapourPressure2.SelectionStart, e.KeyChar.ToString());
 			}
 			else
 			{
@@ -398,7 +398,7 @@ namespace MelvaRo.Forms
 			string strText2;
 			if (txtCriticalPressure2.SelectionLength > 0)
 			{
-				strText2 = txtCriticalPressure2.Text.Replace(txtCriticalPressure2.SelectedText, e.KeyChar.ToString());
+				strText2 = txtCriticalPressure2.Text.Remove(txtCriticalPressure2.SelectionStart, txtCriticalPressure2.SelectionLength).Insert(txtCriticalPressure2.SelectionStart, e.KeyChar.ToString());
 			}
 			else
 			{
@@ -415,7 +415,7 @@ namespace MelvaRo.Forms
 			string strText2;
 			if (txtViscosity2.SelectionLength > 0)
 			{
-				strText2 = txtViscosity2.Text.Replace(txtViscosity2.SelectedText, e.KeyChar.ToString());
+				strText2 = txtViscosity2.Text.Remove(txtViscosity2.SelectionStart, txtViscosity2.SelectionLength).Insert(txtViscosity2.SelectionStart, e.KeyChar.ToString());
 			}
 			else
 			{
@@ -432,7 +432,7 @@ namespace MelvaRo.Forms
 			string strText2;
 			if (txtLiquidGF2.SelectionLength > 0)
 			{
-				strText2 = txtLiquidGF2.Text.Replace(txtLiquidGF2.SelectedText, e.KeyChar.ToString());
+				strText2 = txtLiquidGF2.Text.Remove(txtLiquidGF2.SelectionStart, txtLiquidGF2.SelectionLength).Insert(txtLiquidGF2.SelectionStart, e.KeyChar.ToString());
 			}
 			else
 			{
@@ -449,7 +449,7 @@ namespace MelvaRo.Forms
 			string strText2;
 			if (txtSpecificHeat2.SelectionLength > 0)
 			{
-				strText2 = txtSpecificHeat2.Text.Replace(txtSpecificHeat2.SelectedText, e.KeyChar.ToString());
+				strText2 = txtSpecificHeat2.Text.Remove(txtSpecificHeat2.SelectionStart, txtSpecificHeat2.SelectionLength).Insert(txtSpecificHeat2.SelectionStart, e.KeyChar.ToString());
 			}
 			else
 			{
@@ -466,7 +466,7 @@ namespace MelvaRo.Forms
 			string strText2;
 			if (txtTotalFlowrate3.SelectionLength > 0)
 			{
-				strText2 = txtTotalFlowrate3.Text.Replace(txtTotalFlowrate3.SelectedText, e.KeyChar.ToString());
+				strText2 = txtTotalFlowrate3.Text.Remove(txtTotalFlowrate3.SelectionStart, txtTotalFlowrate3.SelectionLength).Insert(txtTotalFlowrate3.SelectionStart, e.KeyChar.ToString());
 			}
 			else
 			{
@@ -483,7 +483,7 @@ namespace MelvaRo.Forms
 			string strText2;
 			if (txtFlowrate3.SelectionLength > 0)
 			{
-				strText2 = txtFlowrate3.Text.Replace(txtFlowrate3.SelectedText, e.KeyChar.ToString());
+				strText2 = txtFlowrate3.Text.Remove(txtFlowrate3.SelectionStart, txtFlowrate3.SelectionLength).Insert(txtFlowrate3.SelectionStart, e.KeyChar.ToString());
 			}
 			else
 			{
@@ -500,7 +500,7 @@ namespace MelvaRo.Forms
 			string strText2;
 			if (txtInletPressure3.SelectionLength > 0)
 			{
-				strText2 = txtInletPressure3.Text.Replace(txtInletPressure3.SelectedText, e.KeyChar.ToString());
+				strText2 = txtInletPressure3.Text.Remove(txtInletPressure3.SelectionStart, txtInletPressure3.SelectionLength).Insert(txtInletPressure3.SelectionStart, e.KeyChar.ToString());
 			}
 			else
 			{
@@ -518,7 +518,7 @@ namespace MelvaRo.Forms
 			string strText2;
 			if (txtOutletPressure3.SelectionLength > 0)
 			{
-				strText2 = txtOutletPressure3.Text.Replace(txtOutletPressure3.SelectedText, e.KeyChar.ToString());
+				strText2 = txtOutletPressure3.Text.Remove(txtOutletPressure3.SelectionStart, txtOutletPressure3.SelectionLength).Insert(txtOutletPressure3.SelectionStart, e.KeyChar.ToString());
 			}
 			else
 			{
@@ -535,7 +535,7 @@ namespace MelvaRo.Forms
 			string strText2;
 			if (txtPressureDrop3.SelectionLength > 0)
 			{
-				strText2 = txtPressureDrop3.Text.Replace(txtPressureDrop3.SelectedText, e.KeyChar.ToString());
+				strText2 = txtPressureDrop3.Text.Remove(txtPressureDrop3.SelectionStart, txtPressureDrop3.SelectionLength).Insert(txtPressureDrop3.SelectionStart, e.KeyChar.ToString());
 			}
 			else
 			{
@@ -552,7 +552,7 @@ namespace MelvaRo.Forms
 			string strText2;
 			if (txtTemperature3.SelectionLength > 0)
 			{
-				strText2 = txtTemperature3.Text.Replace(txtTemperature3.SelectedText, e.KeyChar.ToString());
+				strText2 = txtTemperature3.Text.Remove(txtTemperature3.SelectionStart, txtTemperature3.SelectionLength).Insert(txtTemperature3.SelectionStart, e.KeyChar.ToString());
 			}
 			else
 			{
@@ -598,7 +598,7 @@ namespace MelvaRo.Forms
 			string strText2;
 			if (txtVapourPressure3.SelectionLength > 0)
 			{
-				strText2 = txtVapourPressure3.Text.Replace(txtVapourPressure3.SelectedText, e.KeyChar.ToString());
+				strText2 = txtVapourPressure3.Text.Remove(txtVapourPressure3.SelectionStart, txtVapourPressure3.SelectionLength).Insert(txtVapourPressure3.SelectionStart, e.KeyChar.ToString());
 			}
 			else
 			{
@@ -615,7 +615,7 @@ namespace MelvaRo.Forms
 			string strText2;
 			if (txtCriticalPressure3.SelectionLength > 0)
 			{
-				strText2 = txtCriticalPressure3.Text.Replace(txtCriticalPressure3.SelectedText, e.KeyChar.ToString());
+				strText2 = txtCriticalPressure3.Text.Remove(txtCriticalPressure3.SelectionStart, txtCriticalPressure3.SelectionLength).Insert(txtCriticalPressure3.SelectionStart, e.KeyChar.ToString());
 			}
 			else
 			{
@@ -632,7 +632,7 @@ namespace MelvaRo.Forms
 			string strText2;
 			if (txtViscosity3.SelectionLength > 0)
 			{
-				strText2 = txtViscosity3.Text.Replace(txtViscosity3.SelectedText, e.KeyChar.ToString());
+				strText2 = txtViscosity3.Text.Remove(txtViscosity3.SelectionStart, txtViscosity3.SelectionLength).Insert(txtViscosity3.SelectionStart, e.KeyChar.ToString());
 			}
 			else
 			{
@@ -649,7 +649,7 @@ namespace MelvaRo.Forms
 			string strText2;
 			if (txtLiquidGF3.SelectionLength > 0)
 			{
-				strText2 = txtLiquidGF3.Text.Replace(txtLiquidGF3.SelectedText, e.KeyChar.ToString());
+				strText2 = txtLiquidGF3.Text.Remove(txtLiquidGF3.SelectionStart, txtLiquidGF3.SelectionLength).Insert(txtLiquidGF3.SelectionStart, e.KeyChar.ToString());
 			}
 			else
 			{
@@ -666,7 +666,7 @@ namespace MelvaRo.Forms
 			string strText2;
 			if (txtSpecificHeat3.SelectionLength > 0)
 			{
-				strText2 = txtSpecificHeat3.Text.Replace(txtSpecificHeat3.SelectedText, e.KeyChar.ToString());
+				strText2 = txtSpecificHeat3.Text.Remove(txtSpecificHeat3.SelectionStart, txtSpecificHeat3.SelectionLength).Insert(txtSpecificHeat3.SelectionStart, e.KeyChar.ToString());
 			}
 			else
 			{
@@ -683,7 +683,7 @@ namespace MelvaRo.Forms
 			string strText2;
 			if (txtTotalFlowrate4.SelectionLength > 0)
 			{
-				strText2 = txtTotalFlowrate4.Text.Replace(txtTotalFlowrate4.SelectedText, e.KeyChar.ToString());
+				strText2 = txtTotalFlowrate4.Text.Remove(txtTotalFlowrate4.SelectionStart, txtTotalFlowrate4.SelectionLength).Insert(txtTotalFlowrate4.SelectionStart, e.KeyChar.ToString());
 			}
 			else
 			{
@@ -700,7 +700,7 @@ namespace MelvaRo.Forms
 			string strText2;
 			if (txtFlowrate4.SelectionLength > 0)
 			{
-				strText2 = txtFlowrate4.Text.Replace(txtFlowrate4.SelectedText, e.KeyChar.ToString());
+				strText2 = txtFlowrate4.Text.Remove(txtFlowrate4.SelectionStart, txtFlowrate4.SelectionLength).Insert(txtFlowrate4.SelectionStart, e.KeyChar.ToString());
 			}
 			else
 			{
@@ -717,7 +717,7 @@ namespace MelvaRo.Forms
 			string strText2;
 			if (txtInletPressure4.SelectionLength > 0)
 			{
-				strText2 = txtInletPressure4.Text.Replace(txtInletPressure4.SelectedText, e.KeyChar.ToString());
+				strText2 = txtInletPressure4.Text.Remove(txtInletPressure4.SelectionStart, txtInletPressure4.SelectionLength).Insert(txtInletPressure4.SelectionStart, e.KeyChar.ToString());
 			}
 			else
 			{
@@ -735,7 +735,7 @@ namespace MelvaRo.Forms
 			string strText2;
 			if (txtOutletPressure4.SelectionLength > 0)
 			{
-				strText2 = txtOutletPressure4.Text.Replace(txtOutletPressure4.SelectedText, e.KeyChar.ToString());
+				strText2 = txtOutletPressure4.Text.Remove(txtOutletPressure4.SelectionStart, txtOutletPressure4.SelectionLength).Insert(txtOutletPressure4.SelectionStart, e.KeyChar.ToString());
 			}
 			else
 			{
@@ -752,7 +752,7 @@ namespace MelvaRo.Forms
 			string strText2;
 			if (txtPressureDrop4.SelectionLength > 0)
 			{
-				strText2 = txtPressureDrop4.Text.Replace(txtPressureDrop4.SelectedText, e.KeyChar.ToString());
+				strText2 = txtPressureDrop4.Text.Remove(txtPressureDrop4.SelectionStart, txtPressureDrop4.SelectionLength).Insert(txtPressureDrop4.SelectionStart, e.KeyChar.ToString());
 			}
 			else
 			{
@@ -769,7 +769,7 @@ namespace MelvaRo.Forms
 			string strText2;
 			if (txtTemperature4.SelectionLength > 0)
 			{
-				strText2 = txtTemperature4.Text.Replace(txtTemperature4.SelectedText, e.KeyChar.ToString());
+				strText2 = txtTemperature4.Text.Remove(txtTemperature4.SelectionStart, txtTemperature4.SelectionLength).Insert(txtTemperature4.SelectionStart, e.KeyChar.ToString());
 			}
 			else
 			{
@@ -814,7 +814,7 @@ namespace MelvaRo.Forms
 			string strText2;
 			if (txtVapourPressure4.SelectionLength > 0)
 			{
-				strText2 = txtVapourPressure4.Text.Replace(txtVapourPressure4.SelectedText, e.KeyChar.ToString());
+				strText2 = txtVapourPressure4.Text.Remove(txtVapourPressure4.SelectionStart, txtVapourPressure4.SelectionLength).Insert(txtVapourPressure4.SelectionStart, e.KeyChar.ToString());
 			}
 			else
 			{

@@ -31,7 +31,7 @@ namespace MelvaRo.Forms
             // with the caret at 1 and '5' typed gives "152".
             if (txtCriticalPressure4.SelectionLength > 0)
             {
-                str = txtCriticalPressure4.Text.Replace(txtCriticalPressure4.SelectedText, e.KeyChar.ToString());
+                str = txtCriticalPressure4.Text.Remove(txtCriticalPressure4.SelectionStart, txtCriticalPressure4.SelectionLength).Insert(txtCriticalPressure4.SelectionStart, e.KeyChar.ToString());
             }
             else
                 str = txtCriticalPressure4.Text.Insert(txtCriticalPressure4.SelectionStart, e.KeyChar.ToString());
@@ -56,7 +56,7 @@ namespace MelvaRo.Forms
             string str;
             if (txtViscosity4.SelectionLength > 0)
             {
-                str = txtViscosity4.Text.Replace(txtViscosity4.SelectedText, e.KeyChar.ToString());
+                str = txtViscosity4.Text.Remove(txtViscosity4.SelectionStart, txtViscosity4.SelectionLength).Insert(txtViscosity4.SelectionStart, e.KeyChar.ToString());
             }
             else
                 str = txtViscosity4.Text.Insert(txtViscosity4.SelectionStart, e.KeyChar.ToString());
@@ -76,7 +76,7 @@ namespace MelvaRo.Forms
             string str;
             if (txtLiquidGF4.SelectionLength > 0)
             {
-                str = txtLiquidGF4.Text.Replace(txtLiquidGF4.SelectedText, e.KeyChar.ToString());
+                str = txtLiquidGF4.Text.Remove(txtLiquidGF4.SelectionStart, txtLiquidGF4.SelectionLength).Insert(txtLiquidGF4.SelectionStart, e.KeyChar.ToString());
             }
             else
                 str = txtLiquidGF4.Text.Insert(txtLiquidGF4.SelectionStart, e.KeyChar.ToString());
@@ -97,7 +97,7 @@ namespace MelvaRo.Forms
             string str;
             if (txtSpecificHeat4.SelectionLength > 0)
             {
-                str = txtSpecificHeat4.Text.Replace(txtSpecificHeat4.SelectedText, e.KeyChar.ToString());
+                str = txtSpecificHeat4.Text.Remove(txtSpecificHeat4.SelectionStart, txtSpecificHeat4.SelectionLength).Insert(txtSpecificHeat4.SelectionStart, e.KeyChar.ToString());
             }
             else
                 str = txtSpecificHeat4.Text.Insert(txtSpecificHeat4.SelectionStart, e.KeyChar.ToString());
@@ -118,7 +118,7 @@ namespace MelvaRo.Forms
             string str;
             if (txtTotalFlowrate5.SelectionLength > 0)
             {
-                str = txtTotalFlowrate5.Text.Replace(txtTotalFlowrate5.SelectedText, e.KeyChar.ToString());
+                str = txtTotalFlowrate5.Text.Remove(txtTotalFlowrate5.SelectionStart, txtTotalFlowrate5.SelectionLength).Insert(txtTotalFlowrate5.SelectionStart, e.KeyChar.ToString());
             }
             else
                 str = txtTotalFlowrate5.Text.Insert(txtTotalFlowrate5.SelectionStart, e.KeyChar.ToString());
@@ -138,7 +138,7 @@ namespace MelvaRo.Forms
             string str;
             if (txtFlowrate5.SelectionLength > 0)
             {
-                str = txtFlowrate5.Text.Replace(txtFlowrate5.SelectedText, e.KeyChar.ToString());
+                str = txtFlowrate5.Text.Remove(txtFlowrate5.SelectionStart, txtFlowrate5.SelectionLength).Insert(txtFlowrate5.SelectionStart, e.KeyChar.ToString());
             }
             else
                 str = txtFlowrate5.Text.Insert(txtFlowrate5.SelectionStart, e.KeyChar.ToString());
@@ -158,7 +158,7 @@ namespace MelvaRo.Forms
             string str;
             if (txtInletPressure5.SelectionLength > 0)
             {
-                str = txtInletPressure5.Text.Replace(txtInletPressure5.SelectedText, e.KeyChar.ToString());
+                str = txtInletPressure5.Text.Remove(txtInletPressure5.SelectionStart, txtInletPressure5.SelectionLength).Insert(txtInletPressure5.SelectionStart, e.KeyChar.ToString());
             }
             else
                 str = txtInletPressure5.Text.Insert(txtInletPressure5.SelectionStart, e.KeyChar.ToString());
@@ -186,7 +186,7 @@ namespace MelvaRo.Forms
             string str;
             if (txtOutletPressure5.SelectionLength > 0)
             {
-                str = txtOutletPressure5.Text.Replace(txtOutletPressure5.SelectedText, e.KeyChar.ToString());
+                str = txtOutletPressure5.Text.Remove(txtOutletPressure5.SelectionStart, txtOutletPressure5.SelectionLength).Insert(txtOutletPressure5.SelectionStart, e.KeyChar.ToString());
             }
             else
                 str = txtOutletPressure5.Text.Insert(txtOutletPressure5.SelectionStart, e.KeyChar.ToString());
@@ -207,7 +207,7 @@ namespace MelvaRo.Forms
             string str;
             if (txtPressureDrop5.SelectionLength > 0)
             {
-                str = txtPressureDrop5.Text.Replace(txtPressureDrop5.SelectedText, e.KeyChar.ToString());
+                str = txtPressureDrop5.Text.Remove(txtPressureDrop5.SelectionStart, txtPressureDrop5.SelectionLength).Insert(txtPressureDrop5.SelectionStart, e.KeyChar.ToString());
             }
             else
                 str = txtPressureDrop5.Text.Insert(txtPressureDrop5.SelectionStart, e.KeyChar.ToString());
@@ -228,7 +228,7 @@ namespace MelvaRo.Forms
             string str;
             if (txtTemperature5.SelectionLength > 0)
             {
-                str = txtTemperature5.Text.Replace(txtTemperature5.SelectedText, e.KeyChar.ToString());
+                str = txtTemperature5.Text.Remove(txtTemperature5.SelectionStart, txtTemperature5.SelectionLength).Insert(txtTemperature5.SelectionStart, e.KeyChar.ToString());
             }
             else
                 str = txtTemperature5.Text.Insert(txtTemperature5.SelectionStart, e.KeyChar.ToString());
@@ -246,7 +246,7 @@ namespace MelvaRo.Forms
             string str;
             if (txtVapourPressure5.SelectionLength > 0)
             {
-                str = txtVapourPressure5.Text.Replace(txtVapourPressure5.SelectedText, e.KeyChar.ToString());
+                str = txtVapourPressure5.Text.Remove(txtVapourPressure5.SelectionStart, txtVapourPressure5.SelectionLength).Insert(txtVapourPressure5.SelectionStart, e.KeyChar.ToString());
             }
             else
                 str = txtVapourPressure5.Text.Insert(txtVapourPressure5.SelectionStart, e.KeyChar.ToString());
@@ -267,7 +267,7 @@ namespace MelvaRo.Forms
             string str;
             if (txtCriticalPressure5.SelectionLength > 0)
             {
-                str = txtCriticalPressure5.Text.Replace(txtCriticalPressure5.SelectedText, e.KeyChar.ToString());
+                str = txtCriticalPressure5.Text.Remove(txtCriticalPressure5.SelectionStart, txtCriticalPressure5.SelectionLength).Insert(txtCriticalPressure5.SelectionStart, e.KeyChar.ToString());
             }
             else
                 str = txtCriticalPressure5.Text.Insert(txtCriticalPressure5.SelectionStart, e.KeyChar.ToString());
@@ -289,7 +289,7 @@ namespace MelvaRo.Forms
             string str;
             if (txtViscosity5.SelectionLength > 0)
             {
-                str = txtViscosity5.Text.Replace(txtViscosity5.SelectedText, e.KeyChar.ToString());
+                str = txtViscosity5.Text.Remove(txtViscosity5.SelectionStart, txtViscosity5.SelectionLength).Insert(txtViscosity5.SelectionStart, e.KeyChar.ToString());
             }
             else
                 str = txtViscosity5.Text.Insert(txtViscosity5.SelectionStart, e.KeyChar.ToString());
@@ -310,7 +310,7 @@ namespace MelvaRo.Forms
             string str;
             if (txtLiquidGF5.SelectionLength > 0)
             {
-                str = txtLiquidGF5.Text.Replace(txtLiquidGF5.SelectedText, e.KeyChar.ToString());
+                str = txtLiquidGF5.Text.Remove(txtLiquidGF5.SelectionStart, txtLiquidGF5.SelectionLength).Insert(txtLiquidGF5.SelectionStart, e.KeyChar.ToString());
             }
             else
                 str = txtLiquidGF5.Text.Insert(txtLiquidGF5.SelectionStart, e.KeyChar.ToString());
@@ -346,7 +346,7 @@ namespace MelvaRo.Forms
             string str;
             if (txtPipeOutOD.SelectionLength > 0)
             {
-                str = txtPipeOutOD.Text.Replace(txtPipeOutOD.SelectedText, e.KeyChar.ToString());
+                str = txtPipeOutOD.Text.Remove(txtPipeOutOD.SelectionStart, txtPipeOutOD.SelectionLength).Insert(txtPipeOutOD.SelectionStart, e.KeyChar.ToString());
             }
             else
                 str = txtPipeOutOD.Text.Insert(txtPipeOutOD.SelectionStart, e.KeyChar.ToString());
@@ -363,7 +363,7 @@ namespace MelvaRo.Forms
             string str;
             if (txtPipeInOD.SelectionLength > 0)
             {
-                str = txtPipeInOD.Text.Replace(txtPipeInOD.SelectedText, e.KeyChar.ToString());
+                str = txtPipeInOD.Text.Remove(txtPipeInOD.SelectionStart, txtPipeInOD.SelectionLength).Insert(txtPipeInOD.SelectionStart, e.KeyChar.ToString());
             }
             else
                 str = txtPipeInOD.Text.Insert(txtPipeInOD.SelectionStart, e.KeyChar.ToString());
@@ -378,7 +378,7 @@ namespace MelvaRo.Forms
             string str;
             if (txtPipeOutWall.SelectionLength > 0)
             {
-                str = txtPipeOutWall.Text.Replace(txtPipeOutWall.SelectedText, e.KeyChar.ToString());
+                str = txtPipeOutWall.Text.Remove(txtPipeOutWall.SelectionStart, txtPipeOutWall.SelectionLength).Insert(txtPipeOutWall.SelectionStart, e.KeyChar.ToString());
             }
             else
                 str = txtPipeOutWall.Text.Insert(txtPipeOutWall.SelectionStart, e.KeyChar.ToString());
@@ -394,7 +394,7 @@ namespace MelvaRo.Forms
             string str;
             if (txtPipeInWall.SelectionLength > 0)
             {
-                str = txtPipeInWall.Text.Replace(txtPipeInWall.SelectedText, e.KeyChar.ToString());
+                str = txtPipeInWall.Text.Remove(txtPipeInWall.SelectionStart, txtPipeInWall.SelectionLength).Insert(txtPipeInWall.SelectionStart, e.KeyChar.ToString());
             }
             else
                 str = txtPipeInWall.Text.Insert(txtPipeInWall.SelectionStart, e.KeyChar.ToString());

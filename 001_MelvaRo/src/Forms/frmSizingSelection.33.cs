@@ -108,12 +108,11 @@ namespace MelvaRo.Forms
             string isKeyChar; ;
             #endregion
             // The candidate text is built as it would look after this key, replacing the selection
-            // or inserting at the caret, and is then validated as a whole. Replace swaps every
-            // occurrence of the selected text, not only the selected span. validateDecimal gets
+            // or inserting at the caret, and is then validated as a whole. validateDecimal gets
             // the limits 9 and 4 and decides whether the key is rejected.
             if (this.txtMinDesignTemperature.SelectionLength > 0)
             {
-                isKeyChar = this.txtMinDesignTemperature.Text.Replace(this.txtMinDesignTemperature.SelectedText, e.KeyChar.ToString());
+                isKeyChar = this.txtMinDesignTemperature.Text.Remove(this.txtMinDesignTemperature.SelectionStart, this.txtMinDesignTemperature.SelectionLength).Insert(this.txtMinDesignTemperature.SelectionStart, e.KeyChar.ToString());
             }
             else
                 isKeyChar = this.txtMinDesignTemperature.Text.Insert(this.txtMinDesignTemperature.SelectionStart, e.KeyChar.ToString());
@@ -129,7 +128,7 @@ namespace MelvaRo.Forms
             #endregion
             if (this.txtMaxDesignTemperature.SelectionLength > 0)
             {
-                isKeyChar = this.txtMaxDesignTemperature.Text.Replace(this.txtMaxDesignTemperature.SelectedText, e.KeyChar.ToString());
+                isKeyChar = this.txtMaxDesignTemperature.Text.Remove(this.txtMaxDesignTemperature.SelectionStart, this.txtMaxDesignTemperature.SelectionLength).Insert(this.txtMaxDesignTemperature.SelectionStart, e.KeyChar.ToString());
             }
             else
                 isKeyChar = this.txtMaxDesignTemperature.Text.Insert(this.txtMaxDesignTemperature.SelectionStart, e.KeyChar.ToString());
@@ -327,7 +326,7 @@ namespace MelvaRo.Forms
             string isKeyChar = string.Empty;
             #endregion
             if (this.txtShutOffPress.SelectionLength > 0)
-                isKeyChar = this.txtShutOffPress.Text.Replace(this.txtShutOffPress.SelectedText, e.KeyChar.ToString());
+                isKeyChar = this.txtShutOffPress.Text.Remove(this.txtShutOffPress.SelectionStart, this.txtShutOffPress.SelectionLength).Insert(this.txtShutOffPress.SelectionStart, e.KeyChar.ToString());
             else
                 isKeyChar = this.txtShutOffPress.Text.Insert(this.txtShutOffPress.SelectionStart, e.KeyChar.ToString());
 
@@ -346,7 +345,7 @@ namespace MelvaRo.Forms
             #endregion
             if (this.txtDesignPress.SelectionLength > 0)
             {
-                isKeyChar = this.txtDesignPress.Text.Replace(this.txtDesignPress.SelectedText, e.KeyChar.ToString());
+                isKeyChar = this.txtDesignPress.Text.Remove(this.txtDesignPress.SelectionStart, this.txtDesignPress.SelectionLength).Insert(this.txtDesignPress.SelectionStart, e.KeyChar.ToString());
             }
             else
                 isKeyChar = this.txtDesignPress.Text.Insert(this.txtDesignPress.SelectionStart, e.KeyChar.ToString());

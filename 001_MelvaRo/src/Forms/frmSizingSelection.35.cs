@@ -23,9 +23,7 @@ namespace MelvaRo.Forms
 			string strInputText;
 			if (this.txtPipeInSize.SelectionLength > 0)
 			{
-				// Replace swaps every occurrence of the selected text, not only the selection, so
-				// the predicted text can differ when it repeats elsewhere.
-				strInputText = this.txtPipeInSize.Text.Replace(this.txtPipeInSize.SelectedText, e.KeyChar.ToString());
+				strInputText = this.txtPipeInSize.Text.Remove(this.txtPipeInSize.SelectionStart, this.txtPipeInSize.SelectionLength).Insert(this.txtPipeInSize.SelectionStart, e.KeyChar.ToString());
 			}
 			else
 				strInputText = this.txtPipeInSize.Text.Insert(this.txtPipeInSize.SelectionStart, e.KeyChar.ToString());
@@ -40,7 +38,7 @@ namespace MelvaRo.Forms
 			string strInputText;
 			if (this.txtPipeOutSize.SelectionLength > 0)
 			{
-				strInputText = this.txtPipeOutSize.Text.Replace(this.txtPipeOutSize.SelectedText, e.KeyChar.ToString());
+				strInputText = this.txtPipeOutSize.Text.Remove(this.txtPipeOutSize.SelectionStart, this.txtPipeOutSize.SelectionLength).Insert(this.txtPipeOutSize.SelectionStart, e.KeyChar.ToString());
 			}
 			else
 				strInputText = this.txtPipeOutSize.Text.Insert(this.txtPipeOutSize.SelectionStart, e.KeyChar.ToString());

@@ -813,7 +813,7 @@ namespace MelvaRo.Forms
             string strNewText;
             if (txtCalrivanRatedCv.SelectionLength > 0)
             {
-                strNewText = txtCalrivanRatedCv.Text.Replace(txtCalrivanRatedCv.SelectedText, e.KeyChar.ToString());
+                strNewText = txtCalrivanRatedCv.Text.Remove(txtCalrivanRatedCv.SelectionStart, txtCalrivanRatedCv.SelectionLength).Insert(txtCalrivanRatedCv.SelectionStart, e.KeyChar.ToString());
             }
             else
                 strNewText = txtCalrivanRatedCv.Text.Insert(txtCalrivanRatedCv.SelectionStart, e.KeyChar.ToString());

@@ -638,7 +638,7 @@ namespace MelvaRo.Forms
                 // is inserted at the caret.
                 if (txtAllowSpl.SelectionLength > 0)
                 {
-                    strTotString = txtAllowSpl.Text.Replace(txtAllowSpl.SelectedText, e.KeyChar.ToString());
+                    strTotString = txtAllowSpl.Text.Remove(txtAllowSpl.SelectionStart, txtAllowSpl.SelectionLength).Insert(txtAllowSpl.SelectionStart, e.KeyChar.ToString());
                 }
                 else
                     strTotString = txtAllowSpl.Text.Insert(txtAllowSpl.SelectionStart, e.KeyChar.ToString());
