@@ -2794,7 +2794,16 @@ namespace MelvaRo.Forms
 			if(Directory.Exists(melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.sDBPath+"\\Help"))
 				Help.ShowHelp(this, (melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.sDBPath+@"\Help\Calrivan_Help.chm"), HelpNavigator.TopicId, "17");
 			else
-				System.Diagnostics.Process.Start(melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.sDBPath+"\\Help\\Calrivan_Help.chm");
+			{
+				try
+				{
+					System.Diagnostics.Process.Start(melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.sDBPath+"\\Help\\Calrivan_Help.chm");
+				}
+				catch(Exception ex)
+				{
+					frmMsgBox.Show("frmImportNew : frmImportNew_HelpRequested -" + ex.Message, frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
+				}
+			}
 
 		}
 

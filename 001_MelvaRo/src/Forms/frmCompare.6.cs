@@ -433,7 +433,17 @@ namespace MelvaRo.Forms
             {
                 Help.ShowHelp(this, clmelvoLinVeriables.objclmelvoLinVariables.sDBPath + @"\Help\Calrivan_Help.chm", HelpNavigator.TopicId, "7");
             }
-            else System.Diagnostics.Process.Start(clmelvoLinVeriables.objclmelvoLinVariables.sDBPath + @"\Help\Calrivan_Help.chm");
+            else
+            {
+                try
+                {
+                    System.Diagnostics.Process.Start(clmelvoLinVeriables.objclmelvoLinVariables.sDBPath + @"\Help\Calrivan_Help.chm");
+                }
+                catch (Exception ex)
+                {
+                    frmMsgBox.Show("frmCompare : frmCompare_HelpRequested -" + ex.Message, frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
+                }
+            }
         }
 
         #endregion

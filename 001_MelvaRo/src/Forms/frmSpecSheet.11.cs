@@ -74,8 +74,14 @@ namespace MelvaRo.Forms
             }
             else
             {
-                System.Diagnostics.Process.Start(melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.sDBPath + @"\Help\Calrivan_Help.chm");
-
+                try
+                {
+                    System.Diagnostics.Process.Start(melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.sDBPath + @"\Help\Calrivan_Help.chm");
+                }
+                catch (Exception ex)
+                {
+                    frmMsgBox.Show("frmSpecSheet : frmSpecSheet_HelpRequested -" + ex.Message, frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
+                }
             }
         }
         private enum e_FluidType
