@@ -623,7 +623,7 @@ namespace MelvaRo.Forms
 					// is shown.
 					if (Classes.clsObjectClass.objclsActuator.IsMastLessAvailable && cboActuatorSize.DataSource == null && Convert.ToInt32(cboActuatorType.SelectedValue) != 101 && Convert.ToInt32(cboActuatorType.SelectedValue) != 100 && !(cboActuatorType.DataSource == null))
 					{
-						if ((txtMast.Text != "0" || txtMast.Text != "") && !(dMast == 0))
+						if ((txtMast.Text != "0" && txtMast.Text != "") && !(dMast == 0))
 						{
 							frmMsgBox.Show("MAST value is less for the selected stem. Please select alternate stem material to select actuator .", frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
 							Classes.clsObjectClass.objclsActuator.IsMastLessAvailable = false;
