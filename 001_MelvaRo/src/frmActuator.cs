@@ -777,6 +777,7 @@ namespace MelvaRo
 					if (dDynamicTorque > dTorqur)
 					{
 						reqvalue = dDynamicTorque;
+						reqname = "Dynamic Torque";
 					}
 					else
 					{

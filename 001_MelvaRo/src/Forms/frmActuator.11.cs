@@ -475,6 +475,7 @@ namespace MelvaRo.Forms
 							if (dDynamicTorque > dTorqur)
 							{
 								x = dDynamicTorque;
+								sFor = "Dynamic Torque";
 							} else
 							{
 								x = dTorqur;

@@ -293,6 +293,7 @@ namespace MelvaRo.Forms
                                                 if (dDynamicTorque > dTorqur)
                                                 {
                                                     dTorqueCondition = dDynamicTorque;
+                                                    strTorqueStatus = "Dynamic Torque";
                                                 }
                                                 else
                                                 {
@@ -665,6 +666,7 @@ namespace MelvaRo.Forms
                                                 if (dDynamicTorque > dTorqur)
                                                 {
                                                     dTorqueCondition = dDynamicTorque;
+                                                    strTorqueStatus = "Dynamic Torque";
                                                 }
                                                 else
                                                 {
@@ -901,6 +903,7 @@ namespace MelvaRo.Forms
                                                     if (dDynamicTorque > dTorqur)
                                                     {
                                                         dTorqueCondition = dDynamicTorque;
+                                                        strTorqueStatus = "Dynamic Torque";
                                                     }
                                                     else
                                                     {
