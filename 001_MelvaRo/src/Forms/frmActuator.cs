@@ -124,6 +124,13 @@ namespace MelvaRo.Forms
                         else
                             txtMast.Text = Convert.ToString(ddd);
                     }
+                    else if (ValveConfigStore.Instance().ValveSeriesID == 230 || ValveConfigStore.Instance().ValveSeriesID == 248)
+                    {
+                        // Series 230 and 248 store the value in Nm, so it is shown as it comes
+                        // and dMast gets it in lbs-in, as for the other series.
+                        txtMast.Text = Convert.ToString(ddd);
+                        ddd = ddd * 8.85075;
+                    }
                     else
                     {
                         // Any unit other than 101 shows the value converted from lbs-in to Nm,
