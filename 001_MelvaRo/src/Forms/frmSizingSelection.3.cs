@@ -295,7 +295,7 @@ namespace MelvaRo.Forms
 					dtBracketVal = dt.Copy();
 
 					DataRow[] curr = dsTemperature.Tables[0].Rows.Cast<DataRow>().Where(row => row["AttributeID"].ToString() == "107").ToArray();
-					sqlstr = " SELECT BodyMaterial,BodyMaterialId FROM BodyMaterial_ref, Temperature WHERE BodyMaterialId IN (SELECT AttrvalueID  FROM NonDependentAttr  WHERE AttributeID = 107 AND ValveModelID = " + Convert.ToInt16(cboValveSeries.SelectedValue) + " )";
+					sqlstr = " SELECT BodyMaterial,BodyMaterialId FROM BodyMaterial_ref" + (curr.Length != 0 ? ", Temperature" : "") + " WHERE BodyMaterialId IN (SELECT AttrvalueID  FROM NonDependentAttr  WHERE AttributeID = 107 AND ValveModelID = " + Convert.ToInt16(cboValveSeries.SelectedValue) + " )";
 
                     // The temperature and fluid limits are added only when the temperature data
                     // set has attribute 107 rows; otherwise every material configured for the
@@ -349,7 +349,7 @@ namespace MelvaRo.Forms
 					}
 
 					DataRow[] curr = dsTemperature.Tables[0].Rows.Cast<DataRow>().Where(row => row["AttributeID"].ToString() == "107").ToArray();
-					sqlstr = " SELECT BodyMaterial,BodyMaterialId FROM BodyMaterial_ref, Temperature WHERE BodyMaterialId IN (SELECT AttrvalueID  FROM NonDependentAttr  WHERE AttributeID = 107 AND ValveModelID = " + Convert.ToInt16(cboValveSeries.SelectedValue) + " )";
+					sqlstr = " SELECT BodyMaterial,BodyMaterialId FROM BodyMaterial_ref" + (curr.Length != 0 ? ", Temperature" : "") + " WHERE BodyMaterialId IN (SELECT AttrvalueID  FROM NonDependentAttr  WHERE AttributeID = 107 AND ValveModelID = " + Convert.ToInt16(cboValveSeries.SelectedValue) + " )";
 
                     if (curr.Length != 0)
 					{

@@ -596,7 +596,7 @@ namespace MelvaRo.Forms
 					int _lTempID = Convert.ToInt32(cboCalrivanBodyMaterial.SelectedValue);
 					DataRow[] dr = ((DataTable)dsTemperature.Tables[0]).Rows.Cast<DataRow>().Where(row => row["AttributeID"].ToString() == "107").ToArray();
 
-					string sSQL = " SELECT BodyMaterial,BodyMaterialId FROM BodyMaterial_ref, Temperature WHERE BodyMaterialId IN (SELECT AttrvalueID "
+					string sSQL = " SELECT BodyMaterial,BodyMaterialId FROM BodyMaterial_ref" + (dr.Length > 0 ? ", Temperature" : "") + " WHERE BodyMaterialId IN (SELECT AttrvalueID "
                         + " FROM NonDependentAttr "
                         + " WHERE AttributeID = 107 AND ValveModelID = " + Convert.ToInt16(cboCalrivanValveSeries.SelectedValue).ToString() + " )";
 					if (dr.Length > 0) {
