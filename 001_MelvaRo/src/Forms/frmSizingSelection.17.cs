@@ -249,7 +249,7 @@ namespace MelvaRo.Forms
             // "Custom [DN Custom]" entry goes through this conversion.
             if (_sizingDataFromUserInput.valveSizeUnit == "mm")
             {
-                if (cboCalrivanValveSize.Text == "Custom [DN Custom]" || cboValveSize.Text == "Custom [DN Custom]")
+                if ((melvoLin.ValveConfigStore.Instance().BrandID == 102 && cboCalrivanValveSize.Text == "Custom [DN Custom]") || (melvoLin.ValveConfigStore.Instance().BrandID == 101 && cboValveSize.Text == "Custom [DN Custom]"))
                 {
                     _sizingDataFromUserInput.valveSize = _sizingDataFromUserInput.valveSize * 25.4;
                 }
