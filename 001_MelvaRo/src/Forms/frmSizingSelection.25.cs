@@ -424,11 +424,17 @@ namespace MelvaRo.Forms
             catch (Exception ex)
             {
                 frmMsgBox.Show("frmSizingSelection : GetInitialDataForTwoPhaseCalculation() -" + ex.Message, frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
-                // The log is written from the catch block too. If sProjectFilePath is null or the
-                // file cannot be opened, this write throws out of the handler.
-                StreamWriter sw = new StreamWriter(clmelvoLinVeriables.objclmelvoLinVariables.sProjectFilePath.Replace(".ssp", "") + "_LiquidCalculation.txt");
-                sw.Write(sb.ToString());
-                sw.Close();
+                // The log is written from the catch block too. A failure while writing here is
+                // ignored.
+                try
+                {
+                    StreamWriter sw = new StreamWriter(clmelvoLinVeriables.objclmelvoLinVariables.sProjectFilePath.Replace(".ssp", "") + "_LiquidCalculation.txt");
+                    sw.Write(sb.ToString());
+                    sw.Close();
+                }
+                catch
+                {
+                }
             }
         }
         #endregion
