@@ -501,8 +501,8 @@ namespace MelvaRo.Forms
                 if (dtServiceCond.Rows[iRow]["TempUOM"].ToString() == "deg F") dr["TempUOM"] = "°F"; else if (dtServiceCond.Rows[iRow]["TempUOM"].ToString() == "deg C") dr["TempUOM"] = "°C"; else dr["TempUOM"] = dtServiceCond.Rows[iRow]["TempUOM"].ToString();
                 if (dtServiceCond.Rows[iRow]["InletTempUom"].ToString() == "deg F") dr["InletTempUom"] = "°F"; else if (dtServiceCond.Rows[iRow]["InletTempUom"].ToString() == "deg C") dr["InletTempUom"] = "°C"; else dr["InletTempUom"] = dtServiceCond.Rows[iRow]["InletTempUom"].ToString();
                 if (dtServiceCond.Rows[iRow]["ViscosityUOM"].ToString() == "Centipoise") dr["ViscosityUOM"] = "cP (CentiPoise)"; else if (dtServiceCond.Rows[iRow]["ViscosityUOM"].ToString() == "Centistokes") dr["ViscosityUOM"] = "cSt (Centistokes)"; else dr["ViscosityUOM"] = dtServiceCond.Rows[iRow]["ViscosityUOM"].ToString();
-                // This is a direct cast, so a DBNull IsOpeningPercent throws and the row is lost.
-                if ((bool)dtServiceCond.Rows[iRow]["IsOpeningPercent"])
+                // An empty IsOpeningPercent value is treated as false.
+                if (dtServiceCond.Rows[iRow]["IsOpeningPercent"].ToString() != string.Empty && (bool)dtServiceCond.Rows[iRow]["IsOpeningPercent"])
                 {
                     dr["TravelUOM"] = "%";
                 }
