@@ -510,7 +510,8 @@ namespace MelvaRo.Forms
                     txtMaxAirSupply.BackColor = Color.Gainsboro;
                 }
                 else 
-                    if (Convert.ToDouble(cboActuatorType.SelectedValue) == (int)DatabaseValues.ActuatorType.PneumaticSpringrReturn || Convert.ToDouble(cboActuatorType.SelectedValue) == (int)DatabaseValues.ActuatorType.PneumaticspringRetuen20)
+                    if (Convert.ToDouble(cboActuatorType.SelectedValue) == (int)DatabaseValues.ActuatorType.PneumaticSpringrReturn || Convert.ToDouble(cboActuatorType.SelectedValue) == (int)DatabaseValues.ActuatorType.PneumaticspringRetuen20 ||
+                        Convert.ToDouble(cboActuatorType.SelectedValue) == (int)DatabaseValues.ActuatorType.PneumaticScotchYoke_L || Convert.ToDouble(cboActuatorType.SelectedValue) == (int)DatabaseValues.ActuatorType.PneumaticScotchYoke_F)
                 {
                     txtAvailableAirSupply.Enabled = true;
                     txtAvailableAirSupply.BackColor = Color.White;
@@ -575,26 +576,6 @@ namespace MelvaRo.Forms
                     txtMaxAirSupply.BackColor = Color.Gainsboro;
                 }
                 
-                else if (Convert.ToDouble(cboActuatorType.SelectedValue) == (int)DatabaseValues.ActuatorType.PneumaticScotchYoke_L || Convert.ToDouble(cboActuatorType.SelectedValue) == (int)DatabaseValues.ActuatorType.PneumaticScotchYoke_F )
-                {
-                    txtAvailableAirSupply.Enabled = true;
-                    txtAvailableAirSupply.BackColor = Color.White;
-                    txtMaxAirSupply.BackColor = Color.White;
-                    txtMaxAirSupply.Enabled = true;
-                    cboSupplyVoltage.BringToFront();
-                    txtCustumSupplyVoltage.SendToBack();
-                    lblSupplyVoltage.Visible = false;
-                    cboSupplyVoltage.Visible = false;
-                    Setlocation();
-                    txtCustumSupplyVoltage.Visible = false;
-                    txtAvailableAirSupply.Visible = true;
-                    lblAvaiAirSupply.Visible = true;
-                    lblUom.Visible = true;
-                    cboMinAirSupplyUom.Visible = true;
-                    txtMaxAirSupply.Visible = true;
-                    lblMaxAirSupplyUOM.Visible = true;
-                    lblMaxAirSupply.Visible = true;
-                }
                 else
                 {
                     lblSupplyVoltage.Visible = false;
