@@ -152,7 +152,7 @@ namespace MelvaRo.Tests
             string sFolder = Path.Combine(Path.GetTempPath(), "MelvaRoTests", Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(sFolder);
             string sFile = Path.Combine(sFolder, "Plant.ssp");
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "CalrivanTemplate.mdb"), sFile);
+            File.Copy(Path.Combine(Path.GetDirectoryName(typeof(ProgramFixture).Assembly.Location), "Database", "CalrivanTemplate.mdb"), sFile);
             return sFile;
         }
 
@@ -173,7 +173,7 @@ namespace MelvaRo.Tests
             Directory.CreateDirectory(sUserFolder);
             foreach (string sFile in new[] { "Default.mdb", "CalrivanTemplate.mdb" })
                 if (!File.Exists(Path.Combine(sUserFolder, sFile)))
-                    File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", sFile), Path.Combine(sUserFolder, sFile));
+                    File.Copy(Path.Combine(Path.GetDirectoryName(typeof(ProgramFixture).Assembly.Location), "Database", sFile), Path.Combine(sUserFolder, sFile));
         }
 
         /// <summary>
