@@ -356,6 +356,11 @@ namespace MelvaRo.Forms
             }
             catch (Exception ex)
             {
+                bIsServiceCondCleared = false;
+                if (!oldProcessVal)
+                {
+                    bIsProcessing = false;
+                }
                 frmMsgBox.Show("frmSizingSelection : cntMenu_ItemClicked() -" + ex.Message,
                     frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
             }
