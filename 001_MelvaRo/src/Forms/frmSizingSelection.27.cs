@@ -389,13 +389,9 @@ namespace MelvaRo.Forms
                         double dCustomVapourPress = 0;
                         if (double.TryParse(txtVapourPressure5.Text, out dCustomVapourPress))
                         {
-                            // This comparison differs from services 1 to 4. Only the converted
-                            // default is rounded, and it is rounded to as many places as the typed
-                            // value shows. For "12.5", the digits after the point are 4 - 1 - 2 =
-                            // 1, so the default is rounded to 1 place. With no ".", IndexOf
-                            // returns -1, so "12" gives 2 - 1 + 1 = 2 places. The typed value
-                            // itself is compared unrounded.
-                            if (arrServicePara[0, 4, 1] == 1 || dCustomVapourPress != Math.Round(PressureUnitChange(arrServicePara[0, 4, 0], cboInletPressureUnit.SelectedValue.ToString(), cboVapourPressUnit.SelectedValue.ToString()), dCustomVapourPress.ToString().Length - 1 - dCustomVapourPress.ToString().IndexOf(".")))
+                            // As in services 1 to 4, both the typed value and the converted
+                            // default are rounded to 2 places before comparing.
+                            if (arrServicePara[0, 4, 1] == 1 || Math.Round(dCustomVapourPress, 2) != Math.Round(PressureUnitChange(arrServicePara[0, 4, 0], cboInletPressureUnit.SelectedValue.ToString(), cboVapourPressUnit.SelectedValue.ToString()), 2))
                             {
                                 txtVapourPressure5.ForeColor = Color.Black;
                                 arrServicePara[0, 4, 1] = 1;
