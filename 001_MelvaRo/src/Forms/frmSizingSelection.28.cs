@@ -686,6 +686,13 @@ namespace MelvaRo.Forms
             }
             catch (Exception)
             {
+                bIsProcessing = false;
+                if (cboPipesizeuom.SelectedValue != null)
+                {
+                    SaveServiceAttributes(ref cboPipesizeuom, "PipeSizeuom");
+                    PipeSizeUom = cboPipesizeuom.SelectedValue.ToString();
+                    lblPipeUOM.Text = PipeSizeUom == "mm" ? "(DN)" : "(NPS)";
+                }
             }
             
 
