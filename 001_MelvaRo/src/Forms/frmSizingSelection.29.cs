@@ -59,9 +59,9 @@ namespace MelvaRo.Forms
                 int size = 0;
                 int insize = 0;
                 int odsize = 0;
-                // This reads cboPipeInSize.SelectedValue before the null check a few lines below,
-                // so the inlet size must already be selected when the outlet size changes.
-                odsize = Convert.ToInt32(cboPipeInSize.SelectedValue.ToString());
+                // The inlet size is read only when one is selected.
+                if (cboPipeInSize.SelectedValue != null)
+                    odsize = Convert.ToInt32(cboPipeInSize.SelectedValue.ToString());
                 size = Convert.ToInt32(cboPipeOutSize.SelectedValue.ToString());
                 // Refills cboPipeOutSch with the schedules offered for this size, which can
                 // discard the current selection.
@@ -86,7 +86,7 @@ namespace MelvaRo.Forms
             // Editability of the outlet fields depends on the size and schedule. For the "other"
             // valve size, OD and wall are both free entry. For no schedule or schedule 100, only
             // the wall is editable. Any other schedule supplies both values, so both are locked.
-            if (cboPipeOutSize.DataSource != null)
+            if (cboPipeOutSize.DataSource != null && cboPipeOutSize.SelectedValue != null)
             {
 
 
@@ -218,10 +218,11 @@ namespace MelvaRo.Forms
             int size = 0;
 
             SetOtherValue(ref cboPipeOutSch, ref txtpipeOutSch);
-            // For a standard schedule only the wall is locked here. The custom schedule text box
-            // is not sent to the back, unlike the inlet handler.
+            // For a standard schedule the custom schedule text box is sent to the back and the
+            // wall is locked, as in the inlet handler.
             if (cboPipeOutSch.SelectedValue != null && Convert.ToInt32(this.cboPipeOutSch.SelectedValue) != 100)
             {
+                this.txtpipeOutSch.SendToBack();
                 this.txtPipeOutWall.ReadOnly = true;
                 this.txtPipeOutWall.BackColor = Color.Gainsboro;
             }
