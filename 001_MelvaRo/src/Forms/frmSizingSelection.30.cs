@@ -69,7 +69,7 @@ namespace MelvaRo.Forms
             int iPreSelValveSeriesIndex = 0;
             string sStstusChar = "";
             // Character 5 of StatusChar holds the accessories status digit reapplied at the end.
-            // An empty StatusChar leaves "" here, and Convert.ToInt32("") throws below.
+            // An empty StatusChar leaves "" here, and the status is then not reapplied.
             if (melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.StatusChar != "")
                 sStstusChar = melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.StatusChar.Substring(4, 1);
             bool IsalreadyBusy = false;
@@ -139,8 +139,8 @@ namespace MelvaRo.Forms
                 objMainForm.SetImageStatus(MDIMain.EnumSetImageFor.Matrial, 0);
             }
             int iAccessoriesStatus;
-            iAccessoriesStatus = Convert.ToInt32(sStstusChar);
-            objMainForm.SetImageStatus(MDIMain.EnumSetImageFor.Accessories, iAccessoriesStatus);
+            if (int.TryParse(sStstusChar, out iAccessoriesStatus))
+                objMainForm.SetImageStatus(MDIMain.EnumSetImageFor.Accessories, iAccessoriesStatus);
             melvoLin.ValveConfigStore.Instance().IsSizingSelectionValuesChanged = true;
            
         }
@@ -186,8 +186,8 @@ namespace MelvaRo.Forms
                     objMainForm.SetImageStatus(MDIMain.EnumSetImageFor.Actuator, Convert.ToInt16(clsObjectClass.objfrmActuator.InValidateActuator()));
             }
             int iAccessoriesStatus;
-            iAccessoriesStatus = Convert.ToInt32(sStstusChar);
-            objMainForm.SetImageStatus(MDIMain.EnumSetImageFor.Accessories, iAccessoriesStatus);
+            if (int.TryParse(sStstusChar, out iAccessoriesStatus))
+                objMainForm.SetImageStatus(MDIMain.EnumSetImageFor.Accessories, iAccessoriesStatus);
             if (!IsalreadyBusy)
             {
                 // The material status is reset only for LD and LDY Globe of the Calrivan brand,
@@ -357,7 +357,7 @@ namespace MelvaRo.Forms
                     {
                         // Rows with no temperature are skipped, and so is Air (GAS.Air). An Air
                         // row stays blank after the clear above.
-                        if (((Control)pnlServiceCondition).Controls["txtTemperature" + i.ToString()].Text != string.Empty && (Convert.ToInt16(cboFluidName.SelectedValue) != (int)GAS.Air))
+                        if (((Control)pnlServiceCondition).Controls["txtTemperature" + i.ToString()].Text != string.Empty && ((Control)pnlServiceCondition).Controls["txtInletPressure" + i.ToString()].Text != string.Empty && (Convert.ToInt16(cboFluidName.SelectedValue) != (int)GAS.Air))
                         {
                             if (clmelvoLinVeriables.bISNISTChecked)
                             {
@@ -370,10 +370,8 @@ namespace MelvaRo.Forms
                                 dTemperatureInDegK = objUnitconv.convertTemperatureToDegK(Convert.ToDouble(((Control)pnlServiceCondition).Controls["txtTemperature" + i.ToString()].Text), cboInletTempUOM.SelectedValue.ToString());
                                 dPressureInBarA = objUnitconv.convertPressureToBarA(Convert.ToDouble(((Control)pnlServiceCondition).Controls["txtInletPressure" + i.ToString()].Text), cboInletPressureUnit.SelectedValue.ToString());
 
-                                // dTemperatureInDegK is already in K, yet it goes through a second
-                                // conversion from the design temperature unit. The result is
-                                // correct only when that unit is K.
-                                double dInletTemperature = _UnitConv.convertTemperatureToDegK(dTemperatureInDegK, cboDesignTempUom.Text);
+                                // dTemperatureInDegK is already in K and is used as it is.
+                                double dInletTemperature = dTemperatureInDegK;
                                 double dInletPressure = _UnitConv.convertPressure(dPressureInBarA, cboDesignPressCombo.Text, "MPa a");
                                 double dValue = 0;
                                 // Molar SI asks for density in mol/dm^3, which is why the
@@ -611,8 +609,8 @@ namespace MelvaRo.Forms
 
         private void txtpipeOutSch_Leave(System.Object sender, System.EventArgs e)
         {
-            if (txtPipeInSch.Text.Trim() == "")
-                txtPipeInSch.Text = string.Empty;
+            if (txtpipeOutSch.Text.Trim() == "")
+                txtpipeOutSch.Text = string.Empty;
         }
 
         /// <summary>
@@ -754,9 +752,9 @@ namespace MelvaRo.Forms
                                     txtCalrivanValveSize.Enabled = false;
                                 }
                                 // Converting the size in inches to DN uses 25 per inch, so 4 gives
-                                // "4\" [DN 100]". Convert.ToInt32 throws on a decimal string such
-                                // as "2.5", although TryParse accepted it.
-                                int ex = Convert.ToInt32(sEnteredVal);
+                                // "4\" [DN 100]". The size is read as a decimal, so a value such
+                                // as "2.5" is accepted too.
+                                decimal ex = Convert.ToDecimal(sEnteredVal);
                                 returnSize = Convert.ToInt32(ex * 25);
                                 txtBox.Text = sEnteredVal.Trim() + "\" [DN " + returnSize.ToString() + "]";
                             }
