@@ -402,9 +402,8 @@ namespace MelvaRo.Forms
                     btnWarning.BackColor = Color.FromArgb(224, 235, 252);
 
                 }
-                // Only the first four InfiniteCv flags are reset, while the grid loop reads
-                // indexes 0 to 4.
-                Array.Clear(InfiniteCv, 0, 4);
+                // All five InfiniteCv flags read by the grid loop (indexes 0 to 4) are reset.
+                Array.Clear(InfiniteCv, 0, 5);
                 lblvisible.Visible = false;
             }
             catch (Exception ex)
@@ -664,13 +663,14 @@ namespace MelvaRo.Forms
                                     // For steam and gas, row 5 is compared with the fixed limit
                                     // 0.33 using >=, not >.
                                     _sizingParameters.Velocity_Limit = 0.33;
-                                    if (Convert.ToDouble(grdSizing[5, i].ToString()) >= _sizingParameters.Velocity_Limit)
+                                    double dblGas = 0;
+                                    if (double.TryParse(Convert.ToString(grdSizing[5, i].ToString()), out dblGas) && dblGas >= _sizingParameters.Velocity_Limit)
                                     {
                                         e.CellStyle.BackColor = Color.Red;
                                         e.CellStyle.ForeColor = Color.White;
                                         btnWarning.Enabled = true;
                                     }
-                                    if (grdSizing[6, i].ToString() =="NA")
+                                    if (grdSizing[5, i].ToString() =="NA")
                                     {
                                         e.CellStyle.BackColor = Color.Red;
                                         e.CellStyle.ForeColor = Color.White;
