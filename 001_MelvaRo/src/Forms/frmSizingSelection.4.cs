@@ -340,7 +340,7 @@ namespace MelvaRo.Forms
                                 CalculatedCV = 0;
                         }
 
-                        if ((strNameColumn == "FlowCharacteristics") && (ValveConfigStore.Instance().ValveSeriesID != 110 || ValveConfigStore.Instance().ValveSeriesID != 248))
+                        if ((strNameColumn == "FlowCharacteristics") && (ValveConfigStore.Instance().ValveSeriesID != 110 && ValveConfigStore.Instance().ValveSeriesID != 248))
                         {
                             // The flow characteristic follows from the text of the selected rated
                             // Cv: V15 and Slotted map to 101, V90, V60 and trim 101 map to 102,
@@ -499,6 +499,8 @@ namespace MelvaRo.Forms
                     }
                     if (cboAtt == null)
                         return;
+                    if (cboAtt.Name == "cboRating" && cboAtt.Items.Count > 0 && cboAtt.SelectedValue != null)
+                        iPrevValueNew = Convert.ToInt16(cboAtt.SelectedValue);
                     if ((cboAtt != null) && (cboAtt.Name != "cboRating"))
                     {
                         //Added this condition to use as backup for previous selected value
@@ -925,8 +927,8 @@ namespace MelvaRo.Forms
                             // takes the smallest.
                             if (!isAvail)
                             {
-                                // Note that this compares a rank with a size ID, as written.
-                                if (icurrRank > iLastvalveSizeRank && icurrRank < iLastValveId)
+                                // The pipe size rank is compared with the smallest and largest ranks in the list.
+                                if (icurrentValvesizeRank > iLastvalveSizeRank && icurrentValvesizeRank < iLastRank)
                                 {
                                     iValveSizeID = icurrValveId;
                                 }
