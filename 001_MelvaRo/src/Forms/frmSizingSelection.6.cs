@@ -255,7 +255,7 @@ namespace MelvaRo.Forms
                             {
                                 
                                 sQuery = sQuery + " AND  ratedcv_L.PortAngle<>'-Std' AND ratedcv_L.PortAngle<>'-Slotted')";
-                                sValveSize = sValveSize + " AND  ratedcv_L.PortAngle<>'-Std' AND ratedcv_L.PortAngle<>'-Slotted' AND val(  ratedcv_ref.RatedCV )>= " + CalculatedCV.ToString() + ")AND ValveSize_ref.Rank = " + rows[0][2].ToString() + ")";
+                                sValveSize = sValveSize + " AND  ratedcv_L.PortAngle<>'-Std' AND ratedcv_L.PortAngle<>'-Slotted' AND val(  ratedcv_ref.RatedCV )>= " + CalculatedCV.ToString() + " AND ValveSize_ref.Rank = " + rows[0][2].ToString() + ")";
                             }
                             else if (cboSelTrimType.SelectedValue.ToString() == "103") // Slotted Single :- Slotted)
                             {
@@ -623,7 +623,7 @@ namespace MelvaRo.Forms
                                     // For pipe size -1, the first returned row is chosen. If its
                                     // value is not in the list, the selection falls back to the
                                     // first item.
-                                    cboValveSize.SelectedValue = Convert.ToInt32(dtCombo.Rows[0][0]);
+                                    cboValveSize.SelectedValue = Convert.ToInt32(dtCombo.Rows[0][1]);
                                     if (cboValveSize.SelectedValue == null)
                                     {
                                         cboValveSize.SelectedIndex = 0;
@@ -631,7 +631,7 @@ namespace MelvaRo.Forms
                                 }
                                 else if (melvoLin.ValveConfigStore.Instance().BrandID == System.Convert.ToInt16(melvoLin.clmelvoLinVeriables.e_Brand.Calrivan))
                                 {
-                                    cboCalrivanValveSize.SelectedValue = Convert.ToInt32(dtCombo.Rows[0][0]);
+                                    cboCalrivanValveSize.SelectedValue = Convert.ToInt32(dtCombo.Rows[0][1]);
                                     if (cboCalrivanValveSize.SelectedValue == null)
                                     {
                                         cboCalrivanValveSize.SelectedIndex = 0;
