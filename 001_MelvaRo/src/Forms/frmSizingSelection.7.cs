@@ -67,11 +67,12 @@ namespace MelvaRo.Forms
 
                     if (cboService.SelectedIndex > -1 && cboService.Enabled)
                     {
-                        // Service is assigned before FindInCombo and its result is ignored. There
-                        // is no write-back, so a stored service that is not in the list never
-                        // replaces the dropdown's value in the store.
-                        cboService.SelectedValue = melvoLin.ValveConfigStore.Instance().ServiceID;
-                        FindInCombo(ref cboService, melvoLin.ValveConfigStore.Instance().ServiceID);
+                        // Service is selected only when FindInCombo finds the stored ID. Otherwise
+                        // the dropdown's value is written back to the store.
+                        if (FindInCombo(ref cboService, melvoLin.ValveConfigStore.Instance().ServiceID))
+                            cboService.SelectedValue = melvoLin.ValveConfigStore.Instance().ServiceID;
+                        else
+                            melvoLin.ValveConfigStore.Instance().ServiceID = Convert.ToInt16(cboService.SelectedValue);
                     }
 
                     if (cboBodyMaterial.SelectedIndex > -1 && cboBodyMaterial.Enabled)
