@@ -11,7 +11,7 @@ namespace MelvaRo.Forms
         /// <summary>
         /// Reacts to a design-temperature change: normalises the min/max fields, converts them to
         /// degF, reloads valve models for the active brand, then rebuilds the rating list. Any
-        /// exception only resets the cursor, so a partial reload stays on screen.
+        /// exception resets the cursor and the temperature flag, so a partial reload stays on screen.
         /// </summary>
         private void PopulateValuesOnTempChange()
         {
@@ -24,15 +24,15 @@ namespace MelvaRo.Forms
                 txtMaxDesignTemperature.Text = txtMaxDesignTemperature.Text == "" ? "0" : txtMaxDesignTemperature.Text;
                 txtMinDesignTemperature.Text = txtMinDesignTemperature.Text == "" ? "0" : txtMinDesignTemperature.Text;
 
+                // A lone "-" is left by a user starting a negative number. It is reset here, before
+                // the comparison below converts the value.
+                if (txtMinDesignTemperature.Text.Trim() == "-" || txtMinDesignTemperature.Text.Trim() == "") txtMinDesignTemperature.Text = "0";
                 // Keeps max >= min by raising max to min, e.g. min 50 and max 20 leaves both at
                 // 50. This compares the raw entered values, before unit conversion.
                 if (Convert.ToDouble(txtMaxDesignTemperature.Text) < Convert.ToDouble(txtMinDesignTemperature.Text))
                 {
                     txtMaxDesignTemperature.Text = txtMinDesignTemperature.Text;
                 }
-                // A lone "-" is left by a user starting a negative number. It is reset here, but
-                // the comparison above has already run and a "-" there would already have thrown.
-                if (txtMinDesignTemperature.Text.Trim() == "-" || txtMinDesignTemperature.Text.Trim() == "") txtMinDesignTemperature.Text = "0";
                 // TryParse writes 0 into the field on failure, so an unparsable value becomes 0
                 // rather than throwing.
                 double.TryParse(txtMinDesignTemperature.Text, out dMINTemperatureInF);
@@ -269,7 +269,7 @@ namespace MelvaRo.Forms
                             {
                                 dtRating = ValidateRatingStdElsaTo(dtbMaterial, ibBodyMaterial, ibValveSize, iRatingStd, dtbRatingStd);
                                 // Rating not available for 901.5 degF whereas ANSI RF or ANSI RTJ is available for this temperature
-                                if (dMAXTemperatureInF > 901.4)
+                                if (dMAXTemperatureInF > 901.4 && dtRating.Rows.Count > 0)
                                 {
                                     if (melvoLin.ValveConfigStore.Instance().ValveSeriesID == (long)melvoLin.clmelvoLinVeriables.e_ValveSeries.ST_53 ||
                                         melvoLin.ValveConfigStore.Instance().ValveSeriesID == (long)melvoLin.clmelvoLinVeriables.e_ValveSeries.R2M)
@@ -503,6 +503,7 @@ namespace MelvaRo.Forms
             catch (Exception)
             {
                 this.Cursor = Cursors.Default;
+                isFromTemperaturePressure = false;
             }
         }
 
