@@ -23,7 +23,7 @@ namespace MelvaRo.Forms
                 IsDataLoading = true;
                 // This assumes a Selection row exists for the current line item. Indexing [0]
                 // throws on an empty result, and the outer catch then abandons the whole load
-                // silently.
+                // and reports the error.
                 DataRow dr = ValveConfigStore.Instance().GlobalDataSet.Tables["Selection"].Select("LineItemID = " + ValveConfigStore.Instance().CurrentLineItem.ToString())[0];
                 double silicon = 0;
                 // TryParse leaves 0 for blank or invalid text, so the store's MinTemp and MaxTemp
@@ -48,12 +48,15 @@ namespace MelvaRo.Forms
                         dMAXTemperatureInF = Convert.ToDouble(txtMaxDesignTemperature.Text);
                     }
                     SSizing.clsUnitsConversion objUnitconv = new SSizing.clsUnitsConversion();
-                    // A zero reading is left unconverted, so 0 in any unit stays 0 rather than
-                    // becoming its Fahrenheit equivalent.
-                    if (dMINTemperatureInF != 0)
-                        dMINTemperatureInF = objUnitconv.ConvertTemperatureToDegF(dMINTemperatureInF, cboDesignTempUom.SelectedValue.ToString());
-                    if (dMAXTemperatureInF != 0)
-                        dMAXTemperatureInF = objUnitconv.ConvertTemperatureToDegF(dMAXTemperatureInF, cboDesignTempUom.SelectedValue.ToString());
+                    // An entered reading, zero included, is converted to its Fahrenheit
+                    // equivalent, unless both are 0, as PopulateValuesOnTempChange does.
+                    if (dMINTemperatureInF != 0 || dMAXTemperatureInF != 0)
+                    {
+                        if (!string.IsNullOrEmpty(txtMinDesignTemperature.Text))
+                            dMINTemperatureInF = objUnitconv.ConvertTemperatureToDegF(dMINTemperatureInF, cboDesignTempUom.SelectedValue.ToString());
+                        if (!string.IsNullOrEmpty(txtMaxDesignTemperature.Text))
+                            dMAXTemperatureInF = objUnitconv.ConvertTemperatureToDegF(dMAXTemperatureInF, cboDesignTempUom.SelectedValue.ToString());
+                    }
                 }
 
                 // A pressure already entered in Psig is not converted and the store keeps its
@@ -412,11 +415,12 @@ namespace MelvaRo.Forms
                 // CheakCustom skips all checks while it is true.
                 IsDataLoading = false;
             }
-            catch (Exception)
+            catch (Exception ee)
             {
-                // Errors during loading are swallowed. Only the loading flag is restored, so the
+                // Errors during loading are reported. The loading flag is restored, so the
                 // form may show a partly loaded selection.
                 IsDataLoading = false;
+                frmMsgBox.Show("frmSizingSelection : SetSelectionValues() -" + ee.Message, frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
             }
         }
 
