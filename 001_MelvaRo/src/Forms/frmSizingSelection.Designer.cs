@@ -18,7 +18,7 @@ namespace MelvaRo.Forms
             }
             catch (Exception ex)
             {
-
+                frmMsgBox.Show(ex.Message + " popTemperature ", frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
             }
         }
 
@@ -243,7 +243,7 @@ namespace MelvaRo.Forms
                             }
 
                             if (cmbSetControl == null)
-                                return;
+                                continue;
 
                             iSelectedValue = 0;
                             if (cmbSetControl.SelectedValue != null)
