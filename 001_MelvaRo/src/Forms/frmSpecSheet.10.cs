@@ -59,7 +59,7 @@ public partial class frmSpecSheet : Form
                 {
                     // A stored custom value wins over the reference lookup. Empty and "-" count as
                     // not set, and the method then falls through to the ID-based lookup below.
-                    if (dt.Rows[0][0].ToString() != "" && dt.Rows[0][0].ToString() != "-")
+                    if (dt.Rows[0][0].ToString() != "" && dt.Rows[0][0].ToString() != "-" && dt.Rows[0][0].ToString() != "Custom" && dt.Rows[0][0].ToString() != "Other")
                     {
                         // Only CustomValveSize gets an inch mark appended, so a stored 4 is shown
                         // as 4" on the sheet.
@@ -106,9 +106,8 @@ public partial class frmSpecSheet : Form
             }
             else if (sAttriColName == "FluidType")
             {
-                // Here sAttributeId is used without trimming or a 0 fallback, unlike most other
-                // branches.
-                sQuery = " SELECT FLUID_TYPE  FROM   FluidType_Ref  WHERE  FLUID_TYPE_ID = " + sAttributeId;
+                // Here sAttributeId is trimmed with a 0 fallback, like most other branches.
+                sQuery = " SELECT FLUID_TYPE  FROM   FluidType_Ref  WHERE  FLUID_TYPE_ID = " + (sAttributeId.Trim() != "" ? sAttributeId.Trim() : "0");
             }
             else if (sAttriColName == "Factor")
             {
@@ -594,6 +593,7 @@ public partial class frmSpecSheet : Form
             catch (Exception exception)
             {
                 frmMsgBox.Show(exception.Message + "btnGeneratePDF_Click", frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
+                return;
             }
 
             // The spec sheet and sizing sheet are one sheet per line item each. Actuator sheets
@@ -629,6 +629,7 @@ public partial class frmSpecSheet : Form
             // A line item needs an extra factory-notes sheet when it has more than 13 factory
             // notes, or else more than 12 item-info rows. This uses the same test as the
             // generation loop.
+            if (chkSpecSheet.Checked == true)
             for (int iCount = 0; iCount < dtLineIndex.Rows.Count; iCount++)
             {
                 DataRow[] drFactNote = dtItemFactoryNotes.Select("LineItemID=" + Convert.ToInt32(dtLineIndex.Rows[iCount]["LineItemID"]));
@@ -793,10 +794,16 @@ public partial class frmSpecSheet : Form
                 // an IOException reaches the outer catch and triggers the "already opened"
                 // message.
                 FileStream output = new FileStream(SelectedFilePath + "\\" + SelectedFileName, FileMode.Create, FileAccess.Write);
-                // create merged output 
-                Merge(output);
-                //close the merged file!!IMP 
-                output.Close();
+                try
+                {
+                    // create merged output 
+                    Merge(output);
+                }
+                finally
+                {
+                    //close the merged file!!IMP 
+                    output.Close();
+                }
                 // The merged file must be closed before Process.Start, so the viewer can open it.
                 output.Dispose();
                 output = null;
@@ -822,9 +829,12 @@ public partial class frmSpecSheet : Form
         }
         catch (Exception error)
         {
-            // Only a file-in-use error is reported. Every other failure returns silently.
+            // A file-in-use error gets its own message. Every other failure shows its error text,
+            // except a PDF viewer that cannot be started once the file is written.
             if (error.Message.ToString().Contains("The process cannot access the file"))
                 frmMsgBox.Show("Given File is alredy opened. Close it !!! ", frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
+            else if (!(error is System.ComponentModel.Win32Exception))
+                frmMsgBox.Show(error.Message + "btnGeneratePDF_Click", frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
             return;
         }
         finally
@@ -1163,8 +1173,9 @@ public partial class frmSpecSheet : Form
              if (MelvaRo.Classes.clsObjectClass.objclsCommon.GetQueryValue(sQuery, clmelvoLinVeriables.objclmelvoLinVariables.sInputConnString) != null)
                  iCVCurveID = Convert.ToDouble(MelvaRo.Classes.clsObjectClass.objclsCommon.GetQueryValue(sQuery, clmelvoLinVeriables.objclmelvoLinVariables.sInputConnString));
          }
-         catch (Exception)
+         catch (Exception error)
          {
+             frmMsgBox.Show(error.Message + "Function: GetCvCurveId()", frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
          }
          return iCVCurveID.ToString();
      }
