@@ -15,6 +15,7 @@ using System.Data.OleDb;
 using System.Drawing;
 using System.Data.SqlClient;
 using System.Text;
+using System.Globalization;
 using C1.Win.C1TrueDBGrid;
 using MelvaRo.Classes;
 using Microsoft.Reporting.WinForms;
@@ -47,9 +48,9 @@ namespace MelvaRo.Forms
             int INNo = 0;
             // A value whose text holds a decimal point is raised to the next integer, e.g. 2.3
             // gives "2" plus 1 = 3, while 4.0 prints as "4" and stays 4.
-            if (Input.ToString().Contains("."))
+            if (Input.ToString(CultureInfo.InvariantCulture).Contains("."))
             {
-                string[] sw = Input.ToString().Split('.');
+                string[] sw = Input.ToString(CultureInfo.InvariantCulture).Split('.');
                 INNo = Convert.ToInt32(sw[0]) + 1;
             }
             else
