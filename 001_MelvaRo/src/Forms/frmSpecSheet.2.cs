@@ -137,7 +137,7 @@ namespace MelvaRo.Forms
                                 // the larger of the 90% and 100% columns, rounded to 2 places. A
                                 // null cell counts as 0. For example, G_50PERC = 40, G_90PERC = 95
                                 // and G_100PERC = 100 give 40 * 100 / 100 = 40.00.
-                                drGraph["Cv"] = Math.Round((Convert.ToDouble(dt.Rows[0][i] == DBNull.Value ? "0" : dt.Rows[0][i].ToString()))*100/(Convert.ToDouble(dt.Rows[0][dt.Columns.Count - 1] == DBNull.Value ? "0" : Convert.ToDouble(dt.Rows[0][8]) > Convert.ToDouble(dt.Rows[0][9])? dt.Rows[0][8]: dt.Rows[0][9])), 2);
+                                drGraph["Cv"] = Math.Round((Convert.ToDouble(dt.Rows[0][i] == DBNull.Value ? "0" : dt.Rows[0][i].ToString()))*100/Math.Max(dt.Rows[0][8] == DBNull.Value ? 0 : Convert.ToDouble(dt.Rows[0][8]), dt.Rows[0][9] == DBNull.Value ? 0 : Convert.ToDouble(dt.Rows[0][9])), 2);
                                 drGraph["Travel"] = iTravel;
 
                                 if (!(Boolean)dtServiceCond.Rows[iRow]["IsOpeningPercent"])
@@ -548,6 +548,7 @@ namespace MelvaRo.Forms
                 r = new BinaryReader(fs);
                 // The whole file is read into the image column as bytes.
                 dr["ImageVal"] = r.ReadBytes((int)r.BaseStream.Length);
+                r.Close();
                 fs = null;
                 r = null;
 
@@ -999,7 +1000,7 @@ namespace MelvaRo.Forms
                     dr["SPLNoiseSC2"] = dtServiceCond.Rows[iRow]["Warnings2"].ToString().Contains("High Noise") ? "Noise Level Exceeds" : dtServiceCond.Rows[iRow]["FlowRateSC2"].ToString() == "" ? "" : "Acceptable";
                     dr["SPLNoiseSC3"] = dtServiceCond.Rows[iRow]["Warnings3"].ToString().Contains("High Noise") ? "Noise Level Exceeds" : dtServiceCond.Rows[iRow]["FlowRateSC3"].ToString() == "" ? "" : "Acceptable";
                     dr["SPLNoiseSC4"] = dtServiceCond.Rows[iRow]["Warnings4"].ToString().Contains("High Noise") ? "Noise Level Exceeds" : dtServiceCond.Rows[iRow]["FlowRateSC4"].ToString() == "" ? "" : "Acceptable";
-                    dr["SPLNoiseSC5"] = dtServiceCond.Rows[iRow]["Warnings5"].ToString().Contains("High Noise") ? "Noise Level Exceeds" : dtServiceCond.Rows[iRow]["FlowRateSC1"].ToString() == "" ? "" : "Acceptable";
+                    dr["SPLNoiseSC5"] = dtServiceCond.Rows[iRow]["Warnings5"].ToString().Contains("High Noise") ? "Noise Level Exceeds" : dtServiceCond.Rows[iRow]["FlowRateSC5"].ToString() == "" ? "" : "Acceptable";
                     dr["OutletVelocitySC1"] = "";
                     dr["OutletVelocitySC2"] = "";
                     dr["OutletVelocitySC3"] = "";
@@ -1126,7 +1127,7 @@ namespace MelvaRo.Forms
                             //Start - for sizing calc sheet retain the entered actuator torque during re-iteration on changing valve size 
                             if ((Convert.ToString(drActuator[0]["ActDynamicTorque3"]) != "") && (Convert.ToInt32(drActuator[0]["ActDynamicTorque3"]) != 0))
                             {
-                                dtSizingCalSheet.Rows[0]["NormDynamicTorque"] = fnRoundUp(Convert.ToInt32(drActuator[0]["ActDynamicTorque3"]));
+                                dtSizingCalSheet.Rows[0]["NormDynamicTorque"] = fnRoundUp(Convert.ToDouble(drActuator[0]["ActDynamicTorque3"]));
                             }
                             //End - for sizing calc sheet retain the entered actuator torque during re-iteration on changing valve size 
                         }
@@ -1138,7 +1139,7 @@ namespace MelvaRo.Forms
                             //Start - for sizing calc sheet retain the entered actuator torque during re-iteration on changing valve size 
                             if ((Convert.ToString(drActuator[0]["ActDynamicTorque4"]) != "") && (Convert.ToInt32(drActuator[0]["ActDynamicTorque4"]) != 0))
                             {
-                                dtSizingCalSheet.Rows[0]["MaxDynamicTorque"] = fnRoundUp(Convert.ToInt32(drActuator[0]["ActDynamicTorque4"]));
+                                dtSizingCalSheet.Rows[0]["MaxDynamicTorque"] = fnRoundUp(Convert.ToDouble(drActuator[0]["ActDynamicTorque4"]));
                             }
                             //End - for sizing calc sheet retain the entered actuator torque during re-iteration on changing valve size 
                         }
@@ -1150,7 +1151,7 @@ namespace MelvaRo.Forms
                             //Start - for sizing calc sheet retain the entered actuator torque during re-iteration on changing valve size 
                             if ((Convert.ToString(drActuator[0]["ActDynamicTorque5"])!="") && (Convert.ToInt32(drActuator[0]["ActDynamicTorque5"])!=0))
                             {
-                                dtSizingCalSheet.Rows[0]["Cond4DynamicTorque"] = fnRoundUp(Convert.ToInt32(drActuator[0]["ActDynamicTorque5"]));
+                                dtSizingCalSheet.Rows[0]["Cond4DynamicTorque"] = fnRoundUp(Convert.ToDouble(drActuator[0]["ActDynamicTorque5"]));
                             }
                             //End - for sizing calc sheet retain the entered actuator torque during re-iteration on changing valve size 
                         }
@@ -1347,6 +1348,10 @@ namespace MelvaRo.Forms
             finally {
                 // This always runs, so each call starts with an empty custom table.
                 dtCustomCvAndTravel.Clear();
+                if (r != null)
+                    r.Close();
+                else if (fs != null)
+                    fs.Close();
             }
         }
     }
