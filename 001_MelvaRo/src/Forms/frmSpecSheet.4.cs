@@ -540,6 +540,7 @@ namespace MelvaRo.Forms
                 dr["ImageVal"] = (byte[])br.ReadBytes((int)br.BaseStream.Length);
             }
 
+            br.Close();
             fs = null;
             br = null;
 
@@ -557,6 +558,7 @@ namespace MelvaRo.Forms
 
             br = new System.IO.BinaryReader(fs);
             dr["BrandImage"] = (byte[])br.ReadBytes((int)br.BaseStream.Length);
+            br.Close();
             fs = null;
             br = null;
             dr["BallValve"] = "";
