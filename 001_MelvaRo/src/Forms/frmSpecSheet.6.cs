@@ -219,6 +219,7 @@ namespace MelvaRo.Forms
                 dtEvdaRo.Columns.Add("SolenoidEnclosure");
                 dtEvdaRo.Columns.Add("SolenoidQty");
                 dtEvdaRo.Columns.Add("PulpType");
+                dtEvdaRo.Columns.Add("UP_UserName5");
             }
             catch (Exception Ex)
             {
