@@ -29,7 +29,7 @@ namespace MelvaRo.Forms
                 dr["SheetOf"] = sSheetOf.ToString();
                 // Project and customer fields are filled only when dtProjectInfo has a row;
                 // otherwise they stay at the column defaults. Version and UP_UserName further down
-                // read Rows[0] without this check and throw when the table is empty.
+                // are read under the same check.
                 if (dtProjectInfo.Rows.Count > 0)
                 {                    
                     // The CustomerName column of dtProjectInfo holds an integer key that
@@ -352,7 +352,8 @@ namespace MelvaRo.Forms
                     dr["OnIncOpID_Pstnr"] = "4mA=close / ";
                 else if (dtAccessories.Rows[iRow]["OnIncOpID_Pstnr"].ToString() == "102")
                     dr["OnIncOpID_Pstnr"] = "4mA=close / 20mA=open";
-                dr["Version"] = dtProjectInfo.Rows[0]["Version"].ToString();
+                if (dtProjectInfo.Rows.Count > 0)
+                    dr["Version"] = dtProjectInfo.Rows[0]["Version"].ToString();
                 // The stamp is the time the row was built, formatted for the current culture.
                 DateTime dtDate = DateTime.Now;
                 dr["Date"] = dtDate.ToString();
@@ -374,7 +375,8 @@ namespace MelvaRo.Forms
                     dr["RevisionDate" + j.ToString()] = dt.ToString("dd.MM.yy");
                     // Every revision line shows the same project-level user name, not a
                     // per-revision one.
-                    dr["UP_UserName" + j.ToString()] = dtProjectInfo.Rows[0]["UP_UserName"].ToString();
+                    if (dtProjectInfo.Rows.Count > 0)
+                        dr["UP_UserName" + j.ToString()] = dtProjectInfo.Rows[0]["UP_UserName"].ToString();
                 }
                 dtEvdaRo.Rows.Add(dr);
 
