@@ -26,8 +26,8 @@ namespace MelvaRo.Forms
             try
             {
                 string sUnits = string.Empty;
-                // fs and br hold the brand logo read further down. Neither is closed here, only
-                // set to null after reading.
+                // fs and br hold the brand logo read further down. Both are closed after reading
+                // and then set to null.
                 FileStream fs = null;
                 System.IO.BinaryReader br = null;
 
@@ -992,8 +992,16 @@ namespace MelvaRo.Forms
                 // A brand other than 101 or 102 leaves fs null, so creating the BinaryReader
                 // throws.
                 br = new BinaryReader(fs);
-                // The whole logo file is read into the row as bytes for the report image.
-                dr["ImageVal"] = br.ReadBytes((Int32)br.BaseStream.Length);
+                try
+                {
+                    // The whole logo file is read into the row as bytes for the report image.
+                    dr["ImageVal"] = br.ReadBytes((Int32)br.BaseStream.Length);
+                }
+                finally
+                {
+                    br.Close();
+                    fs.Close();
+                }
                 fs = null;
                 br = null;
                 // Accessory fields after this point apply to both brands. For each accessory,
