@@ -765,10 +765,14 @@ namespace MelvaRo.Forms
                     // A missing file throws here, and the catch ends the merge without calling
                     // Finish.
                     fs = File.OpenRead(prtPrj.path);
+                    try
                     {
                         merg.Add(fs, prtPrj.Pages);
                     }
-                    fs.Dispose();
+                    finally
+                    {
+                        fs.Dispose();
+                    }
                     prtPrj = null;
                 }
                 Application.DoEvents();
