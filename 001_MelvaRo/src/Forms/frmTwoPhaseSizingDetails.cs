@@ -6,6 +6,7 @@
 using System;
 using System.Windows.Forms;
 using System.Data;
+using System.Globalization;
 
 namespace MelvaRo.Forms
 {
@@ -160,13 +161,13 @@ namespace MelvaRo.Forms
             else
             {
 
-                // In Kv mode each coefficient is parsed with the current culture, multiplied by
+                // In Kv mode each coefficient is parsed with the invariant culture, multiplied by
                 // 0.865 and rounded to two decimals with Math.Round's default to-even midpoint
                 // rule. For example, "12.5" gives 10.8125, which becomes "10.81". An empty or
                 // non-numeric entry throws FormatException here.
-                strarrGridvalues[i, 0] = Convert.ToString(Math.Round(Convert.ToDouble(TwoPhaseFlowCoffStrArray[i]) * 0.865, 2));
-                strarrGridvalues[i, 1] = Convert.ToString(Math.Round(Convert.ToDouble(TwoPhaseCVForGasStrArray[i]) * 0.865, 2));
-                strarrGridvalues[i, 2] = Convert.ToString(Math.Round(Convert.ToDouble(TwoPhaseCVForLiqStrArray[i]) * 0.865, 2));
+                strarrGridvalues[i, 0] = Convert.ToString(Math.Round(Convert.ToDouble(TwoPhaseFlowCoffStrArray[i], CultureInfo.InvariantCulture) * 0.865, 2));
+                strarrGridvalues[i, 1] = Convert.ToString(Math.Round(Convert.ToDouble(TwoPhaseCVForGasStrArray[i], CultureInfo.InvariantCulture) * 0.865, 2));
+                strarrGridvalues[i, 2] = Convert.ToString(Math.Round(Convert.ToDouble(TwoPhaseCVForLiqStrArray[i], CultureInfo.InvariantCulture) * 0.865, 2));
             }
 
             // The remaining ten quantities are copied unconverted in either mode. Their unit
