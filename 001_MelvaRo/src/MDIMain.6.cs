@@ -246,6 +246,8 @@ namespace MelvaRo
 
                     // GetQueryValue is given this connection directly, so the connection is opened
                     // first and closed straight after the two MAX queries.
+                    try
+                    {
                     if (!(objTempConn.State == ConnectionState.Open))
                     {
                         //Make sure connection is open.
@@ -268,8 +270,12 @@ namespace MelvaRo
                     // exists.
                     ValveConfigStore.Instance().Rank = (iCurLineItemRank + 1);
 
-                    //' SP : Do not Open and close connection in a loop ( Add New)
-                    objTempConn.Close();
+                    }
+                    finally
+                    {
+                        //' SP : Do not Open and close connection in a loop ( Add New)
+                        objTempConn.Close();
+                    }
 
                     // The tree is refreshed before the new node is added. The new node is appended
                     // after the refreshed items.
