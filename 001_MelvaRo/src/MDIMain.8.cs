@@ -437,6 +437,8 @@ namespace MelvaRo
                     if (CheckBeforeSaving2() == false && !bIsFromBrandCombo)
                     {
                         CheckBeforeSaving();
+                        oTrans.Rollback();
+                        oleConn.Close();
                         return;
                     }
 
