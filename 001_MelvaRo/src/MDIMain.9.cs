@@ -40,9 +40,9 @@ namespace MelvaRo
 
                 int count = dtExistingTable.Columns.Count;
                 int count2 = dtNewTable.Columns.Count;
-                // Columns are only added when the counts differ. A template column that has the
-                // same count but a different name is never added.
-                if (count != count2)
+                // Every template column is checked against the working table, whether or not
+                // the column counts differ.
+                if (count2 > 0)
                 {
                     bool Finder = false;
                     for (int iCounter = 0; iCounter < dtNewTable.Columns.Count; iCounter++)
@@ -62,11 +62,17 @@ namespace MelvaRo
                         {
                             string sName = dtNewTable.Columns[iCounter].Caption;
                             string sType = Convert.ToString(dtNewTable.Columns[iCounter].DataType);
-                            // Only Int16, Int32, Double and String are mapped to SQL types. Any
-                            // other type passes its .NET name, such as "System.DateTime", straight
+                            // Int16, Int32, Double, String, DateTime, Boolean and Decimal are
+                            // mapped to SQL types. Any other type passes its .NET name straight
                             // into the ALTER statement.
                             if (sType.Contains("System.Int16") || sType.Contains("System.Int32"))
                                 sType = "int";
+                            if (sType.Contains("System.DateTime"))
+                                sType = "DateTime";
+                            if (sType.Contains("System.Boolean"))
+                                sType = "Bit";
+                            if (sType.Contains("System.Decimal"))
+                                sType = "Currency";
                             if (sType.Contains("System.Double"))
                                 sType = "Double";
                             if (sType.Contains("System.String"))
@@ -356,6 +362,7 @@ namespace MelvaRo
                     Form frm = forms[i];
 
                     if (frm.Name == "frmSizingSelection")
+                    {
                         if (melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_iProductType != 102)
                         {
                             BoldSSLinkLable();
@@ -375,6 +382,7 @@ namespace MelvaRo
 
                         }
                         
+                    }
                         else if (frm.Name == "frmProjectInfo")
                         {
                             if (!IsNewItemAdded && !IsNewProjectCreated)
