@@ -336,8 +336,8 @@ namespace MelvaRo
             }
             else
             {
-                // An external project path that does not exist stops the load after the message
-                // box, leaving the rest of the set-up undone.
+                // An external project path that does not exist closes the main window after the
+                // message box, as a cancelled project dialog does.
                 projectLoaded = true;
                 clsObjectClass.objclsMDIMain.sProjectFilePath = clsObjectClass.objclmelvoLinVeriables.sProjectFilePath;
                 if (File.Exists(clsObjectClass.objclsMDIMain.sProjectFilePath))
@@ -349,6 +349,7 @@ namespace MelvaRo
                 else
                 {
                     frmMsgBox.Show("File does not Exist. ", frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
+                    this.Close();
                     return;
                 }
             }
@@ -569,12 +570,12 @@ namespace MelvaRo
             {
                 var hasForeignKey = new string[6];
                 var dataRow = ddtActuator.Select();
-                // Only the first row is checked to find out whether the reference columns are
-                // still stored as text. If it already holds numeric IDs, the whole table is left
+                // The column types are checked to find out whether the reference columns are
+                // still stored as text. If they already hold numeric IDs, the whole table is left
                 // unconverted.
-                if (dataRow[0]["ActValveSize"].GetType() == typeof(string) || dataRow[0]["ActService"].GetType() == typeof(string) ||
-                   dataRow[0]["ActSeatMaterial"].GetType() == typeof(string) || dataRow[0]["ActPortType"].GetType() == typeof(string) ||
-                   dataRow[0]["ActMCU"].GetType() == typeof(string) || dataRow[0]["ActSupplyVoltage"].GetType() == typeof(string))
+                if (ddtActuator.Columns["ActValveSize"].DataType == typeof(string) || ddtActuator.Columns["ActService"].DataType == typeof(string) ||
+                   ddtActuator.Columns["ActSeatMaterial"].DataType == typeof(string) || ddtActuator.Columns["ActPortType"].DataType == typeof(string) ||
+                   ddtActuator.Columns["ActMCU"].DataType == typeof(string) || ddtActuator.Columns["ActSupplyVoltage"].DataType == typeof(string))
                 {
                     for (int i = 0; i < ddtActuator.Rows.Count; i++)
                     {
@@ -629,14 +630,14 @@ namespace MelvaRo
                                 clsObjectClass.objclsCommon.ExecuteQuery(strQuery, clmelvoLinVeriables.objclmelvoLinVariables.sDefaultTempConnString);
                             }
                             // If no ID was found for the valve size, a value is read from the line
-                            // item's Selection row. It is only stored in memory and is not written
-                            // to the rebuilt column here.
+                            // item's Selection row. It is then written to the rebuilt column like
+                            // any other found ID.
                             if (string.IsNullOrEmpty(dataRow[i]["ActValveSize"].ToString()))
                             {
                                 strSQL = "SELECT  ValveSizeID FROM SELECTION WHERE LineItemID = " + ddtActuator.Rows[i]["LineItemID"].ToString();
                                 dataRow[i]["ActValveSize"] = clsObjectClass.objclsCommon.GetQueryValue(strSQL, clmelvoLinVeriables.objclmelvoLinVariables.sDefaultTempConnString);
                             }
-                            else if(!string.IsNullOrEmpty(dataRow[i]["ActValveSize"].ToString()))
+                            if(!string.IsNullOrEmpty(dataRow[i]["ActValveSize"].ToString()))
                             {
                                 strSQL = "UPDATE ACTUATOR SET ActValveSize = " + dataRow[i]["ActValveSize"]?.ToString() + " WHERE LineItemID = " + ddtActuator.Rows[i]["LineItemID"].ToString();
                                 clsObjectClass.objclsCommon.ExecuteQuery(strSQL, clmelvoLinVeriables.objclmelvoLinVariables.sDefaultTempConnString);
