@@ -55,9 +55,9 @@ namespace MelvaRo
                 lblUpdateMsg.Visible = false;
                 btnOk.Visible = false; Application.DoEvents();
                 UpgradeProject(); Application.DoEvents();
-                // UpgradeProject catches its own exceptions, so the completion text and the Finish
-                // button appear even when a step fails.
-                lblUpdaionComplet.Visible = true;
+                // UpgradeProject catches its own exceptions and sets lblUpdateMsg visible only when it
+                // finishes, so the completion text follows it while the Finish button always appears.
+                lblUpdaionComplet.Visible = lblUpdateMsg.Visible;
                 btnOk.Visible = true;
             }
             catch
@@ -105,9 +105,9 @@ namespace MelvaRo
                 lblUpdateMsg.Visible = true;
                 objUpgrade = null;
             }
-            catch
+            catch (Exception ex)
             {
-
+                MelvaRo.Forms.frmMsgBox.Show("frmUpdateVersion : UpgradeProject -" + ex.Message, MelvaRo.Forms.frmMsgBox.Buttons.OK, MelvaRo.Forms.frmMsgBox.Icons.Error);
             }
         }
 
