@@ -754,14 +754,14 @@ namespace MelvaRo
                     for (int i = 0; i < 10; i++)
                     {
                         // Travel below the first step uses travel bounds of 0 and the first
-                        // header, with 0 and 10 in the Cv slots; the loop does not stop here, but
-                        // no later pair can match such a travel.
+                        // header, with 0 and the first Cv cell in the Cv slots; the loop does not
+                        // stop here, but no later pair can match such a travel.
                         if (i == 0 && travel < Convert.ToDouble(dt2.Columns[i].ToString().Replace("%", "")))
                         {
                             x1 = 0d;
                             y2 = Convert.ToDouble(dt2.Columns[i].ToString().Replace("%", ""));
                             y1 = 0d;
-                            x2 = 10d;
+                            x2 = Convert.ToDouble(dt2.Rows[0][i].ToString());
                         }
                         else if (i != 9)
                         {
@@ -957,9 +957,9 @@ namespace MelvaRo
                         }
                         if (dtFirst != null)
                         {
-                            // Reads the bound Cv table by the headers 90% and 100%, so this step
-                            // relies on the percent-mode column names.
-                            bmaxCv = Convert.ToDouble(dtFirst.Rows[0]["90%"]) > Convert.ToDouble(dtFirst.Rows[0]["100%"]) ? Convert.ToDouble(dtFirst.Rows[0]["90%"]) : Convert.ToDouble(dtFirst.Rows[0]["100%"]);
+                            // Reads the bound Cv table by position, columns 10 and 11, so this
+                            // step works with both header sets.
+                            bmaxCv = Convert.ToDouble(dtFirst.Rows[0][10]) > Convert.ToDouble(dtFirst.Rows[0][11]) ? Convert.ToDouble(dtFirst.Rows[0][10]) : Convert.ToDouble(dtFirst.Rows[0][11]);
                         }
                     }
                     // A condition is plotted only if its travel is not empty and not full open
@@ -1096,8 +1096,9 @@ namespace MelvaRo
                     cd.SymbolStyle.Size = 4;
 
                     C1.Win.C1Chart.Label lb;
-                    // Five labels are appended, but the loop below addresses the whole label
-                    // collection by index 0 to 3.
+                    // Earlier labels are removed and five are appended, but the loop below
+                    // addresses the whole label collection by index 0 to 3.
+                    c1Chart1.ChartLabels.LabelsCollection.Clear();
                     lb = c1Chart1.ChartLabels.LabelsCollection.AddNewLabel();
                     lb = c1Chart1.ChartLabels.LabelsCollection.AddNewLabel();
                     lb = c1Chart1.ChartLabels.LabelsCollection.AddNewLabel();
@@ -2198,6 +2199,7 @@ namespace MelvaRo
             // runs in a transaction on a new connection, and both grids are reloaded from the
             // database afterwards.
             OleDbTransaction oledbTran = null;
+            OleDbConnection objConn = null;
             try
             {
                 string sql = string.Empty;
@@ -2253,7 +2255,7 @@ namespace MelvaRo
 
                 // A new connection is opened for each save; it is a local variable, separate from
                 // the static objConn field.
-                OleDbConnection objConn = new OleDbConnection(clmelvoLinVeriables.objclmelvoLinVariables.sProjectConnString);
+                objConn = new OleDbConnection(clmelvoLinVeriables.objclmelvoLinVariables.sProjectConnString);
                 if(!(objConn.State==ConnectionState.Open))
                 {
                 objConn.Open();
@@ -2279,6 +2281,8 @@ namespace MelvaRo
 
              finally
             {
+                if (objConn != null)
+                    objConn.Dispose();
             }
         }
 
@@ -2292,6 +2296,7 @@ namespace MelvaRo
             // Same steps as Save(), but first replaces the static grid tables with copies of the
             // tables passed in.
             OleDbTransaction oledbTran = null;
+            OleDbConnection objConn = null;
             try
             {
                 if (dtGrid1Data != null)
@@ -2350,7 +2355,7 @@ namespace MelvaRo
                     }
                 }
 
-                OleDbConnection objConn = new OleDbConnection(clmelvoLinVeriables.objclmelvoLinVariables.sProjectConnString);
+                objConn = new OleDbConnection(clmelvoLinVeriables.objclmelvoLinVariables.sProjectConnString);
                 if (!(objConn.State == ConnectionState.Open))
                 {
                     objConn.Open();
@@ -2371,6 +2376,8 @@ namespace MelvaRo
 
             finally
             {
+                if (objConn != null)
+                    objConn.Dispose();
             }
         }
 
@@ -3061,12 +3068,12 @@ namespace MelvaRo
                     e.Cancel = true;
                     return;
                 }
-                // A falling Cv value keeps the form open, but the method goes on to the save
-                // below.
+                // A falling Cv value keeps the form open and nothing is saved.
                 string sFlag = fn_FindGreaterValue();
                 if (sFlag == "Yes")
                 {
                     e.Cancel = true;
+                    return;
                 }
                 //----------------------User Entered
                 for (int i = 2; i < dtGrid1Data.Columns.Count; i++)
@@ -3171,7 +3178,7 @@ namespace MelvaRo
                         clsObjectClass.objfrmSizingSelection.txtCalrivanRatedCv.Text = string.Empty;
                         clsObjectClass.objfrmSizingSelection.txtCalrivanRatedCv.Text = txtCalrivanRatedCv.Text;
                     }
-                    ValveConfigStore.Instance().PrevValveSize = txtCalrivanValveSize.Text;
+                    ValveConfigStore.Instance().PrevValveSize = ValveConfigStore.Instance().BrandID == Convert.ToInt16(clmelvoLinVeriables.e_Brand.Elsato_Ball) ? txtValveSize.Text : txtCalrivanValveSize.Text;
 
 
                     // Reset so a later close skips the second round unless new edits are made.
