@@ -1872,7 +1872,17 @@ namespace SSizing
                 excel.DisposeObjects();
             }
             catch (Exception ex)
-            { System.Windows.Forms.MessageBox.Show("AerodynamicNoise_MultiStage" + ex.Message); }
+            {
+                System.Windows.Forms.MessageBox.Show("AerodynamicNoise_MultiStage" + ex.Message);
+                try
+                {
+                    excel.workbook.Close(false, System.Reflection.Missing.Value, System.Reflection.Missing.Value);
+                    excel.DisposeObjects();
+                }
+                catch (Exception)
+                {
+                }
+            }
         }
 
 
@@ -1944,9 +1954,6 @@ namespace SSizing
             double Wmr = 0; double War = 0; double Fpr = 0; double Mr = 0; double Nr = 0; double Lpir = 0;
             double C2 = 0; double Lg = 0; double Lpi = 0; double LpAe1m = 0;
             #endregion
-            // A workbook is created here even though this variant exports nothing. It is never
-            // saved or disposed.
-            excel = new clsExcelBase();
             try
             {
 
