@@ -175,10 +175,11 @@ namespace SSizing
             {
                 _minimumValue = 99999999;
 
-                // Each argument is unboxed as a double, so a boxed int or other type throws an
-                // exception; that is caught and the result stays at 99999999. Zeros are ignored.
-                foreach (double value in Values)
+                // Each argument is converted to a double, so boxed ints and other numeric types
+                // are accepted. Zeros are ignored.
+                foreach (object item in Values)
                 {
+                    double value = Convert.ToDouble(item);
                     if (value != 0 && value < _minimumValue)
                         _minimumValue = value;
                 }
