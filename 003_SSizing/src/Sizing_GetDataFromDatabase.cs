@@ -172,15 +172,16 @@ public class Sizing_GetDataFromDatabase
 
         public object GetSingleValue(string query, string ConnectionString)
         {
-            // On failure this returns a plain object, and converting that to a number throws in
-            // the caller.
-            object objValue = new object();
+            // On failure this returns null, which converts to 0 in the caller.
+            object objValue = null;
+            bool openedHere = false;
             try
             {
                 if (objCon.State != ConnectionState.Open)
                 {
                     objCon = new OleDbConnection(ConnectionString);
                     objCon.Open();
+                    openedHere = true;
                 }
                 objCmd = new OleDbCommand();
                 objCmd.CommandText = query;
@@ -195,9 +196,10 @@ public class Sizing_GetDataFromDatabase
             }
             finally
             {
-                // This always closes the shared connection, so any reader still open on it from
-                // another method becomes unusable.
-                objCon.Close();
+                // The shared connection is closed only when this method opened it, so readers
+                // still open on it from another method stay usable.
+                if (openedHere)
+                    objCon.Close();
             }
             return objValue;
             }
@@ -310,9 +312,9 @@ public class Sizing_GetDataFromDatabase
             DataSet dsLocal = new DataSet();
             try
             {
-                // Rows are ordered by SortBy then Rank, and the last row read wins. The value
-                // column is text with a suffix appended, so converting it to a number throws into
-                // the catch and leaves 0.
+                // Rows are ordered by SortBy then Rank, and the last row read wins. The first
+                // column is display text with a suffix appended, so the number is read from the
+                // RatedCVValue column.
                 Query = "SELECT  rf.RatedCV & \" (\" & IIF(UCASE(CV_Perc)='OTHER',CV_Perc,CV_Perc & '%') & \"-\" &  CVType & \")\"  " +
                   "as [RatedCV],  rf.RatedCVID,rf.RatedCV AS [RatedCVValue], rl.OrderingCode " +
                         " FROM RatedCV_Ref rf, RatedCV_L rl " +
@@ -336,7 +338,7 @@ public class Sizing_GetDataFromDatabase
                     {
                         while (objDR.Read())
                         {
-                            dRatedCv = Convert.ToDouble(objDR[0].ToString());
+                            dRatedCv = Convert.ToDouble(objDR[2].ToString());
                         }
                     }
                     objDR.Close();
@@ -461,11 +463,12 @@ public class Sizing_GetDataFromDatabase
             {
                 objDR = GetDataReader(Query, strConnection);
                 // A valve model with no services rows falls back to the generic -1 rows. The first
-                // reader is not closed before the next query replaces it.
+                // reader is closed before the next query runs.
                 if (!objDR.HasRows)
                 {
                     ValveModelID = -1;
                 }
+                objDR.Close();
             }
             catch (Exception objException)
             {
@@ -609,7 +612,7 @@ public class Sizing_GetDataFromDatabase
                         Av = Convert.ToDouble(objDR[0].ToString());
                     }
                 }
-
+                objDR.Close();
             }
             catch (Exception ObjException)
             {
@@ -1610,8 +1613,9 @@ public class Sizing_GetDataFromDatabase
             {
                 // The loop repeats until a pipe inside diameter at least as large as calculatedD2
                 // is found. It starts from the outlet pipe's own size, then steps to the next
-                // ranked size that has orifice-plate data. If no larger size matches, ValveSizeIn
-                // never changes and the loop does not end.
+                // ranked size that has orifice-plate data. If no larger size matches, the loop
+                // stops once no row is found for the outlet pipe or the largest rank is reached.
+                double maxRank = Convert.ToDouble(GetSingleValue("SELECT MAX(Rank) FROM ValveSize_Ref", strConnection));
                 while (calculatedD2 > Convert.ToDouble(ValveSizeIn) || Convert.ToDouble(ValveSizeIn) == 0)
                 {
                     if (rankValveSize == 0)
@@ -1643,6 +1647,8 @@ public class Sizing_GetDataFromDatabase
                         }
                     }
                     objDR.Close();
+                    if (rankValveSize == 0 || rankValveSize >= maxRank)
+                        break;
                 }
 
                 // This maps the chosen inside diameter back to its size id. If no row matches, the
@@ -1752,8 +1758,9 @@ public class Sizing_GetDataFromDatabase
                 bool isFound = false;
 
                 // This steps up one size rank at a time until a size with orifice-plate Max Cv
-                // data is found. If no higher rank has data, the loop never ends.
-                while (!isFound)
+                // data is found. If no higher rank has data, the loop stops at the largest rank.
+                double maxRank = Convert.ToDouble(GetSingleValue("SELECT MAX(Rank) FROM valvesize_ref", strConnection));
+                while (!isFound && rankValveSize < maxRank)
                 {
                     rankValveSize = rankValveSize + 1;
                     Query = "SELECT ValveSizeID FROM valvesize_ref, OrificePlateMaxCv_c " +
@@ -1859,7 +1866,8 @@ public class Sizing_GetDataFromDatabase
             }
             catch (Exception ex)
             {
-                Console.Write(ex.ToString());
+                clmelvoLinVeriables.objclmelvoLinVariables.ExceptionMessage += ex.Message + "  getSizingData()";
+                clsException.catchErr(ex);
             }
         }
 
@@ -1958,8 +1966,9 @@ public class Sizing_GetDataFromDatabase
             finally
             {
                 // If GetDataReader failed before a reader was ever assigned, objDR is null here
-                // and Close throws.
-                objDR.Close();
+                // and Close is skipped.
+                if (objDR != null)
+                    objDR.Close();
             }
         }
 
@@ -1986,7 +1995,8 @@ public class Sizing_GetDataFromDatabase
             }
             finally
             {
-                objDR.Close();
+                if (objDR != null)
+                    objDR.Close();
             }
         }
 
@@ -2013,7 +2023,8 @@ public class Sizing_GetDataFromDatabase
             }
             finally
             {
-                objDR.Close();
+                if (objDR != null)
+                    objDR.Close();
             }
         }
 
