@@ -172,8 +172,7 @@ namespace SSizing
                 // gives -infinity or NaN.
                 LpiInitial = 10 * Math.Log10(3.2 * Math.Pow(10, 9) * Wa * Liq_Pfluid * c1 / (Math.Pow(innerDia, 2)));
 
-                // This differs from the Excel variant, which uses (P1 - P2) in the last factor;
-                // this method uses (P1 - Pv).
+                // The Excel variant uses the same (P1 - Pv) in the last factor as this method.
                 N1 = 0.036 * Math.Pow(FL, 2) * calculatedCv * Math.Pow(Fd, 0.75) / (Y * Math.Pow(FrZ, 1.5) * ValveDiameter * SeatRingDiameter) * Math.Pow((1 / (P1Pa - PvPa)), 0.57);
                 // N2 is the turbulent peak frequency (reported as FpTurb). FpCav below is derived
                 // from it.
@@ -231,13 +230,13 @@ namespace SSizing
                 }
                 else
                 {
-                    // If the service condition already has a column, the count is not raised, so
-                    // its values are written into whatever column iConditionCount points at.
+                    // iConditionCount is set to the column of this service condition, whether it
+                    // was just added or already existed.
                     if (clmelvoLinVeriables.objclmelvoLinVariables.dtExcel.Columns.Contains(ServiceCondName) == false)
                     {
                         clmelvoLinVeriables.objclmelvoLinVariables.dtExcel.Columns.Add(ServiceCondName, typeof(string));
-                        clmelvoLinVeriables.objclmelvoLinVariables.iConditionCount = clmelvoLinVeriables.objclmelvoLinVariables.iConditionCount + 1;
                     }
+                    clmelvoLinVeriables.objclmelvoLinVariables.iConditionCount = clmelvoLinVeriables.objclmelvoLinVariables.dtExcel.Columns.IndexOf(ServiceCondName);
                 }
                 SetValueForNoiseDialog(clmelvoLinVeriables.objclmelvoLinVariables.iConditionCount, "Inlet Pressure(P1)", "Pa",
                 Convert.ToString(objSizingCommon.SignificantDigit(P1Pa)));
@@ -293,7 +292,7 @@ namespace SSizing
         /// <summary>
         /// This repeats the noise calculation with mm inputs divided by 1000, then writes the step
         /// values to a new Excel sheet. Liq_M and Liq_Pfluid are passed in but recomputed. On Xf
-        /// &gt;= 1 it does not return, so the export goes on with Wa at 0.
+        /// &gt;= 1 it returns without writing a sheet.
         /// </summary>
         public void Calculate_HydrodynamicNoiseISA_IEC60534_2015_09_Excel(double W_InKgh, double Q_InStandardUnit,
             double Gf, double Liq_M, double Liq_Pfluid, double InletDensity, double OutletDensity, double FL, double PvPa, double P1Pa,
@@ -368,10 +367,8 @@ namespace SSizing
 
                 tp = OutletPipeWallThickness_m / 1000;
 
-                // The precedence here makes this 5000 / (pi * innerDia) + ... with 2 * tp added to
-                // the product inside the divisor, not to the diameter. It differs from the other
-                // two methods.
-                n = 5000 / (Math.PI * innerDia + 2 * tp);
+                // The ring frequency uses the inner diameter, as in the other two methods.
+                n = 5000 / (Math.PI * innerDia);
                 N3 = P1Pa - P2Pa;
                 if (SeatRingDia == 0)
                 {
@@ -411,10 +408,11 @@ namespace SSizing
                 else
                 {
                     H = 0;
+                    return;
                 }
 
                 LpiInitial = 10 * Math.Log10(3.2 * Math.Pow(10, 9) * Wa * Liq_Pfluid * c1 / (Math.Pow(innerDia, 2)));
-                N1 = 0.036 * Math.Pow(FL, 2) * calculatedCv * Math.Pow(Fd, 0.75) / (Y * Math.Pow(FrZ, 1.5) * ValveDiameter * SeatRingDiameter) * Math.Pow((1 / (P1Pa - P2Pa)), 0.57);
+                N1 = 0.036 * Math.Pow(FL, 2) * calculatedCv * Math.Pow(Fd, 0.75) / (Y * Math.Pow(FrZ, 1.5) * ValveDiameter * SeatRingDiameter) * Math.Pow((1 / (P1Pa - PvPa)), 0.57);
                 N2 = N1 * Vc / Dj;
                 FpCav = 6 * N2 * Math.Pow(((1 - Xf) / (1 - FrZ)), 2) * Math.Pow((FrZ / Xf), 2.5);
                 TLfr = -10 - Math.Log10((3.9 * Math.Pow(10, 7) * tp) / (c2 * Gcom * innerDia)) * 10;
@@ -596,20 +594,15 @@ namespace SSizing
                                 0, 0.6, 1, 1.2, 1.3, 1.2, 1, 0.5, -0.1, -1.1, -2.5, -4.3, -6.6, -9.3 };
             double diaCage1 = 0;
             double FnL = 0;
-            double[] SeatRingArr = new double[5];
-            double[] InPressureArr = new double[5];
-            double[] OutPressureArr = new double[5];
+            double[] SeatRingArr = new double[6];
+            double[] InPressureArr = new double[7];
+            double[] OutPressureArr = new double[6];
             int StagesCount = 0;
             double P1Stage1 = 0, P2StageN = 0;
             #endregion
             try
             {
                 InPressureArr[1] = P1Pa;
-                // StagesCount is still 0 here, so this writes OutPressureArr[-1] and throws
-                // IndexOutOfRangeException; the catch below then runs and the method returns H as
-                // 0, so none of the multistage calculation after this line runs as the code
-                // stands.
-                OutPressureArr[StagesCount - 1] = P2Pa;
                 P1Stage1 = P1Pa;
                 P2StageN = P2Pa;
 
@@ -632,14 +625,16 @@ namespace SSizing
                         break;
                 }
 
+                // The stage arrays are indexed from 1, so the last stage's outlet is at StagesCount.
+                OutPressureArr[StagesCount] = P2Pa;
+
                 FnL = SeatRingArr[1];
                 // K2 is never assigned and stays 0, so 1 / K2 is positive infinity and Fd becomes
                 // infinity; every later term that uses Fd (Dj, N1) inherits it.
                 Fd = Math.Sqrt(1 / K2);
 
-                // The stage arrays hold 5 elements and are indexed from 1, so
-                // InPressureArr[StagesCount + 1] is only in range for up to 3 stages; cage types
-                // 106 and 107 (4 and 5 stages) would index past the end. Each pass leaves P1Pa at
+                // The stage arrays are indexed from 1 and sized for up to 5 stages, so
+                // InPressureArr[StagesCount + 1] stays in range for every cage type. Each pass leaves P1Pa at
                 // the inlet pressure of the stage just processed, so after the loop P1Pa is that
                 // of the last stage.
                 for (int i = 2; i <= StagesCount + 1; i++)
@@ -721,6 +716,7 @@ namespace SSizing
                 }
                 else if (N3 >= FrZ * (P1Pa - PvPa) && Xf < 1)
                 {
+                    isCavitating = true;
                     Wa = (nTurb + nCav) * Wm * dbRemoveoption;
                 }
                 else
@@ -755,8 +751,8 @@ namespace SSizing
                     Fm[i] = -8 - 10 * (Math.Log10(0.25 * Math.Pow(Octave_Frequency[i] / N2, 3) + (Math.Pow((Octave_Frequency[i] / N2), -1))));
                     HdynoisePlot1[cond, i] = LpiInitial + Fm[i];            //Internal noise Plot1 = Init noise + Fm
 
-                    // isCavitating is never set to true in this method, so only the turbulent
-                    // spectrum Fm is used, even when Wa includes nCav.
+                    // isCavitating is set in the cavitating range, where the cavitation spectrum
+                    // is combined with Fm.
                     if (isCavitating)
                     {
                         LpsFr[i] = -9 - 10 * (Math.Log10(0.25 * Math.Pow(Octave_Frequency[i] / FpCav, 1.5) + (Math.Pow((Octave_Frequency[i] / FpCav), -1.5))));
@@ -856,6 +852,12 @@ namespace SSizing
             catch (Exception Ex)
             {
                 Console.Write(Ex.ToString());
+                if (objDR != null && !objDR.IsClosed)
+                {
+                    objDR.Close();
+                }
+                clmelvoLinVeriables.objclmelvoLinVariables.ExceptionMessage += Ex.Message + "  getDSeriesMultiStageNoiseParameter()";
+                clsException.catchErr(Ex);
             }
 
         }
