@@ -192,6 +192,7 @@ namespace SSizing
                 {
                     if (_sizingDataFromUserInput.velocityUnit == "m/s") _sizingParameters.Velocity_Limit = 151.51;
                     else _sizingParameters.Velocity_Limit = 500;
+                    _sizingParameters.IsVelocityExceed = false;
                 }
 
                 if (_sizingParameters.HighestVelocity > _sizingParameters.Velocity_Limit && _sizingParameters.Velocity_Limit > 0)
@@ -649,7 +650,7 @@ namespace SSizing
                         // Gf goes through a string round trip before use. If parsing fails GF
                         // stays 0, which makes the flow conversion divide by a zero density.
                         double.TryParse(Convert.ToString(_sizingParameters.Gf), out GF);
-                        FlowRate = objUnitsConversion.convertFlowRateFromKgh((objUnitsConversion.convertFlowRateToKgh(FlowRate, _sizingParameters.QUnit, GF * 1000)), "gpm", GF * 1000);
+                        FlowRate = objUnitsConversion.convertFlowRateFromKgh((objUnitsConversion.convertFlowRateToKgh(FlowRate, (_sizingDataFromDatabase.flowType == "Mass" ? _sizingParameters.WUnit : _sizingParameters.QUnit), GF * 1000)), "gpm", GF * 1000);
                         FlowRate = Math.Round(FlowRate);
                         double Interpolatefactor = melvoLin.clmelvoLinVeriables.pulpInterpolateFactor;
 
@@ -744,27 +745,33 @@ namespace SSizing
                 _sizingParameters.UnCorrectedCv = Calculate_UnCorrectedCv(ref _sizingDataFromUserInput, ref _sizingDataFromDatabase, ref _sizingParameters);
 
                 //******Adjust Flow Rate to match user input Cv
+                long Counter1 = 0;
 
                 while (!(Math.Abs(Convert.ToDouble(_sizingParameters.UnCorrectedCv) - Convert.ToDouble(_sizingParameters.Cv)) < 0.01))
                 {
-                    // Each pass scales the flow by 0.99 when the computed Cv is above the target
-                    // and by 1.01 when it is below. It repeats until the two agree within 0.01 Cv,
-                    // with no pass limit.
+                    // Each pass scales the flow by the ratio of the target Cv to the computed Cv.
+                    // It repeats until the two agree within 0.01 Cv, and stops after 2001 passes
+                    // or when the computed Cv is 0.
+                    if (Counter1 > 2000 || _sizingParameters.UnCorrectedCv == 0)
+                    {
+                        break;
+                    }
                     if (_sizingParameters.WUnit == "")
                     {
                         _sizingParameters.W_InStandardUnit = 0.0;
-                        // The sign factor |a − b| / (a − b) is ±1. Example: computed 52, target 50
-                        // gives +1, so flow × 0.99.
-                        _sizingParameters.Q_InStandardUnit = _sizingParameters.Q_InStandardUnit * (1 - 0.01 * (Math.Abs(Convert.ToDouble(_sizingParameters.UnCorrectedCv) - Convert.ToDouble(_sizingParameters.Cv)) / Convert.ToDouble((_sizingParameters.UnCorrectedCv - _sizingParameters.Cv))));
+                        // The ratio target / computed is below 1 when the computed Cv is too high.
+                        // Example: computed 52, target 50 gives flow × 50/52.
+                        _sizingParameters.Q_InStandardUnit = _sizingParameters.Q_InStandardUnit * (Convert.ToDouble(_sizingParameters.Cv) / Convert.ToDouble(_sizingParameters.UnCorrectedCv));
                         _sizingParameters.FlowRate_InStandardUnit = _sizingParameters.Q_InStandardUnit;
                     }
                     else
                     {
                         _sizingParameters.Q_InStandardUnit = 0.0;
-                        _sizingParameters.W_InStandardUnit = _sizingParameters.W_InStandardUnit * (1 - 0.01 * (Math.Abs(Convert.ToDouble(_sizingParameters.UnCorrectedCv) - Convert.ToDouble(_sizingParameters.Cv)) / Convert.ToDouble((_sizingParameters.UnCorrectedCv - _sizingParameters.Cv))));
+                        _sizingParameters.W_InStandardUnit = _sizingParameters.W_InStandardUnit * (Convert.ToDouble(_sizingParameters.Cv) / Convert.ToDouble(_sizingParameters.UnCorrectedCv));
                         _sizingParameters.FlowRate_InStandardUnit = _sizingParameters.W_InStandardUnit;
                     }
                     _sizingParameters.UnCorrectedCv = Calculate_UnCorrectedCv(ref _sizingDataFromUserInput, ref _sizingDataFromDatabase, ref _sizingParameters);
+                    Counter1 = Counter1 + 1;
                 }
                 // Q goes back to the user's volumetric unit, so the reported flow matches the
                 // iterated m³/h value.
@@ -825,9 +832,10 @@ namespace SSizing
 
                 _sizingParameters.UnCorrectedCv = Calculate_UnCorrectedCv(ref _sizingDataFromUserInput, ref _sizingDataFromDatabase, ref _sizingParameters);
 
-                // The loop runs only while the computed Cv is more than 1 % below the target. Each
-                // pass multiplies P2 by 1.001, which lowers ΔP and raises the computed Cv.
-                while (Math.Abs(_sizingParameters.UnCorrectedCv - _sizingParameters.Cv) >= (0.01 * _sizingParameters.Cv) && (_sizingParameters.UnCorrectedCv - _sizingParameters.Cv) < 0)
+                // The loop runs while the computed Cv differs from the target by more than 1 %.
+                // Each pass multiplies P2 by 1.001 when the computed Cv is low, which lowers ΔP
+                // and raises it, and by 0.999 when it is high.
+                while (Math.Abs(_sizingParameters.UnCorrectedCv - _sizingParameters.Cv) >= (0.01 * _sizingParameters.Cv))
                 {
                     // After 2001 passes the search stops with the current P2. This bounds the time
                     // when the target cannot be reached.
@@ -1211,9 +1219,9 @@ namespace SSizing
                     // estimate and set FlowStateCondition to 0.
                     if (_sizingParameters.RaynoldsNumber > 0 && _sizingParameters.RaynoldsNumber < 10000)
                     {
-                        // In the viscous range the Cv guess is raised 30 % before FR is evaluated,
-                        // so the search always starts above the turbulent value.
-                        tempCv1 = 1.30 * tempCv1;
+                        // On the first pass in the viscous range the Cv guess is raised 30 % before
+                        // FR is evaluated, so the search always starts above the turbulent value.
+                        if (tempCv1 == tempCv2) tempCv1 = 1.30 * tempCv1;
                         double Di = _sizingParameters.ValveInletDia_InStandardUnit;
                         double Xt_x = 0;
                         double Xt1 = 0;
@@ -1534,10 +1542,8 @@ namespace SSizing
                 log.Append("d=ValveSize[mm]/1000\t-:" + d1.ToString() + "\r\n");
                 d0act = (objUnitsConversion.convertLengthToMM(_sizingParameters.SeatRingDia, "in")) / 1000;
                 log.Append("d0=SeatRingDia[mm]/1000\t-:" + d0act.ToString() + "\r\n");
-                // d is reassigned from the outlet inside diameter to the inlet OD. Everything
-                // below, including ringFrequency, uses the inlet OD.
-                d = _sizingParameters.InletPipeOD_InStandardUnit / 1000;
-                log.Append("Di=InletOD[mm]/1000\t-:" + d.ToString() + "\r\n");
+                // d keeps the outlet inside diameter. Everything below, including
+                // ringFrequency, uses it.
                 tf = _sizingParameters.OutletPipeWallThickness_InStandardUnit / 1000;
                 log.Append("tp=OutletWall[mm]/1000\t-:" + tf.ToString() + "\r\n");
                 // Ring frequency is 5000 / (π·d). Example: d = 0.1 m gives about 15915 Hz.
@@ -1762,7 +1768,7 @@ namespace SSizing
                 double d0 = (objUnitsConversion.convertLengthToMM(_sizingParameters.SeatRingDia, "in")) / 1000;                
                 d = _sizingParameters.InletPipeOD_InStandardUnit / 1000;                
                 tp = _sizingParameters.OutletPipeWallThickness_InStandardUnit / 1000;                
-                // Same ring frequency as the single-stage routine, using Math.PI and the inlet OD
+                // The ring frequency uses Math.PI and the inlet OD
                 // held in d.
                 ringFrequency = 5000 / (Math.PI * d);
                 deltaP = _sizingParameters.P1_InPa - _sizingParameters.P2_InPa;
@@ -1938,9 +1944,8 @@ namespace SSizing
                 double Qnew = 0.0;
                 double Qnew2 = 0.0;
                 double FlashDownstreamVelocity = 0.0;
-                // This call passes the pipe diameters in inches, while other callers pass inside
-                // diameters, so results can differ for the same flow.
-                Calculate_LiquidVelocities(_sizingParameters.Q_InStandardUnit, _sizingParameters.W_InKgh, _sizingParameters.Gf, _sizingParameters.InletPipeDia_InInch, _sizingParameters.OutletPipeDia_InInch, _sizingParameters.SeatRingDia, ref _sizingParameters.InletVelocity, ref _sizingParameters.BodyVelocity, ref _sizingParameters.OutletVelocity, _sizingParameters.P2_InStandardUnit, _sizingDataFromUserInput.velocityUnit, _sizingParameters.ValveInletDia_InInch);
+                // This call passes the pipe inside diameters in inches, as the other callers do.
+                Calculate_LiquidVelocities(_sizingParameters.Q_InStandardUnit, _sizingParameters.W_InKgh, _sizingParameters.Gf, _sizingParameters.InletPipeID_IN, _sizingParameters.OutletPipeID_IN, _sizingParameters.SeatRingDia, ref _sizingParameters.InletVelocity, ref _sizingParameters.BodyVelocity, ref _sizingParameters.OutletVelocity, _sizingParameters.P2_InStandardUnit, _sizingDataFromUserInput.velocityUnit, _sizingParameters.ValveInletDia_InInch);
 
                 // A liquid in flow state 3 (flashing) skips the noise routines. Its outlet
                 // velocity is recomputed from a two-phase mixture in FlashingVelocity, and Lp is
@@ -2107,9 +2112,9 @@ namespace SSizing
                 // The mass flow is re-expressed in lb/h with a fixed 1000 kg/m³ density argument.
                 // For a mass-to-mass conversion the density should not change the result.
                 MassFlow1 = objUnitsConversion.convertFlowRateFromKgh(Q, "lb/h", 1000);
-                // Area comes from the user's raw OD and wall thickness, not the database ID. 3.14
+                // Area comes from the outlet pipe inside diameter in inches. 3.14
                 // is used for π, so the result is about 0.05 % low.
-                area = 3.14 * (Math.Pow((_sizingDataFromUserInput.inletPipeOD - (_sizingDataFromUserInput.inletPipeWallThickness * 2)) / 2, 2));
+                area = 3.14 * (Math.Pow(od / 2, 2));
                 vf1 = objUnitsConversion.convertSpecVolFromMetric(melvoLin.clmelvoLinVeriables.V1BP(ref p2_MPa), "ft3/lb");
                 Console.Write(" vf2" + vg1.ToString());
                 vg1 = objUnitsConversion.convertSpecVolFromMetric(melvoLin.clmelvoLinVeriables.V2BP(ref p2_MPa), "ft3/lb");
