@@ -73,16 +73,21 @@ namespace SSizing
             /// <param name="be"></param>
             public void InsertData(clsExcelBE be)
             {
-                // Any failure in this block is discarded, so a bad address, color or format leaves
-                // the sheet partly written with no signal to the caller.
+                // Any failure in this block is passed on to the caller; a bad address, color or
+                // format may leave the sheet partly written.
                 try
                 {   //Insert the text value
                     // The text goes to the single cell at Row, Col; the range below gets only the
                     // formatting, so text and range need not coincide.
                     worksheet.Cells[be.Row, be.Col] = be.Text;
-                    // A null StartCell or EndCell throws here and is swallowed by the catch, so
+                    // A null StartCell or EndCell throws here and is passed on by the catch, so
                     // nothing past the text write is applied. The address pair wins whenever both
                     // are non-empty; otherwise the object pair is used.
+                    if (workSheet_range != null)
+                    {
+                        System.Runtime.InteropServices.Marshal.ReleaseComObject(workSheet_range);
+                        workSheet_range = null;
+                    }
                     if (!be.StartCell.Equals(string.Empty) && !be.EndCell.Equals(string.Empty))
                         workSheet_range = worksheet.Range[be.StartCell, be.EndCell];
                     else
@@ -99,7 +104,7 @@ namespace SSizing
                     //Number format
                     workSheet_range.NumberFormat = be.Format;
                 }
-                catch (Exception ex) { ex.ToString(); }
+                catch (Exception ex) { ex.ToString(); throw; }
             }
 
             /// <summary>
@@ -109,8 +114,8 @@ namespace SSizing
             {
                 if (workSheet_range != null)
                 {
-                    // Releases only the last range built by InsertData; earlier ranges were
-                    // overwritten in the field without release.
+                    // Releases the last range built by InsertData; earlier ranges were
+                    // released when replaced.
                     System.Runtime.InteropServices.Marshal.ReleaseComObject(workSheet_range);
                     workSheet_range = null;
                 }
@@ -143,11 +148,11 @@ namespace SSizing
                 switch (interiorColor)
                 {
                     // "YELLOW" maps to DarkKhaki, not to Color.Yellow.
-                    case "YELLOW": return Color.DarkKhaki.ToArgb();
-                    case "GAINSBORO": return Color.Gainsboro.ToArgb();
-                    case "Turquoise": return Color.Turquoise.ToArgb();
-                    case "PeachPuff": return Color.PeachPuff.ToArgb();
-                    default: return Color.White.ToArgb();
+                    case "YELLOW": return ColorTranslator.ToOle(Color.DarkKhaki);
+                    case "GAINSBORO": return ColorTranslator.ToOle(Color.Gainsboro);
+                    case "Turquoise": return ColorTranslator.ToOle(Color.Turquoise);
+                    case "PeachPuff": return ColorTranslator.ToOle(Color.PeachPuff);
+                    default: return ColorTranslator.ToOle(Color.White);
                 }
             }
             #endregion Base Class Funcitons
