@@ -156,7 +156,7 @@ namespace SSizing
                 // exception. For example, 10 cP with Gf 0.8 gives 12.5.
                 case "centistokes": res = (viscosity / Gf); break;
                 case "ssu": res = (viscosity * 4.63 / Gf); break;//SSU = 4.63 x Centipoise / density
-                case "m2/s": res = (viscosity / (Math.Pow(10, -6) * Gf)); break;//m2/s = Centipoise x 10-6 / density
+                case "m2/s": res = (viscosity * Math.Pow(10, -6) / Gf); break;//m2/s = Centipoise x 10-6 / density
                 default: res = viscosity; break;//differenct units from other applications.
             }
             return res;
@@ -174,7 +174,7 @@ namespace SSizing
                 // For example, 12.5 centistokes with Gf 0.8 gives 10 cP.
                 case "centistokes": res = (viscosity * Gf); break;
                 case "ssu": res = (viscosity * Gf / 4.63); break;//SSU = 4.63 x Centipoise / density
-                case "m2/s": res = (viscosity * Math.Pow(10, -6) * Gf); break;//m2/s = Centipoise x 10-6 / density
+                case "m2/s": res = (viscosity * Math.Pow(10, 6) * Gf); break;//m2/s = Centipoise x 10-6 / density
                 default: res = viscosity; break;//differenct units from other applications.
             }
             return res;
@@ -505,7 +505,7 @@ namespace SSizing
                 case "scfh": flowRate = (127132.92 * flowKgs) / inletDensityKgM3; break;
                 case "MM scfd":
                 case "MMscfd": flowRate = (3051190.08 * flowKgs) / (inletDensityKgM3 * Math.Pow(10, 6)); break;
-                case "scfd": flowRate = 127132.92 * flowKgs / 24 / inletDensityKgM3; break;
+                case "scfd": flowRate = 127132.92 * flowKgs * 24 / inletDensityKgM3; break;
                 case "gpm": flowRate = (15850.32 * flowKgs) / inletDensityKgM3; break;
                 case "kg/s": flowRate = flowKgs; break;
                 case "kg/h": flowRate = (flowKgs * 3600); break;
@@ -535,7 +535,7 @@ namespace SSizing
                 case "m3/s": flowRate = inletDensityKgM3 * flowIn; break;
                 case "m3/h":
                 case "m3/hr": flowRate = inletDensityKgM3 * flowIn / 3600; break;
-                case "cm3/h": flowRate = inletDensityKgM3 * flowIn * Math.Pow(10, 6) / 3600; break;
+                case "cm3/h": flowRate = inletDensityKgM3 * flowIn / Math.Pow(10, 6) / 3600; break;
                 case "m3/min": flowRate = inletDensityKgM3 * flowIn / 60; break;
                 case "L/s":
                 case "l/s": flowRate = inletDensityKgM3 * flowIn / 1000; break;
@@ -1673,7 +1673,7 @@ namespace SSizing
                 {
                     case "Atm":
                     case "atm":
-                        returnValue = dbl_Pressure * 0.06804596391 / 1.000000042;
+                        returnValue = (dbl_Pressure + 14.6959) * 0.06804596391 / 1.000000042;
                         break;
                     case "psi g":
                     case "psig":
@@ -2110,7 +2110,7 @@ namespace SSizing
                     break;
                 case "MM scfd":
                 case "MMscfd":
-                    flowRate = (flowIn * 24) * (Math.Pow(10, 3) * 1.443 * SpGr);
+                    flowRate = (flowIn / 24) * (Math.Pow(10, 6) * 0.0000346 * SpGr);
                     break;
                 case "scfd":
                     flowRate = (flowIn / 24) * (0.0000346 * SpGr);
