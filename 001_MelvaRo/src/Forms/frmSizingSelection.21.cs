@@ -274,7 +274,7 @@ namespace MelvaRo.Forms
                                     objUnitconv.convertPressureFromBarA(
                                     objUnitconv.convertPressureToBarA(System.Convert.ToDouble(this.txtShutOffPress.Text), this.stroldInletPressureUnit)
                                     , this.cboInletPressureUnit.SelectedValue.ToString()), 4); 
-                if (Double.IsInfinity(shutoffpress) && Double.IsNaN(shutoffpress))
+                if (Double.IsInfinity(shutoffpress) || Double.IsNaN(shutoffpress))
                 {
                     shutoffpress = Convert.ToDouble(this.txtShutOffPress.Text);
                 }
@@ -283,7 +283,7 @@ namespace MelvaRo.Forms
                     // Design pressure is compared in the inlet unit. If it is below the converted
                     // shut-off pressure, it is raised to the shut-off value, expressed back in the
                     // design pressure's own unit.
-                    if (this.PressureUnitChange(Convert.ToDouble(txtDesignPress.Text), this.cboDesignPressCombo.SelectedValue.ToString(), this.cboInletPressureUnit.SelectedValue.ToString()) < shutoffpress)
+                    if (txtDesignPress.Text != string.Empty && this.PressureUnitChange(Convert.ToDouble(txtDesignPress.Text), this.cboDesignPressCombo.SelectedValue.ToString(), this.cboInletPressureUnit.SelectedValue.ToString()) < shutoffpress)
                         this.txtDesignPress.Text = Math.Round(this.PressureUnitChange(Convert.ToDouble(this.txtShutOffPress.Text), this.cboInletPressureUnit.SelectedValue.ToString(),this.cboDesignPressCombo.SelectedValue.ToString()), 4).ToString();
                 
             }
@@ -297,7 +297,8 @@ namespace MelvaRo.Forms
                 this.stroldInletPressureUnit = this.cboInletPressureUnit.SelectedValue.ToString();
 
             //46776 Actuator Inlet pressure
-            this.stroldPressureInletForActuator = cboInletPressureUnit.SelectedValue.ToString();
+            if (this.cboInletPressureUnit.SelectedValue != null)
+                this.stroldPressureInletForActuator = cboInletPressureUnit.SelectedValue.ToString();
             #endregion
             //to update Databse
             sColName = "InletPressUom";
@@ -852,7 +853,7 @@ namespace MelvaRo.Forms
                         {
                             string strTemp;
                             strTemp = txtBox.Text.ToString();
-                            strTemp = strTemp.Remove(strTemp.IndexOf('('));
+                            strTemp = strTemp.IndexOf('(') >= 0 ? strTemp.Remove(strTemp.IndexOf('(')) : string.Empty;
                             if (strTemp != string.Empty && Datatype(sColName) == true && double.TryParse(strTemp, out temp))
                             {
                                 melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.dtServiceCondition.Rows[0][sColName] = strTemp;
