@@ -82,7 +82,7 @@ namespace MelvaRo.Forms
 
             }
 
-            FilterValveSizeForS19(Convert.ToInt32(this.cboService.SelectedValue), Convert.ToDouble(this.txtMaxDesignTemperature.Text == "" ? "0" : this.txtMaxDesignTemperature.Text), Convert.ToDouble(this.txtDesignPress.Text), Convert.ToDouble(this.cboValveSize.SelectedValue));
+            FilterValveSizeForS19(Convert.ToInt32(this.cboService.SelectedValue), Convert.ToDouble(this.txtMaxDesignTemperature.Text == "" ? "0" : this.txtMaxDesignTemperature.Text), Convert.ToDouble(this.txtDesignPress.Text == "" ? "0" : this.txtDesignPress.Text), Convert.ToDouble(this.cboValveSize.SelectedValue));
 
             // Fluid type 1 checks vapour pressure for the five service condition columns, 1 to 5.
             if (cboFluidType.SelectedValue.ToString() == "1")
