@@ -119,7 +119,7 @@ namespace MelvaRo.Forms
                         }
                         sb.Append("Calculation From sizing dll \r\n");
                         if(System.IO.File.Exists(Application.StartupPath + "\\SSizing.dll"))
-                            sb.Append("Sizing dll is Present At " + Application.StartupPath + "SSizing.dll");
+                            sb.Append("Sizing dll is Present At " + Application.StartupPath + "\\SSizing.dll\r\n");
                         else
                             sb.Append("Sizing dll is Not Present");
 
@@ -287,7 +287,7 @@ namespace MelvaRo.Forms
 
                         //Calculate Other Parameter adn Set Into the Grid
                         double dblFlowRate = Convert.ToDouble(pnlServiceCondition.Controls["txtFlowrate" + bConditionCount].Text);
-                        double dblFlowRateOfController = Convert.ToDouble(pnlServiceCondition.Controls["txtTotalFlowrate" + bConditionCount].Text);
+                        double dblFlowRateOfController = pnlServiceCondition.Controls["txtTotalFlowrate" + bConditionCount].Text.Trim() != "" ? Convert.ToDouble(pnlServiceCondition.Controls["txtTotalFlowrate" + bConditionCount].Text) : 0;
 
                         double dblLiquidFlowControllerFlow = 0;
                         if (pnlServiceCondition.Controls["txtTotalFlowrate" + bConditionCount].Text.Trim() != "")
@@ -382,12 +382,16 @@ namespace MelvaRo.Forms
 
                     sAVF = sAVF + "," + clmelvoLinVeriables._SizingInputActualGasFlowInletValveForTwoPhase[j].ToString();
 
-                    // An infinite or NaN volume ratio is left out entirely, because
-                    // Convert.ToDecimal throws on such values. This shifts the later sVR entries
-                    // one place left, so they no longer line up with their condition numbers.
+                    // An infinite or NaN volume ratio is written as its double text, because
+                    // Convert.ToDecimal throws on such values. This keeps the later sVR entries
+                    // lined up with their condition numbers.
                     if (!(double.IsInfinity(clmelvoLinVeriables._SizingInputGasVolumeRatioForTwoPhase[j]) || double.IsNaN(clmelvoLinVeriables._SizingInputGasVolumeRatioForTwoPhase[j])))
                     {
                         sVR = sVR + "," + Convert.ToDecimal(clmelvoLinVeriables._SizingInputGasVolumeRatioForTwoPhase[j]).ToString();
+                    }
+                    else
+                    {
+                        sVR = sVR + "," + clmelvoLinVeriables._SizingInputGasVolumeRatioForTwoPhase[j].ToString();
                     }
                     sLF = sLF + "," + clmelvoLinVeriables._SizingInputLiquidMassFlowRateForTwoPhase[j].ToString();
 
