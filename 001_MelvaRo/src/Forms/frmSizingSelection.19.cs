@@ -102,7 +102,7 @@ namespace MelvaRo.Forms
                         if (txtMaxDesignTemperature.Text != string.Empty && txtMaxDesignTemperature.Text != "0")
                         {
                             dbTemp = Math.Round(objUnitconv.ConvertTemperature(Convert.ToDouble(txtMaxDesignTemperature.Text), strOldDesignTempUnit, cboDesignTempUom.SelectedValue.ToString()), 2);
-                            if (double.IsInfinity(dbTemp) && double.IsNaN(dbTemp))
+                            if (double.IsInfinity(dbTemp) || double.IsNaN(dbTemp))
                             {
                                 dbTemp = Convert.ToDouble(txtMaxDesignTemperature.Text);
                             }
@@ -134,7 +134,7 @@ namespace MelvaRo.Forms
                         if (txtMinDesignTemperature.Text != string.Empty && txtMinDesignTemperature.Text != "0")
                         {
                             dbTemp = Math.Round(objUnitconv.ConvertTemperature(Convert.ToDouble(txtMinDesignTemperature.Text), strOldDesignTempUnit, cboDesignTempUom.SelectedValue.ToString()), 2);
-                            if (double.IsInfinity(dbTemp) && double.IsNaN(dbTemp))
+                            if (double.IsInfinity(dbTemp) || double.IsNaN(dbTemp))
                             {
                                 dbTemp = Convert.ToDouble(txtMinDesignTemperature.Text);
                             }
@@ -496,7 +496,7 @@ namespace MelvaRo.Forms
                                     // The pressure passes through bar(a) and is rounded to four
                                     // places. Only two places are written back to the box.
                                     dblPress = Math.Round(objUnitconv.convertPressureFromBarA(objUnitconv.convertPressureToBarA(Convert.ToDouble(dbPrevPress), strPriUnit), cboInletPressureUnit.SelectedValue.ToString()), 4);
-                                    if (double.IsInfinity(dblPress) && double.IsNaN(dblPress))
+                                    if (double.IsInfinity(dblPress) || double.IsNaN(dblPress))
                                     {
                                         if (Convert.ToInt16(cboFluidType.SelectedValue) == Convert.ToByte(enumFluidType.Vapour) && (txtInPress.Name.Contains("txtCriticalPressure") || txtInPress.Name.Contains("txtVapourPressure")))
                                         {
@@ -560,7 +560,7 @@ namespace MelvaRo.Forms
                         {
                             double dbConvPress = Math.Round(objUnitconv.convertPressureFromBarA(objUnitconv.convertPressureToBarA(Convert.ToDouble(txtDesignPress.Text), stroldDesignPressureUnit), cboDesignPressCombo.SelectedValue.ToString()), 4);
 
-                            if (double.IsInfinity(dbConvPress) && double.IsNaN(dbConvPress))
+                            if (double.IsInfinity(dbConvPress) || double.IsNaN(dbConvPress))
                             {
                                 dbConvPress = Convert.ToDouble(txtDesignPress.Text);
                             }
