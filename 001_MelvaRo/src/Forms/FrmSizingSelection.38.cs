@@ -96,7 +96,7 @@ namespace MelvaRo.Forms
                      }
                      objStringBuilder.Append("Calculation From sizing dll " + "\r\n"); 
                      if(File.Exists(Application.StartupPath + "\\SSizing.dll"))
-                       objStringBuilder.Append("Sizing dll is Present At " + Application.StartupPath + "SSizing.dll");
+                       objStringBuilder.Append("Sizing dll is Present At " + Application.StartupPath + "\\SSizing.dll\r\n");
                      else
                        objStringBuilder.Append("Sizing dll is Not Present");
                      // Every argument is passed by ref. Later steps read P1, P2, Cv, Kc and the
@@ -406,7 +406,7 @@ namespace MelvaRo.Forms
                             
                             objStringBuilder.Append("Calculation  from sizing dll " + "\r\n");
                             if (File.Exists(Application.StartupPath + "\\SSizing.dll"))
-                                objStringBuilder.Append("Sizing dll is Present At " + Application.StartupPath + "SSizing.dll");
+                                objStringBuilder.Append("Sizing dll is Present At " + Application.StartupPath + "\\SSizing.dll\r\n");
                             else
                                 objStringBuilder.Append("Sizing dll is Not Present");
                             // The final false argument is a mode flag for the gas sizing call.

@@ -136,7 +136,7 @@ namespace MelvaRo.Forms
                         // Only records whether the sizing library file exists beside the
                         // executable. The calculation runs in either case.
                         if (System.IO.File.Exists(Application.StartupPath + "\\SSizing.dll"))
-                            err.Append("Sizing dll is Present At " + Application.StartupPath + "SSizing.dll");
+                            err.Append("Sizing dll is Present At " + Application.StartupPath + "\\SSizing.dll\r\n");
                         else
                             err.Append("Sizing dll is Not Present");
 
@@ -297,7 +297,7 @@ namespace MelvaRo.Forms
                         }
                         err.Append("Calculation From sizing dll \r\n");
                         if (System.IO.File.Exists(Application.StartupPath + "\\SSizing.dll"))
-                            err.Append("Sizing dll is Present At " + Application.StartupPath + "SSizing.dll");
+                            err.Append("Sizing dll is Present At " + Application.StartupPath + "\\SSizing.dll\r\n");
                         else
                             err.Append("Sizing dll is Not Present");
 

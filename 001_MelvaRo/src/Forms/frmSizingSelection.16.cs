@@ -290,7 +290,7 @@ namespace MelvaRo.Forms
 
                             sbCal.Append("Calculation  from sizing dll \r\n");
                             if (File.Exists(Application.StartupPath + "\\SSizing.dll"))
-                                sbCal.Append("Sizing dll is Present At " + Application.StartupPath + "SSizing.dll");
+                                sbCal.Append("Sizing dll is Present At " + Application.StartupPath + "\\SSizing.dll\r\n");
                             else
                                 sbCal.Append("Sizing dll is Not Present");
                             _clsGasSizingCalculations.CalculateSizingParameters(ref  _sizingDataFromUserInput,
@@ -586,7 +586,7 @@ namespace MelvaRo.Forms
 
                             sbCal.Append("Calculation  from sizing dll \r\n");
                             if (File.Exists(Application.StartupPath + "\\SSizing.dll"))
-                                sbCal.Append("Sizing dll is Present At " + Application.StartupPath + "SSizing.dll");
+                                sbCal.Append("Sizing dll is Present At " + Application.StartupPath + "\\SSizing.dll\r\n");
                             else
                                 sbCal.Append("Sizing dll is Not Present");
                             _clsGasSizingCalculations.CalculateSizingParameters(ref  _sizingDataFromUserInput,
