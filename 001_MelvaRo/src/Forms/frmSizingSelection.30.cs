@@ -372,7 +372,7 @@ namespace MelvaRo.Forms
 
                                 // dTemperatureInDegK is already in K and is used as it is.
                                 double dInletTemperature = dTemperatureInDegK;
-                                double dInletPressure = _UnitConv.convertPressure(dPressureInBarA, cboDesignPressCombo.Text, "MPa a");
+                                double dInletPressure = _UnitConv.convertPressure(dPressureInBarA, "bar a", "MPa a");
                                 double dValue = 0;
                                 // Molar SI asks for density in mol/dm^3, which is why the
                                 // conversion below names that unit. An unparsable, infinite or NaN
