@@ -256,6 +256,24 @@ namespace MelvaRo.Tests
         }
 
         [Fact]
+        public void NistGasDensityIsTakenAtTheInletConditions()
+        {
+            Run(() =>
+            {
+                frmSizingSelection fs = NewButterfly(NewProjectFile());
+                fs.chkUseNISTFluid.Checked = true;
+                fs.cboFluidType.SelectedValue = 2;
+                fs.cboFluidName.SelectedValue = 4;
+                Condition(fs, 1, "10000", "100", "80", "60");
+                Get<ComboBox>(fs, "cboGasProperty").SelectedIndex = 2;
+                // Methane at 114.7 psia and 60 deg F: rho = P M / (Z R T)
+                // = 790.8 x 16.04 / (0.985 x 8.314 x 288.7) = 5.36 kg/m3 = 0.335 lb/ft3.
+                Assert.InRange(Convert.ToDouble(Text(fs, "txtCriticalPressure1")), 0.33, 0.34);
+                Stop();
+            });
+        }
+
+        [Fact]
         public void ChangingAUnitConvertsTheValues()
         {
             Run(() =>
