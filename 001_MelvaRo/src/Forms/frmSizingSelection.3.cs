@@ -236,7 +236,7 @@ namespace MelvaRo.Forms
                                 dtBracketVal = dt.Clone();
                                 dtBracketVal = dt.Copy();
                             }
-                            else if (i == 0 && (Convert.ToInt32(rowBodyMterial["BodyMaterialId"]) != iBodyMaterialID) && !(Convert.ToInt32(rowBodyMterial["BodyMaterialId"]) == 100))
+                            else if (dtBracketVal.Rows.Count == 0 && (Convert.ToInt32(rowBodyMterial["BodyMaterialId"]) != iBodyMaterialID) && !(Convert.ToInt32(rowBodyMterial["BodyMaterialId"]) == 100))
                             {
                                 dtBracketVal = dt.Clone();
                                 dtBracketVal = dt.Copy();
@@ -270,7 +270,7 @@ namespace MelvaRo.Forms
                     }
                     CountForBodyMaterial = 0;
                 }
-				else if (newDataTable.Rows.Count == 1 && (melvoLin.ValveConfigStore.Instance().ValveSeriesID != 110 || melvoLin.ValveConfigStore.Instance().ValveSeriesID != 248))
+				else if (newDataTable.Rows.Count == 1 && (melvoLin.ValveConfigStore.Instance().ValveSeriesID != 110 && melvoLin.ValveConfigStore.Instance().ValveSeriesID != 248))
 				{
 
 					sqlstr = "SELECT RatingPrintDesc,RatingId FROM Rating_ref WHERE RatingId IN ( SELECT RatingId FROM Rating_L WHERE (ValveSizeId = " + iValveSize + " OR ValveSizeId= -1 )  AND (RatingStdId = 103 OR RatingStdId= -1 )  AND  ValveModelID =" + Convert.ToInt16(cboValveSeries.SelectedValue) + ") ORDER BY rank";
@@ -333,8 +333,9 @@ namespace MelvaRo.Forms
                 {
 					if (melvoLin.ValveConfigStore.Instance().ValveSeriesID == 105 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 106)
 					{
-						// Here dt still holds the result from the last material tested in the loop
-						// above, not a fresh standard-103 query.
+						// Here dt is reloaded from the ratings kept for the chosen material in the
+						// loop above, not from a fresh standard-103 query.
+						dt = dtBracketVal.Copy();
 						for (int i1 = 0; i1 < dt.Rows.Count; i1++)
 						{
 							if (Pressure > 400)
