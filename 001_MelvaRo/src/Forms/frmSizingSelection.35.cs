@@ -194,7 +194,7 @@ namespace MelvaRo.Forms
 			TextBox TxtBx1 = (TextBox)(this.pnlServiceCondition.Controls["txtVapourPressure"+Cond.ToString()]);
 			// Checks only for fluid type "1" or steam, and only when both fields hold a parseable
 			// value; lone "-", "." or "-." are in-progress entries from typing.
-			if ((this.cboFluidType.SelectedValue.ToString() == "1" || Convert.ToInt32(this.cboFluidType.SelectedValue.ToString()) == (int)clmelvoLinVeriables.e_FluidType.Steam) && TxtBx1.Text != "-" &&  TxtBx1.Text != "." &&  TxtBx1.Text != "-." && TxtBx1.Text != string.Empty && TxtBx.Text != string.Empty)
+			if ((this.cboFluidType.SelectedValue.ToString() == "1" || Convert.ToInt32(this.cboFluidType.SelectedValue.ToString()) == (int)clmelvoLinVeriables.e_FluidType.Steam) && TxtBx1.Text != "-" &&  TxtBx1.Text != "." &&  TxtBx1.Text != "-." && TxtBx1.Text != string.Empty && TxtBx.Text != string.Empty && TxtBx.Text != "-" && TxtBx.Text != "." && TxtBx.Text != "-.")
 			{
 				double dblPress = TxtBx.Text != string.Empty ? Convert.ToDouble(TxtBx.Text) : 0;
 				// Exponent or '+' text is cleared rather than parsed, so such a vapour pressure is
@@ -332,9 +332,8 @@ namespace MelvaRo.Forms
 						s_warning.Append(",");
 					}
 				}
-				// Removes the trailing comma; with no warnings the length is 0 and Remove throws,
-				// which the empty catch absorbs, leaving the Warnings column unchanged.
-				s_warning.Remove(s_warning.Length - 1, 1);
+				// Removes the trailing comma; with no warnings the Warnings column is cleared.
+				if (s_warning.Length > 0) s_warning.Remove(s_warning.Length - 1, 1);
 				clmelvoLinVeriables.objclmelvoLinVariables.dtServiceCondition.Rows[0]["Warnings" + i.ToString()] = s_warning.ToString();
 			}
 
@@ -445,7 +444,7 @@ namespace MelvaRo.Forms
 			txtPipeInSch.Text = "";
 			txtpipeOutSch.Text = "";
 			cboPipeInSize.SelectedValue = 0;
-            if (ValveConfigStore.Instance().BallID == Convert.ToInt16(clmelvoLinVeriables.e_Brand.Wellavan))
+            if (ValveConfigStore.Instance().BrandID == Convert.ToInt16(clmelvoLinVeriables.e_Brand.Wellavan))
             {
                 ValveConfigStore.Instance().IsSizingSelectionValuesChanged = false;
                 cboSelBodyDesign.SelectedIndex = 0;
