@@ -17,6 +17,7 @@ namespace MelvaRo.Forms
 		
 		private void cboCalrivanValveSeries_SelectedIndexChanged(System.Object sender, System.EventArgs e)
 		{
+			bool addedOverreload = true;
 			try {
 				
 				this.Cursor = Cursors.WaitCursor;
@@ -47,7 +48,7 @@ namespace MelvaRo.Forms
 				// form. A handler that finds it already set is nested inside another handler's
 				// repopulation, so it sets addedOverreload and leaves the reset, recalculation and
 				// status refresh to the outer call.
-				bool addedOverreload = false;
+				addedOverreload = false;
 				if (bIsProcessing == false) {
 					bIsProcessing = true;
 				} else {
@@ -184,8 +185,13 @@ namespace MelvaRo.Forms
 
 				this.Cursor = Cursors.Default;
 				isValveSeriesChanged = false;
-			} catch (Exception) {
+			} catch (Exception ex) {
+				if (addedOverreload == false) {
+					bIsProcessing = false;
+				}
+				frmMsgBox.Show(ex.Message + " cboCalrivanValveSeries_SelectedIndexChanged ", frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
 			} finally {
+				this.Cursor = Cursors.Default;
 				// Runs even when the body above returns early or throws, so the body-material
 				// handler is re-armed for later selections.
 				isBodyMaterialChange = true;
@@ -424,7 +430,7 @@ namespace MelvaRo.Forms
 				//end Libe4 use of other option bug fix .
 				//Liberty8:Bug 505,$270 :27-Jul-2012 :Start
 				if (isFromTemperaturePressure == false) {
-					if ((melvoLin.ValveConfigStore.Instance().ValveSeriesID != 230 || melvoLin.ValveConfigStore.Instance().ValveSeriesID != 248) && melvoLin.ValveConfigStore.Instance().ValveSeriesID != 223 && !(melvoLin.ValveConfigStore.Instance().ValveSeriesID == 232)) {
+					if ((melvoLin.ValveConfigStore.Instance().ValveSeriesID != 230 && melvoLin.ValveConfigStore.Instance().ValveSeriesID != 248) && melvoLin.ValveConfigStore.Instance().ValveSeriesID != 223 && !(melvoLin.ValveConfigStore.Instance().ValveSeriesID == 232)) {
 						//'any change in this combo deactivates actuator
 						if (melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt16(melvoLin.clmelvoLinVeriables.e_Brand.Calrivan)) {
 							if (melvoLin.ValveConfigStore.Instance().CurrentFormName == "frmSizingSelection" && melvoLin.ValveConfigStore.Instance().ValveSeriesID != 0)
