@@ -941,23 +941,29 @@ namespace MelvaRo.Forms
 
         /// <summary>
         /// Row 4 of the sizing grid holds the custom Fl/Xt values for cases 1–5 in columns 0–4.
-        /// Empty cells keep the previous value, and text that is not a number throws.
+        /// Empty cells keep the previous value, and text that is not a number also keeps it.
         /// </summary>
         private void grdSizing_AfterColEdit(object sender, ColEventArgs e)
         {
             if (Convert.ToInt32(grdSizing.Row) == 4)
             {
                 if (Convert.ToInt32(grdSizing.Col) == 0 && grdSizing[grdSizing.Row, grdSizing.Col].ToString() != string.Empty)
-                    Fl_Xt1 = Convert.ToDouble(grdSizing[grdSizing.Row, grdSizing.Col]);
+                    Fl_Xt1 = ParseOrKeep(grdSizing[grdSizing.Row, grdSizing.Col], Fl_Xt1);
                 if (Convert.ToInt32(grdSizing.Col) == 1 && grdSizing[grdSizing.Row, grdSizing.Col].ToString() != string.Empty)
-                    Fl_Xt2 = Convert.ToDouble(grdSizing[grdSizing.Row, 1]);
+                    Fl_Xt2 = ParseOrKeep(grdSizing[grdSizing.Row, 1], Fl_Xt2);
                 if (Convert.ToInt32(grdSizing.Col) == 2 && grdSizing[grdSizing.Row, grdSizing.Col].ToString() != string.Empty)
-                    Fl_Xt3 = Convert.ToDouble(grdSizing[grdSizing.Row, 2]);
+                    Fl_Xt3 = ParseOrKeep(grdSizing[grdSizing.Row, 2], Fl_Xt3);
                 if (Convert.ToInt32(grdSizing.Col) == 3 && grdSizing[grdSizing.Row, grdSizing.Col].ToString() != string.Empty)
-                    Fl_Xt4 = Convert.ToDouble(grdSizing[grdSizing.Row, 3]);
+                    Fl_Xt4 = ParseOrKeep(grdSizing[grdSizing.Row, 3], Fl_Xt4);
                 if (Convert.ToInt32(grdSizing.Col) == 4 && grdSizing[grdSizing.Row, grdSizing.Col].ToString() != string.Empty)
-                    Fl_Xt5 = Convert.ToDouble(grdSizing[grdSizing.Row, 4]);
+                    Fl_Xt5 = ParseOrKeep(grdSizing[grdSizing.Row, 4], Fl_Xt5);
             }
+        }
+
+        private static double ParseOrKeep(object value, double current)
+        {
+            double dValue;
+            return double.TryParse(Convert.ToString(value), out dValue) ? dValue : current;
         }
 
         /// <summary>
