@@ -418,10 +418,10 @@ namespace MelvaRo.Forms
 			// reset.
 			isServiceConditionClear = true;
 
-			// Clears the first 75 grid values and the first 4 infinite Cv flags before the grid is
+			// Clears the first 75 grid values and all 5 infinite Cv flags before the grid is
 			// rebuilt.
 			Array.Clear(strarrGridvalues, 0, 75);
-			Array.Clear(InfiniteCv, 0, 4);
+			Array.Clear(InfiniteCv, 0, 5);
 			FillSizingGrid();
 			isServiceConditionClear = false;
 			chkCustomFl.Checked = false;
