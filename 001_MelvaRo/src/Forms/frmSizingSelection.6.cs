@@ -589,7 +589,7 @@ namespace MelvaRo.Forms
                                 // With no exact match, the first larger size is preferred. If the
                                 // pipe ranks above every size, the largest is used. If it ranks
                                 // below every size, the smallest is used.
-                                if (irank1 > irank && irank1 < i1valsize)
+                                if (irank2 > irank && irank2 < i1rank)
                                 {
                                     valvesizeid = valsize;
                                 }
