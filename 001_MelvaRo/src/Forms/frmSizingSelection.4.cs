@@ -952,7 +952,7 @@ namespace MelvaRo.Forms
                         {
                             if (ValveConfigStore.Instance().BrandID == Convert.ToInt16(clmelvoLinVeriables.e_Brand.CyveVik))
                             {
-                                cboValveSize.SelectedValue = Convert.ToInt32(dTable.Rows[0][0]);
+                                cboValveSize.SelectedValue = Convert.ToInt32(dTable.Rows[0][1]);
                                 if (cboValveSize.SelectedValue == null)
                                 {
                                     cboValveSize.SelectedIndex = 0;
@@ -960,7 +960,7 @@ namespace MelvaRo.Forms
                             }
                             else if (ValveConfigStore.Instance().BrandID == Convert.ToInt16(clmelvoLinVeriables.e_Brand.Calrivan))
                             {
-                                cboCalrivanValveSize.SelectedValue = Convert.ToInt32(dTable.Rows[0][0]);
+                                cboCalrivanValveSize.SelectedValue = Convert.ToInt32(dTable.Rows[0][1]);
                                 if (cboCalrivanValveSize.SelectedValue == null)
                                 {
                                     cboCalrivanValveSize.SelectedIndex = 0;
