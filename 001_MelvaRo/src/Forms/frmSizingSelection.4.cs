@@ -982,7 +982,7 @@ namespace MelvaRo.Forms
                             // the first listed Cv above it is selected. If none is larger, the
                             // last row is selected. Labels are split on '-', so "45-V30" yields
                             // 45.
-                            if ((ValveConfigStore.Instance().ValveSeriesID != 110 || ValveConfigStore.Instance().ValveSeriesID != 248) && ValveConfigStore.Instance().TrimTypeID == 102 && cboRatedCv.DataSource != null)
+                            if ((ValveConfigStore.Instance().ValveSeriesID != 110 && ValveConfigStore.Instance().ValveSeriesID != 248) && ValveConfigStore.Instance().TrimTypeID == 102 && cboRatedCv.DataSource != null)
                             {
                                 DataView dataView = new DataView();
                                 DataTable dataTable = new DataTable();
