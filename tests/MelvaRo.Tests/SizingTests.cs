@@ -192,6 +192,9 @@ namespace MelvaRo.Tests
                 fs.grdSizing.Col = 0;
                 fs.grdSizing[4, 0] = "0.9";
                 Call(fs, "grdSizing_AfterColEdit", fs.grdSizing, new C1.Win.C1TrueDBGrid.ColEventArgs(0));
+                // A mistyped FL keeps the one entered before.
+                fs.grdSizing[4, 0] = "0.9x";
+                Call(fs, "grdSizing_AfterColEdit", fs.grdSizing, new C1.Win.C1TrueDBGrid.ColEventArgs(0));
                 Calculate(fs);
                 Assert.Equal(31.1, Grid(fs, 0, 0), 1);
                 Call(clsObjectClass.objMDIMain, "save_Project_Info_ToolStripMenuItem_Click", null, EventArgs.Empty);
