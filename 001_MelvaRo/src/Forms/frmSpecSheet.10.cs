@@ -492,13 +492,14 @@ public partial class frmSpecSheet : Form
         string sVersionQuery = string.Empty;
         sVersionQuery = "SELECT BuildVersion FROM Version";
 
-        // The build version and project revision are read before any validation. A missing row
-        // here throws outside the main try block.
+        // The build version and project revision are read before any validation. A missing
+        // version row throws outside the main try block; a project without project info gives an
+        // empty revision.
         string buildversion = MelvaRo.Classes.clsObjectClass.objclsCommon.GetQueryValue(sVersionQuery, clmelvoLinVeriables.objclmelvoLinVariables.sInputConnString).ToString();
         sVersionQuery = "";
 
         sVersionQuery = "SELECT Version FROM Project_Info";
-        string revision = MelvaRo.Classes.clsObjectClass.objclsCommon.GetQueryValue(sVersionQuery, clmelvoLinVeriables.objclmelvoLinVariables.sProjectConnString).ToString();
+        string revision = Convert.ToString(MelvaRo.Classes.clsObjectClass.objclsCommon.GetQueryValue(sVersionQuery, clmelvoLinVeriables.objclmelvoLinVariables.sProjectConnString));
 
 
         string[] files = null;

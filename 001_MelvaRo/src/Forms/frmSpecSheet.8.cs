@@ -1159,7 +1159,8 @@ namespace MelvaRo.Forms
                     DateTime dRevDate = System.DateTime.Parse(drRevision[irow]["RevisionDate"].ToString());
                     dr["RevisionDate" + irow.ToString()] = dRevDate.ToString("dd.MM.yy");
                     // Every revision line shows the project's user name, not a per-revision user.
-                    dr["UP_UserName" + irow.ToString()] = dtProjectInfo.Rows[0]["UP_UserName"].ToString();
+                    if (dtProjectInfo.Rows.Count > 0)
+                        dr["UP_UserName" + irow.ToString()] = dtProjectInfo.Rows[0]["UP_UserName"].ToString();
 
                 }
                 // The row is added only after every field succeeds.
