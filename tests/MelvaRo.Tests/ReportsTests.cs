@@ -90,6 +90,28 @@ namespace MelvaRo.Tests
                 Assert.Contains(sField, sText);
         }
 
+        [Fact]
+        public void SizingSheetPdf_OfAnItemWithManyFactoryNotes_CountsNoNotesSheet()
+        {
+            string sPath = NewProjectFile();
+            string sPdf = Path.Combine(Path.GetDirectoryName(sPath), "Plant.pdf");
+            Run(() =>
+            {
+                AddSizedItem(Start(sPath), "300");
+                // More than 13 notes take a notes sheet of their own, which comes with the spec sheet only.
+                for (int i = 1; i <= 14; i++)
+                    new clsCommon().ExecuteQuery("INSERT INTO ItemFactoryNotes (LineItemID, FactNotesID, Revision, GroupID, Title) VALUES (1, " + i + ", 0, 100, 'Note " + i + "')", clmelvoLinVeriables.objclmelvoLinVariables.sProjectConnString);
+                frmSpecSheet frm = new frmSpecSheet();
+                frm.Show();
+                Get<CheckBox>(frm, "chkSpecSheet").Checked = false;
+                DialogActions.Enqueue(f => ChooseFile(f, sPdf));
+                Call(frm, "btnGeneratePDF_Click_1", null, EventArgs.Empty);
+                frm.Close();
+                Stop();
+            });
+            Assert.Equal("12", string.Concat(Regex.Matches(PdfText(sPdf), @"Sheet (\d) of 2").Cast<Match>().Select(m => m.Groups[1].Value)));
+        }
+
         static string PdfText(string sPdf)
         {
             Process pdftotext = Process.Start(new ProcessStartInfo("pdftotext", "\"" + sPdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
