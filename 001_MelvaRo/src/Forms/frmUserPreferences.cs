@@ -1471,7 +1471,7 @@ namespace MelvaRo.Forms
                         {
                             frmMsgBox.Show("Max Opening Must Be Greater Than Min Opening", frmMsgBox.Buttons.OK, frmMsgBox.Icons.Info);
                             if (Convert.ToDouble(txtMaxOpening.Text) > 10)
-                                txtMinOpening.Text = "90";
+                                txtMinOpening.Text = "10";
                             else
                             {
                                 if (Convert.ToDouble(txtMinOpening.Text) < 90)
@@ -1509,7 +1509,7 @@ namespace MelvaRo.Forms
                         {
                             frmMsgBox.Show("Max Opening must be greater than Min Opening", frmMsgBox.Buttons.OK, frmMsgBox.Icons.Info);
                             if (Convert.ToDouble(txtMaxOpening.Text) > 10)
-                                txtMinOpening.Text = "90";
+                                txtMinOpening.Text = "10";
                             else
                             {
                                 if (Convert.ToDouble(txtMinOpening.Text) < 90)
@@ -1665,8 +1665,8 @@ namespace MelvaRo.Forms
         #endregion
 
         /// <summary>
-        /// Apply button. It saves only while this form is the current one and both change flags are
-        /// set, and G_bSaveUserPreferences is true only for the length of this handler.
+        /// Apply button. It saves only while this form is the current one and the change flag of its
+        /// mode is set, and G_bSaveUserPreferences is true only for the length of this handler.
         /// </summary>
         private void btnUserPrefChange_Click(object sender, EventArgs e)
         {
@@ -1675,9 +1675,10 @@ namespace MelvaRo.Forms
             // nothing.
             if (melvoLin.ValveConfigStore.Instance().CurrentFormName == "frmUserPreferences")
             {
-                // Both flags must be true. In project mode UP_IsChangedData is not raised by the
-                // change handlers, so there it has to be true already.
-                if (objclmelvoLinVeriables.UP_IsChangedData == true && objclmelvoLinVeriables.PP_IsChangedData)
+                // The flag of the current mode marks the edits: UP_IsChangedData in user mode, where
+                // PP_IsChangedData stays set after loading, and PP_IsChangedData in project mode,
+                // where the change handlers do not raise UP_IsChangedData.
+                if (objclmelvoLinVeriables.IsPref ? objclmelvoLinVeriables.UP_IsChangedData : objclmelvoLinVeriables.PP_IsChangedData)
                 {
                     // Called through the shared instance rather than this, so that instance's
                     // controls and flags are the ones used.
@@ -1718,8 +1719,8 @@ namespace MelvaRo.Forms
         }
 
         /// <summary>
-        /// Close button. It offers to save when both change flags are set, then hides this form,
-        /// shows the shared project information form and marks it as current.
+        /// Close button. It offers to save when the change flag of its mode is set, then hides this
+        /// form, shows the shared project information form and marks it as current.
         /// </summary>
         private void btnClose_Click(object sender, EventArgs e)
         {
@@ -1727,9 +1728,9 @@ namespace MelvaRo.Forms
             {
                 if (melvoLin.ValveConfigStore.Instance().CurrentFormName == "frmUserPreferences")
                 {
-                    // The same both-flags condition as Apply, so the prompt appears only when
+                    // The same condition as Apply, so the prompt appears only when
                     // Apply itself would have saved.
-                    if (objclmelvoLinVeriables.UP_IsChangedData == true && objclmelvoLinVeriables.PP_IsChangedData == true)
+                    if (objclmelvoLinVeriables.IsPref ? objclmelvoLinVeriables.UP_IsChangedData : objclmelvoLinVeriables.PP_IsChangedData)
                     {
                         if (melvoLin.ValveConfigStore.Instance().CurrentFormName != "frmProjectInfo")
                         {
