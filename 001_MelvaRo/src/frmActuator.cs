@@ -517,6 +517,7 @@ namespace MelvaRo
 						final_val = appval + freqval;
 						string strdecimal = string.Empty;
 						string mtrixMODdecimal = string.Empty;
+						bool bDotEntry = txtValveTorque.Text.Contains(".");
 
 						if ((txtValveTorque.Text.Contains(".")))
 						{
@@ -604,6 +605,10 @@ namespace MelvaRo
 						// The displayed value with safety factor is taken from the rounded
 						// displayed torque, not from dTorqueWithSafetyFactor.
 						this.txtTorqueWithSafetyFactor.Text = MelvaRo.Classes.clsObjectClass.objclsActuator.CalcTorqueWithSafetyFactor(Convert.ToDouble(this.txtTorque.Text), dSafetyFactor).ToString();
+						if (bDotEntry)
+						{
+							bDotcontains = false;
+						}
 					}
 					else if (ValveConfigStore.Instance().BrandID == (int)clmelvoLinVeriables.e_Brand.Nibco)
 					{
@@ -735,7 +740,7 @@ namespace MelvaRo
 						this.txtDynamicTorque.Text = Convert.ToString(Convert.ToInt32(abc[0]) + 1);
 					if (Convert.ToInt32(this.cboActTorqueUnit.SelectedValue) == Convert.ToInt32(clmelvoLinVeriables.Torquemeasurement.Nm))
 					{
-                        if (this.txtValveTorque.Text == string.Empty)
+                        if (this.txtDynamicTorque.Text == string.Empty)
                         {
                             this.dDynamicTorque = 0;
                         }
