@@ -612,6 +612,7 @@ namespace MelvaRo
 					}
 					else if (ValveConfigStore.Instance().BrandID == (int)clmelvoLinVeriables.e_Brand.Nibco)
 					{
+						bool bDotEntry = txtValveTorque.Text.Contains(".");
 						if ((txtValveTorque.Text.Contains(".")))
 						{
 							if (Convert.ToInt32(this.cboActTorqueUnit.SelectedValue) == Convert.ToInt32(clmelvoLinVeriables.Torquemeasurement.Nm) && dBasicTorque.ToString().Contains("."))
@@ -650,6 +651,10 @@ namespace MelvaRo
 						// The displayed value uses the text in the entered unit, while
 						// dTorqueWithSafetyFactor uses dBasicTorque in lbs-in.
 						this.txtTorqueWithSafetyFactor.Text = MelvaRo.Classes.clsObjectClass.objclsActuator.CalcTorqueWithSafetyFactor(Convert.ToDouble(this.txtValveTorque.Text == string.Empty ? "0" : this.txtValveTorque.Text), dSafetyFactor).ToString();
+						if (bDotEntry)
+						{
+							bDotcontains = false;
+						}
 					}
 
 					SetValuesToProperty();
