@@ -203,6 +203,9 @@ namespace MelvaRo
 
                     // The connection is opened only on this path, which is the only one that
                     // queries LineIndex, and it is closed once both maximums are read.
+                    int iLineItemID, iRank;
+                    try
+                    {
                     if (!(conn.State == ConnectionState.Open))
                     {
                         conn.Open();
@@ -212,15 +215,19 @@ namespace MelvaRo
                     // MAX on an empty LineIndex returns DBNull, which is mapped to 0, so the first
                     // stored item gets ID 1. Each query runs twice: once for the null test and
                     // once for the value.
-                    int iLineItemID = Convert.ToInt32(clsObjectClass.objclsCommon.GetQueryValue(sQuery, conn) == DBNull.Value ? 0 : clsObjectClass.objclsCommon.GetQueryValue(sQuery, conn));
+                    iLineItemID = Convert.ToInt32(clsObjectClass.objclsCommon.GetQueryValue(sQuery, conn) == DBNull.Value ? 0 : clsObjectClass.objclsCommon.GetQueryValue(sQuery, conn));
 
                     sQuery = "Select MAX(Rank) FROM LineIndex";
                     // Rank and LineItemID are taken as separate maximums, because they need not
                     // match. For example, with max ID 12 and max Rank 4, the new item gets ID 13
                     // and rank 5.
-                    int iRank = Convert.ToInt32(clsObjectClass.objclsCommon.GetQueryValue(sQuery, conn) == DBNull.Value ? 0 : clsObjectClass.objclsCommon.GetQueryValue(sQuery, conn));
+                    iRank = Convert.ToInt32(clsObjectClass.objclsCommon.GetQueryValue(sQuery, conn) == DBNull.Value ? 0 : clsObjectClass.objclsCommon.GetQueryValue(sQuery, conn));
                     ValveConfigStore.Instance().Rank = iRank + 1;
-                    conn.Close();
+                    }
+                    finally
+                    {
+                        conn.Close();
+                    }
 
                     // The node text is "#" + next rank + "-[0]", so rank 5 gives "#5-[0]". The
                     // same string is used as the node name, the tree lookup key and

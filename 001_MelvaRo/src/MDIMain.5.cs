@@ -215,6 +215,9 @@ namespace MelvaRo
                     }
                     // The connection is opened once and reused for both MAX queries, then closed
                     // before any UI work.
+                    int iMax, iMaxRank;
+                    try
+                    {
                     if (cnn.State != ConnectionState.Open)
                     {
                         cnn.Open();
@@ -224,11 +227,15 @@ namespace MelvaRo
                     // An empty LineIndex returns DBNull, which maps to 0, so the first item gets
                     // ID 1. For example, MAX(LineItemID)=7 and MAX(Rank)=3 give a new item with ID
                     // 8 and key "#4-[0]".
-                    int iMax = Convert.ToInt32(clsObjectClass.objclsCommon.GetQueryValue(sQuery, cnn) == DBNull.Value ? 0 : clsObjectClass.objclsCommon.GetQueryValue(sQuery, cnn));
+                    iMax = Convert.ToInt32(clsObjectClass.objclsCommon.GetQueryValue(sQuery, cnn) == DBNull.Value ? 0 : clsObjectClass.objclsCommon.GetQueryValue(sQuery, cnn));
                     sQuery = "Select MAX(Rank) FROM LineIndex";
-                    int iMaxRank = Convert.ToInt32(clsObjectClass.objclsCommon.GetQueryValue(sQuery, cnn) == DBNull.Value ? 0 : clsObjectClass.objclsCommon.GetQueryValue(sQuery, cnn));
+                    iMaxRank = Convert.ToInt32(clsObjectClass.objclsCommon.GetQueryValue(sQuery, cnn) == DBNull.Value ? 0 : clsObjectClass.objclsCommon.GetQueryValue(sQuery, cnn));
                     ValveConfigStore.Instance().Rank = iMaxRank + 1;
-                    cnn.Close();
+                    }
+                    finally
+                    {
+                        cnn.Close();
+                    }
                     // The tree key uses rank, not LineItemID. IDs and ranks can diverge (see the
                     // example above), so code that maps a node back to an item must go through
                     // LineItemDescription and not parse the ID from the key.

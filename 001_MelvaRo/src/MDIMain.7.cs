@@ -210,6 +210,9 @@ namespace MelvaRo
                     }
                     
                     //Temp Connection
+                    int iRank;
+                    try
+                    {
                     if (objConnection.State != ConnectionState.Open)
                     {
                         // The MAX queries share this connection, and it is closed again right
@@ -225,11 +228,15 @@ namespace MelvaRo
                     //iRank comes from the db
 
                     sQuery = "Select MAX(Rank) FROM LineIndex";
-                    int iRank = Convert.ToInt32(clsObjectClass.objclsCommon.GetQueryValue(sQuery, objConnection) == DBNull.Value ? 0 : clsObjectClass.objclsCommon.GetQueryValue(sQuery, objConnection));
+                    iRank = Convert.ToInt32(clsObjectClass.objclsCommon.GetQueryValue(sQuery, objConnection) == DBNull.Value ? 0 : clsObjectClass.objclsCommon.GetQueryValue(sQuery, objConnection));
                     // Rank is set here and again below. Both writes hold the same value.
                     ValveConfigStore.Instance().Rank = iRank + 1;
 
-                    objConnection.Close();
+                    }
+                    finally
+                    {
+                        objConnection.Close();
+                    }
 
                     // The node text and key follow "#<rank>-[0]". For example, a max rank of 4
                     // gives "#5-[0]". Later lookups by LineItemDescription depend on this exact
