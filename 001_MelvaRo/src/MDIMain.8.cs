@@ -551,6 +551,8 @@ namespace MelvaRo
                         }
                         else if (CheckBeforeSaving2() == false)
                         {
+                            oTrans.Rollback();
+                            oleConn.Close();
                             return;
                         }
                         
