@@ -538,10 +538,9 @@ namespace MelvaRo
                             var templetbl = clsObjectClass.objclsCommon.FillDataTable(strSQL, clmelvoLinVeriables.objclmelvoLinVariables.sDefaultTempConnString);
                             int projcols = protbl.Columns.Count;
                             int tmpcols = templetbl.Columns.Count;
-                            // Columns are compared by count only. A table whose project copy and
-                            // template copy have the same number of columns but different names is
-                            // not extended.
-                            if (projcols != tmpcols)
+                            // Every table is passed on, whether or not the column counts differ;
+                            // AddColumnForTableLibrary compares the columns by name.
+                            if (tmpcols > 0)
                             {
                                 noOfColumns[columnsLenth] = tbl.TableName;
                                 columnsLenth++;
