@@ -482,10 +482,16 @@ namespace MelvaRo.Classes
                         string sTemplateXMLtag = dtTemplateTableColumn.Columns[i].Caption;
                         string sXsdtype = Convert.ToString(dtTemplateTableColumn.Columns[i].DataType);
 
-                        // Only Int16, Int32, Double and String are mapped to short names. Any
-                        // other type is passed as its full .NET type name.
+                        // Int16, Int32, Double, String, DateTime, Boolean and Decimal are mapped
+                        // to short names. Any other type is passed as its full .NET type name.
                         if (sXsdtype.Contains("System.Int16") || sXsdtype.Contains("System.Int32"))
                             sXsdtype = "int";
+                        if (sXsdtype.Contains("System.DateTime"))
+                            sXsdtype = "DateTime";
+                        if (sXsdtype.Contains("System.Boolean"))
+                            sXsdtype = "Bit";
+                        if (sXsdtype.Contains("System.Decimal"))
+                            sXsdtype = "Currency";
 
                         if (sXsdtype.Contains("System.Double"))
                             sXsdtype = "Double";
