@@ -75,14 +75,15 @@ namespace MelvaRo
                     //msgbox to confirm saving or not
                     if ((ValveConfigStore.Instance().IsAccessoryValuesChanged || ValveConfigStore.Instance().IsItemFactoryNoteChanged || ValveConfigStore.Instance().IsMaterialValuesChanged ||
                    ValveConfigStore.Instance().IsSizingSelectionValuesChanged || ValveConfigStore.Instance().IsItemInfoValueChanged || ValveConfigStore.Instance().IsActuatorValuesChanged ||
-                   (clsObjectClass.objclmelvoLinVeriables.UP_IsChangedData && clsObjectClass.objclmelvoLinVeriables.PP_IsChangedData) ||
+                   (clsObjectClass.objclmelvoLinVeriables.IsPref ? clsObjectClass.objclmelvoLinVeriables.UP_IsChangedData : clsObjectClass.objclmelvoLinVeriables.PP_IsChangedData) ||
                    (clmelvoLinVeriables.objclmelvoLinVariables.G_bNewLineItem == true)) && CheckBeforeSaving() == true)
                     {
-                        // On the User Preferences screen, a save is offered only when both
-                        // UP_IsChangedData and PP_IsChangedData are set.
+                        // On the User Preferences screen, a save is offered when the change
+                        // flag of its mode is set (UP_IsChangedData for user preferences,
+                        // PP_IsChangedData for project preferences).
                         if (ValveConfigStore.Instance().CurrentFormName == "frmUserPreferences")
                         {
-                            if (clsObjectClass.objclmelvoLinVeriables.UP_IsChangedData && clsObjectClass.objclmelvoLinVeriables.PP_IsChangedData)
+                            if (clsObjectClass.objclmelvoLinVeriables.IsPref ? clsObjectClass.objclmelvoLinVeriables.UP_IsChangedData : clsObjectClass.objclmelvoLinVeriables.PP_IsChangedData)
                             {
                                 // This is always true inside the User Preferences branch. The
                                 // prompt is therefore governed only by the change flags.
@@ -448,7 +449,7 @@ namespace MelvaRo
                      */
                     if (ValveConfigStore.Instance().CurrentFormName == "frmUserPreferences")
                     {
-                        if (clsObjectClass.objclmelvoLinVeriables.UP_IsChangedData && clsObjectClass.objclmelvoLinVeriables.PP_IsChangedData)
+                        if (clsObjectClass.objclmelvoLinVeriables.IsPref ? clsObjectClass.objclmelvoLinVeriables.UP_IsChangedData : clsObjectClass.objclmelvoLinVeriables.PP_IsChangedData)
                         {
                             if (ValveConfigStore.Instance().CurrentFormName != "frmProjectInfo")
                             {

@@ -71,12 +71,12 @@ namespace MelvaRo
                     // CheckBeforeSaving passes. Otherwise the else branch drops an unsaved current
                     // item silently.
                     if ((ValveConfigStore.Instance().IsAccessoryValuesChanged || ValveConfigStore.Instance().IsItemFactoryNoteChanged || ValveConfigStore.Instance().IsMaterialValuesChanged || ValveConfigStore.Instance().IsSizingSelectionValuesChanged || ValveConfigStore.Instance().IsItemInfoValueChanged || ValveConfigStore.Instance().IsActuatorValuesChanged ||
-                       (clsObjectClass.objclmelvoLinVeriables.UP_IsChangedData && clsObjectClass.objclmelvoLinVeriables.PP_IsChangedData)) && CheckBeforeSaving())
+                       (clsObjectClass.objclmelvoLinVeriables.IsPref ? clsObjectClass.objclmelvoLinVeriables.UP_IsChangedData : clsObjectClass.objclmelvoLinVeriables.PP_IsChangedData)) && CheckBeforeSaving())
                     {
                         // the above bool variables are used to check to ask the user to save the linetiem before adding another new line item.
                         if (ValveConfigStore.Instance().CurrentFormName == "frmUserPreferences")
                         {
-                            if (clsObjectClass.objclmelvoLinVeriables.UP_IsChangedData && clsObjectClass.objclmelvoLinVeriables.PP_IsChangedData)
+                            if (clsObjectClass.objclmelvoLinVeriables.IsPref ? clsObjectClass.objclmelvoLinVeriables.UP_IsChangedData : clsObjectClass.objclmelvoLinVeriables.PP_IsChangedData)
                             {
                                 // Saving is refused while a non-zero calculation type is selected,
                                 // so the user must calculate first or pick the first type.
@@ -357,7 +357,7 @@ namespace MelvaRo
                     // changes, because there is no prior line item to save.
                     if (ValveConfigStore.Instance().CurrentFormName == "frmUserPreferences")
                     {
-                        if (clsObjectClass.objclmelvoLinVeriables.UP_IsChangedData && clsObjectClass.objclmelvoLinVeriables.PP_IsChangedData)
+                        if (clsObjectClass.objclmelvoLinVeriables.IsPref ? clsObjectClass.objclmelvoLinVeriables.UP_IsChangedData : clsObjectClass.objclmelvoLinVeriables.PP_IsChangedData)
                         {
                             if (ValveConfigStore.Instance().CurrentFormName != "frmProjectInfo" && frmMsgBox.Show("Do you want to save the changes....?",
                                 frmMsgBox.Buttons.YesNo, frmMsgBox.Icons.Question) == DialogResult.Yes)

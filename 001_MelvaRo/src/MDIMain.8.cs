@@ -49,7 +49,7 @@ namespace MelvaRo
                     || melvoLin.ValveConfigStore.Instance().IsSizingSelectionValuesChanged == true
                     || melvoLin.ValveConfigStore.Instance().IsItemInfoValueChanged == true
                     || melvoLin.ValveConfigStore.Instance().IsActuatorValuesChanged == true
-                    || (clsObjectClass.objclmelvoLinVeriables.UP_IsChangedData == true && clsObjectClass.objclmelvoLinVeriables.PP_IsChangedData == true))
+                    || (clsObjectClass.objclmelvoLinVeriables.IsPref ? clsObjectClass.objclmelvoLinVeriables.UP_IsChangedData : clsObjectClass.objclmelvoLinVeriables.PP_IsChangedData))
                     && CheckBeforeSaving() == true) || melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_bNewLineItem)
                 {
                     if (melvoLin.ValveConfigStore.Instance().CurrentFormName == "frmUserPreferences")
@@ -600,7 +600,7 @@ namespace MelvaRo
                     }
                 if (melvoLin.ValveConfigStore.Instance().CurrentFormName == "frmUserPreferences")
                 {
-                    if (clsObjectClass.objclmelvoLinVeriables.UP_IsChangedData == true && clsObjectClass.objclmelvoLinVeriables.PP_IsChangedData == true)
+                    if (clsObjectClass.objclmelvoLinVeriables.IsPref ? clsObjectClass.objclmelvoLinVeriables.UP_IsChangedData : clsObjectClass.objclmelvoLinVeriables.PP_IsChangedData)
                     {
                         clsObjectClass.objfrmUserPreferences.checkFlagUserPrefrences();
                     }

@@ -545,7 +545,7 @@ namespace MelvaRo
 
                 if (melvoLin.ValveConfigStore.Instance().CurrentFormName == "frmUserPreferences")
                 {
-                    if (clsObjectClass.objclmelvoLinVeriables.UP_IsChangedData==true && clsObjectClass.objclmelvoLinVeriables.PP_IsChangedData==true)
+                    if (clsObjectClass.objclmelvoLinVeriables.IsPref ? clsObjectClass.objclmelvoLinVeriables.UP_IsChangedData : clsObjectClass.objclmelvoLinVeriables.PP_IsChangedData)
                     {
                         if (melvoLin.ValveConfigStore.Instance().CurrentFormName != "frmProjectInfo")
                         {
