@@ -228,6 +228,21 @@ namespace MelvaRo.Tests
         }
 
         [Fact]
+        public void ProjectPreferencesApplyToTheProject()
+        {
+            string sPath = NewProjectFile();
+            Run(() =>
+            {
+                MDIMain objMain = Start(sPath);
+                Call(objMain, "ProjectPreferences_Click", null, EventArgs.Empty);
+                Get<ComboBox>(clsObjectClass.objfrmUserPreferences, "cboTemperature").SelectedValue = "deg C";
+                Call(clsObjectClass.objfrmUserPreferences, "btnUserPrefChange_Click", null, EventArgs.Empty);
+                Stop();
+            });
+            Assert.Equal("deg C", Query("SELECT UP_TemperatureUOM FROM ProjectPreferences", sPath));
+        }
+
+        [Fact]
         public void CustomerIsAddedEditedAndDeleted()
         {
             string sName = "Acme " + Guid.NewGuid().ToString("N").Substring(0, 6);
