@@ -711,7 +711,7 @@ namespace SSizing
                 range = excel.worksheet.Range["A" + iRowIndex, "B" + iRowIndex];
                 range.Borders.Color = 0;
                 range.MergeCells = true;
-                range.Interior.Color = System.Drawing.Color.DarkKhaki.ToArgb();
+                range.Interior.Color = System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.DarkKhaki);
             }
             catch (Exception ex)
             {
@@ -1299,7 +1299,7 @@ namespace SSizing
             c1 = (Microsoft.Office.Interop.Excel.Range)excel.worksheet.Cells[iRowIndex, icolIndex];
             c2 = (Microsoft.Office.Interop.Excel.Range)excel.worksheet.Cells[iRowIndex, icolIndex];
             range = excel.worksheet.get_Range(c1, c2);
-            range.Interior.Color = System.Drawing.Color.DarkKhaki.ToArgb();
+            range.Interior.Color = System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.DarkKhaki);
             range.Borders.Color = 0;
         }
 

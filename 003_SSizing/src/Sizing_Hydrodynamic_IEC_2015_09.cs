@@ -934,7 +934,7 @@ namespace SSizing
                 oRange = excel.worksheet.get_Range("A" + iRowIndex, "B" + iRowIndex);
                 oRange.Borders.Color = 0;
                 oRange.MergeCells = true;
-                oRange.Interior.Color = Color.DarkKhaki.ToArgb();
+                oRange.Interior.Color = ColorTranslator.ToOle(Color.DarkKhaki);
             }
             catch (Exception ex)
             {
