@@ -1074,6 +1074,14 @@ namespace SSizing
             {
                 clsException.catchErr(ex);
                 melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.ExceptionMessage += ex.Message + "  " + "aerodynamicNoise()";
+                try
+                {
+                    excel.workbook.Close(false, System.Reflection.Missing.Value, System.Reflection.Missing.Value);
+                    excel.DisposeObjects();
+                }
+                catch (Exception)
+                {
+                }
             }
             finally
             {
