@@ -1766,9 +1766,8 @@ namespace SSizing
                 
                 double d1 = _sizingParameters.ValveSize_InMM / 1000;               
                 double d0 = (objUnitsConversion.convertLengthToMM(_sizingParameters.SeatRingDia, "in")) / 1000;                
-                d = _sizingParameters.InletPipeOD_InStandardUnit / 1000;                
                 tp = _sizingParameters.OutletPipeWallThickness_InStandardUnit / 1000;                
-                // The ring frequency uses Math.PI and the inlet OD
+                // The ring frequency uses Math.PI and the outlet inside diameter
                 // held in d.
                 ringFrequency = 5000 / (Math.PI * d);
                 deltaP = _sizingParameters.P1_InPa - _sizingParameters.P2_InPa;
