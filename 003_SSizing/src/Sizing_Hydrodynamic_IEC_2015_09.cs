@@ -102,10 +102,8 @@ namespace SSizing
 
                 #region 2.5: Hydrodynamic Noise Following IEC60534 - 8 - 3(2000) : Overview of the Calculated Prediction Method
                 
-                // The inner diameter used for the ring frequency, the internal level and the
-                // transmission loss is the inlet pipe diameter, which replaces the value worked
-                // out above.
-                innerDia = InletPipeDia_m;
+                // The ring frequency, the internal level and the transmission loss use the outlet
+                // inside diameter worked out above.
                 tp = OutletPipeWallThickness_m;
                 // 5000 is the speed of sound in the pipe wall (m/s), the same value shown in the
                 // dialog. Example: innerDia 0.1 gives n = 5000 / 0.314, about 15915 Hz.
