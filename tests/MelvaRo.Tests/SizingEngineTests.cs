@@ -118,6 +118,30 @@ namespace MelvaRo.Tests
         }
 
         [Fact]
+        public void ViscousLiquidCvIsTheFirstThirtyPercentStepThatFits()
+        {
+            Condition("Liquid", "Water", 38, "Series 248", 10, 9, 20, 5, "m3/h");
+            Water();
+            sp.Viscosity = 10000;
+            engine.clsLiquidSizingCalculations_Instance().CalculateSizingParameters(ref ui, ref db, ref sp, ref dd);
+            // Turbulent C = 5/0.865 * sqrt(0.9986/1) = 5.776; IEC 60534-2-1 tries Ci = 1.3^n C and keeps the first with
+            // C/FR(Ci) <= Ci: at n = 7 (36.2) Rev = 5.9, FR = 0.143 and C/FR = 40.4 is too big; at n = 8 (47.1) C/FR = 41.4 fits.
+            Assert.Equal(47.1, sp.Cv, 1);
+        }
+
+        [Fact]
+        public void LiquidOutletPressureSolveMeetsTheGivenCv()
+        {
+            Condition("Liquid", "Water", 38, "", 10, 0, 20, 100, "m3/h");
+            Water();
+            ui.calculationType = "P2";
+            sp.Cv = 60;
+            engine.clsLiquidSizingCalculations_Instance().CalculateSizingParameters(ref ui, ref db, ref sp, ref dd);
+            // dP = Gf*(Q/(N1*Cv))^2 = 0.9986*(100/(0.865*60))^2 = 3.71 bar: P2 = 6.29 bar a, found to within 1 % of the Cv.
+            Assert.InRange(sp.P2, 6.2, 6.4);
+        }
+
+        [Fact]
         public void GasCvWithRevisedNoiseWritesTheNoiseWorkbook()
         {
             string sWorkbook = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "1.xlsx");
