@@ -1,9 +1,11 @@
 /*
  * Stand-in for Microsoft.Office.Interop.Excel (the COM interop of Microsoft Excel): only the
  * members that 003_SSizing calls. The workbook is held by ClosedXML, and Workbook.SaveAs writes a
- * real .xlsx file. These are plain classes, not COM objects: Marshal.ReleaseComObject must not be
- * given them (the only such calls sit in clsExcelBase.DisposeObjects, which is reached only from
- * AerodynamicNoise_MultiStage_IEC60534_8_3_Excel, a method nothing calls).
+ * real .xlsx file. These are plain classes, not COM objects: Marshal.ReleaseComObject throws an
+ * ArgumentException on them. Its calls sit in clsExcelBase.InsertData, which nothing calls, and in
+ * clsExcelBase.DisposeObjects, which aerodynamicNoise_IEC60534_8_3_Excel reaches only when its
+ * export fails, after closing the workbook and inside a catch that drops that exception; its other
+ * caller, AerodynamicNoise_MultiStage_IEC60534_8_3_Excel, nothing calls.
  */
 using System;
 using ClosedXML.Excel;
