@@ -1,6 +1,6 @@
 /*
  * Stand-in for Microsoft.Office.Interop.Excel (the COM interop of Microsoft Excel): only the
- * members that 003_SSizing calls. The workbook is held by ClosedXML, and Workbook.SaveAs writes a
+ * members that SSizing calls. The workbook is held by ClosedXML, and Workbook.SaveAs writes a
  * real .xlsx file. These are plain classes, not COM objects: Marshal.ReleaseComObject throws an
  * ArgumentException on them. Its calls sit in clsExcelBase.InsertData, which nothing calls, and in
  * clsExcelBase.DisposeObjects, which aerodynamicNoise_IEC60534_8_3_Excel reaches only when its

@@ -1,7 +1,7 @@
 // Stand-in for System.Data.OleDb.OleDbConnection and OleDbTransaction (the Jet 4.0 OLE DB
 // provider, which Mono does not implement). The .mdb/.ssp files are SQLite databases; this class
 // takes the file from the Jet connection string's "Data Source=" and opens it through
-// Mono.Data.Sqlite. Compiled as source into the program (shared/DESIGN.md).
+// Mono.Data.Sqlite. Compiled as source into the program.
 using System.Data.Common;
 using Mono.Data.Sqlite;
 
