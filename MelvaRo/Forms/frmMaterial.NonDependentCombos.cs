@@ -23,9 +23,9 @@ namespace MelvaRo.Forms
         private void PopulateNonDepSelCombo(ref DataTable dt, string sAttributeID)
         {
 
-            int temp = 0;
-            string temp1 = "";
-            int temp2 = 0;
+            int iDiscMaterialID = 0;
+            string sCustomText = "";
+            int iPrevSeatID = 0;
             string sAttributeIDColName = "";
             string sAttributeColName = "";
             string sAttributeTableName = "";
@@ -44,7 +44,7 @@ namespace MelvaRo.Forms
                 // values above 32767.
                 drAttribute = dt.Select("AttributeID = " + sAttributeID);
                 drTemp = dsTemperature.Tables[0].Select("AttributeID=" + Convert.ToInt16(sAttributeID).ToString());
-                SSizing.clsUnitsConversion jj = new SSizing.clsUnitsConversion();
+                SSizing.clsUnitsConversion objUnitsConversion = new SSizing.clsUnitsConversion();
 
                 // A stored value of zero counts as "not entered" and keeps the fallback limit. A
                 // real design temperature of exactly 0 is therefore not converted either.
@@ -52,14 +52,14 @@ namespace MelvaRo.Forms
                 {
                     // The stored temperature is in the unit chosen on the sizing screen, so it is
                     // converted to °F here. All Temperature table limits below are compared in °F.
-                    dMinTempInF = jj.ConvertTemperatureToDegF(melvoLin.ValveConfigStore.Instance().MinTemp, Classes.clsObjectClass.objfrmSizingSelection.cboDesignTempUom.SelectedValue.ToString());
+                    dMinTempInF = objUnitsConversion.ConvertTemperatureToDegF(melvoLin.ValveConfigStore.Instance().MinTemp, Classes.clsObjectClass.objfrmSizingSelection.cboDesignTempUom.SelectedValue.ToString());
                     // The min is rounded up and the max (below) to one decimal, the same as the
                     // fallback values. For example, 10.2 °C converts to 50.36 °F and becomes 51.
                     dMinTempInF = Math.Ceiling(dMinTempInF);
                 }
                 if (!(melvoLin.ValveConfigStore.Instance().MaxTemp == 0))
                 {
-                    dMaxTempInF = jj.ConvertTemperatureToDegF(melvoLin.ValveConfigStore.Instance().MaxTemp, Classes.clsObjectClass.objfrmSizingSelection.cboDesignTempUom.SelectedValue.ToString());
+                    dMaxTempInF = objUnitsConversion.ConvertTemperatureToDegF(melvoLin.ValveConfigStore.Instance().MaxTemp, Classes.clsObjectClass.objfrmSizingSelection.cboDesignTempUom.SelectedValue.ToString());
                     dMaxTempInF = Math.Round(dMaxTempInF, 1);
                 }
 
@@ -333,16 +333,16 @@ namespace MelvaRo.Forms
                     {
                         if (melvoLin.ValveConfigStore.Instance().NaceComplianceID == 101)
                         {
-                            temp1 = txtCalrivanDiscMaterial.Text;
-                            // Convert.ToInt32 of a null SelectedValue gives 0. temp is reused
+                            sCustomText = txtCalrivanDiscMaterial.Text;
+                            // Convert.ToInt32 of a null SelectedValue gives 0. iDiscMaterialID is reused
                             // further down to restore the disc selection when the fire-safe
                             // setting is unchanged.
-                            temp = System.Convert.ToInt32(cboCalrivanDiscMaterial.SelectedValue);
+                            iDiscMaterialID = System.Convert.ToInt32(cboCalrivanDiscMaterial.SelectedValue);
                             Classes.clsObjectClass.objclsCommon.BindComboBox(ref cboSender, dtAvailableMaterial);
-                            if (temp1 != "")
+                            if (sCustomText != "")
                             {
-                                txtCalrivanDiscMaterial.Text = temp1;
-                                cboCalrivanDiscMaterial.SelectedValue = temp;
+                                txtCalrivanDiscMaterial.Text = sCustomText;
+                                cboCalrivanDiscMaterial.SelectedValue = iDiscMaterialID;
                                 // With NACE compliance 101, the custom text box is also brought in
                                 // front of the combo so the typed value stays visible.
                                 txtCalrivanDiscMaterial.BringToFront();
@@ -350,13 +350,13 @@ namespace MelvaRo.Forms
                         }
                         else
                         {
-                            temp1 = txtCalrivanDiscMaterial.Text;
-                            temp = System.Convert.ToInt32(cboCalrivanDiscMaterial.SelectedValue);
+                            sCustomText = txtCalrivanDiscMaterial.Text;
+                            iDiscMaterialID = System.Convert.ToInt32(cboCalrivanDiscMaterial.SelectedValue);
                             Classes.clsObjectClass.objclsCommon.BindComboBox(ref cboSender, dtAvailableMaterial);
-                            if (temp1 != "")
+                            if (sCustomText != "")
                             {
-                                txtCalrivanDiscMaterial.Text = temp1;
-                                cboCalrivanDiscMaterial.SelectedValue = temp;
+                                txtCalrivanDiscMaterial.Text = sCustomText;
+                                cboCalrivanDiscMaterial.SelectedValue = iDiscMaterialID;
                             }
                         }
                     }
@@ -366,20 +366,20 @@ namespace MelvaRo.Forms
                         // On the first fill there is nothing to keep.
                         if (cboSender.Name == "cboCalrivanSeatMaterial" && cboCalrivanSeatMaterial.DataSource != null)
                         {
-                            temp1 = txtCalrivanSeatMaterial.Text;
-                            // temp2 holds the previous seat ID. The re-find after leaving the
+                            sCustomText = txtCalrivanSeatMaterial.Text;
+                            // iPrevSeatID holds the previous seat ID. The re-find after leaving the
                             // temperature and pressure fields depends on it.
-                            temp2 = System.Convert.ToInt32(cboSender.SelectedValue);
+                            iPrevSeatID = System.Convert.ToInt32(cboSender.SelectedValue);
                             Classes.clsObjectClass.objclsCommon.BindComboBox(ref cboSender, dtAvailableMaterial);
-                            if (temp1 != "")
+                            if (sCustomText != "")
                             {
-                                txtCalrivanSeatMaterial.Text = temp1;
-                                cboCalrivanSeatMaterial.SelectedValue = temp2;
+                                txtCalrivanSeatMaterial.Text = sCustomText;
+                                cboCalrivanSeatMaterial.SelectedValue = iPrevSeatID;
                             }
                         }
                         else if ((sAttributeColName == "StemMaterial") && ((melvoLin.ValveConfigStore.Instance().ValveSeriesID == 240 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 241 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 242 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 243 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 244 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 245 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 246 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 247)))
                         {
-                            temp1 = txtCalrivanStemMaterial.Text;
+                            sCustomText = txtCalrivanStemMaterial.Text;
                             Classes.clsObjectClass.objclsCommon.BindComboBox(ref cboSender, dtAvailableMaterial);
                             // If the seat type changed since the last fill, the stored stem
                             // material ID is selected and any custom text is ignored. If it did
@@ -392,10 +392,10 @@ namespace MelvaRo.Forms
                             {
                                 if ((melvoLin.ValveConfigStore.Instance().SeatTypeID == 102) && cboSender.DataSource != null)
                                 {
-                                    if (temp1 != "")
+                                    if (sCustomText != "")
                                     {
                                         FindInCombo(ref cboSender, melvoLin.ValveConfigStore.Instance().StemMaterialID);
-                                        txtCalrivanStemMaterial.Text = temp1;
+                                        txtCalrivanStemMaterial.Text = sCustomText;
                                         txtCalrivanStemMaterial.BringToFront();
                                     }
                                 }
@@ -407,7 +407,7 @@ namespace MelvaRo.Forms
                         }
                         else if ((sAttributeColName == "BodyBolting") && ((melvoLin.ValveConfigStore.Instance().ValveSeriesID == 240 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 241 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 242 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 243 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 244 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 245 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 246 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 247)))
                         {
-                            temp1 = txtCalrivanBodyBolting.Text;
+                            sCustomText = txtCalrivanBodyBolting.Text;
                             Classes.clsObjectClass.objclsCommon.BindComboBox(ref cboSender, dtAvailableMaterial);
                             // Same rule as for stem material: a seat type change reselects the
                             // stored bolting ID, and custom text is kept only for seat type 102.
@@ -419,10 +419,10 @@ namespace MelvaRo.Forms
                             {
                                 if ((melvoLin.ValveConfigStore.Instance().SeatTypeID == 102) && cboSender.DataSource != null)
                                 {
-                                    if (temp1 != "")
+                                    if (sCustomText != "")
                                     {
                                         FindInCombo(ref cboSender, melvoLin.ValveConfigStore.Instance().BodyBoltingID);
-                                        txtCalrivanBodyBolting.Text = temp1;
+                                        txtCalrivanBodyBolting.Text = sCustomText;
                                         txtCalrivanBodyBolting.BringToFront();
                                     }
                                 }
@@ -435,7 +435,7 @@ namespace MelvaRo.Forms
                         else
                         {
 
-                            temp1 = txtCalrivanDiscMaterial.Text;
+                            sCustomText = txtCalrivanDiscMaterial.Text;
                             // The custom stem bushing is read from the store before binding. After
                             // binding, entry 100 is selected and the custom text is placed in the
                             // text box.
@@ -451,11 +451,11 @@ namespace MelvaRo.Forms
                     }
 
                     // After the temperature fields are left on the listed series, the seat combo
-                    // is bound again with the filtered list. If the previous seat ID (temp2) is no
+                    // is bound again with the filtered list. If the previous seat ID (iPrevSeatID) is no
                     // longer in the list, bStellited is set so the status image is reset below.
                     if ((Classes.clsObjectClass.objfrmSizingSelection.IstxtTempPressLeave == true || Classes.clsObjectClass.objfrmSizingSelection.IstxtMinTempPressLeave == true) && (melvoLin.ValveConfigStore.Instance().ValveSeriesID == 201 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 202 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 216 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 221))
                     {
-                        temp1 = "";
+                        sCustomText = "";
                         // Any other combo, or an empty result, is simply rebound without this
                         // check.
                         if (cboSender.Name == "cboCalrivanSeatMaterial" && cboCalrivanSeatMaterial.DataSource != null && dtAvailableMaterial.Rows.Count > 0)
@@ -466,25 +466,25 @@ namespace MelvaRo.Forms
                             dvtemp = (System.Data.DataView)cboCalrivanSeatMaterial.DataSource;
                             dttemp = dvtemp.ToTable();
 
-                            temp1 = txtCalrivanSeatMaterial.Text;
+                            sCustomText = txtCalrivanSeatMaterial.Text;
                             Classes.clsObjectClass.objclsCommon.BindComboBox(ref cboSender, dtAvailableMaterial);
                             // Different counts mean the filter removed or added seats. The old ID
                             // is selected if it is still present.
                             if (!(dtAvailableMaterial.Rows.Count == dttemp.Rows.Count))
                             {
-                                FindInCombo(ref cboCalrivanSeatMaterial, temp2);
+                                FindInCombo(ref cboCalrivanSeatMaterial, iPrevSeatID);
                                 // This FindInCombo, on the sizing form, returns whether the ID was
                                 // found. Not found means the previous seat is no longer allowed,
                                 // and the flag is set.
-                                if ((Classes.clsObjectClass.objfrmSizingSelection.FindInCombo(ref cboCalrivanSeatMaterial, temp2)) == true)
+                                if ((Classes.clsObjectClass.objfrmSizingSelection.FindInCombo(ref cboCalrivanSeatMaterial, iPrevSeatID)) == true)
                                 {
                                     bStellited = false;
                                 }
                                 else
                                     bStellited = true;
-                                if (temp1 != "")
+                                if (sCustomText != "")
                                 {
-                                    txtCalrivanSeatMaterial.Text = temp1;
+                                    txtCalrivanSeatMaterial.Text = sCustomText;
 
                                 }
                             }
@@ -492,16 +492,16 @@ namespace MelvaRo.Forms
                             {
                                 // With equal counts, the custom text is restored before the ID is
                                 // checked, so it survives even when the ID is missing.
-                                txtCalrivanSeatMaterial.Text = temp1;
-                                if ((Classes.clsObjectClass.objfrmSizingSelection.FindInCombo(ref cboCalrivanSeatMaterial, temp2)) == true)
+                                txtCalrivanSeatMaterial.Text = sCustomText;
+                                if ((Classes.clsObjectClass.objfrmSizingSelection.FindInCombo(ref cboCalrivanSeatMaterial, iPrevSeatID)) == true)
                                 {
                                     bStellited = false;
                                 }
                                 else
                                     bStellited = true;
-                                if (temp1 != "")
+                                if (sCustomText != "")
                                 {
-                                    txtCalrivanSeatMaterial.Text = temp1;
+                                    txtCalrivanSeatMaterial.Text = sCustomText;
                                 }
                             }
 
@@ -513,7 +513,7 @@ namespace MelvaRo.Forms
                     // pressure field on series 226.
                     if (Classes.clsObjectClass.objfrmSizingSelection.IstxtDesignPressLeave == true && sAttributeID == "113" && melvoLin.ValveConfigStore.Instance().ValveSeriesID == 226)
                     {
-                        temp1 = "";
+                        sCustomText = "";
                         if (cboSender.Name == "cboCalrivanSeatMaterial" && cboCalrivanSeatMaterial.DataSource != null && dtAvailableMaterial.Rows.Count > 0)
                         {
                             DataTable dttemp = new DataTable();
@@ -522,35 +522,35 @@ namespace MelvaRo.Forms
                             dvtemp = (System.Data.DataView)cboCalrivanSeatMaterial.DataSource;
                             dttemp = dvtemp.ToTable();
 
-                            temp1 = txtCalrivanSeatMaterial.Text;
+                            sCustomText = txtCalrivanSeatMaterial.Text;
                             Classes.clsObjectClass.objclsCommon.BindComboBox(ref cboSender, dtAvailableMaterial);
                             if (!(dtAvailableMaterial.Rows.Count == dttemp.Rows.Count))
                             {
-                                FindInCombo(ref cboCalrivanSeatMaterial, temp2);
-                                if ((Classes.clsObjectClass.objfrmSizingSelection.FindInCombo(ref cboCalrivanSeatMaterial, temp2)) == true)
+                                FindInCombo(ref cboCalrivanSeatMaterial, iPrevSeatID);
+                                if ((Classes.clsObjectClass.objfrmSizingSelection.FindInCombo(ref cboCalrivanSeatMaterial, iPrevSeatID)) == true)
                                 {
                                     bStellited = false;
                                 }
                                 else
                                     bStellited = true;
-                                if (temp1 != "")
+                                if (sCustomText != "")
                                 {
-                                    txtCalrivanSeatMaterial.Text = temp1;
+                                    txtCalrivanSeatMaterial.Text = sCustomText;
 
                                 }
                             }
                             else
                             {
-                                txtCalrivanSeatMaterial.Text = temp1;
-                                if ((Classes.clsObjectClass.objfrmSizingSelection.FindInCombo(ref cboCalrivanSeatMaterial, temp2)) == true)
+                                txtCalrivanSeatMaterial.Text = sCustomText;
+                                if ((Classes.clsObjectClass.objfrmSizingSelection.FindInCombo(ref cboCalrivanSeatMaterial, iPrevSeatID)) == true)
                                 {
                                     bStellited = false;
                                 }
                                 else
                                     bStellited = true;
-                                if (temp1 != "")
+                                if (sCustomText != "")
                                 {
-                                    txtCalrivanSeatMaterial.Text = temp1;
+                                    txtCalrivanSeatMaterial.Text = sCustomText;
                                 }
                             }
 
@@ -627,11 +627,11 @@ namespace MelvaRo.Forms
                             // Nace compliance, body material and body bolting material are inter-related
                             if (melvoLin.ValveConfigStore.Instance().NaceComplianceID == 101)
                             {
-                                temp1 = txtCalrivanBodyBolting.Text;
+                                sCustomText = txtCalrivanBodyBolting.Text;
                                 FindInCombo(ref cboSender, melvoLin.ValveConfigStore.Instance().BodyBoltingID);
-                                if (temp1 != "")
+                                if (sCustomText != "")
                                 {
-                                    txtCalrivanBodyBolting.Text = temp1;
+                                    txtCalrivanBodyBolting.Text = sCustomText;
                                     txtCalrivanBodyBolting.BringToFront();
                                 }
                             }
@@ -658,11 +658,11 @@ namespace MelvaRo.Forms
                             {
                                 if (melvoLin.ValveConfigStore.Instance().NaceComplianceID == 101)
                                 {
-                                    temp1 = txtCalrivanDiscMaterial.Text;
+                                    sCustomText = txtCalrivanDiscMaterial.Text;
                                     FindInCombo(ref cboSender, melvoLin.ValveConfigStore.Instance().DiscMaterialID);
-                                    if (temp1 != "")
+                                    if (sCustomText != "")
                                     {
-                                        txtCalrivanDiscMaterial.Text = temp1;
+                                        txtCalrivanDiscMaterial.Text = sCustomText;
                                         txtCalrivanDiscMaterial.BringToFront();
                                     }
 
@@ -671,7 +671,7 @@ namespace MelvaRo.Forms
                                 {
                                     // A fire-safe change forces the default disc: 134 for 101 and
                                     // 102 for 102. With no change, the disc chosen before the
-                                    // rebind (temp) is restored.
+                                    // rebind (iDiscMaterialID) is restored.
                                     if (melvoLin.ValveConfigStore.Instance().PreviousFireSafeValveID != melvoLin.ValveConfigStore.Instance().FireSafeValveID)
                                     {
                                         if (melvoLin.ValveConfigStore.Instance().FireSafeValveID == 101)
@@ -685,12 +685,12 @@ namespace MelvaRo.Forms
                                     }
                                     else
                                     {
-                                        temp1 = txtCalrivanDiscMaterial.Text;
-                                        FindInCombo(ref cboSender, temp);
-                                        if (temp1 != "")
+                                        sCustomText = txtCalrivanDiscMaterial.Text;
+                                        FindInCombo(ref cboSender, iDiscMaterialID);
+                                        if (sCustomText != "")
                                         {
-                                            txtCalrivanDiscMaterial.Text = temp1;
-                                            cboCalrivanDiscMaterial.SelectedValue = temp;
+                                            txtCalrivanDiscMaterial.Text = sCustomText;
+                                            cboCalrivanDiscMaterial.SelectedValue = iDiscMaterialID;
                                         }
 
 
@@ -725,15 +725,15 @@ namespace MelvaRo.Forms
                         }
                         else if (sAttributeColName == "DiscMaterial" && melvoLin.ValveConfigStore.Instance().ValveSeriesID == 232)
                         {
-                            // For series 232 under NACE 101, temp1 is written back to the disc
-                            // text box. temp1 holds whatever was last stored in it earlier in this
+                            // For series 232 under NACE 101, sCustomText is written back to the disc
+                            // text box. sCustomText holds whatever was last stored in it earlier in this
                             // call.
                             if (melvoLin.ValveConfigStore.Instance().NaceComplianceID == 101)
                             {
-                                txtCalrivanDiscMaterial.Text = temp1;
-                                if (temp1 != "")
+                                txtCalrivanDiscMaterial.Text = sCustomText;
+                                if (sCustomText != "")
                                 {
-                                    txtCalrivanDiscMaterial.Text = temp1;
+                                    txtCalrivanDiscMaterial.Text = sCustomText;
                                 }
                             }
 
@@ -758,16 +758,16 @@ namespace MelvaRo.Forms
                         }
                         if (sAttributeColName == "DiscMaterial")
                         {
-                            double temp4 = 0;
-                            int temp2S = 0;
-                            int temp2B = 0;
+                            double dMaxDesignTempInF = 0;
+                            int iSeatTypeID = 0;
+                            int iBodyMaterialID = 0;
                             if (Classes.clsObjectClass.objfrmSizingSelection.cboCalrivanBodyMaterial.SelectedValue != null)
                             {
-                                temp2B = Convert.ToInt32(Classes.clsObjectClass.objfrmSizingSelection.cboCalrivanBodyMaterial.SelectedValue);
+                                iBodyMaterialID = Convert.ToInt32(Classes.clsObjectClass.objfrmSizingSelection.cboCalrivanBodyMaterial.SelectedValue);
                             }
                             if (Classes.clsObjectClass.objfrmSizingSelection.cboCalrivanSeatType.SelectedValue != null)
                             {
-                                temp2S = Convert.ToInt32(Classes.clsObjectClass.objfrmSizingSelection.cboCalrivanSeatType.SelectedValue);
+                                iSeatTypeID = Convert.ToInt32(Classes.clsObjectClass.objfrmSizingSelection.cboCalrivanSeatType.SelectedValue);
                             }
                             // This is the max temperature text from the sizing screen, converted
                             // to °F like the value used in the query. Text that is not a number
@@ -776,7 +776,7 @@ namespace MelvaRo.Forms
                             // below.
                             if (!(string.IsNullOrEmpty(Classes.clsObjectClass.objfrmSizingSelection.txtMaxDesignTemperature.Text)))
                             {
-                                temp4 = jj.ConvertTemperatureToDegF(Convert.ToDouble(Classes.clsObjectClass.objfrmSizingSelection.txtMaxDesignTemperature.Text), Classes.clsObjectClass.objfrmSizingSelection.cboDesignTempUom.SelectedValue.ToString());
+                                dMaxDesignTempInF = objUnitsConversion.ConvertTemperatureToDegF(Convert.ToDouble(Classes.clsObjectClass.objfrmSizingSelection.txtMaxDesignTemperature.Text), Classes.clsObjectClass.objfrmSizingSelection.cboDesignTempUom.SelectedValue.ToString());
                             }
 
                             // The disc becomes 139 only with seat type 102 and a temperature band
@@ -784,65 +784,65 @@ namespace MelvaRo.Forms
                             // 500–900. For example, 850 with body 101 gives 139, but 850 with body
                             // 102 keeps the current disc.
                             if ((cboSender.Name == "cboCalrivanDiscMaterial" &&
-                                ((temp4 >= 500 && temp4 <= 800 && temp2B == 102 && temp2S == 102) ||
-                                (temp4 >= 500 && temp4 <= 900 && temp2B == 101 && temp2S == 102))) && (melvoLin.ValveConfigStore.Instance().ValveSeriesID == 209 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 218 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 223 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 224 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 225 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 226 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 229 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 231))
+                                ((dMaxDesignTempInF >= 500 && dMaxDesignTempInF <= 800 && iBodyMaterialID == 102 && iSeatTypeID == 102) ||
+                                (dMaxDesignTempInF >= 500 && dMaxDesignTempInF <= 900 && iBodyMaterialID == 101 && iSeatTypeID == 102))) && (melvoLin.ValveConfigStore.Instance().ValveSeriesID == 209 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 218 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 223 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 224 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 225 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 226 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 229 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 231))
                             {
                                 FindInCombo(ref cboCalrivanDiscMaterial, 139);
                             }
                         }
                         if (sAttributeColName == "StemMaterial")
                         {
-                            double temp4 = 0;
-                            int temp2S = 0;
-                            int temp2B = 0;
+                            double dMaxDesignTempInF = 0;
+                            int iSeatTypeID = 0;
+                            int iBodyMaterialID = 0;
                             if (Classes.clsObjectClass.objfrmSizingSelection.cboCalrivanBodyMaterial.SelectedValue != null)
                             {
-                                temp2B = Convert.ToInt32(Classes.clsObjectClass.objfrmSizingSelection.cboCalrivanBodyMaterial.SelectedValue);
+                                iBodyMaterialID = Convert.ToInt32(Classes.clsObjectClass.objfrmSizingSelection.cboCalrivanBodyMaterial.SelectedValue);
                             }
                             if (Classes.clsObjectClass.objfrmSizingSelection.cboCalrivanSeatType.SelectedValue != null)
                             {
-                                temp2S = Convert.ToInt32(Classes.clsObjectClass.objfrmSizingSelection.cboCalrivanSeatType.SelectedValue);
+                                iSeatTypeID = Convert.ToInt32(Classes.clsObjectClass.objfrmSizingSelection.cboCalrivanSeatType.SelectedValue);
                             }
                             if (!(string.IsNullOrEmpty(Classes.clsObjectClass.objfrmSizingSelection.txtMaxDesignTemperature.Text)))
                             {
-                                temp4 = jj.ConvertTemperatureToDegF(Convert.ToDouble(Classes.clsObjectClass.objfrmSizingSelection.txtMaxDesignTemperature.Text), Classes.clsObjectClass.objfrmSizingSelection.cboDesignTempUom.SelectedValue.ToString());
+                                dMaxDesignTempInF = objUnitsConversion.ConvertTemperatureToDegF(Convert.ToDouble(Classes.clsObjectClass.objfrmSizingSelection.txtMaxDesignTemperature.Text), Classes.clsObjectClass.objfrmSizingSelection.cboDesignTempUom.SelectedValue.ToString());
                             }
                             // The stem bands are 500–750 for 119, and above 750 up to 800 (body
                             // 102) or 900 (body 101) for 131. The upper edge of 750 belongs to the
                             // first band.
-                            if ((cboSender.Name == "cboCalrivanStemMaterial" && ((temp4 >= 500 && temp4 <= 750 && temp2B == 102 && temp2S == 102) || (temp4 >= 500 && temp4 <= 750 && temp2B == 101 && temp2S == 102))) && (melvoLin.ValveConfigStore.Instance().ValveSeriesID == 209 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 218 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 223 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 224 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 225 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 226 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 229 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 231))
+                            if ((cboSender.Name == "cboCalrivanStemMaterial" && ((dMaxDesignTempInF >= 500 && dMaxDesignTempInF <= 750 && iBodyMaterialID == 102 && iSeatTypeID == 102) || (dMaxDesignTempInF >= 500 && dMaxDesignTempInF <= 750 && iBodyMaterialID == 101 && iSeatTypeID == 102))) && (melvoLin.ValveConfigStore.Instance().ValveSeriesID == 209 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 218 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 223 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 224 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 225 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 226 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 229 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 231))
                             {
                                 FindInCombo(ref cboCalrivanStemMaterial, 119);
                             }
-                            else if ((cboSender.Name == "cboCalrivanStemMaterial" && ((temp4 > 750 && temp4 <= 800 && temp2B == 102 && temp2S == 102) || (temp4 > 750 && temp4 <= 900 && temp2B == 101 && temp2S == 102))) && (melvoLin.ValveConfigStore.Instance().ValveSeriesID == 209 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 218 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 223 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 224 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 225 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 226 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 229 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 231))
+                            else if ((cboSender.Name == "cboCalrivanStemMaterial" && ((dMaxDesignTempInF > 750 && dMaxDesignTempInF <= 800 && iBodyMaterialID == 102 && iSeatTypeID == 102) || (dMaxDesignTempInF > 750 && dMaxDesignTempInF <= 900 && iBodyMaterialID == 101 && iSeatTypeID == 102))) && (melvoLin.ValveConfigStore.Instance().ValveSeriesID == 209 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 218 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 223 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 224 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 225 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 226 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 229 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 231))
                             {
                                 FindInCombo(ref cboCalrivanStemMaterial, 131);
                             }
-                            else if ((cboSender.Name == "cboCalrivanStemMaterial" && ((temp4 > 750 && temp4 <= 800 && temp2B == 102 && temp2S == 102) || (temp4 > 750 && temp4 <= 900 && temp2B == 101 && temp2S == 102))) && (melvoLin.ValveConfigStore.Instance().ValveSeriesID == 209 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 218 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 223 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 224 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 225 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 226 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 229 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 231))
+                            else if ((cboSender.Name == "cboCalrivanStemMaterial" && ((dMaxDesignTempInF > 750 && dMaxDesignTempInF <= 800 && iBodyMaterialID == 102 && iSeatTypeID == 102) || (dMaxDesignTempInF > 750 && dMaxDesignTempInF <= 900 && iBodyMaterialID == 101 && iSeatTypeID == 102))) && (melvoLin.ValveConfigStore.Instance().ValveSeriesID == 209 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 218 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 223 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 224 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 225 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 226 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 229 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 231))
                             {
                                 FindInCombo(ref cboCalrivanStemMaterial, 132);
                             }
                         }
                         if (sAttributeColName == "SeatMaterial")
                         {
-                            double temp4S = 0;
-                            int temp2SS = 0;
-                            int temp2BS = 0;
+                            double dMaxDesignTempInF = 0;
+                            int iSeatTypeID = 0;
+                            int iBodyMaterialID = 0;
                             if (Classes.clsObjectClass.objfrmSizingSelection.cboCalrivanBodyMaterial.SelectedValue != null)
                             {
-                                temp2BS = Convert.ToInt32(Classes.clsObjectClass.objfrmSizingSelection.cboCalrivanBodyMaterial.SelectedValue);
+                                iBodyMaterialID = Convert.ToInt32(Classes.clsObjectClass.objfrmSizingSelection.cboCalrivanBodyMaterial.SelectedValue);
                             }
                             if (Classes.clsObjectClass.objfrmSizingSelection.cboCalrivanSeatType.SelectedValue != null)
                             {
-                                temp2SS = Convert.ToInt32(Classes.clsObjectClass.objfrmSizingSelection.cboCalrivanSeatType.SelectedValue);
+                                iSeatTypeID = Convert.ToInt32(Classes.clsObjectClass.objfrmSizingSelection.cboCalrivanSeatType.SelectedValue);
                             }
                             if (!(string.IsNullOrEmpty(Classes.clsObjectClass.objfrmSizingSelection.txtMaxDesignTemperature.Text)))
                             {
-                                temp4S = jj.ConvertTemperatureToDegF(Convert.ToDouble(Classes.clsObjectClass.objfrmSizingSelection.txtMaxDesignTemperature.Text), Classes.clsObjectClass.objfrmSizingSelection.cboDesignTempUom.SelectedValue.ToString());
+                                dMaxDesignTempInF = objUnitsConversion.ConvertTemperatureToDegF(Convert.ToDouble(Classes.clsObjectClass.objfrmSizingSelection.txtMaxDesignTemperature.Text), Classes.clsObjectClass.objfrmSizingSelection.cboDesignTempUom.SelectedValue.ToString());
                             }
                             // The seat becomes 150 under the same body, seat type and temperature
                             // bands as the disc rule above.
-                            if ((cboSender.Name == "cboCalrivanSeatMaterial" && ((temp4S >= 500 && temp4S <= 800 && temp2BS == 102 && temp2SS == 102) || (temp4S >= 500 && temp4S <= 900 && temp2BS == 101 && temp2SS == 102))) && (melvoLin.ValveConfigStore.Instance().ValveSeriesID == 209 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 218 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 223 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 224 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 225 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 226 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 229 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 231))
+                            if ((cboSender.Name == "cboCalrivanSeatMaterial" && ((dMaxDesignTempInF >= 500 && dMaxDesignTempInF <= 800 && iBodyMaterialID == 102 && iSeatTypeID == 102) || (dMaxDesignTempInF >= 500 && dMaxDesignTempInF <= 900 && iBodyMaterialID == 101 && iSeatTypeID == 102))) && (melvoLin.ValveConfigStore.Instance().ValveSeriesID == 209 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 218 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 223 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 224 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 225 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 226 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 229 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 231))
                             {
                                 FindInCombo(ref cboCalrivanSeatMaterial, 150);
                             }
@@ -850,30 +850,30 @@ namespace MelvaRo.Forms
                         // steam packing depends on the temperature
                         if (sAttributeColName == "SteamPacking")
                         {
-                            double temp4S = 0;
-                            int temp2SS = 0;
-                            int temp2BS = 0;
+                            double dMaxDesignTempInF = 0;
+                            int iSeatTypeID = 0;
+                            int iBodyMaterialID = 0;
                             if (Classes.clsObjectClass.objfrmSizingSelection.cboCalrivanBodyMaterial.SelectedValue != null)
                             {
-                                temp2BS = Convert.ToInt32(Classes.clsObjectClass.objfrmSizingSelection.cboCalrivanBodyMaterial.SelectedValue);
+                                iBodyMaterialID = Convert.ToInt32(Classes.clsObjectClass.objfrmSizingSelection.cboCalrivanBodyMaterial.SelectedValue);
                             }
                             if (Classes.clsObjectClass.objfrmSizingSelection.cboCalrivanSeatType.SelectedValue != null)
                             {
-                                temp2SS = Convert.ToInt32(Classes.clsObjectClass.objfrmSizingSelection.cboCalrivanSeatType.SelectedValue);
+                                iSeatTypeID = Convert.ToInt32(Classes.clsObjectClass.objfrmSizingSelection.cboCalrivanSeatType.SelectedValue);
                             }
                             if (!(string.IsNullOrEmpty(Classes.clsObjectClass.objfrmSizingSelection.txtMaxDesignTemperature.Text)))
                             {
-                                temp4S = jj.ConvertTemperatureToDegF(Convert.ToDouble(Classes.clsObjectClass.objfrmSizingSelection.txtMaxDesignTemperature.Text), Classes.clsObjectClass.objfrmSizingSelection.cboDesignTempUom.SelectedValue.ToString());
+                                dMaxDesignTempInF = objUnitsConversion.ConvertTemperatureToDegF(Convert.ToDouble(Classes.clsObjectClass.objfrmSizingSelection.txtMaxDesignTemperature.Text), Classes.clsObjectClass.objfrmSizingSelection.cboDesignTempUom.SelectedValue.ToString());
                             }
                             // For packing, 500 itself falls in the lower band (108), while the
                             // disc and seat rules include 500 in their upper band. Above 500 and
                             // up to 800 or 900 gives 102. Above those limits, the packing is left
                             // as bound.
-                            if ((cboSender.Name == "cboCalrivanSteamPacking" && ((temp4S > 500 && temp4S <= 800 && temp2BS == 102 && temp2SS == 102) || (temp4S > 500 && temp4S <= 900 && temp2BS == 101 && temp2SS == 102))) && (melvoLin.ValveConfigStore.Instance().ValveSeriesID == 209 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 218 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 223 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 224 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 225 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 226 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 229 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 231))
+                            if ((cboSender.Name == "cboCalrivanSteamPacking" && ((dMaxDesignTempInF > 500 && dMaxDesignTempInF <= 800 && iBodyMaterialID == 102 && iSeatTypeID == 102) || (dMaxDesignTempInF > 500 && dMaxDesignTempInF <= 900 && iBodyMaterialID == 101 && iSeatTypeID == 102))) && (melvoLin.ValveConfigStore.Instance().ValveSeriesID == 209 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 218 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 223 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 224 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 225 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 226 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 229 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 231))
                             {
                                 FindInCombo(ref cboCalrivanSteamPacking, 102);
                             }
-                            else if ((cboSender.Name == "cboCalrivanSteamPacking" && ((temp4S <= 500 && temp2BS == 102 && temp2SS == 102) || (temp4S <= 500 && temp2BS == 101 && temp2SS == 102))) && (melvoLin.ValveConfigStore.Instance().ValveSeriesID == 209 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 218 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 223 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 224 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 225 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 226 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 229 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 231))
+                            else if ((cboSender.Name == "cboCalrivanSteamPacking" && ((dMaxDesignTempInF <= 500 && iBodyMaterialID == 102 && iSeatTypeID == 102) || (dMaxDesignTempInF <= 500 && iBodyMaterialID == 101 && iSeatTypeID == 102))) && (melvoLin.ValveConfigStore.Instance().ValveSeriesID == 209 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 218 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 223 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 224 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 225 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 226 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 229 | melvoLin.ValveConfigStore.Instance().ValveSeriesID == 231))
                             {
 
                                 FindInCombo(ref cboCalrivanSteamPacking, 108);
