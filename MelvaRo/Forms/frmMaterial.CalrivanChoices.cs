@@ -38,11 +38,11 @@ namespace MelvaRo.Forms
                 {
                     txtCalrivanDiscSeals.SendToBack();
                 }
-                var h = (MDIMain)ParentForm;
+                var mdi = (MDIMain)ParentForm;
                 // Position 8 of StatusChar gates every material status refresh on this form: "0"
                 // skips it. StatusChar needs at least 9 characters or Substring throws.
                 if (clmelvoLinVeriables.objclmelvoLinVariables.StatusChar.Substring(8, 1) != "0")
-                    h.SetImageStatus(MDIMain.EnumSetImageFor.Matrial, Convert.ToInt16(ValidateMaterial()));
+                    mdi.SetImageStatus(MDIMain.EnumSetImageFor.Matrial, Convert.ToInt16(ValidateMaterial()));
             }
         }
 
@@ -55,9 +55,9 @@ namespace MelvaRo.Forms
                     txtCalrivanBodyMaterial.BringToFront();
                     txtCalrivanBodyMaterial.Focus();
                     txtCalrivanBodyMaterial.BackColor = System.Drawing.Color.FromArgb(255, 215, 150);
-                    var h = (MDIMain)ParentForm;
+                    var mdi = (MDIMain)ParentForm;
                     if (clmelvoLinVeriables.objclmelvoLinVariables.StatusChar.Substring(8, 1) != "0")
-                        h.SetImageStatus(MDIMain.EnumSetImageFor.Matrial, Convert.ToInt16(ValidateMaterial()));
+                        mdi.SetImageStatus(MDIMain.EnumSetImageFor.Matrial, Convert.ToInt16(ValidateMaterial()));
                 }
                 else
                 {
@@ -161,9 +161,9 @@ namespace MelvaRo.Forms
                 }
             }
             ToolTip1.SetToolTip(cboCalrivanDiscMaterial, cboCalrivanDiscMaterial.Text);
-            var h = (MDIMain)ParentForm;
+            var mdi = (MDIMain)ParentForm;
             if (clmelvoLinVeriables.objclmelvoLinVariables.StatusChar.Substring(8, 1) != "0")
-                h.SetImageStatus(MDIMain.EnumSetImageFor.Matrial, Convert.ToInt16(ValidateMaterial()));
+                mdi.SetImageStatus(MDIMain.EnumSetImageFor.Matrial, Convert.ToInt16(ValidateMaterial()));
             // The order code is regenerated after every disc material change, including ones
             // raised while saved data is loading.
             clsObjectClass.objfrmSizingSelection.GenCalrivanOrderCode();
@@ -288,17 +288,17 @@ namespace MelvaRo.Forms
                 }
             }
             
-            var h = (MDIMain)ParentForm;
+            var mdi = (MDIMain)ParentForm;
 
             // The actuator depends on the stem choice, so its status is re-validated, but only
             // while this form is the current one.
             if (ValveConfigStore.Instance().CurrentFormName == "frmMaterial")
             {
-                h.SetImageStatus(MDIMain.EnumSetImageFor.Actuator, Convert.ToInt16(clsObjectClass.objfrmActuator.InValidateActuator()));
+                mdi.SetImageStatus(MDIMain.EnumSetImageFor.Actuator, Convert.ToInt16(clsObjectClass.objfrmActuator.InValidateActuator()));
             }
             ToolTip1.SetToolTip(cboCalrivanStemMaterial, cboCalrivanStemMaterial.Text);
             if (clmelvoLinVeriables.objclmelvoLinVariables.StatusChar.Substring(8, 1) != "0")
-                h.SetImageStatus(MDIMain.EnumSetImageFor.Matrial, Convert.ToInt16(ValidateMaterial()));
+                mdi.SetImageStatus(MDIMain.EnumSetImageFor.Matrial, Convert.ToInt16(ValidateMaterial()));
             // The order code is rebuilt after the status refresh, so both reflect the new stem
             // material.
             clsObjectClass.objfrmSizingSelection.GenCalrivanOrderCode();
@@ -342,9 +342,9 @@ namespace MelvaRo.Forms
                 }
             }
             ToolTip1.SetToolTip(cboCalrivanSeatMaterial, cboCalrivanSeatMaterial.Text);
-            var h = (MDIMain)ParentForm;
+            var mdi = (MDIMain)ParentForm;
             if (clmelvoLinVeriables.objclmelvoLinVariables.StatusChar.Substring(8, 1) != "0")
-                h.SetImageStatus(MDIMain.EnumSetImageFor.Matrial, Convert.ToInt16(ValidateMaterial()));
+                mdi.SetImageStatus(MDIMain.EnumSetImageFor.Matrial, Convert.ToInt16(ValidateMaterial()));
             // The seat material feeds the order code the same way as disc and stem; body, bolting,
             // bushing, seals and liner changes do not regenerate it here.
             clsObjectClass.objfrmSizingSelection.GenCalrivanOrderCode();
@@ -389,9 +389,9 @@ namespace MelvaRo.Forms
                     txtCalrivanDiscSeals.Clear();
                 }
                 ToolTip1.SetToolTip(cboCalrivanBodyseals, cboCalrivanBodyseals.Text);
-                var h = (MDIMain)ParentForm;
+                var mdi = (MDIMain)ParentForm;
                 if (clmelvoLinVeriables.objclmelvoLinVariables.StatusChar.Substring(8, 1) != "0")
-                    h.SetImageStatus(MDIMain.EnumSetImageFor.Matrial, Convert.ToInt16(ValidateMaterial()));
+                    mdi.SetImageStatus(MDIMain.EnumSetImageFor.Matrial, Convert.ToInt16(ValidateMaterial()));
             }
         }
 
@@ -416,9 +416,9 @@ namespace MelvaRo.Forms
                     txtCalrivanStemBushing.SendToBack();
                 }
 
-                var h = (MDIMain)ParentForm;
+                var mdi = (MDIMain)ParentForm;
                 if (clmelvoLinVeriables.objclmelvoLinVariables.StatusChar.Substring(8, 1) != "0")
-                    h.SetImageStatus(MDIMain.EnumSetImageFor.Matrial, Convert.ToInt16(ValidateMaterial()));
+                    mdi.SetImageStatus(MDIMain.EnumSetImageFor.Matrial, Convert.ToInt16(ValidateMaterial()));
             }
         }
 
@@ -450,9 +450,9 @@ namespace MelvaRo.Forms
             }
 
             ToolTip1.SetToolTip(cboCalrivanStemBushing, cboCalrivanStemBushing.Text);
-            var h = (MDIMain)ParentForm;
+            var mdi = (MDIMain)ParentForm;
             if (clmelvoLinVeriables.objclmelvoLinVariables.StatusChar.Substring(8, 1) != "0")
-                h.SetImageStatus(MDIMain.EnumSetImageFor.Matrial, Convert.ToInt16(ValidateMaterial()));
+                mdi.SetImageStatus(MDIMain.EnumSetImageFor.Matrial, Convert.ToInt16(ValidateMaterial()));
         }
 
         private void txtCalrivanStemBushing_TextChanged(System.Object sender, System.EventArgs e)
@@ -481,9 +481,9 @@ namespace MelvaRo.Forms
                 {
                     txtCalrivanBodyBolting.SendToBack();
                 }
-                var h = (MDIMain)ParentForm;
+                var mdi = (MDIMain)ParentForm;
                 if (clmelvoLinVeriables.objclmelvoLinVariables.StatusChar.Substring(8, 1) != "0")
-                    h.SetImageStatus(MDIMain.EnumSetImageFor.Matrial, Convert.ToInt16(ValidateMaterial()));
+                    mdi.SetImageStatus(MDIMain.EnumSetImageFor.Matrial, Convert.ToInt16(ValidateMaterial()));
             }
         }
 
@@ -516,9 +516,9 @@ namespace MelvaRo.Forms
                 }
             }
             ToolTip1.SetToolTip(cboCalrivanBodyBolting, cboCalrivanBodyBolting.Text);
-            var h = (MDIMain)ParentForm;
+            var mdi = (MDIMain)ParentForm;
             if (clmelvoLinVeriables.objclmelvoLinVariables.StatusChar.Substring(8, 1) != "0")
-                h.SetImageStatus(MDIMain.EnumSetImageFor.Matrial, Convert.ToInt16(ValidateMaterial()));
+                mdi.SetImageStatus(MDIMain.EnumSetImageFor.Matrial, Convert.ToInt16(ValidateMaterial()));
         }
 
         private void txtCalrivanBodyBolting_TextChanged(System.Object sender, System.EventArgs e)
@@ -547,9 +547,9 @@ namespace MelvaRo.Forms
                 {
                     txtCalrivanDiscMaterial.SendToBack();
                 }
-                var h = (MDIMain)ParentForm;
+                var mdi = (MDIMain)ParentForm;
                 if (clmelvoLinVeriables.objclmelvoLinVariables.StatusChar.Substring(8, 1) != "0")
-                    h.SetImageStatus(MDIMain.EnumSetImageFor.Matrial, Convert.ToInt16(ValidateMaterial()));
+                    mdi.SetImageStatus(MDIMain.EnumSetImageFor.Matrial, Convert.ToInt16(ValidateMaterial()));
             }
         }
 
@@ -601,9 +601,9 @@ namespace MelvaRo.Forms
                 {
                     txtCalrivanStemMaterial.SendToBack();
                 }
-                var h = (MDIMain)ParentForm;
+                var mdi = (MDIMain)ParentForm;
                 if (clmelvoLinVeriables.objclmelvoLinVariables.StatusChar.Substring(8, 1) != "0")
-                    h.SetImageStatus(MDIMain.EnumSetImageFor.Matrial, Convert.ToInt16(ValidateMaterial()));
+                    mdi.SetImageStatus(MDIMain.EnumSetImageFor.Matrial, Convert.ToInt16(ValidateMaterial()));
             }
         }
 
@@ -626,9 +626,9 @@ namespace MelvaRo.Forms
                 // whole material page.
                 if( clsObjectClass.objfrmSizingSelection.isFromTemperaturePressure==false)
                 { 
-                var h = (MDIMain)ParentForm;
+                var mdi = (MDIMain)ParentForm;
                 if (clmelvoLinVeriables.objclmelvoLinVariables.StatusChar.Substring(8, 1) != "0")
-                    h.SetImageStatus(MDIMain.EnumSetImageFor.Matrial, Convert.ToInt16(ValidateMaterial()));
+                    mdi.SetImageStatus(MDIMain.EnumSetImageFor.Matrial, Convert.ToInt16(ValidateMaterial()));
                 }
             }
         }
@@ -662,9 +662,9 @@ namespace MelvaRo.Forms
                     cboCalrivanStemSeals.BringToFront();
                 }
             }
-            var h = (MDIMain)ParentForm;
+            var mdi = (MDIMain)ParentForm;
             if (clmelvoLinVeriables.objclmelvoLinVariables.StatusChar.Substring(8, 1) != "0")
-                h.SetImageStatus(MDIMain.EnumSetImageFor.Matrial, Convert.ToInt16(ValidateMaterial()));
+                mdi.SetImageStatus(MDIMain.EnumSetImageFor.Matrial, Convert.ToInt16(ValidateMaterial()));
         }
 
         private void cboCalrivanLiner_SelectedIndexChanged(System.Object sender, System.EventArgs e)
@@ -700,9 +700,9 @@ namespace MelvaRo.Forms
                     cboCalrivanLiner.BringToFront();
                 }
             }
-            var h = (MDIMain)ParentForm;
+            var mdi = (MDIMain)ParentForm;
             if (clmelvoLinVeriables.objclmelvoLinVariables.StatusChar.Substring(8, 1) != "0")
-                h.SetImageStatus(MDIMain.EnumSetImageFor.Matrial, Convert.ToInt16(ValidateMaterial()));
+                mdi.SetImageStatus(MDIMain.EnumSetImageFor.Matrial, Convert.ToInt16(ValidateMaterial()));
         }
 
         /// <summary>
@@ -725,9 +725,9 @@ namespace MelvaRo.Forms
                     txtCalrivanLiner.SendToBack();
                 }
             }
-            var h = (MDIMain)ParentForm;
+            var mdi = (MDIMain)ParentForm;
             if (clmelvoLinVeriables.objclmelvoLinVariables.StatusChar.Substring(8, 1) != "0")
-                h.SetImageStatus(MDIMain.EnumSetImageFor.Matrial, Convert.ToInt16(ValidateMaterial()));
+                mdi.SetImageStatus(MDIMain.EnumSetImageFor.Matrial, Convert.ToInt16(ValidateMaterial()));
         }
     }
 }
