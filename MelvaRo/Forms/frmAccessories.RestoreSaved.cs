@@ -91,10 +91,10 @@ namespace MelvaRo.Forms
 		{
 			try
 			{
-				string atr = string.Empty;
+				string sAttributeID = string.Empty;
 				string accname = string.Empty;
-				string acc = string.Empty;
-				string aid = "";
+				string sAttrName = string.Empty;
+				string sAccID = "";
 				DataTable dtAccessory = new DataTable();  // Here the Accessory Master may be required for all the time
 				DataRow dr;
 				// Attributes and Accessory_Ref are read once and used as lookups by every block
@@ -119,15 +119,15 @@ namespace MelvaRo.Forms
 						{
 							dr = dtAccessory.Rows[i];
 
-							atr = dr["AttributeID"].ToString();
-							aid = dr["AccessoryID"].ToString();
+							sAttributeID = dr["AttributeID"].ToString();
+							sAccID = dr["AccessoryID"].ToString();
 							// Takes the first matching attribute row; an AttributeID missing from
 							// Attributes throws and aborts the rest of this block.
-							acc = dtAttributes.Select("AttributeID = " + atr)[0]["AttributeColName"].ToString();
-							accname = GetAccName(Convert.ToInt32(aid), Accessory_Ref);
+							sAttrName = dtAttributes.Select("AttributeID = " + sAttributeID)[0]["AttributeColName"].ToString();
+							accname = GetAccName(Convert.ToInt32(sAccID), Accessory_Ref);
 							// The dependency table itself is passed by ref along with the row
 							// values.
-							PopulateDepSelCombo(ref dtAccessory, atr, aid, acc, accname, dtAttributes);
+							PopulateDepSelCombo(ref dtAccessory, sAttributeID, sAccID, sAttrName, accname, dtAttributes);
 						}
 						// Reloaded once after all dependent combos of this block are filled.
 						LoadAccessory2(this, e);
@@ -149,11 +149,11 @@ namespace MelvaRo.Forms
 						{
 							dr = dtAccessory.Rows[i];
 
-							atr = dr["AttributeID"].ToString();
-							aid = dr["AccessoryID"].ToString();
-							acc = dtAttributes.Select("AttributeID = " + atr)[0]["AttributeColName"].ToString();
-							accname = GetAccName(Convert.ToInt32(aid), Accessory_Ref);
-							PopulateDepSelCombo(ref dtAccessory, atr, aid, acc, accname, dtAttributes);
+							sAttributeID = dr["AttributeID"].ToString();
+							sAccID = dr["AccessoryID"].ToString();
+							sAttrName = dtAttributes.Select("AttributeID = " + sAttributeID)[0]["AttributeColName"].ToString();
+							accname = GetAccName(Convert.ToInt32(sAccID), Accessory_Ref);
+							PopulateDepSelCombo(ref dtAccessory, sAttributeID, sAccID, sAttrName, accname, dtAttributes);
 						}
 						LoadAccessory2(this, e);
 
@@ -173,11 +173,11 @@ namespace MelvaRo.Forms
 						{
 							dr = dtAccessory.Rows[i];
 
-							atr = dr["AttributeID"].ToString();
-							aid = dr["AccessoryID"].ToString();
-							acc = dtAttributes.Select("AttributeID = " + atr)[0]["AttributeColName"].ToString();
-							accname = GetAccName(Convert.ToInt32(aid), Accessory_Ref);
-							PopulateDepSelCombo(ref dtAccessory, atr, aid, acc, accname, dtAttributes);
+							sAttributeID = dr["AttributeID"].ToString();
+							sAccID = dr["AccessoryID"].ToString();
+							sAttrName = dtAttributes.Select("AttributeID = " + sAttributeID)[0]["AttributeColName"].ToString();
+							accname = GetAccName(Convert.ToInt32(sAccID), Accessory_Ref);
+							PopulateDepSelCombo(ref dtAccessory, sAttributeID, sAccID, sAttrName, accname, dtAttributes);
 						}
 						LoadAccessory2(this, e);
 
@@ -199,11 +199,11 @@ namespace MelvaRo.Forms
 						{
 							dr = dtAccessory.Rows[i];
 
-							atr = dr["AttributeID"].ToString();
-							aid = dr["AccessoryID"].ToString();
-							acc = dtAttributes.Select("AttributeID = " + atr)[0]["AttributeColName"].ToString();
-							accname = GetAccName(Convert.ToInt32(aid), Accessory_Ref);
-							PopulateDepSelCombo(ref dtAccessory, atr, aid, acc, accname, dtAttributes);
+							sAttributeID = dr["AttributeID"].ToString();
+							sAccID = dr["AccessoryID"].ToString();
+							sAttrName = dtAttributes.Select("AttributeID = " + sAttributeID)[0]["AttributeColName"].ToString();
+							accname = GetAccName(Convert.ToInt32(sAccID), Accessory_Ref);
+							PopulateDepSelCombo(ref dtAccessory, sAttributeID, sAccID, sAttrName, accname, dtAttributes);
 
 							// For actuator type 101 or 102 the DCS manufacturer and model
 							// selection is cleared after each dependent combo is filled.
