@@ -145,13 +145,13 @@ namespace MelvaRo.Forms {
         /// <summary>
         /// Rates the stored accessory selection. It returns 0 for "not applicable", 2 when some
         /// choice is custom, and 1 when all choices are catalogue entries. It returns -1 only when
-        /// an exception was caught, because temp keeps its initial value.
+        /// an exception was caught, because iStatus keeps its initial value.
         /// </summary>
         public int InvalidateAccessory()
         {
             // -1 is the result callers get if reading the store throws before any branch assigns a
             // rating.
-            int temp = -1;
+            int iStatus = -1;
             try
             {
                 // Rule 0: the current form is not this one, and every manufacturer/model ID is
@@ -194,7 +194,7 @@ namespace MelvaRo.Forms {
                      melvoLin.ValveConfigStore.Instance().MfgAndModelID_ServoCtrl == 0)) )
                 {
                     //invalidity comes to select NA
-                    temp = 0; 
+                    iStatus = 0; 
                 }
                 else if ( !(melvoLin.ValveConfigStore.Instance().MfgAndModelID_Pstnr != 100 &&
                           melvoLin.ValveConfigStore.Instance().InputCtrlSgnlID_Pstnr != 100 &&
@@ -236,12 +236,12 @@ namespace MelvaRo.Forms {
                           melvoLin.ValveConfigStore.Instance().MfgAndModelID_CtrlStn == 100 )
                 {
                     // invalidity to another mfr or model name
-                    temp = 2; 
+                    iStatus = 2; 
                 }
                 else
                 {
                     //  we got some valid mfr and model
-                    temp = 1; 
+                    iStatus = 1; 
                 }
             }
             catch(Exception ex)
@@ -251,7 +251,7 @@ namespace MelvaRo.Forms {
                 frmMsgBox.Show("frmAccessories : InvalidateAccessory() -" + ex.Message, frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
             }
             // Only reached with 0, 1, 2 or -1.
-            return temp;
+            return iStatus;
         }
 
         /// <summary>
