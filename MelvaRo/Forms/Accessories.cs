@@ -246,8 +246,7 @@ namespace MelvaRo.Forms
             DataRow[] drArray = AttrTable.Select("AttributeID = " + AttrID);
             // The returned column name becomes the middle part of the combo name used in
             // PopulateNonDepSelCombo.
-            string sFindValue = drArray[0]["AttributeColName"].ToString();
-            return sFindValue;
+            return drArray[0]["AttributeColName"].ToString();
         }
 
         #endregion
@@ -265,8 +264,7 @@ namespace MelvaRo.Forms
             DataRow[] drArray = AccTable.Select("AccessoryID = " + AccID);
             // The Accessory value must match the suffix used in the designer's control names, such
             // as "Slnd" or "LmtSw".
-            string sFindValue = drArray[0]["Accessory"].ToString();
-            return sFindValue;
+            return drArray[0]["Accessory"].ToString();
         }
 
         #endregion
@@ -279,8 +277,7 @@ namespace MelvaRo.Forms
         public string GetCboName(string AttrName, string AccName)
         {
             // Example: "MfgandModel" with "Heater" gives "cboMfgandModel_Heater".
-            string sCbo = "cbo" + AttrName + "_" + AccName;
-            return sCbo;
+            return "cbo" + AttrName + "_" + AccName;
         }
 
         #endregion
