@@ -71,7 +71,7 @@ namespace MelvaRo.Forms
         {
             string sDepencyValue ="";
             string sAttributeName = "";
-            string sAttrIDColumn = "";
+            string sAttrColName = "";
             string sAccessoryName = "";
             string sTableName = "";
             try
@@ -101,10 +101,10 @@ namespace MelvaRo.Forms
                         sQuery = "SELECT DependentAttrID FROM Acc_Dependency WHERE AttributeID = " + Convert.ToInt32(dtAccDependency.Rows[i]["AttributeID"]) + " AND AccessoryID = " + Convert.ToInt32(dtAccDependency.Rows[i]["AccessoryID"]);
                         sDepencyValue = MelvaRo.Classes.clsObjectClass.objclsCommon.GetQueryValue(sQuery, MelvaRo.Classes.clsObjectClass.objclmelvoLinVeriables.sInputConnString).ToString();
                         // Get the Attribute ID and Search in the Attributes and Get the AttributeColumnNames
-                        int iAttrIndex = Convert.ToInt32(dtAccDependency.Rows[i]["AttributeID"].ToString());
+                        int iAttributeID = Convert.ToInt32(dtAccDependency.Rows[i]["AttributeID"].ToString());
                         // Get the AccessoryID and Search in the Accessory_Ref and Get the AccessoryName
                         int iAccessoryID = Convert.ToInt32(dtAccDependency.Rows[i]["AccessoryID"].ToString());
-                        sAttrIDColumn = GetAttrIDCol(iAttrIndex, dtAttribute);
+                        sAttrColName = GetAttrIDCol(iAttributeID, dtAttribute);
                         sAccessoryName = GetAccName(iAccessoryID, dtAccessory); // AccessoryName
 
                         // A DependentAttrID of "-1" marks an attribute whose options depend on no
@@ -113,7 +113,7 @@ namespace MelvaRo.Forms
                         if (sDepencyValue == "-1")
                         {
                             //To Populate the ComboBox Values in the ComoboBox which are not Dependent on other Control
-                            PopulateNonDepSelCombo(ref dtAccDependency, dtAccDependency.Rows[i]["AttributeID"].ToString(), dtAccDependency.Rows[i]["AccessoryID"].ToString(), sAttrIDColumn, sAccessoryName);
+                            PopulateNonDepSelCombo(ref dtAccDependency, dtAccDependency.Rows[i]["AttributeID"].ToString(), dtAccDependency.Rows[i]["AccessoryID"].ToString(), sAttrColName, sAccessoryName);
                         }
                     }
                     catch (Exception Ex)
@@ -147,7 +147,7 @@ namespace MelvaRo.Forms
             string sAttrDesc = "";
             string sContainerName = "Acc"+ AttrName +"_Ref";
             DataRow dr;
-            int iArrowCount = 0;
+            int iRowCount = 0;
             DataTable dtAccComboValues = new DataTable();
             ComboBox combo = null;
             DataSet dsFilterData = new DataSet();
@@ -160,9 +160,9 @@ namespace MelvaRo.Forms
                 sQuery = "";
                 // Any row count greater than zero lets the fill go ahead. The row values
                 // themselves come from the parameters, not from this table.
-                iArrowCount = dtAccDependency.Rows.Count;
+                iRowCount = dtAccDependency.Rows.Count;
                 dr = dtAccDependency.Rows[0];
-                if (iArrowCount > 0)
+                if (iRowCount > 0)
                 {
                     // To Get the Values from the Database and Populate the ComboBox
                     sQuery = " SELECT AttrValue  FROM AccNonDependentAttr  WHERE AttributeID = " + Convert.ToInt32(sAttributeID) + " AND AccessoryID = " + Convert.ToInt32(AccID);
