@@ -505,9 +505,9 @@ namespace MelvaRo.Forms
 
             try
             {
-                var drAttrRow = AccTable.Select("AccessoryID = " + AccID.ToString());
+                var drAccRow = AccTable.Select("AccessoryID = " + AccID.ToString());
 
-                sAccName = drAttrRow[0]["Accessory"].ToString();
+                sAccName = drAccRow[0]["Accessory"].ToString();
             }
             catch (Exception ex)
             {
@@ -524,9 +524,9 @@ namespace MelvaRo.Forms
             {
                 // Expects "cbo<Attribute>_<Accessory>"; a name without "_" throws, the catch shows
                 // it, and "0" is returned.
-                var AttrName = ComboName.Split('_')[1];
+                var AccName = ComboName.Split('_')[1];
 
-                iAccID = objclsCommon.GetAccIDForAccName(AttrName);
+                iAccID = objclsCommon.GetAccIDForAccName(AccName);
             }
             catch (Exception ex)
             {
