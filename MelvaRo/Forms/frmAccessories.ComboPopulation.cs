@@ -31,11 +31,11 @@ namespace MelvaRo.Forms
 
             try
             {
-                if (melvoLin.ValveConfigStore.Instance().BrandID == 101)
+                if (melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.enumBrand.Control_Components))
                 {
                     ShowControlsForElsaTo();
                 }
-                else if (melvoLin.ValveConfigStore.Instance().BrandID == 102)
+                else if (melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.enumBrand.Calrivan))
                 {
                     ShowControlsForCalrivan();
                 }
@@ -248,13 +248,13 @@ namespace MelvaRo.Forms
             {
                 // Brand 101 hides the air-set connection inputs; brand 102 shows the label and
                 // combo but leaves the text box as it is.
-                if (melvoLin.ValveConfigStore.Instance().BrandID == 101)
+                if (melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.enumBrand.Control_Components))
                 {
                     lblConnection_Airset.Visible = false;
                     cboConnection_Airset.Visible = false;
                     txtConnection_Airset.Visible = false;
                 }
-                else if (melvoLin.ValveConfigStore.Instance().BrandID == 102)
+                else if (melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.enumBrand.Calrivan))
                 {
                     lblConnection_Airset.Visible = true;
                     cboConnection_Airset.Visible = true;
@@ -443,8 +443,8 @@ namespace MelvaRo.Forms
                                              melvoLin.ValveConfigStore.Instance().ActTypeID == 107 || melvoLin.ValveConfigStore.Instance().ActTypeID == 108) &&
                                              (melvoLin.ValveConfigStore.Instance().ActFailPositionID == 103))
                                 {
-                                    if (melvoLin.ValveConfigStore.Instance().BrandID == 101) cboItem.SelectedValue = "103";
-                                    else if (melvoLin.ValveConfigStore.Instance().BrandID == 102) cboItem.SelectedValue = "102";
+                                    if (melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.enumBrand.Control_Components)) cboItem.SelectedValue = "103";
+                                    else if (melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.enumBrand.Calrivan)) cboItem.SelectedValue = "102";
                                     if (cboItem.SelectedValue == null) cboItem.SelectedIndex = 0;
                                 }
                             }

@@ -403,7 +403,7 @@ namespace MelvaRo.Forms
                         tabAccessory.TabPages[0].Enabled = true;
                         tabAccessory.TabPages[1].Enabled = false;
                         tabAccessory.SelectedIndex = 0;
-                        if(melvoLin.ValveConfigStore.Instance().BrandID == 101)
+                        if(melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.enumBrand.Control_Components))
                             tabAccessory.Enabled = true;
 
                         // The combos must be filled before the handler calls below, because each
@@ -525,7 +525,7 @@ namespace MelvaRo.Forms
                         cboMfgandModel_VolTank.Enabled = false;
                         // With brand 101 or 102 both tab pages end up disabled for this actuator
                         // type. Page 0 is still kept selected and visible.
-                        if(melvoLin.ValveConfigStore.Instance().BrandID == 101)
+                        if(melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.enumBrand.Control_Components))
                         {
                             tabAccessory.TabPages[1].Enabled = false;
                             tabAccessory.TabPages[0].Enabled = false;
@@ -533,7 +533,7 @@ namespace MelvaRo.Forms
                             tabAccessory.SelectedIndex = 0;
                             tabAccessory.TabPages[0].Visible = true;
                         }
-                        else if(melvoLin.ValveConfigStore.Instance().BrandID == 102)
+                        else if(melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.enumBrand.Calrivan))
                         {
                             tabAccessory.SelectedIndex = 0;
                             tabAccessory.TabPages[1].Enabled = false;
@@ -548,12 +548,12 @@ namespace MelvaRo.Forms
                     // result.
                     case 100:
                         this.Enabled = true;
-                        if(melvoLin.ValveConfigStore.Instance().BrandID == 101)
+                        if(melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.enumBrand.Control_Components))
                         {
                             tabAccessory.TabPages[0].Enabled = true;
                             tabAccessory.TabPages[1].Enabled = false;
                         }
-                        else if(melvoLin.ValveConfigStore.Instance().BrandID == 102)
+                        else if(melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.enumBrand.Calrivan))
                         {
                             tabAccessory.TabPages[0].Enabled = true;
                             tabAccessory.TabPages[1].Enabled = false;
@@ -636,7 +636,7 @@ namespace MelvaRo.Forms
                 // Brand rules run after the type switch and override it. For brands 101 and 102
                 // the electric tab is always disabled and untitled, and its combos are cleared,
                 // whatever the actuator type was.
-                if (melvoLin.ValveConfigStore.Instance().BrandID == 102)
+                if (melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.enumBrand.Calrivan))
                 {
                     cboMfgandModel_TorqueLmtSw.SelectedIndex = -1;
                     cboMfgandModel_ServoCtrl.SelectedIndex = -1;
@@ -648,7 +648,7 @@ namespace MelvaRo.Forms
                     tabAccessory.TabPages[0].Focus();
                     tabAccessory.TabPages[0].Visible = true;
                 }
-                else if (melvoLin.ValveConfigStore.Instance().BrandID == 101)
+                else if (melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.enumBrand.Control_Components))
                 {
                     // This goes through the shared form reference in clsObjectClass rather than
                     // this instance. It relies on that field pointing to this form, and it throws

@@ -424,12 +424,12 @@ namespace MelvaRo.Forms
                             Enabled = true;
                             // Both brand IDs get the same tab states. Any other brand leaves the
                             // tab Enabled states unchanged from the last load.
-                            if (ValveConfigStore.Instance().BrandID == 101)
+                            if (ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.enumBrand.Control_Components))
                             {
                                 tabAccessory.TabPages[0].Enabled = true;
                                 tabAccessory.TabPages[1].Enabled = false;
                             }
-                            else if (ValveConfigStore.Instance().BrandID == 102)
+                            else if (ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.enumBrand.Calrivan))
                             {
                                 tabAccessory.TabPages[0].Enabled = true;
                                 tabAccessory.TabPages[1].Enabled = false;
@@ -521,7 +521,7 @@ namespace MelvaRo.Forms
                 // This runs after every branch, including the default one. For both brand IDs the
                 // second tab is blanked and disabled, and the first tab is shown, whatever the
                 // branch set before.
-                if (ValveConfigStore.Instance().BrandID == 101)
+                if (ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.enumBrand.Control_Components))
                 {
                     tabAccessory.TabPages[1].Text = "";
                     tabAccessory.TabPages[1].Enabled=false;
@@ -530,7 +530,7 @@ namespace MelvaRo.Forms
                     tabAccessory.TabPages[0].Focus();
                     tabAccessory.TabPages[0].Visible = true;                     
                 }
-                else if (ValveConfigStore.Instance().BrandID == 102)
+                else if (ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.enumBrand.Calrivan))
                 {
                     tabAccessory.TabPages[1].Text = "";
                     tabAccessory.TabPages[1].Enabled=false;
