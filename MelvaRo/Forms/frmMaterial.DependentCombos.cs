@@ -275,28 +275,28 @@ namespace MelvaRo.Forms
                         ValveConfigStore.Instance().ValveSeriesID == 204  ) 
                         || ValveConfigStore.Instance().ValveSeriesID == 203))
                     {
-                        DataTable dt2 = new DataTable();
+                        DataTable dtPrevList = new DataTable();
                         DataView dv = new DataView();
                         dv = (DataView)cboCalrivanSeatMaterial.DataSource;
-                        dt2 = dv.ToTable();
-                        bool isrowValCheck = false;
-                        if (dt2.Rows.Count == dtTemp.Rows.Count)
+                        dtPrevList = dv.ToTable();
+                        bool bRowFound = false;
+                        if (dtPrevList.Rows.Count == dtTemp.Rows.Count)
                         {                            
-                            foreach (DataRow r in dt2.Rows)
+                            foreach (DataRow r in dtPrevList.Rows)
                             {
                                 foreach(DataRow r1  in dtTemp.Rows)
                                 {
                                     if(object.Equals(r[1], r1[1]))
                                     {
-                                        isrowValCheck =  true;                                    
+                                        bRowFound =  true;                                    
                                     }
                                 }
-                                if (isrowValCheck==false)
+                                if (bRowFound==false)
                                 {
                                     isValueChanged = true;
                                     break;
                                 }
-                                    isrowValCheck = false;
+                                    bRowFound = false;
                             }                           
 
 
@@ -311,28 +311,28 @@ namespace MelvaRo.Forms
                         || ValveConfigStore.Instance().ValveSeriesID == 211 ||
                           ValveConfigStore.Instance().ValveSeriesID == 202 || ValveConfigStore.Instance().ValveSeriesID == 201))
                     {
-                        DataTable dt2 = new DataTable();
+                        DataTable dtPrevList = new DataTable();
                         DataView dv = new DataView();
                         dv = (DataView)cboCalrivanDiscMaterial.DataSource;
-                        dt2 = dv.ToTable();
-                        bool isrowValCheck = false;
-                        if (dt2.Rows.Count == dtTemp.Rows.Count)
+                        dtPrevList = dv.ToTable();
+                        bool bRowFound = false;
+                        if (dtPrevList.Rows.Count == dtTemp.Rows.Count)
                         {
-                            foreach (DataRow r in dt2.Rows)
+                            foreach (DataRow r in dtPrevList.Rows)
                             {
                                 foreach (DataRow r1 in dtTemp.Rows)
                                 {
                                     if (object.Equals(r[1], r1[1]))
                                     {
-                                        isrowValCheck = true;
+                                        bRowFound = true;
                                     }
                                 }
-                                if (isrowValCheck == false)
+                                if (bRowFound == false)
                                 {
                                     bIsDiscMtrl = true;
                                     break;
                                 }
-                                isrowValCheck = false;
+                                bRowFound = false;
                             }
 
 
@@ -384,10 +384,10 @@ namespace MelvaRo.Forms
                             // of the old selection.
                             if (cboCombo.Name == "cboCalrivanSeatMaterial" && cboCalrivanSeatMaterial.DataSource != null)
                             {
-                                DataTable dt2 = new DataTable();
+                                DataTable dtPrevList = new DataTable();
                                 DataView dv = new DataView();
                                 dv = (DataView)cboCalrivanSeatMaterial.DataSource;
-                                dt2 = dv.ToTable();
+                                dtPrevList = dv.ToTable();
                                 if (ValveConfigStore.Instance().SeatTypeID == 102)
                                 {
                                     iMatID = 150;
@@ -401,7 +401,7 @@ namespace MelvaRo.Forms
                                 // When the list size changed, isValueChanged records whether the
                                 // old ID is still present. This flag later drives the material
                                 // step status.
-                                if (dtTemp.Rows.Count != dt2.Rows.Count)
+                                if (dtTemp.Rows.Count != dtPrevList.Rows.Count)
                                 {
                                     FindInCombo(ref cboCalrivanSeatMaterial, iMatID);
                                     if (objfrmSizingSelection.FindInCombo(ref cboCalrivanSeatMaterial, iMatID))
@@ -551,14 +551,14 @@ namespace MelvaRo.Forms
                             // Otherwise the else branches below run instead.
                             if (cboCombo.Name == "cboCalrivanSeatMaterial" && cboCalrivanSeatMaterial.DataSource != null && dtTemp.Rows.Count > 0)
                             {
-                                DataTable dt2 = new DataTable();
+                                DataTable dtPrevList = new DataTable();
                                 DataView dv = new DataView();
                                 dv = (DataView)cboCalrivanSeatMaterial.DataSource;
-                                dt2 = dv.ToTable();
+                                dtPrevList = dv.ToTable();
                                 iSelcID = Convert.ToInt32(cboCalrivanSeatMaterial.SelectedValue);
                                 sText = txtCalrivanSeatMaterial.Text;
                                 objclsCommon.BindComboBox(ref cboCombo, dtTemp);
-                                if (dtTemp.Rows.Count != dt2.Rows.Count)
+                                if (dtTemp.Rows.Count != dtPrevList.Rows.Count)
                                 {
                                     FindInCombo(ref cboCalrivanSeatMaterial, iSelcID);
                                     if (objfrmSizingSelection.FindInCombo(ref cboCalrivanSeatMaterial, iSelcID))
@@ -600,14 +600,14 @@ namespace MelvaRo.Forms
                             }
                             else if (cboCombo.Name == "cboCalrivanDiscMaterial" && cboCalrivanDiscMaterial.DataSource != null)
                             {
-                                DataTable dt2 = new DataTable();
+                                DataTable dtPrevList = new DataTable();
                                 DataView dv = new DataView();
                                 dv = (DataView)cboCalrivanDiscMaterial.DataSource;
-                                dt2 = dv.ToTable();
+                                dtPrevList = dv.ToTable();
                                 iSelcID = Convert.ToInt32(cboCombo.SelectedValue);
                                 sText = txtCalrivanDiscMaterial.Text;
                                 objclsCommon.BindComboBox(ref cboCombo, dtTemp);
-                                if (dtTemp.Rows.Count != dt2.Rows.Count)
+                                if (dtTemp.Rows.Count != dtPrevList.Rows.Count)
                                 {
                                     objclsCommon.BindComboBox(ref cboCombo, dtTemp);
                                     FindInCombo(ref cboCalrivanDiscMaterial, iSelcID);
@@ -762,7 +762,7 @@ namespace MelvaRo.Forms
                                 {
                                     if (ValveConfigStore.Instance().FireSafeValveID == 102)
                                     {
-                                        int tempId = ValveConfigStore.Instance().SeatMaterialID;
+                                        int iSeatMaterialID = ValveConfigStore.Instance().SeatMaterialID;
                                         string custText = ValveConfigStore.Instance().CustomSmaterial;
                                         if (ValveConfigStore.Instance().SeatTypeID == 102)
                                         {
@@ -770,26 +770,26 @@ namespace MelvaRo.Forms
                                         }
                                         else
                                             FindInCombo(ref cboCombo, 128);
-                                        if (tempId == 100)
+                                        if (iSeatMaterialID == 100)
                                         {
                                             if (custText != "")
                                             {
                                                 txtCalrivanSeatMaterial.Text = custText;
-                                                cboCalrivanSeatMaterial.SelectedValue = tempId;
+                                                cboCalrivanSeatMaterial.SelectedValue = iSeatMaterialID;
                                             }
                                         }
                                     }
                                     else if (ValveConfigStore.Instance().FireSafeValveID == 101)
                                     {
-                                        int tempId = ValveConfigStore.Instance().SeatMaterialID;
+                                        int iSeatMaterialID = ValveConfigStore.Instance().SeatMaterialID;
                                         string custText = ValveConfigStore.Instance().CustomSmaterial;
                                         FindInCombo(ref cboCombo, 127);
-                                        if (tempId == 100)
+                                        if (iSeatMaterialID == 100)
                                         {
                                             if (custText != "")
                                             {
                                                 txtCalrivanSeatMaterial.Text = custText;
-                                                cboCalrivanSeatMaterial.SelectedValue = tempId;
+                                                cboCalrivanSeatMaterial.SelectedValue = iSeatMaterialID;
                                             }
                                         }
                                     }
@@ -948,7 +948,7 @@ namespace MelvaRo.Forms
                         // inclusive.
                         if (sAttributeColName == "DiscMaterial")
                         {
-                            double defTemp = 0;
+                            double dMaxDesignTempInF = 0;
                             int bodyMtrlId = 0;
                             int seatTypeId = 0;
                             if (objfrmSizingSelection.cboCalrivanBodyMaterial.SelectedValue != null)
@@ -963,12 +963,12 @@ namespace MelvaRo.Forms
                             // band. Text that is not numeric throws and lands in the catch.
                             if (!string.IsNullOrEmpty(objfrmSizingSelection.txtMaxDesignTemperature.Text))
                             {
-                                defTemp = objclsUnitsConverstion.ConvertTemperatureToDegF(Convert.ToDouble(objfrmSizingSelection.txtMaxDesignTemperature.Text), objfrmSizingSelection.cboDesignTempUom.SelectedValue.ToString());
+                                dMaxDesignTempInF = objclsUnitsConverstion.ConvertTemperatureToDegF(Convert.ToDouble(objfrmSizingSelection.txtMaxDesignTemperature.Text), objfrmSizingSelection.cboDesignTempUom.SelectedValue.ToString());
                             }
                             if (cboCombo.Name == "cboCalrivanDiscMaterial")
 
-                                if ((defTemp >= 500 && defTemp <= 800) && (bodyMtrlId == 102 && seatTypeId == 102) ||
-                                    (defTemp >= 500 && defTemp <= 900) && (bodyMtrlId == 101 && seatTypeId == 102))
+                                if ((dMaxDesignTempInF >= 500 && dMaxDesignTempInF <= 800) && (bodyMtrlId == 102 && seatTypeId == 102) ||
+                                    (dMaxDesignTempInF >= 500 && dMaxDesignTempInF <= 900) && (bodyMtrlId == 101 && seatTypeId == 102))
                                     if (ValveConfigStore.Instance().ValveSeriesID == 209 ||
                                                ValveConfigStore.Instance().ValveSeriesID == 218 ||
                                                ValveConfigStore.Instance().ValveSeriesID == 223 ||
@@ -985,7 +985,7 @@ namespace MelvaRo.Forms
                         if (sAttributeColName == "StemMaterial")
                         {
 
-                            double defTemp = 0;
+                            double dMaxDesignTempInF = 0;
                             int bodyMtrlId = 0;
                             int seatTypeId = 0;
                             if (objfrmSizingSelection.cboCalrivanBodyMaterial.SelectedValue != null)
@@ -998,14 +998,14 @@ namespace MelvaRo.Forms
                             }
                             if (!string.IsNullOrEmpty(objfrmSizingSelection.txtMaxDesignTemperature.Text))
                             {
-                                defTemp = objclsUnitsConverstion.ConvertTemperatureToDegF(Convert.ToDouble(objfrmSizingSelection.txtMaxDesignTemperature.Text), objfrmSizingSelection.cboDesignTempUom.SelectedValue.ToString());
+                                dMaxDesignTempInF = objclsUnitsConverstion.ConvertTemperatureToDegF(Convert.ToDouble(objfrmSizingSelection.txtMaxDesignTemperature.Text), objfrmSizingSelection.cboDesignTempUom.SelectedValue.ToString());
                             }
                             // For the listed series, stem material resolves to 119 whether or not
                             // the 500 to 750 band matches. The band test only affects which branch
                             // is taken.
                             if (cboCombo.Name == "cboCalrivanStemMaterial" &&
-                                ((defTemp >= 500 && defTemp <= 750) && (bodyMtrlId == 102 && seatTypeId == 102) ||
-                                (defTemp >= 500 && defTemp <= 750) && (bodyMtrlId == 101 && seatTypeId == 102)) &&
+                                ((dMaxDesignTempInF >= 500 && dMaxDesignTempInF <= 750) && (bodyMtrlId == 102 && seatTypeId == 102) ||
+                                (dMaxDesignTempInF >= 500 && dMaxDesignTempInF <= 750) && (bodyMtrlId == 101 && seatTypeId == 102)) &&
                                 (ValveConfigStore.Instance().ValveSeriesID == 209 ||
                                        ValveConfigStore.Instance().ValveSeriesID == 218 ||
                                        ValveConfigStore.Instance().ValveSeriesID == 223 ||
@@ -1036,8 +1036,8 @@ namespace MelvaRo.Forms
                                 // example, series 209 with size 120 gets 131 and with size 121
                                 // gets 132.
                                 if (cboCombo.Name == "cboCalrivanStemMaterial" &&
-                                ((defTemp > 750 && defTemp <= 800) && (bodyMtrlId == 102 && seatTypeId == 102) ||
-                                     (defTemp > 750 && defTemp <= 900) && (bodyMtrlId == 101 && seatTypeId == 102)))
+                                ((dMaxDesignTempInF > 750 && dMaxDesignTempInF <= 800) && (bodyMtrlId == 102 && seatTypeId == 102) ||
+                                     (dMaxDesignTempInF > 750 && dMaxDesignTempInF <= 900) && (bodyMtrlId == 101 && seatTypeId == 102)))
                                     if (ValveConfigStore.Instance().ValveSeriesID == 209 && ValveConfigStore.Instance().ValveSize <= 120
                                        || ValveConfigStore.Instance().ValveSeriesID == 218 && ValveConfigStore.Instance().ValveSize <= 120
                                        || ValveConfigStore.Instance().ValveSeriesID == 223 && ValveConfigStore.Instance().ValveSize <= 119
@@ -1049,8 +1049,8 @@ namespace MelvaRo.Forms
                                         FindInCombo(ref cboCombo, 131);
                                     else
                                         if (cboCombo.Name == "cboCalrivanStemMaterial" &&
-                                        ((defTemp > 750 && defTemp <= 800) && (bodyMtrlId == 102 && seatTypeId == 102) ||
-                                             (defTemp > 750 && defTemp <= 900) && (bodyMtrlId == 101 && seatTypeId == 102)))
+                                        ((dMaxDesignTempInF > 750 && dMaxDesignTempInF <= 800) && (bodyMtrlId == 102 && seatTypeId == 102) ||
+                                             (dMaxDesignTempInF > 750 && dMaxDesignTempInF <= 900) && (bodyMtrlId == 101 && seatTypeId == 102)))
 
                                         if (ValveConfigStore.Instance().ValveSeriesID == 209 && ValveConfigStore.Instance().ValveSize > 120
                                         || ValveConfigStore.Instance().ValveSeriesID == 218 && ValveConfigStore.Instance().ValveSize > 120
@@ -1066,7 +1066,7 @@ namespace MelvaRo.Forms
 
                         if (sAttributeColName == "SeatMaterial")
                         {
-                            double defMaxTemp = 0;
+                            double dMaxDesignTempInF = 0;
                             int bodyMtrlId = 0;
                             int seatTypeId = 0;
                             if (objfrmSizingSelection.cboCalrivanBodyMaterial.SelectedValue != null)
@@ -1079,14 +1079,14 @@ namespace MelvaRo.Forms
                             }
                             if (!string.IsNullOrEmpty(objfrmSizingSelection.txtMaxDesignTemperature.Text))
                             {
-                                defMaxTemp = objclsUnitsConverstion.ConvertTemperatureToDegF(Convert.ToDouble(objfrmSizingSelection.txtMaxDesignTemperature.Text), objfrmSizingSelection.cboDesignTempUom.SelectedValue.ToString());
+                                dMaxDesignTempInF = objclsUnitsConverstion.ConvertTemperatureToDegF(Convert.ToDouble(objfrmSizingSelection.txtMaxDesignTemperature.Text), objfrmSizingSelection.cboDesignTempUom.SelectedValue.ToString());
                             }
                             // Seat material 150 uses the same temperature bands as disc material
                             // 139.
                             if (cboCombo.Name == "cboCalrivanSeatMaterial")
 
-                                if ((defMaxTemp >= 500 && defMaxTemp <= 800) && (bodyMtrlId == 102 && seatTypeId == 102) ||
-                                    (defMaxTemp >= 500 && defMaxTemp <= 900) && (bodyMtrlId == 101 && seatTypeId == 102))
+                                if ((dMaxDesignTempInF >= 500 && dMaxDesignTempInF <= 800) && (bodyMtrlId == 102 && seatTypeId == 102) ||
+                                    (dMaxDesignTempInF >= 500 && dMaxDesignTempInF <= 900) && (bodyMtrlId == 101 && seatTypeId == 102))
                                     if (ValveConfigStore.Instance().ValveSeriesID == 209 ||
                                                ValveConfigStore.Instance().ValveSeriesID == 218 ||
                                                ValveConfigStore.Instance().ValveSeriesID == 223 ||
@@ -1100,7 +1100,7 @@ namespace MelvaRo.Forms
 
                         if (sAttributeColName == "SteamPacking")
                         {
-                            double defMaxTemp = 0;
+                            double dMaxDesignTempInF = 0;
                             int bodyMtrlId = 0;
                             int seatTypeId = 0;
                             if (objfrmSizingSelection.cboCalrivanBodyMaterial.SelectedValue != null)
@@ -1113,14 +1113,14 @@ namespace MelvaRo.Forms
                             }
                             if (!string.IsNullOrEmpty(objfrmSizingSelection.txtMaxDesignTemperature.Text))
                             {
-                                defMaxTemp = objclsUnitsConverstion.ConvertTemperatureToDegF(Convert.ToDouble(objfrmSizingSelection.txtMaxDesignTemperature.Text), objfrmSizingSelection.cboDesignTempUom.SelectedValue.ToString());
+                                dMaxDesignTempInF = objclsUnitsConverstion.ConvertTemperatureToDegF(Convert.ToDouble(objfrmSizingSelection.txtMaxDesignTemperature.Text), objfrmSizingSelection.cboDesignTempUom.SelectedValue.ToString());
                             }
                             // Stem packing is 102 above 500 up to 800 or 900, depending on body
                             // material, and 108 at or below 500. Exactly 500 selects 108. Above
                             // the upper limit, nothing is reselected.
                             if (cboCombo.Name == "cboCalrivanSteamPacking" &&
-                                ((defMaxTemp > 500 && defMaxTemp <= 800) && (bodyMtrlId == 102 && seatTypeId == 102) ||
-                                (defMaxTemp > 500 && defMaxTemp <= 900) && (bodyMtrlId == 101 && seatTypeId == 102)) &&
+                                ((dMaxDesignTempInF > 500 && dMaxDesignTempInF <= 800) && (bodyMtrlId == 102 && seatTypeId == 102) ||
+                                (dMaxDesignTempInF > 500 && dMaxDesignTempInF <= 900) && (bodyMtrlId == 101 && seatTypeId == 102)) &&
                                 (ValveConfigStore.Instance().ValveSeriesID == 209 ||
                                        ValveConfigStore.Instance().ValveSeriesID == 218 ||
                                        ValveConfigStore.Instance().ValveSeriesID == 223 ||
@@ -1131,8 +1131,8 @@ namespace MelvaRo.Forms
                                        ValveConfigStore.Instance().ValveSeriesID == 231))
                                 FindInCombo(ref cboCombo, 102);
                             else if (cboCombo.Name == "cboCalrivanSteamPacking" &&
-                                ((defMaxTemp <= 500) && (bodyMtrlId == 102 && seatTypeId == 102) ||
-                                (defMaxTemp <= 500) && (bodyMtrlId == 101 && seatTypeId == 102)) &&
+                                ((dMaxDesignTempInF <= 500) && (bodyMtrlId == 102 && seatTypeId == 102) ||
+                                (dMaxDesignTempInF <= 500) && (bodyMtrlId == 101 && seatTypeId == 102)) &&
                                 (ValveConfigStore.Instance().ValveSeriesID == 209 ||
                                        ValveConfigStore.Instance().ValveSeriesID == 218 ||
                                        ValveConfigStore.Instance().ValveSeriesID == 223 ||
