@@ -258,34 +258,34 @@ namespace MelvaRo.Forms
                     if (Classes.clsObjectClass.objfrmSizingSelection.IstxtTempPressLeave == true || Classes.clsObjectClass.objfrmSizingSelection.IstxtMinTempPressLeave == true)
                         if (cboCalrivanSeatMaterial.DataSource != null && (melvoLin.ValveConfigStore.Instance().ValveSeriesID == 201 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 202 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 216 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 221))
                         {
-                            DataTable dttemp = new DataTable();
-                            DataView dvtemp = new DataView();
-                            dvtemp = (System.Data.DataView)cboCalrivanSeatMaterial.DataSource;
-                            dttemp = dvtemp.ToTable();
-                            bool blnPrv = false;
+                            DataTable dtPrevList = new DataTable();
+                            DataView dvPrevList = new DataView();
+                            dvPrevList = (System.Data.DataView)cboCalrivanSeatMaterial.DataSource;
+                            dtPrevList = dvPrevList.ToTable();
+                            bool bRowFound = false;
 
                             // The old and new lists are compared only when their row counts match.
                             // With different counts, the later rebind decides the flag instead.
-                            if (dttemp.Rows.Count == dtAvailableMaterial.Rows.Count)
+                            if (dtPrevList.Rows.Count == dtAvailableMaterial.Rows.Count)
                             {
-                                foreach (DataRow drrow in dttemp.Rows)
+                                foreach (DataRow drrow in dtPrevList.Rows)
                                 {
                                     foreach (DataRow dtrow in dtAvailableMaterial.Rows)
                                     {
                                         // Index 1 is the ID column because of the SELECT order.
                                         if (drrow[1] == dtrow[1])
                                         {
-                                            blnPrv = true;
+                                            bRowFound = true;
                                         }
                                     }
-                                    if (blnPrv == false)
+                                    if (bRowFound == false)
                                     {
                                         bStellited = false;
                                         break;
                                     }
                                     else
                                     {
-                                        blnPrv = false;
+                                        bRowFound = false;
                                     }
 
                                 }
@@ -295,31 +295,31 @@ namespace MelvaRo.Forms
                     // pressure field, and only for seat attribute 113 on series 226.
                     if (Classes.clsObjectClass.objfrmSizingSelection.IstxtDesignPressLeave == true && cboCalrivanSeatMaterial.DataSource != null && sAttributeID == "113" && melvoLin.ValveConfigStore.Instance().ValveSeriesID == 226)
                     {
-                        DataTable dttemp = new DataTable();
-                        DataView dvtemp = new DataView();
-                        dvtemp = (System.Data.DataView)cboCalrivanSeatMaterial.DataSource;
-                        dttemp = dvtemp.ToTable();
-                        bool blnPrv = false;
+                        DataTable dtPrevList = new DataTable();
+                        DataView dvPrevList = new DataView();
+                        dvPrevList = (System.Data.DataView)cboCalrivanSeatMaterial.DataSource;
+                        dtPrevList = dvPrevList.ToTable();
+                        bool bRowFound = false;
 
-                        if (dttemp.Rows.Count == dtAvailableMaterial.Rows.Count)
+                        if (dtPrevList.Rows.Count == dtAvailableMaterial.Rows.Count)
                         {
-                            foreach (DataRow drrow in dttemp.Rows)
+                            foreach (DataRow drrow in dtPrevList.Rows)
                             {
                                 foreach (DataRow dtrow in dtAvailableMaterial.Rows)
                                 {
                                     if (drrow[1] == dtrow[1])
                                     {
-                                        blnPrv = true;
+                                        bRowFound = true;
                                     }
                                 }
-                                if (blnPrv == false)
+                                if (bRowFound == false)
                                 {
                                     bStellited = false;
                                     break;
                                 }
                                 else
                                 {
-                                    blnPrv = false;
+                                    bRowFound = false;
                                 }
 
                             }
@@ -460,17 +460,17 @@ namespace MelvaRo.Forms
                         // check.
                         if (cboSender.Name == "cboCalrivanSeatMaterial" && cboCalrivanSeatMaterial.DataSource != null && dtAvailableMaterial.Rows.Count > 0)
                         {
-                            DataTable dttemp = new DataTable();
-                            DataView dvtemp = new DataView();
+                            DataTable dtPrevList = new DataTable();
+                            DataView dvPrevList = new DataView();
 
-                            dvtemp = (System.Data.DataView)cboCalrivanSeatMaterial.DataSource;
-                            dttemp = dvtemp.ToTable();
+                            dvPrevList = (System.Data.DataView)cboCalrivanSeatMaterial.DataSource;
+                            dtPrevList = dvPrevList.ToTable();
 
                             sCustomText = txtCalrivanSeatMaterial.Text;
                             Classes.clsObjectClass.objclsCommon.BindComboBox(ref cboSender, dtAvailableMaterial);
                             // Different counts mean the filter removed or added seats. The old ID
                             // is selected if it is still present.
-                            if (!(dtAvailableMaterial.Rows.Count == dttemp.Rows.Count))
+                            if (!(dtAvailableMaterial.Rows.Count == dtPrevList.Rows.Count))
                             {
                                 FindInCombo(ref cboCalrivanSeatMaterial, iPrevSeatID);
                                 // This FindInCombo, on the sizing form, returns whether the ID was
@@ -516,15 +516,15 @@ namespace MelvaRo.Forms
                         sCustomText = "";
                         if (cboSender.Name == "cboCalrivanSeatMaterial" && cboCalrivanSeatMaterial.DataSource != null && dtAvailableMaterial.Rows.Count > 0)
                         {
-                            DataTable dttemp = new DataTable();
-                            DataView dvtemp = new DataView();
+                            DataTable dtPrevList = new DataTable();
+                            DataView dvPrevList = new DataView();
 
-                            dvtemp = (System.Data.DataView)cboCalrivanSeatMaterial.DataSource;
-                            dttemp = dvtemp.ToTable();
+                            dvPrevList = (System.Data.DataView)cboCalrivanSeatMaterial.DataSource;
+                            dtPrevList = dvPrevList.ToTable();
 
                             sCustomText = txtCalrivanSeatMaterial.Text;
                             Classes.clsObjectClass.objclsCommon.BindComboBox(ref cboSender, dtAvailableMaterial);
-                            if (!(dtAvailableMaterial.Rows.Count == dttemp.Rows.Count))
+                            if (!(dtAvailableMaterial.Rows.Count == dtPrevList.Rows.Count))
                             {
                                 FindInCombo(ref cboCalrivanSeatMaterial, iPrevSeatID);
                                 if ((Classes.clsObjectClass.objfrmSizingSelection.FindInCombo(ref cboCalrivanSeatMaterial, iPrevSeatID)) == true)
