@@ -210,7 +210,7 @@ namespace MelvaRo.Forms
                         // attribute. Column 1 of that row is the attribute to reload.
                         if (iAttrID == Convert.ToInt16(dsCurrent.Tables[0].Rows[index][2].ToString()))
                         {
-                            Int32 iAttrID2 = Convert.ToInt16(dsCurrent.Tables[0].Rows[index][0].ToString());
+                            Int32 iSequence = Convert.ToInt16(dsCurrent.Tables[0].Rows[index][0].ToString());
                             bool bIsMaterial = Convert.ToBoolean(dsCurrent.Tables[0].Rows[index][3].ToString());
                             dependentAttrID = Convert.ToInt16(dsCurrent.Tables[0].Rows[index][1].ToString());
 
@@ -226,11 +226,11 @@ namespace MelvaRo.Forms
                             if (ValveConfigStore.Instance().BrandID == Convert.ToInt16(e_Brand.Calrivan))
                                 cbo = (ComboBox)pnlCalrivan_Material.Controls.Find("cboCalrivan" + dsCurrent.Tables[0].Rows[index][4].ToString(), true)[0];
 
-                            Int32 iBodyMtrlID = 0;
+                            Int32 iSelectedID = 0;
                             if (cbo.SelectedValue != null)
-                                iBodyMtrlID = Convert.ToInt32(cbo.SelectedValue.ToString());
+                                iSelectedID = Convert.ToInt32(cbo.SelectedValue.ToString());
                             else
-                                iBodyMtrlID = 0;                           
+                                iSelectedID = 0;                           
 
                             // dtMain is passed by ref, so PopulateDepSelCombo may replace the
                             // table that later iterations and callers read.
