@@ -213,7 +213,6 @@ namespace MelvaRo.Forms
 
                     if (drow1["CavityFillerID"].ToString() != "0" && drow1["CavityFillerID"].ToString() != null)
                     {
-                        var value = drow1["CavityFillerID"].ToString();
                         cboCavityFiller.SelectedValue = drow1["CavityFillerID"];
                     }
                     if (drow1["BallSteamID"].ToString() != "0" && drow1["BallSteamID"].ToString() != null)
