@@ -541,8 +541,8 @@ namespace MelvaRo.Forms
                 {
                     // The Elsato branch checks four stored IDs against 100. The Calrivan branch below
                     // checks only body material and size.
-                    if (Convert.ToInt32(ValveConfigStore.Instance().BodyMaterialId) != 100 && Convert.ToInt32(ValveConfigStore.Instance().SeatMaterialID) != 100 &&
-                         Convert.ToInt32(ValveConfigStore.Instance().ValveSize) != 100 && Convert.ToInt32(ValveConfigStore.Instance().EndConnID) != 100)
+                    if (ValveConfigStore.Instance().BodyMaterialId != 100 && ValveConfigStore.Instance().SeatMaterialID != 100 &&
+                         ValveConfigStore.Instance().ValveSize != 100 && ValveConfigStore.Instance().EndConnID != 100)
                     {
                         if (ValidateMaterial() == "2")
                         {
@@ -557,7 +557,7 @@ namespace MelvaRo.Forms
                     {
                         // When body material is 100 but ValidateMaterial is not "2", control
                         // leaves the if and reaches the final return "1".
-                        if (Convert.ToInt32(ValveConfigStore.Instance().BodyMaterialId) == 100)
+                        if (ValveConfigStore.Instance().BodyMaterialId == 100)
                         {
                             if (ValidateMaterial() == "2")
                                 return "2";
@@ -570,7 +570,7 @@ namespace MelvaRo.Forms
                 }
                 else if (ValveConfigStore.Instance().BrandID == Convert.ToInt16(clmelvoLinVeriables.e_Brand.Calrivan))
                 {
-                    if (Convert.ToInt32(ValveConfigStore.Instance().BodyMaterialId) != 100 && Convert.ToInt32(ValveConfigStore.Instance().ValveSize) != 100)
+                    if (ValveConfigStore.Instance().BodyMaterialId != 100 && ValveConfigStore.Instance().ValveSize != 100)
                     {
                         if (ValidateMaterial() == "2")
                         {
@@ -583,7 +583,7 @@ namespace MelvaRo.Forms
                     }
                     else
                     {
-                        if (Convert.ToInt32(ValveConfigStore.Instance().BodyMaterialId) == 100)
+                        if (ValveConfigStore.Instance().BodyMaterialId == 100)
                         {
                             if (ValidateMaterial() == "2")
                                 return "2";
