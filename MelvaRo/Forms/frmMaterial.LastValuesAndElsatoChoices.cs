@@ -31,41 +31,41 @@ namespace MelvaRo.Forms
                     // The Select returns no rows when the line item has no Material row. Indexing
                     // [0] then throws, and the catch below reports it in a message box, so nothing
                     // after this point runs.
-                    DataRow dr1 = ValveConfigStore.Instance().GlobalDataSet.Tables["Material"].Select("LineItemID = " + ValveConfigStore.Instance().CurrentLineItem.ToString())[0];
+                    DataRow drMaterial = ValveConfigStore.Instance().GlobalDataSet.Tables["Material"].Select("LineItemID = " + ValveConfigStore.Instance().CurrentLineItem.ToString())[0];
 
                     // A stored ID of "0" means nothing was chosen, so the combo keeps its current
                     // selection.
-                    if (dr1["BodyMaterialID"].ToString() != "0" && dr1["BodyMaterialID"].ToString() != null)
+                    if (drMaterial["BodyMaterialID"].ToString() != "0" && drMaterial["BodyMaterialID"].ToString() != null)
                     {
-                        cboCalrivanBodyMaterial.SelectedValue = Convert.ToString(dr1["BodyMaterialID"]);
+                        cboCalrivanBodyMaterial.SelectedValue = Convert.ToString(drMaterial["BodyMaterialID"]);
                     }
-                    if (dr1["DiscMaterialID"].ToString() != "0" && dr1["DiscMaterialID"].ToString() != null)
+                    if (drMaterial["DiscMaterialID"].ToString() != "0" && drMaterial["DiscMaterialID"].ToString() != null)
                     {
-                        cboCalrivanDiscMaterial.SelectedValue = dr1["DiscMaterialID"];
+                        cboCalrivanDiscMaterial.SelectedValue = drMaterial["DiscMaterialID"];
                     }
-                    if (dr1["StemMaterialID"].ToString() != "0" && dr1["StemMaterialID"].ToString() != null)
+                    if (drMaterial["StemMaterialID"].ToString() != "0" && drMaterial["StemMaterialID"].ToString() != null)
                     {
-                        cboCalrivanStemMaterial.SelectedValue = dr1["StemMaterialID"];
+                        cboCalrivanStemMaterial.SelectedValue = drMaterial["StemMaterialID"];
                         // For stem IDs 102 and 110 the index is found again by
                         // FindComboMaterialValue, and the stem combo is adjusted by
                         // setStemMaterialComboValue after SelectedValue is set. The assignment
                         // above is not enough on its own for these IDs.
-                        if (Convert.ToInt32(dr1["StemMaterialID"]) == 102 || Convert.ToInt32(dr1["StemMaterialID"]) == 110)
+                        if (Convert.ToInt32(drMaterial["StemMaterialID"]) == 102 || Convert.ToInt32(drMaterial["StemMaterialID"]) == 110)
                         {
-                            cboCalrivanStemMaterial.SelectedIndex = FindComboMaterialValue(cboCalrivanStemMaterial, dr1["StemMaterialID"].ToString(), true);
+                            cboCalrivanStemMaterial.SelectedIndex = FindComboMaterialValue(cboCalrivanStemMaterial, drMaterial["StemMaterialID"].ToString(), true);
                             setStemMaterialComboValue();
                         }
                     }
-                    if (dr1["SeatMaterialID"].ToString() != "0" && dr1["SeatMaterialID"].ToString() != null)
-                    { cboCalrivanSeatMaterial.SelectedValue = dr1["SeatMaterialID"]; }
+                    if (drMaterial["SeatMaterialID"].ToString() != "0" && drMaterial["SeatMaterialID"].ToString() != null)
+                    { cboCalrivanSeatMaterial.SelectedValue = drMaterial["SeatMaterialID"]; }
 
                     // This is true when the series is one of the listed IDs or is 247. Only those
                     // series restore body seals.
                     if (!(!ValveConfigStore.Instance().ValveSeriesID.Equals(209) && !ValveConfigStore.Instance().ValveSeriesID.Equals(218) && !ValveConfigStore.Instance().ValveSeriesID.Equals(223) && !ValveConfigStore.Instance().ValveSeriesID.Equals(224) && !ValveConfigStore.Instance().ValveSeriesID.Equals(225) && !ValveConfigStore.Instance().ValveSeriesID.Equals(226) && !ValveConfigStore.Instance().ValveSeriesID.Equals(227) && !ValveConfigStore.Instance().ValveSeriesID.Equals(216) && !ValveConfigStore.Instance().ValveSeriesID.Equals(221) && !ValveConfigStore.Instance().ValveSeriesID.Equals(219) && !ValveConfigStore.Instance().ValveSeriesID.Equals(222) && !ValveConfigStore.Instance().ValveSeriesID.Equals(211) && !ValveConfigStore.Instance().ValveSeriesID.Equals(210) && !ValveConfigStore.Instance().ValveSeriesID.Equals(201) && !ValveConfigStore.Instance().ValveSeriesID.Equals(202) && !ValveConfigStore.Instance().ValveSeriesID.Equals(204) && !ValveConfigStore.Instance().ValveSeriesID.Equals(203) && !ValveConfigStore.Instance().ValveSeriesID.Equals(232) && !ValveConfigStore.Instance().ValveSeriesID.Equals(233) && !ValveConfigStore.Instance().ValveSeriesID.Equals(234) && !ValveConfigStore.Instance().ValveSeriesID.Equals(240) && !ValveConfigStore.Instance().ValveSeriesID.Equals(241) && !ValveConfigStore.Instance().ValveSeriesID.Equals(242) && !ValveConfigStore.Instance().ValveSeriesID.Equals(243) && !ValveConfigStore.Instance().ValveSeriesID.Equals(244) && !ValveConfigStore.Instance().ValveSeriesID.Equals(245) && !ValveConfigStore.Instance().ValveSeriesID.Equals(246) && !ValveConfigStore.Instance().ValveSeriesID.Equals(249) && !ValveConfigStore.Instance().ValveSeriesID.Equals(250)) || ValveConfigStore.Instance().ValveSeriesID.Equals(247))
                     {
-                        if (dr1["BodySealsID"].ToString() != "0" && dr1["BodySealsID"].ToString() != null)
+                        if (drMaterial["BodySealsID"].ToString() != "0" && drMaterial["BodySealsID"].ToString() != null)
                         {
-                            cboCalrivanBodyseals.SelectedValue = dr1["BodySealsID"];
+                            cboCalrivanBodyseals.SelectedValue = drMaterial["BodySealsID"];
                             // Body, stem and disc seals share screen space. Whichever seal combo
                             // is restored for the series stays on top, and the other two are sent
                             // back.
@@ -77,9 +77,9 @@ namespace MelvaRo.Forms
                     // restore stem seals.
                     if (!(!ValveConfigStore.Instance().ValveSeriesID.Equals(212) && !ValveConfigStore.Instance().ValveSeriesID.Equals(205) && !ValveConfigStore.Instance().ValveSeriesID.Equals(206) && !ValveConfigStore.Instance().ValveSeriesID.Equals(207) && !ValveConfigStore.Instance().ValveSeriesID.Equals(215)) || ValveConfigStore.Instance().ValveSeriesID.Equals(208))
                     {
-                        if (dr1["StemSealsID"].ToString() != "0" && dr1["StemSealsID"].ToString() != null)
+                        if (drMaterial["StemSealsID"].ToString() != "0" && drMaterial["StemSealsID"].ToString() != null)
                         {
-                            cboCalrivanStemSeals.SelectedValue = dr1["StemSealsID"];
+                            cboCalrivanStemSeals.SelectedValue = drMaterial["StemSealsID"];
                             cboCalrivanDiscSeals.SendToBack();
                             cboCalrivanBodyseals.SendToBack();
                         }
@@ -87,30 +87,30 @@ namespace MelvaRo.Forms
                     // Disc seals are restored only for series 230 and 248.
                     if (ValveConfigStore.Instance().ValveSeriesID.Equals(230) || ValveConfigStore.Instance().ValveSeriesID.Equals(248))
                     {
-                        if (dr1["DiscSealsID"].ToString() != "0" && dr1["DiscSealsID"].ToString() != null)
+                        if (drMaterial["DiscSealsID"].ToString() != "0" && drMaterial["DiscSealsID"].ToString() != null)
                         {
-                            cboCalrivanDiscSeals.SelectedValue = dr1["DiscSealsID"];
+                            cboCalrivanDiscSeals.SelectedValue = drMaterial["DiscSealsID"];
                             cboCalrivanBodyseals.SendToBack();
                             cboCalrivanStemSeals.SendToBack();
                         }
                     }
 
-                    if (dr1["StemBushingID"].ToString() != "0" && dr1["StemBushingID"].ToString() != null)
+                    if (drMaterial["StemBushingID"].ToString() != "0" && drMaterial["StemBushingID"].ToString() != null)
                     {
-                        cboCalrivanStemBushing.SelectedValue = dr1["StemBushingID"];
+                        cboCalrivanStemBushing.SelectedValue = drMaterial["StemBushingID"];
                     }
 
-                    if (dr1["BodyBoltingID"].ToString() != "0" && dr1["BodyBoltingID"].ToString() != null)
+                    if (drMaterial["BodyBoltingID"].ToString() != "0" && drMaterial["BodyBoltingID"].ToString() != null)
                     {
-                        cboCalrivanBodyBolting.SelectedValue = dr1["BodyBoltingID"];
+                        cboCalrivanBodyBolting.SelectedValue = drMaterial["BodyBoltingID"];
                     }
-                    if (dr1["CalrivanLinerID"].ToString() != "0" && dr1["CalrivanLinerID"].ToString() != null)
+                    if (drMaterial["CalrivanLinerID"].ToString() != "0" && drMaterial["CalrivanLinerID"].ToString() != null)
                     {
-                        cboCalrivanLiner.SelectedValue = dr1["CalrivanLinerID"];
+                        cboCalrivanLiner.SelectedValue = drMaterial["CalrivanLinerID"];
                     }
-                    if (dr1["SteamPackingID"].ToString() != "0" && dr1["SteamPackingID"].ToString() != null)
+                    if (drMaterial["SteamPackingID"].ToString() != "0" && drMaterial["SteamPackingID"].ToString() != null)
                     {
-                        cboCalrivanSteamPacking.SelectedValue = dr1["SteamPackingID"];
+                        cboCalrivanSteamPacking.SelectedValue = drMaterial["SteamPackingID"];
                     }
                     // If the stored stem or seat ID did not match any list entry, SelectedValue
                     // stays null. The first entry is then chosen, so the combo is never left blank
@@ -125,36 +125,36 @@ namespace MelvaRo.Forms
                     }
                     // A custom text box is brought in front of its combo only when saved custom
                     // text exists. An empty string leaves the combo visible.
-                    txtCalrivanBodyMaterial.Text = dr1["CustomBmaterial"].ToString();
+                    txtCalrivanBodyMaterial.Text = drMaterial["CustomBmaterial"].ToString();
                     if (txtCalrivanBodyMaterial.Text != "") txtCalrivanBodyMaterial.BringToFront();
-                    txtCalrivanStemBushing.Text = dr1["CustomStemBushing"].ToString();
+                    txtCalrivanStemBushing.Text = drMaterial["CustomStemBushing"].ToString();
                     if (txtCalrivanStemBushing.Text != "") txtCalrivanStemBushing.BringToFront();
-                    txtCalrivanBodyBolting.Text = dr1["CustomBodyBolting"].ToString();
+                    txtCalrivanBodyBolting.Text = drMaterial["CustomBodyBolting"].ToString();
                     if (txtCalrivanBodyBolting.Text != "") txtCalrivanBodyBolting.BringToFront();
-                    txtCalrivanSeatMaterial.Text = dr1["CustomSmaterial"].ToString();
+                    txtCalrivanSeatMaterial.Text = drMaterial["CustomSmaterial"].ToString();
                     if (txtCalrivanSeatMaterial.Text != "") txtCalrivanSeatMaterial.BringToFront();
-                    txtCalrivanDiscMaterial.Text = dr1["CustomDiscMaterial"].ToString();
+                    txtCalrivanDiscMaterial.Text = drMaterial["CustomDiscMaterial"].ToString();
                     if (txtCalrivanDiscMaterial.Text != "") txtCalrivanDiscMaterial.BringToFront();
-                    txtCalrivanStemMaterial.Text = dr1["CustomStemMaterial"].ToString();
+                    txtCalrivanStemMaterial.Text = drMaterial["CustomStemMaterial"].ToString();
                     if (txtCalrivanStemMaterial.Text != "") txtCalrivanStemMaterial.BringToFront();
-                    txtCalrivanStemPacking.Text = dr1["CustomSteamPacking"].ToString();
+                    txtCalrivanStemPacking.Text = drMaterial["CustomSteamPacking"].ToString();
                     if (txtCalrivanStemPacking.Text != "") txtCalrivanStemPacking.BringToFront();
 
                     // These are the same series as the stem-seal combo restore. The custom
                     // stem-seal text goes with them.
                     if (!(!ValveConfigStore.Instance().ValveSeriesID.Equals(212) && !ValveConfigStore.Instance().ValveSeriesID.Equals(205) && !ValveConfigStore.Instance().ValveSeriesID.Equals(206) && !ValveConfigStore.Instance().ValveSeriesID.Equals(207) && !ValveConfigStore.Instance().ValveSeriesID.Equals(215)) || ValveConfigStore.Instance().ValveSeriesID.Equals(208))
                     {
-                        txtCalrivanStemSeals.Text = dr1["CustomStemSeals"].ToString();
+                        txtCalrivanStemSeals.Text = drMaterial["CustomStemSeals"].ToString();
                         txtCalrivanDiscSeals.SendToBack();
                     }
                     // Custom disc-seal text is restored for series 230, 248, 240 to 246, or 247.
                     // This list differs from the disc-seal combo list above.
                     if (!(!ValveConfigStore.Instance().ValveSeriesID.Equals(230) && !ValveConfigStore.Instance().ValveSeriesID.Equals(248) && !ValveConfigStore.Instance().ValveSeriesID.Equals(240) && !ValveConfigStore.Instance().ValveSeriesID.Equals(241) && !ValveConfigStore.Instance().ValveSeriesID.Equals(242) && !ValveConfigStore.Instance().ValveSeriesID.Equals(243) && !ValveConfigStore.Instance().ValveSeriesID.Equals(244) && !ValveConfigStore.Instance().ValveSeriesID.Equals(245) && !ValveConfigStore.Instance().ValveSeriesID.Equals(246)) || ValveConfigStore.Instance().ValveSeriesID.Equals(247))
                     {
-                        txtCalrivanDiscSeals.Text = dr1["CustomDiscSeals"].ToString();
+                        txtCalrivanDiscSeals.Text = drMaterial["CustomDiscSeals"].ToString();
                         txtCalrivanStemSeals.SendToBack();
                     }
-                    txtCalrivanLiner.Text = dr1["CustomCalrivanLiner"].ToString();
+                    txtCalrivanLiner.Text = drMaterial["CustomCalrivanLiner"].ToString();
                     // While saved data is loading, the restore must not count as a user edit.
                     // Otherwise every reopened quote would look modified.
                     if (!clmelvoLinVeriables.objclmelvoLinVariables.G_IsSavedDataLoading)
@@ -198,72 +198,72 @@ namespace MelvaRo.Forms
                 // success.
                 try
                 {
-                    DataRow drow1 = ValveConfigStore.Instance().GlobalDataSet.Tables["Material"].Select("LineItemID = " + ValveConfigStore.Instance().CurrentLineItem.ToString())[0];
+                    DataRow drMaterial = ValveConfigStore.Instance().GlobalDataSet.Tables["Material"].Select("LineItemID = " + ValveConfigStore.Instance().CurrentLineItem.ToString())[0];
 
-                    if (drow1["BodyMaterialID"].ToString() != "0" && drow1["BodyMaterialID"].ToString() != null)
-                        cboBodyMaterial.SelectedValue = drow1["BodyMaterialID"];
+                    if (drMaterial["BodyMaterialID"].ToString() != "0" && drMaterial["BodyMaterialID"].ToString() != null)
+                        cboBodyMaterial.SelectedValue = drMaterial["BodyMaterialID"];
 
-                    if (drow1["EndCapID"].ToString() != "0" && drow1["EndCapID"].ToString() != null)
-                        cboEndCap.SelectedValue = drow1["EndCapID"];
+                    if (drMaterial["EndCapID"].ToString() != "0" && drMaterial["EndCapID"].ToString() != null)
+                        cboEndCap.SelectedValue = drMaterial["EndCapID"];
 
-                    if (drow1["BallID"].ToString() != "0" && drow1["BallID"].ToString() != null)
-                        cboBall.SelectedValue = drow1["BallID"];
-                    if (drow1["SeatMaterialID"].ToString() != "0" && drow1["SeatMaterialID"].ToString() != null)
-                        cboSeatMaterial.SelectedValue = drow1["SeatMaterialID"];
+                    if (drMaterial["BallID"].ToString() != "0" && drMaterial["BallID"].ToString() != null)
+                        cboBall.SelectedValue = drMaterial["BallID"];
+                    if (drMaterial["SeatMaterialID"].ToString() != "0" && drMaterial["SeatMaterialID"].ToString() != null)
+                        cboSeatMaterial.SelectedValue = drMaterial["SeatMaterialID"];
 
-                    if (drow1["CavityFillerID"].ToString() != "0" && drow1["CavityFillerID"].ToString() != null)
+                    if (drMaterial["CavityFillerID"].ToString() != "0" && drMaterial["CavityFillerID"].ToString() != null)
                     {
-                        cboCavityFiller.SelectedValue = drow1["CavityFillerID"];
+                        cboCavityFiller.SelectedValue = drMaterial["CavityFillerID"];
                     }
-                    if (drow1["BallSteamID"].ToString() != "0" && drow1["BallSteamID"].ToString() != null)
-                        cboBallSteam.SelectedValue = drow1["BallSteamID"];
+                    if (drMaterial["BallSteamID"].ToString() != "0" && drMaterial["BallSteamID"].ToString() != null)
+                        cboBallSteam.SelectedValue = drMaterial["BallSteamID"];
 
-                    if (drow1["BodySealsID"].ToString() != "0" && drow1["BodySealsID"].ToString() != null)
-                        cboBodySeals.SelectedValue = drow1["BodySealsID"];
+                    if (drMaterial["BodySealsID"].ToString() != "0" && drMaterial["BodySealsID"].ToString() != null)
+                        cboBodySeals.SelectedValue = drMaterial["BodySealsID"];
 
-                    if (drow1["SteamPackingID"].ToString() != "0" && drow1["SteamPackingID"].ToString() != null)
-                        cboSteamPacking.SelectedValue = drow1["SteamPackingID"];
-                    if (drow1["SegmentID"].ToString() != "0" && drow1["SegmentID"].ToString() != null)
-                        cboSegment.SelectedValue = drow1["SegmentID"];
-                    if (drow1["SeatRetainerID"].ToString() != "0" && drow1["SeatRetainerID"].ToString() != null)
-                        cboSeatRetainer.SelectedValue = drow1["SeatRetainerID"];
+                    if (drMaterial["SteamPackingID"].ToString() != "0" && drMaterial["SteamPackingID"].ToString() != null)
+                        cboSteamPacking.SelectedValue = drMaterial["SteamPackingID"];
+                    if (drMaterial["SegmentID"].ToString() != "0" && drMaterial["SegmentID"].ToString() != null)
+                        cboSegment.SelectedValue = drMaterial["SegmentID"];
+                    if (drMaterial["SeatRetainerID"].ToString() != "0" && drMaterial["SeatRetainerID"].ToString() != null)
+                        cboSeatRetainer.SelectedValue = drMaterial["SeatRetainerID"];
 
-                    if (drow1["StemPostID"].ToString() != "0" && drow1["StemPostID"].ToString() != null)
-                        cboStemPost.SelectedValue = drow1["StemPostID"];
-                    if (drow1["BearingID"].ToString() != "0" && drow1["BearingID"].ToString() != null)
-                        cboBearing.SelectedValue = drow1["BearingID"];
-                    if (drow1["GasketID"].ToString() != "0" && drow1["GasketID"].ToString() != null)
-                        cboGasket.SelectedValue = drow1["GasketID"];
-                    if (drow1["SpringID"].ToString() != "0" && drow1["SpringID"].ToString() != null)
-                        cboSpring.SelectedValue = drow1["SpringID"];
-                    if (drow1["EndPostFlangeID"].ToString() != "0" && drow1["EndPostFlangeID"].ToString() != null)
-                        cboEndPostFlange.SelectedValue = drow1["EndPostFlangeID"];
-                    if (drow1["OringID"].ToString() != "0" && drow1["OringID"].ToString() != null)
-                        cboORing.SelectedValue = drow1["OringID"];
+                    if (drMaterial["StemPostID"].ToString() != "0" && drMaterial["StemPostID"].ToString() != null)
+                        cboStemPost.SelectedValue = drMaterial["StemPostID"];
+                    if (drMaterial["BearingID"].ToString() != "0" && drMaterial["BearingID"].ToString() != null)
+                        cboBearing.SelectedValue = drMaterial["BearingID"];
+                    if (drMaterial["GasketID"].ToString() != "0" && drMaterial["GasketID"].ToString() != null)
+                        cboGasket.SelectedValue = drMaterial["GasketID"];
+                    if (drMaterial["SpringID"].ToString() != "0" && drMaterial["SpringID"].ToString() != null)
+                        cboSpring.SelectedValue = drMaterial["SpringID"];
+                    if (drMaterial["EndPostFlangeID"].ToString() != "0" && drMaterial["EndPostFlangeID"].ToString() != null)
+                        cboEndPostFlange.SelectedValue = drMaterial["EndPostFlangeID"];
+                    if (drMaterial["OringID"].ToString() != "0" && drMaterial["OringID"].ToString() != null)
+                        cboORing.SelectedValue = drMaterial["OringID"];
 
-                    if (drow1["BodyBoltingID"].ToString() != "0" && drow1["BodyBoltingID"].ToString() != null)
+                    if (drMaterial["BodyBoltingID"].ToString() != "0" && drMaterial["BodyBoltingID"].ToString() != null)
                     {
-                        cboBodyBolting.SelectedValue = drow1["BodyBoltingID"];
+                        cboBodyBolting.SelectedValue = drMaterial["BodyBoltingID"];
                     }
                     // Custom texts are assigned without any z-order change here. Visibility is
                     // left to the combo change handlers, which bring a text box forward when the
                     // value is 100.
-                    txtBodyMaterial.Text = drow1["CustomBmaterial"].ToString();
-                    txtSeatMaterial.Text = drow1["CustomSmaterial"].ToString();
-                    txtEndCap.Text = drow1["CustomEndCap"].ToString();
-                    txtBall.Text = drow1["CustomBall"].ToString();
-                    txtBallStem.Text = drow1["CustomBallSteam"].ToString();
-                    txtBodySeals.Text = drow1["CustomBodySeals"].ToString();
-                    txtStemPacking.Text = drow1["CustomSteamPacking"].ToString();
-                    txtSegmentedBall.Text = drow1["CustomSegment"].ToString();
-                    txtSeatRetainer.Text = drow1["CustomSeatRetainer"].ToString();
-                    txtStemPost.Text = drow1["CustomStemPost"].ToString();
-                    txtBearing.Text = drow1["CustomBearing"].ToString();
-                    txtGasket.Text = drow1["CustomGasket"].ToString();
-                    txtSpring.Text = drow1["CustomSpring"].ToString();
-                    txtEndPostFlange.Text = drow1["CustomEndPostFlange"].ToString();
-                    txtORing.Text = drow1["CustomOring"].ToString();
-                    txtBodyBolting.Text = drow1["CustomBodyBolting"].ToString();
+                    txtBodyMaterial.Text = drMaterial["CustomBmaterial"].ToString();
+                    txtSeatMaterial.Text = drMaterial["CustomSmaterial"].ToString();
+                    txtEndCap.Text = drMaterial["CustomEndCap"].ToString();
+                    txtBall.Text = drMaterial["CustomBall"].ToString();
+                    txtBallStem.Text = drMaterial["CustomBallSteam"].ToString();
+                    txtBodySeals.Text = drMaterial["CustomBodySeals"].ToString();
+                    txtStemPacking.Text = drMaterial["CustomSteamPacking"].ToString();
+                    txtSegmentedBall.Text = drMaterial["CustomSegment"].ToString();
+                    txtSeatRetainer.Text = drMaterial["CustomSeatRetainer"].ToString();
+                    txtStemPost.Text = drMaterial["CustomStemPost"].ToString();
+                    txtBearing.Text = drMaterial["CustomBearing"].ToString();
+                    txtGasket.Text = drMaterial["CustomGasket"].ToString();
+                    txtSpring.Text = drMaterial["CustomSpring"].ToString();
+                    txtEndPostFlange.Text = drMaterial["CustomEndPostFlange"].ToString();
+                    txtORing.Text = drMaterial["CustomOring"].ToString();
+                    txtBodyBolting.Text = drMaterial["CustomBodyBolting"].ToString();
                     // The changed flag follows the same rule as in the Zenlavio block, so loading
                     // saved data leaves it false.
                     if (!clmelvoLinVeriables.objclmelvoLinVariables.G_IsSavedDataLoading)
