@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Data;
-using system = melvoLin;
 using MelvaRo;
 namespace MelvaRo.Forms
 {
@@ -264,9 +263,9 @@ namespace MelvaRo.Forms
                     txtVoltage_DCS.Clear();
                     cboEnclosure_DCS.SelectedIndex = -1;
                     txtQty__DCS.Text = "";
-                    system.ValveConfigStore.Instance().SolenoidTypeID_DCS = 0;
-                    system.ValveConfigStore.Instance().VoltageID_DCS = 0;
-                    system.ValveConfigStore.Instance().EnclosureID_DCS = 0;
+                    melvoLin.ValveConfigStore.Instance().SolenoidTypeID_DCS = 0;
+                    melvoLin.ValveConfigStore.Instance().VoltageID_DCS = 0;
+                    melvoLin.ValveConfigStore.Instance().EnclosureID_DCS = 0;
                     cboSolenoidType_DCS.Enabled = false;
                     cboVoltage_DCS.Enabled = false;
                     txtVoltage_DCS.Enabled = false;
@@ -276,7 +275,7 @@ namespace MelvaRo.Forms
                 // Unlike the DCS test, this one also clears when the store's MfgAndModelID_PosInd
                 // is 114. That value is read from ValveConfigStore, not from the combo, so it
                 // depends on what the store already holds when this method runs.
-                if (!(cboMfgandModel_PosInd.Text != "None" && ActTypeId != 101 && ActTypeId != 102 && cboMfgandModel_PosInd.SelectedIndex != -1) || system.ValveConfigStore.Instance().MfgAndModelID_PosInd == 114)
+                if (!(cboMfgandModel_PosInd.Text != "None" && ActTypeId != 101 && ActTypeId != 102 && cboMfgandModel_PosInd.SelectedIndex != -1) || melvoLin.ValveConfigStore.Instance().MfgAndModelID_PosInd == 114)
                 {
                     cboType_PosInd.SelectedIndex = -1;
                     cboHVDisplay_PosInd.SelectedIndex = -1;
@@ -285,13 +284,13 @@ namespace MelvaRo.Forms
                     cboAdjPosTarget_PosInd.SelectedIndex = -1;
                     cboEnclosure_PosInd.SelectedIndex = -1;
                     txtQty__PosInd.Text = "";
-                    system.ValveConfigStore.Instance().TypeID_PosInd = 0;
-                    system.ValveConfigStore.Instance().HVDisplayID_PosInd = 0;
-                    system.ValveConfigStore.Instance().SwitchTypeID_PosInd = 0;
+                    melvoLin.ValveConfigStore.Instance().TypeID_PosInd = 0;
+                    melvoLin.ValveConfigStore.Instance().HVDisplayID_PosInd = 0;
+                    melvoLin.ValveConfigStore.Instance().SwitchTypeID_PosInd = 0;
                     // The custom switch text in the store is reset here along with the IDs.
-                    system.ValveConfigStore.Instance().SwitchTypeCustom_PosInd = "";
-                    system.ValveConfigStore.Instance().AdjPosTargetID_PosInd = 0;
-                    system.ValveConfigStore.Instance().EnclosureID_PosInd = 0;
+                    melvoLin.ValveConfigStore.Instance().SwitchTypeCustom_PosInd = "";
+                    melvoLin.ValveConfigStore.Instance().AdjPosTargetID_PosInd = 0;
+                    melvoLin.ValveConfigStore.Instance().EnclosureID_PosInd = 0;
                     cboType_PosInd.Enabled = false;
                     cboHVDisplay_PosInd.Enabled = false;
                     cboSwitchType_PosInd.Enabled = false;
@@ -312,13 +311,13 @@ namespace MelvaRo.Forms
                     cboConnection_Airset.SelectedIndex = -1;
                     txtConnection_Airset.Clear();
                     txtQty__Airset.Text = "";
-                    system.ValveConfigStore.Instance().RangeID_Airset = 0;
-                    system.ValveConfigStore.Instance().RangeCustom_Airset = "";
+                    melvoLin.ValveConfigStore.Instance().RangeID_Airset = 0;
+                    melvoLin.ValveConfigStore.Instance().RangeCustom_Airset = "";
                     // The filter custom text is reset to string.Empty, while the range custom text
                     // is reset to "". Both give an empty string.
-                    system.ValveConfigStore.Instance().FilterCustom_Airset = string.Empty;
-                    system.ValveConfigStore.Instance().FilterID_Airset = 0;
-                    system.ValveConfigStore.Instance().GaugesID_Airset = 0;
+                    melvoLin.ValveConfigStore.Instance().FilterCustom_Airset = string.Empty;
+                    melvoLin.ValveConfigStore.Instance().FilterID_Airset = 0;
+                    melvoLin.ValveConfigStore.Instance().GaugesID_Airset = 0;
                     cboRange_Airset.Enabled = false;
                     txtRange_Airset.Enabled = false;
                     txtFilter_Airset.Enabled = false;
@@ -337,11 +336,11 @@ namespace MelvaRo.Forms
                     txtEnclosure_Slnd.Clear();
                     txtVoltage_Slnd.Clear();
                     txtQty__Slnd.Text = "";
-                    system.ValveConfigStore.Instance().TypeID_Slnd = 0;
-                    system.ValveConfigStore.Instance().EnclosureID_Slnd = 0;
-                    system.ValveConfigStore.Instance().EnclosureCustom_Slnd = "";
-                    system.ValveConfigStore.Instance().VoltageID_Slnd = 0;
-                    system.ValveConfigStore.Instance().VoltageCustom_Slnd = "";
+                    melvoLin.ValveConfigStore.Instance().TypeID_Slnd = 0;
+                    melvoLin.ValveConfigStore.Instance().EnclosureID_Slnd = 0;
+                    melvoLin.ValveConfigStore.Instance().EnclosureCustom_Slnd = "";
+                    melvoLin.ValveConfigStore.Instance().VoltageID_Slnd = 0;
+                    melvoLin.ValveConfigStore.Instance().VoltageCustom_Slnd = "";
                     cboType_Slnd.Enabled = false;
                     cboEnclosure_Slnd.Enabled = false;
                     cboVoltage_Slnd.Enabled = false;
@@ -351,7 +350,7 @@ namespace MelvaRo.Forms
                 }
                 // As with the position indicator, a stored MfgAndModelID_LmtSw of 114 clears the
                 // limit switch details even when the combo shows a maker.
-                if (!(cboMfgandModel_LmtSw.Text != "None" && ActTypeId != 101 && ActTypeId != 102 && cboMfgandModel_LmtSw.SelectedIndex != -1) || system.ValveConfigStore.Instance().MfgAndModelID_LmtSw == 114)
+                if (!(cboMfgandModel_LmtSw.Text != "None" && ActTypeId != 101 && ActTypeId != 102 && cboMfgandModel_LmtSw.SelectedIndex != -1) || melvoLin.ValveConfigStore.Instance().MfgAndModelID_LmtSw == 114)
                 {
                     cboContacts_LmtSw.SelectedIndex = -1;
                     cboRating_LmtSw.SelectedIndex = -1;
@@ -363,11 +362,11 @@ namespace MelvaRo.Forms
                     txtEnclosure_LmtSw.Clear();
                     txtType_LmtSw.Clear();
                     txtQty__LmtSw.Text = "";
-                    system.ValveConfigStore.Instance().ContactsID_LmtSw = 0;
-                    system.ValveConfigStore.Instance().RatingID_LmtSw = 0;
-                    system.ValveConfigStore.Instance().EnclosureID_LmtSw = 0;
-                    system.ValveConfigStore.Instance().TypeID_LmtSw = 0;
-                    system.ValveConfigStore.Instance().PositionID_LmtSw = 0;
+                    melvoLin.ValveConfigStore.Instance().ContactsID_LmtSw = 0;
+                    melvoLin.ValveConfigStore.Instance().RatingID_LmtSw = 0;
+                    melvoLin.ValveConfigStore.Instance().EnclosureID_LmtSw = 0;
+                    melvoLin.ValveConfigStore.Instance().TypeID_LmtSw = 0;
+                    melvoLin.ValveConfigStore.Instance().PositionID_LmtSw = 0;
                     cboContacts_LmtSw.Enabled = false;
                     cboRating_LmtSw.Enabled = false;
                     cboEnclosure_LmtSw.Enabled = false;
@@ -386,8 +385,8 @@ namespace MelvaRo.Forms
                     cboRange_LkupValve.SelectedIndex = -1;
                     cboConnection_LkupValve.SelectedIndex = -1;
                     txtQty_LkUpValve.Text = "";
-                    system.ValveConfigStore.Instance().RangeID_LkupValve = 0;
-                    system.ValveConfigStore.Instance().ConnectionID_LkupValve = 0;
+                    melvoLin.ValveConfigStore.Instance().RangeID_LkupValve = 0;
+                    melvoLin.ValveConfigStore.Instance().ConnectionID_LkupValve = 0;
                     cboRange_LkupValve.Enabled = false;
                     cboConnection_LkupValve.Enabled = false;
                     txtQty_LkUpValve.Enabled = false;
