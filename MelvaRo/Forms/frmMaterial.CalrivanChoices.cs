@@ -145,17 +145,17 @@ namespace MelvaRo.Forms
                 }
             }
 
-            Int32 iPos = 0;
+            Int32 iSelectedID = 0;
             if (cboCalrivanDiscMaterial.SelectedValue != null)
             {
-                // TryParse leaves iPos at 0 on non-numeric values, which then counts as "not
+                // TryParse leaves iSelectedID at 0 on non-numeric values, which then counts as "not
                 // custom" and brings the combo forward.
-                int.TryParse(cboCalrivanDiscMaterial.SelectedValue.ToString(), out iPos);
+                int.TryParse(cboCalrivanDiscMaterial.SelectedValue.ToString(), out iSelectedID);
                 // Dependent combos are reloaded before the combo is brought forward and before
                 // status and the order code are recomputed, so the validation and the order code
                 // see the refreshed choices.
                 PopulateOtherDepCombo("DiscMaterial");
-                if (iPos != 100)
+                if (iSelectedID != 100)
                 {
                     cboCalrivanDiscMaterial.BringToFront();
                 }
@@ -277,12 +277,12 @@ namespace MelvaRo.Forms
                 }
             }
 
-            Int32 iPos = 0;
+            Int32 iSelectedID = 0;
             if (cboCalrivanStemMaterial.SelectedValue != null)
             {
-                int.TryParse(cboCalrivanStemMaterial.SelectedValue.ToString(), out iPos);
+                int.TryParse(cboCalrivanStemMaterial.SelectedValue.ToString(), out iSelectedID);
                 PopulateOtherDepCombo("StemMaterial");
-                if (iPos != 100)
+                if (iSelectedID != 100)
                 {
                     cboCalrivanStemMaterial.BringToFront();
                 }
@@ -331,12 +331,12 @@ namespace MelvaRo.Forms
                 }
             }
 
-            Int32 iPos = 0;
+            Int32 iSelectedID = 0;
             if (cboCalrivanSeatMaterial.SelectedValue != null)
             {
-                int.TryParse(cboCalrivanSeatMaterial.SelectedValue.ToString(), out iPos);
+                int.TryParse(cboCalrivanSeatMaterial.SelectedValue.ToString(), out iSelectedID);
                 PopulateOtherDepCombo("SeatMaterial");
-                if (iPos != 100)
+                if (iSelectedID != 100)
                 {
                     cboCalrivanSeatMaterial.BringToFront();
                 }
