@@ -35,7 +35,7 @@ namespace MelvaRo.Forms
                                        " WHERE  UnitsValue = '" + (sUnitValue ?? "").Replace("'", "''") + "' " +
                                        " ";
                 // Get the Selection UnitDisplay Table Information
-                sUnitsReturn = (string)(object)MelvaRo.Classes.clsObjectClass.objclsCommon.GetQueryValue(sUnitQuery, melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.sInputConnString);
+                sUnitsReturn = (string)MelvaRo.Classes.clsObjectClass.objclsCommon.GetQueryValue(sUnitQuery, melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.sInputConnString);
             }
             catch (Exception ex)
             {

@@ -527,7 +527,7 @@ namespace MelvaRo.Forms
                 br = new System.IO.BinaryReader(fs);
 
 
-                dr["ImageVal"] = (byte[])br.ReadBytes((int)br.BaseStream.Length);
+                dr["ImageVal"] = br.ReadBytes((int)br.BaseStream.Length);
 
 
             }
@@ -537,7 +537,7 @@ namespace MelvaRo.Forms
 
                 br = new System.IO.BinaryReader(fs);
 
-                dr["ImageVal"] = (byte[])br.ReadBytes((int)br.BaseStream.Length);
+                dr["ImageVal"] = br.ReadBytes((int)br.BaseStream.Length);
             }
 
             br.Close();
@@ -557,7 +557,7 @@ namespace MelvaRo.Forms
                 fs = new System.IO.FileStream(@clmelvoLinVeriables.objclmelvoLinVariables.sDBPath + "\\Images\\CalrivanLogo.JPG", System.IO.FileMode.Open, System.IO.FileAccess.Read);
 
             br = new System.IO.BinaryReader(fs);
-            dr["BrandImage"] = (byte[])br.ReadBytes((int)br.BaseStream.Length);
+            dr["BrandImage"] = br.ReadBytes((int)br.BaseStream.Length);
             br.Close();
             fs = null;
             br = null;
