@@ -73,15 +73,15 @@ namespace MelvaRo.Forms
                         // A first cell equal to one of these group names starts a new group, so a
                         // blank line goes before that row to separate the groups in the exported
                         // sheet.
-                        if (dt.Rows[i][0].ToString().ToString() == "Accessory-Positioner" ||
-                            dt.Rows[i][0].ToString().ToString() == "Accessory-Solenoid" ||
-                            dt.Rows[i][0].ToString().ToString() == "Accessory-Airset" ||
-                            dt.Rows[i][0].ToString().ToString() == "Accessory-Position Indicator" ||
-                            dt.Rows[i][0].ToString().ToString() == "Accessory-Dribble Control System" ||
-                            dt.Rows[i][0].ToString().ToString() == "Accessory-Volume Booster" ||
-                            dt.Rows[i][0].ToString().ToString() == "Accessory-Limit Switch" ||
-                            dt.Rows[i][0].ToString().ToString() == "Accessory-Lock Up Valve" ||
-                            dt.Rows[i][0].ToString().ToString() == "Accessory-Volume Tank" ||
+                        if (dt.Rows[i][0].ToString() == "Accessory-Positioner" ||
+                            dt.Rows[i][0].ToString() == "Accessory-Solenoid" ||
+                            dt.Rows[i][0].ToString() == "Accessory-Airset" ||
+                            dt.Rows[i][0].ToString() == "Accessory-Position Indicator" ||
+                            dt.Rows[i][0].ToString() == "Accessory-Dribble Control System" ||
+                            dt.Rows[i][0].ToString() == "Accessory-Volume Booster" ||
+                            dt.Rows[i][0].ToString() == "Accessory-Limit Switch" ||
+                            dt.Rows[i][0].ToString() == "Accessory-Lock Up Valve" ||
+                            dt.Rows[i][0].ToString() == "Accessory-Volume Tank" ||
                             dt.Rows[i][0].ToString() == "Selection" ||
                             dt.Rows[i][0].ToString() == "Material" ||
                             dt.Rows[i][0].ToString() == "Actuator" ||

@@ -213,11 +213,11 @@ namespace MelvaRo.Forms
             // A pressure drop has no gauge or absolute reference. Units ending in g or a become
             // psid, a trailing bracketed suffix loses its last three characters, and one ending in
             // m becomes atm.
-            if (Convert.ToString(strCaption).EndsWith("g") || Convert.ToString(strCaption).EndsWith("a"))
+            if (strCaption.EndsWith("g") || strCaption.EndsWith("a"))
                 strCaption = "psid";
-            else if (Convert.ToString(strCaption).EndsWith("]"))
-                strCaption = Convert.ToString(strCaption).Remove(strCaption.ToString().Length - 3, 3);
-            else if (Convert.ToString(strCaption).EndsWith("m"))
+            else if (strCaption.EndsWith("]"))
+                strCaption = strCaption.Remove(strCaption.Length - 3, 3);
+            else if (strCaption.EndsWith("m"))
                 strCaption = "atm";
 
             // Replaces Caption13 from 191 with the differential unit.
