@@ -628,7 +628,7 @@ namespace MelvaRo.Forms
                             for (int l = 1; l < dt.Rows.Count; l++)
                             {
                                 double ss = Math.Round(Convert.ToDouble(dt.Rows[i]["Cv"]) * dMaxCVper / 100, 2);
-                                newRow[i] = Math.Round(Convert.ToDouble(ss * 0.865), 2);
+                                newRow[i] = Math.Round(ss * 0.865, 2);
                                 i = i + 1;
                             }
                         }

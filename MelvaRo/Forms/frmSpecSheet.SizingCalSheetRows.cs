@@ -1307,25 +1307,25 @@ namespace MelvaRo.Forms
                                 // For example, 50.123 becomes 50.12, and 50.12 * 0.865 = 43.3538,
                                 // which rounds to 43.35.
                                 double mult = Math.Round(Convert.ToDouble(dtSizingCalSheet.Rows[0]["Cv10"]), 2);
-                                dtSizingCalSheet.Rows[0]["Cv10"] = Math.Round(Convert.ToDouble((mult) * 0.865), 2);
+                                dtSizingCalSheet.Rows[0]["Cv10"] = Math.Round(mult * 0.865, 2);
                                 double mult2 = Math.Round(Convert.ToDouble(dtSizingCalSheet.Rows[0]["Cv20"]), 2);
-                                dtSizingCalSheet.Rows[0]["Cv20"] = Math.Round(Convert.ToDouble((mult2) * 0.865), 2);
+                                dtSizingCalSheet.Rows[0]["Cv20"] = Math.Round(mult2 * 0.865, 2);
                                 double mult3 = Math.Round(Convert.ToDouble(dtSizingCalSheet.Rows[0]["Cv30"]), 2);
-                                dtSizingCalSheet.Rows[0]["Cv30"] = Math.Round(Convert.ToDouble((mult3) * 0.865), 2);
+                                dtSizingCalSheet.Rows[0]["Cv30"] = Math.Round(mult3 * 0.865, 2);
                                 double mult4 = Math.Round(Convert.ToDouble(dtSizingCalSheet.Rows[0]["Cv40"]), 2);
-                                dtSizingCalSheet.Rows[0]["Cv40"] = Math.Round(Convert.ToDouble((mult4) * 0.865), 2);
+                                dtSizingCalSheet.Rows[0]["Cv40"] = Math.Round(mult4 * 0.865, 2);
                                 double mult5 = Math.Round(Convert.ToDouble(dtSizingCalSheet.Rows[0]["Cv50"]), 2);
-                                dtSizingCalSheet.Rows[0]["Cv50"] = Math.Round(Convert.ToDouble((mult5) * 0.865), 2);
+                                dtSizingCalSheet.Rows[0]["Cv50"] = Math.Round(mult5 * 0.865, 2);
                                 double mult6 = Math.Round(Convert.ToDouble(dtSizingCalSheet.Rows[0]["Cv60"]), 2);
-                                dtSizingCalSheet.Rows[0]["Cv60"] = Math.Round(Convert.ToDouble((mult6) * 0.865), 2);
+                                dtSizingCalSheet.Rows[0]["Cv60"] = Math.Round(mult6 * 0.865, 2);
                                 double mult7 = Math.Round(Convert.ToDouble(dtSizingCalSheet.Rows[0]["Cv70"]), 2);
-                                dtSizingCalSheet.Rows[0]["Cv70"] = Math.Round(Convert.ToDouble((mult7) * 0.865), 2);
+                                dtSizingCalSheet.Rows[0]["Cv70"] = Math.Round(mult7 * 0.865, 2);
                                 double mult8 = Math.Round(Convert.ToDouble(dtSizingCalSheet.Rows[0]["Cv80"]), 2);
-                                dtSizingCalSheet.Rows[0]["Cv80"] = Math.Round(Convert.ToDouble((mult8) * 0.865), 2);
+                                dtSizingCalSheet.Rows[0]["Cv80"] = Math.Round(mult8 * 0.865, 2);
                                 double mult9 = Math.Round(Convert.ToDouble(dtSizingCalSheet.Rows[0]["Cv90"]), 2);
-                                dtSizingCalSheet.Rows[0]["Cv90"] = Math.Round(Convert.ToDouble((mult9) * 0.865), 2);
+                                dtSizingCalSheet.Rows[0]["Cv90"] = Math.Round(mult9 * 0.865, 2);
                                 double mult10 = Math.Round(Convert.ToDouble(dtSizingCalSheet.Rows[0]["Cv100"]), 2);
-                                dtSizingCalSheet.Rows[0]["Cv100"] = Math.Round(Convert.ToDouble((mult10) * 0.865), 2);
+                                dtSizingCalSheet.Rows[0]["Cv100"] = Math.Round(mult10 * 0.865, 2);
                                 
                             }
                         }
