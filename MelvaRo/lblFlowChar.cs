@@ -793,9 +793,9 @@ namespace MelvaRo
                     // Nearest point at or below travel, picked by the highest SrNo; the next query
                     // picks the nearest at or above by the lowest SrNo, so SrNo order in the table
                     // has to follow travel order.
-                    sql = "SELECT top 1 Travel,Cv FROM TravelPercentForCv_C WHERE Travel <= " + sTravelVal.ToString() + " AND CvCurveID = " + sCVCurvedID + " ORDER BY SrNo DESC ";
+                    sql = "SELECT top 1 Travel,Cv FROM TravelPercentForCv_C WHERE Travel <= " + sTravelVal + " AND CvCurveID = " + sCVCurvedID + " ORDER BY SrNo DESC ";
                     dt3 = clsObjectClass.objclsCommon.FillDataTable(sql, clsObjectClass.objclmelvoLinVeriables.sInputConnString);
-                    sql = " SELECT top 1 Travel,Cv FROM TravelPercentForCv_C WHERE Travel >= " + sTravelVal.ToString() + " AND CvCurveID = " + sCVCurvedID + " ORDER BY SrNo ASC ";
+                    sql = " SELECT top 1 Travel,Cv FROM TravelPercentForCv_C WHERE Travel >= " + sTravelVal + " AND CvCurveID = " + sCVCurvedID + " ORDER BY SrNo ASC ";
                     dt4 = clsObjectClass.objclsCommon.FillDataTable(sql, clsObjectClass.objclmelvoLinVeriables.sInputConnString);
                     // A missing lower or upper point leaves that pair of values at 0.
                     if (dt3 != null && dt3.Rows.Count != 0)

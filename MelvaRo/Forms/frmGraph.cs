@@ -601,7 +601,7 @@ namespace MelvaRo.Forms
                         // Only the text before the first '-' is read as the rated Cv, and an empty
                         // part counts as 0; for example "120-Std" gives 120.
                         string[] splitrate = sRatedCV.Split('-');
-                        double dMaxCVper = Convert.ToDouble(splitrate[0].ToString() == string.Empty ? "0" : splitrate[0].ToString());
+                        double dMaxCVper = Convert.ToDouble(splitrate[0] == string.Empty ? "0" : splitrate[0]);
                         if (MelvaRo.Classes.clsObjectClass.objfrmSizingSelection.lblRatedCV.Text == "Rated Cv")
                         {
                             newRow[0] = "Cv ";
@@ -1421,10 +1421,10 @@ namespace MelvaRo.Forms
                     // Takes the nearest row at or below x by descending SrNo and the nearest at or
                     // above by ascending SrNo, which presumes travel rises with SrNo. An exact
                     // match returns the same row twice, so x1 equals x2.
-                    sql = "SELECT top 1 Travel,Cv FROM TravelPercentForCv_C WHERE Travel <= " + sTravelVal.ToString() + " AND CvCurveID = " + sCVCurvedID + " ORDER BY SrNo DESC ";
+                    sql = "SELECT top 1 Travel,Cv FROM TravelPercentForCv_C WHERE Travel <= " + sTravelVal + " AND CvCurveID = " + sCVCurvedID + " ORDER BY SrNo DESC ";
                     dt1 = clsObjectClass.objclsCommon.FillDataTable(sql, con);
 
-                    sql = " SELECT top 1 Travel,Cv FROM TravelPercentForCv_C WHERE Travel >= " + sTravelVal.ToString() + " AND CvCurveID = " + sCVCurvedID + " ORDER BY SrNo ASC ";
+                    sql = " SELECT top 1 Travel,Cv FROM TravelPercentForCv_C WHERE Travel >= " + sTravelVal + " AND CvCurveID = " + sCVCurvedID + " ORDER BY SrNo ASC ";
                     dt2 = clsObjectClass.objclsCommon.FillDataTable(sql, con);
 
                     // A side with no row leaves its bound at 0; for example, an x above the last

@@ -297,14 +297,14 @@ namespace MelvaRo.Forms
                     }
                     // Moves the grid cursor to the row reported by IsDescription and gives the
                     // grid focus.
-                    grdItems.Row = Convert.ToInt32(sRetMsg[0].ToString());
+                    grdItems.Row = Convert.ToInt32(sRetMsg[0]);
                     grdItems.Col = Convert.ToInt32(e_GridColName.Description);
                     grdItems.Focus();
                 }
                 else if (sRetMsg[1] == e_ResOfDesc.Empty.ToString())//Resoponse for check the Description Column
                 {
                     frmMsgBox.Show("Please Enter Description... ", frmMsgBox.Buttons.OK, frmMsgBox.Icons.Info);
-                    grdItems.Row = Convert.ToInt32(sRetMsg[0].ToString());
+                    grdItems.Row = Convert.ToInt32(sRetMsg[0]);
                     grdItems.Col = Convert.ToInt32(e_GridColName.Description);
                     grdItems.Focus();
                 }

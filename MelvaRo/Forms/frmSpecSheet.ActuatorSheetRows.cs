@@ -128,7 +128,7 @@ namespace MelvaRo.Forms
             else if (str.EndsWith(", "))
                 str = str.Remove(str.Length - 2, 1);
 
-            dr["ItemDescription"] = str.ToString();
+            dr["ItemDescription"] = str;
 
             double dInletPress;
 

@@ -137,9 +137,9 @@ public partial class frmSpecSheet : Form
                 sQuery = " SELECT " + sAttriColName + "PrintDesc FROM   " + sRefTableName + " WHERE  " + sAttriColName + "ID = " + (sAttributeId.Trim() != "" ? sAttributeId.Trim() : "0"); ;
                 // A unit of "mm" or "in" replaces the PrintDesc column with the unit-specific
                 // column, such as BodyMaterialMM or BodyMaterialin.
-                if (sUOM.ToString() == "mm")
+                if (sUOM == "mm")
                     sQuery = " SELECT " + sAttriColName + "MM FROM   " + sRefTableName + " WHERE  " + sAttriColName + "ID = " + (sAttributeId.Trim() != "" ? sAttributeId.Trim() : "0");
-                else if (sUOM.ToString() == "in")
+                else if (sUOM == "in")
                     sQuery = " SELECT " + sAttriColName + "in FROM   " + sRefTableName + " WHERE  " + sAttriColName + "ID = " + (sAttributeId.Trim() != "" ? sAttributeId.Trim() : "0");
 
             }
@@ -151,7 +151,7 @@ public partial class frmSpecSheet : Form
             // the report.
             sReturnValue = HttpUtility.HtmlDecode(sReturnValue);
             // "Custom" is a placeholder value and is printed as blank.
-            if (sReturnValue.ToString() == "Custom")
+            if (sReturnValue == "Custom")
                 sReturnValue = "";
         }
         catch (Exception varException)

@@ -625,9 +625,9 @@ namespace MelvaRo.Forms
                 else
                 {
                     //for Lut
-                    sQuery = " SELECT   top 1 Travel,Cv  FROM     TravelPercentForCv_C WHERE    Travel <= " + sTravelVal.ToString() + " AND CvCurveID = " + sCVCurvedID + " ORDER BY SrNo DESC ";
+                    sQuery = " SELECT   top 1 Travel,Cv  FROM     TravelPercentForCv_C WHERE    Travel <= " + sTravelVal + " AND CvCurveID = " + sCVCurvedID + " ORDER BY SrNo DESC ";
                     dt1 = clsObjectClass.objclsCommon.FillDataTable(sQuery, clmelvoLinVeriables.objclmelvoLinVariables.sInputConnString);
-                    sQuery = " SELECT top 1 Travel,Cv  FROM   TravelPercentForCv_C WHERE  Travel >= " + sTravelVal.ToString() + " AND CvCurveID = " + sCVCurvedID + " ORDER BY SrNo ASC ";
+                    sQuery = " SELECT top 1 Travel,Cv  FROM   TravelPercentForCv_C WHERE  Travel >= " + sTravelVal + " AND CvCurveID = " + sCVCurvedID + " ORDER BY SrNo ASC ";
                     dt2 = clsObjectClass.objclsCommon.FillDataTable(sQuery, clmelvoLinVeriables.objclmelvoLinVariables.sInputConnString);
 
                     // If either side has no row, its bound stays at (0, 0).

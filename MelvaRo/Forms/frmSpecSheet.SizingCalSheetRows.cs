@@ -197,7 +197,7 @@ namespace MelvaRo.Forms
                 // other ID must start with a number, because an empty prefix reads as 0 but
                 // non-numeric text throws.
                 if (dtSelection.Rows[iRow]["RatedCvID"].ToString() != "100")
-                    iMultiFac = Convert.ToDouble(strRatedCv[0].ToString() == string.Empty ? "0" : strRatedCv[0].ToString());
+                    iMultiFac = Convert.ToDouble(strRatedCv[0] == string.Empty ? "0" : strRatedCv[0]);
 
                 // The standard rated-Cv route fills the CV/Travel columns from the model curve. It
                 // only runs when there is a curve and a service-condition row.
@@ -607,7 +607,7 @@ namespace MelvaRo.Forms
                     strItemDescr = strItemDescr.Remove(0, 1);
                 else if (strItemDescr.EndsWith(", "))
                     strItemDescr = strItemDescr.Remove(strItemDescr.Length - 2, 1);
-                dr["ItemDescription"] = strItemDescr.ToString();
+                dr["ItemDescription"] = strItemDescr;
 
                 dr["CaviFlashing1"] = dtServiceCond.Rows[iRow]["Warnings1"].ToString().Contains("Cavitation") ? dr["UP_SCFirstHeading"].ToString() + ":Cavitation related Problems are possible for this combination of valve Trim and Service conditions" : "";
                 dr["CaviFlashing2"] = dtServiceCond.Rows[iRow]["Warnings2"].ToString().Contains("Cavitation") ? dr["UP_SCSecondHeading"].ToString() + ":Cavitation related Problems are possible for this combination of valve Trim and Service conditions" : "";
