@@ -1045,12 +1045,12 @@ namespace MelvaRo.Forms
                     
                     dr["VolumeBooster"] = dr["VolumeBooster"] +" / "+ dtAccessories.Rows[iRow]["Quantity_VolBstr"].ToString();
                 
-                String gvala ;
-                gvala = Convert.ToString(dr["VolumeBooster"]);
+                String sVolumeBooster ;
+                sVolumeBooster = Convert.ToString(dr["VolumeBooster"]);
                 // After trimming, ReplaceFirst removes the first "/" in the booster text. With the
                 // quantity appended, "Model / 2" becomes "Model  2".
-                gvala =ReplaceFirst(gvala.Trim(),"/","");
-                dr["VolumeBooster"] = gvala;
+                sVolumeBooster =ReplaceFirst(sVolumeBooster.Trim(),"/","");
+                dr["VolumeBooster"] = sVolumeBooster;
                 }
                 // The airset joins manufacturer and filter with " / " only when both manufacturer
                 // and range IDs are positive. Otherwise they are joined with a space.
