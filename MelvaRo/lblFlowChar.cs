@@ -903,7 +903,7 @@ namespace MelvaRo
             try
             {
                 // Fixed at four, one slot per condition in the order Max, Norm, Min, Cond4.
-                double[] travel111 = new double[4];
+                double[] conditionTravel = new double[4];
                 double[] cv = new double[4];
                 if (clsObjectClass.objfrmSizingSelection.dtSizing != null)
                 {
@@ -997,7 +997,7 @@ namespace MelvaRo
                         travel = 101;
                         dCV = 101;
                     }
-                    travel111[0] = travel;
+                    conditionTravel[0] = travel;
                     // Rounded to two decimals, which is the value both the point and its label
                     // anchor use.
                     cv[0] = System.Math.Round(dCV, 2);
@@ -1028,7 +1028,7 @@ namespace MelvaRo
                         travel = 101;
                         dCV = 101;
                     }
-                    travel111[1] = travel;
+                    conditionTravel[1] = travel;
                     cv[1] = System.Math.Round(dCV, 2);
                     if (dtSizing1.Rows[2]["Min"].ToString() != "" && (((bool)clmelvoLinVeriables.objclmelvoLinVariables.dtServiceCondition.Rows[0]["IsOpeningPercent"] && dtSizing1.Rows[2]["Min"].ToString() != "100") || (!(bool)clmelvoLinVeriables.objclmelvoLinVariables.dtServiceCondition.Rows[0]["IsOpeningPercent"] && dtSizing1.Rows[2]["Min"].ToString() != "90")))
                     {
@@ -1054,7 +1054,7 @@ namespace MelvaRo
                         travel = 101;
                         dCV = 101;
                     }
-                    travel111[2] = travel;
+                    conditionTravel[2] = travel;
                     cv[2] = System.Math.Round(dCV, 2);
                     if (dtSizing1.Rows[2]["Cond4"].ToString() != "" && (((bool)clmelvoLinVeriables.objclmelvoLinVariables.dtServiceCondition.Rows[0]["IsOpeningPercent"] && dtSizing1.Rows[2]["Cond4"].ToString() != "100") || (!(bool)clmelvoLinVeriables.objclmelvoLinVariables.dtServiceCondition.Rows[0]["IsOpeningPercent"] && dtSizing1.Rows[2]["Cond4"].ToString() != "90")))
                     {
@@ -1080,13 +1080,13 @@ namespace MelvaRo
                         travel = 101;
                         dCV = 101;
                     }
-                    travel111[3] = travel;
+                    conditionTravel[3] = travel;
                     cv[3] = System.Math.Round(dCV, 2);
                     ChartDataSeries cd;
                     // Added as a new series on top of the curve; the points are drawn as small
                     // black boxes with no connecting line.
                     cd = c1Chart1.ChartGroups[0].ChartData.SeriesList.AddNewSeries();
-                    cd.X.CopyDataIn(travel111);
+                    cd.X.CopyDataIn(conditionTravel);
                     cd.Y.CopyDataIn(cv);
                     cd.LineStyle.Color = System.Drawing.Color.Blue;
                     cd.LineStyle.Pattern = C1.Win.C1Chart.LinePatternEnum.None;
@@ -1109,7 +1109,7 @@ namespace MelvaRo
                     {
                         // Skips slots marked 101 on both axes; a slot with only one 101 is still
                         // labelled.
-                        if (travel111[cnt] != 101 || cv[cnt] != 101)
+                        if (conditionTravel[cnt] != 101 || cv[cnt] != 101)
                         {
                             C1.Win.C1Chart.Label l = c1Chart1.ChartLabels.LabelsCollection[cnt];
                             l.Visible = true;
@@ -1118,12 +1118,12 @@ namespace MelvaRo
                             // by 0.865 and rounded to two places, e.g. 100 shows as 86.5.
                             if (clsObjectClass.objfrmSizingSelection.lblRatedCV.Text == "Rated Cv")
                             {
-                                l.Text = ReturnServiceName(cnt + 1) + "(" + travel111[cnt].ToString() + ", " + clsObjectClass.objfrmSizingSelection.strarrGridvalues[cnt, 0] + ")";
+                                l.Text = ReturnServiceName(cnt + 1) + "(" + conditionTravel[cnt].ToString() + ", " + clsObjectClass.objfrmSizingSelection.strarrGridvalues[cnt, 0] + ")";
 
                             }
                             else
                             {
-                                l.Text = ReturnServiceName(cnt + 1) + "(" + travel111[cnt].ToString() + ", " + Math.Round(Convert.ToDouble(clsObjectClass.objfrmSizingSelection.strarrGridvalues[cnt, 0]) * 0.865, 2).ToString() + ")";
+                                l.Text = ReturnServiceName(cnt + 1) + "(" + conditionTravel[cnt].ToString() + ", " + Math.Round(Convert.ToDouble(clsObjectClass.objfrmSizingSelection.strarrGridvalues[cnt, 0]) * 0.865, 2).ToString() + ")";
 
                             }
                             // Anchored in data coordinates at the plotted point, so the label
@@ -1131,20 +1131,20 @@ namespace MelvaRo
                             l.AttachMethod = C1.Win.C1Chart.AttachMethodEnum.DataCoordinate;
                             l.AttachMethodData.GroupIndex = 0;
                             l.AttachMethodData.Y = cv[cnt];
-                            l.AttachMethodData.X = travel111[cnt];
+                            l.AttachMethodData.X = conditionTravel[cnt];
                             // Placement depends on the slot and the travel: above 78 the label
                             // goes to the left or below and gets a connector, below 20 it is
                             // pushed further aside, and otherwise it sits next to the point.
                             switch (cnt)
                             {
                                 case 0:
-                                    if (travel111[cnt] > 78)
+                                    if (conditionTravel[cnt] > 78)
                                     {
                                         l.Offset = 10;
                                         l.Compass = LabelCompassEnum.West;
                                         l.Connected = true;
                                     }
-                                    else if (travel111[cnt] < 20)
+                                    else if (conditionTravel[cnt] < 20)
                                     {
                                         l.Offset = 50;
                                         l.Compass = LabelCompassEnum.West;
@@ -1156,13 +1156,13 @@ namespace MelvaRo
                                     }
                                     break;
                                 case 1:
-                                    if (travel111[cnt] > 78)
+                                    if (conditionTravel[cnt] > 78)
                                     {
                                         l.Offset = 20;
                                         l.Compass = LabelCompassEnum.SouthWest;
                                         l.Connected = true;
                                     }
-                                    else if (travel111[cnt] < 20)
+                                    else if (conditionTravel[cnt] < 20)
                                     {
                                         l.Offset = 20;
                                         l.Compass = LabelCompassEnum.NorthWest;
@@ -1174,13 +1174,13 @@ namespace MelvaRo
                                     }
                                     break;
                                 case 2:
-                                    if (travel111[cnt] > 78)
+                                    if (conditionTravel[cnt] > 78)
                                     {
                                         l.Offset = 40;
                                         l.Compass = LabelCompassEnum.SouthWest;
                                         l.Connected = true;
                                     }
-                                    else if (travel111[cnt] < 20)
+                                    else if (conditionTravel[cnt] < 20)
                                     {
                                         l.Offset = 15;
                                         l.Compass = LabelCompassEnum.West;
@@ -1192,13 +1192,13 @@ namespace MelvaRo
                                     }
                                     break;
                                 case 3:
-                                    if (travel111[cnt] > 78)
+                                    if (conditionTravel[cnt] > 78)
                                     {
                                         l.Offset = 10;
                                         l.Compass = LabelCompassEnum.South;
                                         l.Connected = true;
                                     }
-                                    else if (travel111[cnt] < 20)
+                                    else if (conditionTravel[cnt] < 20)
                                     {
                                         l.Offset = 40;
                                         l.Compass = LabelCompassEnum.NorthEast;
@@ -1210,13 +1210,13 @@ namespace MelvaRo
                                     }
                                     break;
                                 case 4:
-                                    if (travel111[cnt] > 78)
+                                    if (conditionTravel[cnt] > 78)
                                     {
                                         l.Offset = 10;
                                         l.Compass = LabelCompassEnum.SouthEast;
                                         l.Connected = true;
                                     }
-                                    else if (travel111[cnt] < 15)
+                                    else if (conditionTravel[cnt] < 15)
                                     {
                                         l.Offset = 40;
                                         l.Compass = LabelCompassEnum.North;
