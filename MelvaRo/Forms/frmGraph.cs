@@ -627,8 +627,8 @@ namespace MelvaRo.Forms
                             // becomes 51.9.
                             for (int l = 1; l < dt.Rows.Count; l++)
                             {
-                                double ss = Math.Round(Convert.ToDouble(dt.Rows[i]["Cv"]) * dMaxCVper / 100, 2);
-                                newRow[i] = Math.Round(ss * 0.865, 2);
+                                double dRoundedCv = Math.Round(Convert.ToDouble(dt.Rows[i]["Cv"]) * dMaxCVper / 100, 2);
+                                newRow[i] = Math.Round(dRoundedCv * 0.865, 2);
                                 i = i + 1;
                             }
                         }
