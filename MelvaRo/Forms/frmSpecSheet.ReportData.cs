@@ -385,14 +385,14 @@ namespace MelvaRo.Forms
                         if (!string.IsNullOrEmpty(sRatedCV))
                         {
                             // Fills ten evenly spaced points of the rated Cv, from 10% to 100%.
-                            // With a rated Cv of 50 and iValue 10, CV10 = 5, CV20 = 10, and so on
+                            // With a rated Cv of 50 and iTravelStep 10, CV10 = 5, CV20 = 10, and so on
                             // up to CV100 = 50, with matching Travel10 to Travel100. The column
-                            // names depend on iValue.
+                            // names depend on iTravelStep.
                             iRatedCv = 10;
                             for (int y = 1; y <= 10; y++)
                             {
-                                dr["Travel" + (iValue * y).ToString()] = (iValue * y);
-                                dr["CV" + (iValue * y).ToString()] = Math.Round(Convert.ToDouble(sRatedCV) * iRatedCv / 100, ideimalPlaces).ToString();
+                                dr["Travel" + (iTravelStep * y).ToString()] = (iTravelStep * y);
+                                dr["CV" + (iTravelStep * y).ToString()] = Math.Round(Convert.ToDouble(sRatedCV) * iRatedCv / 100, ideimalPlaces).ToString();
                                 iRatedCv = iRatedCv + 10;
                             }
                         }
@@ -402,8 +402,8 @@ namespace MelvaRo.Forms
                             // 0, so the report still has a full grid.
                             for (int y = 1; y <= 10; y++)
                             {
-                                dr["Travel" + (iValue * y).ToString()] = (iValue * y);
-                                dr["CV" + (iValue * y).ToString()] = 0;
+                                dr["Travel" + (iTravelStep * y).ToString()] = (iTravelStep * y);
+                                dr["CV" + (iTravelStep * y).ToString()] = 0;
                             }
                         }
 

@@ -211,17 +211,17 @@ namespace MelvaRo.Forms
                             // An opening-percent travel is labelled with its percent. Otherwise
                             // the 0–90 scale is used, at 9 per step.
                             if ((bool)dtServiceCond.Rows[iRow]["IsOpeningPercent"])
-                                dr["Travel" + (iValue * i).ToString()] = iValue * i;
+                                dr["Travel" + (iTravelStep * i).ToString()] = iTravelStep * i;
                             else
                             {
-                                dr["Travel" + (iValue * i).ToString()] = 9 * i;
+                                dr["Travel" + (iTravelStep * i).ToString()] = 9 * i;
                             }
                             // Turns the percentage curve back into real Cv by scaling with the
                             // rated Cv prefix, rounded to 1 place. For example, a prefix of 120
                             // and a curve value of 50 give 60.0. Row i of dtY is used because row
                             // 0 of dtY is the origin point. That makes dtY need at least 11 rows
                             // for i up to 10.
-                            dr["CV" + (iValue * i).ToString()] = iYVal[i - 1] = Math.Round(Convert.ToDouble(dtY.Rows[i]["Cv"]) * iMultiFac/100 , 1);
+                            dr["CV" + (iTravelStep * i).ToString()] = iYVal[i - 1] = Math.Round(Convert.ToDouble(dtY.Rows[i]["Cv"]) * iMultiFac/100 , 1);
                             iRatedCv = iRatedCv + 10;
                         }
                     }
@@ -240,12 +240,12 @@ namespace MelvaRo.Forms
                         {
                             // iRatedCv is reset every pass, so it is always 20 after the loop.
                             iRatedCv = 10;
-                            dr["Travel" + (iValue * i).ToString()] = iValue * i;
+                            dr["Travel" + (iTravelStep * i).ToString()] = iTravelStep * i;
                             // A blank Graph_L cell leaves that CV column unset rather than writing
                             // 0.
                             if (dt.Rows[0][i - 1].ToString() != "")
                             {
-                                dr["CV" + (iValue * i).ToString()] = Math.Round(Convert.ToDouble(dt.Rows[0][i - 1]), ideimalPlaces).ToString();
+                                dr["CV" + (iTravelStep * i).ToString()] = Math.Round(Convert.ToDouble(dt.Rows[0][i - 1]), ideimalPlaces).ToString();
                                 ;
                             }
                             iRatedCv = iRatedCv + 10;

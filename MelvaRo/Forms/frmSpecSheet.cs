@@ -57,7 +57,7 @@ namespace MelvaRo.Forms
         /// not divide by zero.
         /// </summary>
         double iRatedCv = 1;
-        int iValue = 10;
+        int iTravelStep = 10;
         /// <summary>
         /// Decimal places applied when figures are formatted for the sheets.
         /// </summary>
