@@ -109,7 +109,7 @@ namespace MelvaRo
         /// where each condition's calculated Cv is divided by it; e.g. a calculated Cv of 40
         /// against 80 gives 50.
         /// </summary>
-        public double bmaxCv = 0;
+        public double dMaxCv = 0;
         /// <summary>
         /// Cv curve id as text; only the non-Elsato_Ball load path sets it. InterPolateCV
         /// concatenates it into its TravelPercentForCv_C queries, so for the other brand it stays
@@ -896,7 +896,7 @@ namespace MelvaRo
             // Plots up to four service conditions (Max, Norm, Min, Cond4) from the sizing form's
             // results. Row 2 of dtSizing holds each condition's travel and row 0 its calculated
             // Cv. Each point's y value is a Cv percentage, found by interpolation or, for series
-            // 230 and 248, by dividing by bmaxCv. A condition without a usable travel gets 101 on
+            // 230 and 248, by dividing by dMaxCv. A condition without a usable travel gets 101 on
             // both axes and no label.
             double dCV = 0, travel = 0;
             DataTable dtSizing1 = new DataTable();
@@ -959,7 +959,7 @@ namespace MelvaRo
                         {
                             // Reads the bound Cv table by position, columns 10 and 11, so this
                             // step works with both header sets.
-                            bmaxCv = Convert.ToDouble(dtFirst.Rows[0][10]) > Convert.ToDouble(dtFirst.Rows[0][11]) ? Convert.ToDouble(dtFirst.Rows[0][10]) : Convert.ToDouble(dtFirst.Rows[0][11]);
+                            dMaxCv = Convert.ToDouble(dtFirst.Rows[0][10]) > Convert.ToDouble(dtFirst.Rows[0][11]) ? Convert.ToDouble(dtFirst.Rows[0][10]) : Convert.ToDouble(dtFirst.Rows[0][11]);
                         }
                     }
                     // A condition is plotted only if its travel is not empty and not full open
@@ -977,8 +977,8 @@ namespace MelvaRo
                             if (ValveConfigStore.Instance().ValveSeriesID == 230 || ValveConfigStore.Instance().ValveSeriesID == 248)
                             {
                                 // Uses row 0, the calculated Cv, rather than the travel; e.g. 40
-                                // over a bmaxCv of 80 gives 50.
-                                dCV = Convert.ToDouble(dtSizing1.Rows[0]["Max"].ToString() == "" || dtSizing1.Rows[0]["Max"].ToString().Contains("CF") ? "0" : dtSizing1.Rows[0]["Max"].ToString()) / bmaxCv * 100;
+                                // over a dMaxCv of 80 gives 50.
+                                dCV = Convert.ToDouble(dtSizing1.Rows[0]["Max"].ToString() == "" || dtSizing1.Rows[0]["Max"].ToString().Contains("CF") ? "0" : dtSizing1.Rows[0]["Max"].ToString()) / dMaxCv * 100;
                             }
                             else
                             {
@@ -1011,7 +1011,7 @@ namespace MelvaRo
                         {
                             if (ValveConfigStore.Instance().ValveSeriesID == 230 || ValveConfigStore.Instance().ValveSeriesID == 248)
                             {
-                                dCV = Convert.ToDouble(dtSizing1.Rows[0]["Norm"].ToString() == "" || dtSizing1.Rows[0]["Norm"].ToString().Contains("CF") ? "0" : dtSizing1.Rows[0]["Norm"].ToString()) / bmaxCv * 100;
+                                dCV = Convert.ToDouble(dtSizing1.Rows[0]["Norm"].ToString() == "" || dtSizing1.Rows[0]["Norm"].ToString().Contains("CF") ? "0" : dtSizing1.Rows[0]["Norm"].ToString()) / dMaxCv * 100;
                             }
                             else
                             {
@@ -1037,7 +1037,7 @@ namespace MelvaRo
                         {
                             if (ValveConfigStore.Instance().ValveSeriesID == 230 || ValveConfigStore.Instance().ValveSeriesID == 248)
                             {
-                                dCV = Convert.ToDouble(dtSizing1.Rows[0]["Min"].ToString() == "" || dtSizing1.Rows[0]["Min"].ToString().Contains("CF") ? "0" : dtSizing1.Rows[0]["Min"].ToString()) / bmaxCv * 100;
+                                dCV = Convert.ToDouble(dtSizing1.Rows[0]["Min"].ToString() == "" || dtSizing1.Rows[0]["Min"].ToString().Contains("CF") ? "0" : dtSizing1.Rows[0]["Min"].ToString()) / dMaxCv * 100;
                             }
                             else
                             {
@@ -1063,7 +1063,7 @@ namespace MelvaRo
                         {
                             if (ValveConfigStore.Instance().ValveSeriesID == 230 || ValveConfigStore.Instance().ValveSeriesID == 248)
                             {
-                                dCV = Convert.ToDouble(dtSizing1.Rows[0]["Cond4"].ToString() == "" || dtSizing1.Rows[0]["Cond4"].ToString().Contains("CF") ? "0" : dtSizing1.Rows[0]["Cond4"].ToString()) / bmaxCv * 100;
+                                dCV = Convert.ToDouble(dtSizing1.Rows[0]["Cond4"].ToString() == "" || dtSizing1.Rows[0]["Cond4"].ToString().Contains("CF") ? "0" : dtSizing1.Rows[0]["Cond4"].ToString()) / dMaxCv * 100;
                             }
                             else
                             {

@@ -76,7 +76,7 @@ namespace MelvaRo.Forms
         /// Larger of the grid's ninth and tenth value columns, read in PlotPoint for series 230 and
         /// 248 to turn a calculated Cv into a percent; it stays 0 until set.
         /// </summary>
-        public double bmaxCv = 0;
+        public double dMaxCv = 0;
         /// <summary>
         /// Static IDs copied from the store in Load on both brand branches.
         /// </summary>
@@ -1033,7 +1033,7 @@ namespace MelvaRo.Forms
                         DataTable dTable = (DataTable)c1GrdCurv.DataSource;
                         if (dTable != null)
                         {
-                            bmaxCv = Convert.ToDouble(dTable.Rows[0][9]) > Convert.ToDouble(dTable.Rows[0][10]) ? Convert.ToDouble(dTable.Rows[0][9]) : Convert.ToDouble(dTable.Rows[0][10]);
+                            dMaxCv = Convert.ToDouble(dTable.Rows[0][9]) > Convert.ToDouble(dTable.Rows[0][10]) ? Convert.ToDouble(dTable.Rows[0][9]) : Convert.ToDouble(dTable.Rows[0][10]);
                         }
                     }
                     // A condition is plotted only when its opening is set and not fully open,
@@ -1052,9 +1052,9 @@ namespace MelvaRo.Forms
                         {
                             if (melvoLin.ValveConfigStore.Instance().ValveSeriesID == 230 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 248)
                             {
-                                // Example: a calculated Cv of 30 with bmaxCv 60 plots at 50
+                                // Example: a calculated Cv of 30 with dMaxCv 60 plots at 50
                                 // percent.
-                                dCVPer = Convert.ToDouble((dtResult.Rows[0]["Max"].ToString() == "" || dtResult.Rows[0]["Max"].ToString().Contains("CF") ? "0" : dtResult.Rows[0]["Max"].ToString())) / bmaxCv * 100;
+                                dCVPer = Convert.ToDouble((dtResult.Rows[0]["Max"].ToString() == "" || dtResult.Rows[0]["Max"].ToString().Contains("CF") ? "0" : dtResult.Rows[0]["Max"].ToString())) / dMaxCv * 100;
                             }
                             else
                             {
@@ -1084,7 +1084,7 @@ namespace MelvaRo.Forms
                         {
                             if (melvoLin.ValveConfigStore.Instance().ValveSeriesID == 230 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 248)
                             {
-                                dCVPer = Convert.ToDouble((dtResult.Rows[0]["Norm"].ToString() == "" || dtResult.Rows[0]["Norm"].ToString().Contains("CF") ? "0" : dtResult.Rows[0]["Norm"].ToString())) / bmaxCv *100;
+                                dCVPer = Convert.ToDouble((dtResult.Rows[0]["Norm"].ToString() == "" || dtResult.Rows[0]["Norm"].ToString().Contains("CF") ? "0" : dtResult.Rows[0]["Norm"].ToString())) / dMaxCv *100;
                             }
                             else
                             {
@@ -1112,7 +1112,7 @@ namespace MelvaRo.Forms
                         {
                             if (melvoLin.ValveConfigStore.Instance().ValveSeriesID == 230 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 248)
                             {
-                                dCVPer = Convert.ToDouble((dtResult.Rows[0]["Min"].ToString() == "" || dtResult.Rows[0]["Min"].ToString().Contains("CF") ? "0" : dtResult.Rows[0]["Min"].ToString())) / bmaxCv * 100;
+                                dCVPer = Convert.ToDouble((dtResult.Rows[0]["Min"].ToString() == "" || dtResult.Rows[0]["Min"].ToString().Contains("CF") ? "0" : dtResult.Rows[0]["Min"].ToString())) / dMaxCv * 100;
                             }
                             else
                             {
@@ -1139,7 +1139,7 @@ namespace MelvaRo.Forms
                         {
                             if (melvoLin.ValveConfigStore.Instance().ValveSeriesID == 230 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 248)
                             {
-                                dCVPer = Convert.ToDouble((dtResult.Rows[0]["Cond4"].ToString() == "" || dtResult.Rows[0]["Cond4"].ToString().Contains("CF") ? "0" : dtResult.Rows[0]["Cond4"].ToString())) / bmaxCv * 100;
+                                dCVPer = Convert.ToDouble((dtResult.Rows[0]["Cond4"].ToString() == "" || dtResult.Rows[0]["Cond4"].ToString().Contains("CF") ? "0" : dtResult.Rows[0]["Cond4"].ToString())) / dMaxCv * 100;
                             }
                             else
                             {
