@@ -158,7 +158,7 @@ namespace MelvaRo.Forms
                 // and Viscosity columns. For 4, only the Col2/Col3 headings are changed to the gas
                 // labels, while the data still comes from the liquid columns. FluidTypeID must be
                 // numeric text, or Convert.ToInt32 throws.
-                if (Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == 1 || Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == 4)
+                if (Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == (int)e_FluidType.Liquid || Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == (int)e_FluidType.TwoPhase)
                 {
                     dr["CriticalPress"] = dtServiceCond.Rows[iRow]["CriticalPressure"].ToString();
                     // The critical-pressure unit is converted to its display form through the
@@ -169,7 +169,7 @@ namespace MelvaRo.Forms
                     dr["Col1"] = "Flow Rate (Liquid)";
                     dr["Col2"] = "Sp. Gravity";
                     dr["Col3"] = "Viscosity";
-                    if (Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == 4)
+                    if (Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == (int)e_FluidType.TwoPhase)
                     {
                         dr["Col2"] = "Mol. Wt.";
                         dr["Col3"] = "Specific Heat Ratio";
@@ -208,13 +208,13 @@ namespace MelvaRo.Forms
                     dr["VisSHRSC5"] = (dtServiceCond.Rows[iRow]["SpHeatRatio5"].ToString() != "") ? Math.Round(Convert.ToDouble(dtServiceCond.Rows[iRow]["SpHeatRatio5"]), 4).ToString() : "";
                     // Only types 2 and 3 set Caption and CriticalPress in this branch. Any other
                     // type outside 1–4 leaves them at the column defaults.
-                    if (Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) ==  2)
+                    if (Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) ==  (int)e_FluidType.Gas)
                     {
                         dr["Caption"] = "Mol. Wt.";
                         dr["CriticalPress"] = dtServiceCond.Rows[iRow]["CriticalPressure"].ToString();
                         dr["CriticalPressUnit"] = "";
                     }
-                    else if(Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == 3)
+                    else if(Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == (int)e_FluidType.Steam)
                     {
                         dr["Caption"] = "";
                         dr["CriticalPress"] = "";
@@ -242,7 +242,7 @@ namespace MelvaRo.Forms
                 // Type 1 uses the "LiquidFlow" unit group for flow rate, and every other type uses
                 // "GasFlow". Pressure and vapour-pressure units are converted the same way in both
                 // branches.
-                if (Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == 1)
+                if (Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == (int)e_FluidType.Liquid)
                 {
                     dr["PressUOM"] = GetDisplayUnitValue(dtServiceCond.Rows[iRow]["PressUOM"].ToString(), "Pressure");
                     dr["FlowRateUom"] = GetDisplayUnitValue(dtServiceCond.Rows[iRow]["FlowRateUom"].ToString(), "LiquidFlow");

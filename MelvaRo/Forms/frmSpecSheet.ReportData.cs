@@ -670,7 +670,7 @@ namespace MelvaRo.Forms
             System.Data.DataTable dtSizingCalSheet = new System.Data.DataTable();
             try
             {
-                if (fluidTypeID == 4)
+                if (fluidTypeID == (int)e_FluidType.TwoPhase)
                 {
                     //Two Phase Flow
                     SetLocalReportPath("TwoPhaseCustomSizingCalSheet.rdlc");

@@ -330,7 +330,7 @@ namespace MelvaRo.Forms
 
                 // Fluid type 1 uses the liquid flow units. Every other type uses gas flow units,
                 // and type 4 also gets a liquid flow unit for its total flow.
-                if (Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == 1)
+                if (Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == (int)e_FluidType.Liquid)
                 {
                     dr["PressUOM"] = GetDisplayUnitValue(dtServiceCond.Rows[iRow]["InletPressUom"].ToString(), "Pressure");
                     dr["FlowRateUom"] = GetDisplayUnitValue(dtServiceCond.Rows[iRow]["FlowRateUom"].ToString(), "LiquidFlow");
@@ -341,7 +341,7 @@ namespace MelvaRo.Forms
                     dr["PressUOM"] = GetDisplayUnitValue(dtServiceCond.Rows[iRow]["InletPressUom"].ToString(), "Pressure");
                     dr["FlowRateUom"] = GetDisplayUnitValue(dtServiceCond.Rows[iRow]["FlowRateUom"].ToString(), "GasFlow");
                     dr["VapourPressureUnit"] = GetDisplayUnitValue(dtServiceCond.Rows[iRow]["VapourPressureUnit"].ToString(), "Pressure");
-                    if (Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == 4)
+                    if (Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == (int)e_FluidType.TwoPhase)
                     {
                         dr["TwoPhaseLiqFlowRateUnit"] = GetDisplayUnitValue(dtServiceCond.Rows[iRow]["TotalFlowRateUom"].ToString(), "LiquidFlow");
                     }
@@ -363,11 +363,11 @@ namespace MelvaRo.Forms
                 // Fluid types 1 and 4 share the liquid caption layout, and type 4 adds the
                 // two-phase captions. Types 2 and 3 use the gas layout, where the caption numbers
                 // are shifted against the liquid ones.
-                if (Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == 1 || Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == 4)
+                if (Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == (int)e_FluidType.Liquid || Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == (int)e_FluidType.TwoPhase)
                 {
                     dr["Caption1"] = "Inlet Pressure (" + dr["PressUOM"].ToString() + ")";
                     dr["Caption2"] = "Outlet Pressure (" + dr["PressUOM"].ToString() + ")";
-                    if (Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == 4)
+                    if (Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == (int)e_FluidType.TwoPhase)
                     {
                         dr["Caption3"] = "Liquid Flow (" + dr["TwoPhaseLiqFlowRateUnit"].ToString() + ")";
                         dr["Caption16"] = "Gas Flow (" + dr["FlowRateUom"].ToString() + ")";
@@ -442,7 +442,7 @@ namespace MelvaRo.Forms
                     }
 
                 }
-                else if (Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == 2 || Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == 3)
+                else if (Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == (int)e_FluidType.Gas || Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == (int)e_FluidType.Steam)
                 {
                     dr["Caption1"] = "Inlet Pressure (" + dr["PressUOM"].ToString() + ")";
                     dr["Caption2"] = "Outlet Pressure (" + dr["PressUOM"].ToString() + ")";
@@ -488,7 +488,7 @@ namespace MelvaRo.Forms
                 dr["FlowRateSC3"] = dtServiceCond.Rows[iRow]["FlowRateSC3"].ToString() == "" ? "" : Math.Round(Convert.ToDouble(dtServiceCond.Rows[iRow]["FlowRateSC3"]), 3).ToString();
                 dr["FlowRateSC4"] = dtServiceCond.Rows[iRow]["FlowRateSC4"].ToString() == "" ? "" : Math.Round(Convert.ToDouble(dtServiceCond.Rows[iRow]["FlowRateSC4"]), 3).ToString();
                 dr["FlowRateSC5"] = dtServiceCond.Rows[iRow]["FlowRateSC5"].ToString() == "" ? "" : Math.Round(Convert.ToDouble(dtServiceCond.Rows[iRow]["FlowRateSC5"]), 3).ToString();
-                if (Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == 4)
+                if (Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == (int)e_FluidType.TwoPhase)
                 {
 
                     dr["TwoPhaseLiqFlowRate1"] = dtServiceCond.Rows[iRow]["TotalFlowRateSC1"].ToString() == "" ? "" : Math.Round(Convert.ToDouble(dtServiceCond.Rows[iRow]["TotalFlowRateSC1"]), 3).ToString();
@@ -637,7 +637,7 @@ namespace MelvaRo.Forms
 
 
 
-                if (Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == 1 || Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == 4)
+                if (Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == (int)e_FluidType.Liquid || Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == (int)e_FluidType.TwoPhase)
                 {
                     dr["VapourPressSC1"] = dtServiceCond.Rows[iRow]["VapourPressSC1"].ToString() == "" ? "" : Math.Round(Convert.ToDouble(dtServiceCond.Rows[iRow]["VapourPressSC1"]), 3).ToString();
                     dr["VapourPressSC2"] = dtServiceCond.Rows[iRow]["VapourPressSC2"].ToString() == "" ? "" : Math.Round(Convert.ToDouble(dtServiceCond.Rows[iRow]["VapourPressSC2"]), 3).ToString();
@@ -663,7 +663,7 @@ namespace MelvaRo.Forms
                     dr["FLSC4"] = dtServiceCond.Rows[iRow]["FLSC4"].ToString() == "" ? "" : Math.Round(Convert.ToDouble(dtServiceCond.Rows[iRow]["FLSC4"]), 3).ToString();
                     dr["FLSC5"] = dtServiceCond.Rows[iRow]["FLSC5"].ToString() == "" ? "" : Math.Round(Convert.ToDouble(dtServiceCond.Rows[iRow]["FLSC5"]), 3).ToString();
 
-                    if (Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == 4)
+                    if (Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == (int)e_FluidType.TwoPhase)
                     {
                         // In the two-phase layout, Fp shows Xt rounded to 2 places, to match
                         // Caption11. Fluid type 1 keeps the real Fp values below.
@@ -693,7 +693,7 @@ namespace MelvaRo.Forms
                     dr["Flp3"] = dtServiceCond.Rows[iRow]["Flp3"].ToString() == "" ? "" : Math.Round(Convert.ToDouble(dtServiceCond.Rows[iRow]["Flp3"]), 3).ToString();
                     dr["Flp4"] = dtServiceCond.Rows[iRow]["Flp4"].ToString() == "" ? "" : Math.Round(Convert.ToDouble(dtServiceCond.Rows[iRow]["Flp4"]), 3).ToString();
                     dr["Flp5"] = dtServiceCond.Rows[iRow]["Flp5"].ToString() == "" ? "" : Math.Round(Convert.ToDouble(dtServiceCond.Rows[iRow]["Flp5"]), 3).ToString();
-                    if (Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == 4)
+                    if (Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == (int)e_FluidType.TwoPhase)
                     {
                         dr["Fp1"] = dtServiceCond.Rows[iRow]["XtSC1"].ToString() == "" ? "" : Math.Round(Convert.ToDouble(dtServiceCond.Rows[iRow]["XtSC1"]), 2).ToString();
                         dr["Fp2"] = dtServiceCond.Rows[iRow]["XtSC2"].ToString() == "" ? "" : Math.Round(Convert.ToDouble(dtServiceCond.Rows[iRow]["XtSC2"]), 2).ToString();
@@ -711,7 +711,7 @@ namespace MelvaRo.Forms
                         dr["Fp5"] = dtServiceCond.Rows[iRow]["Fp5"].ToString() == "" ? "" : Math.Round(Convert.ToDouble(dtServiceCond.Rows[iRow]["Fp5"]), 3).ToString();
                     }
 
-                    if (Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == 4)
+                    if (Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == (int)e_FluidType.TwoPhase)
                     {
                         // Two-phase shows the compressibility factor in the Ff slot (Caption12).
                         dr["Ff1"] = dtServiceCond.Rows[iRow]["CompressFactor1"].ToString() == "" ? "" : Math.Round(Convert.ToDouble(dtServiceCond.Rows[iRow]["CompressFactor1"]), 3).ToString();
@@ -729,7 +729,7 @@ namespace MelvaRo.Forms
                         dr["Ff5"] = dtServiceCond.Rows[iRow]["Ff5"].ToString() == "" ? "" : Math.Round(Convert.ToDouble(dtServiceCond.Rows[iRow]["Ff5"]), 3).ToString();
                     }
 
-                    if (Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == 4)
+                    if (Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == (int)e_FluidType.TwoPhase)
                     {
                         // Two-phase shows the specific heat ratio in the dpCavitation slot.
                         dr["dpCavitation1"] = dtServiceCond.Rows[iRow]["SpHeatRatio1"].ToString() == "" ? "" : Math.Round(Convert.ToDouble(dtServiceCond.Rows[iRow]["SpHeatRatio1"]), 3).ToString();
@@ -863,7 +863,7 @@ namespace MelvaRo.Forms
 
                 }
 
-                else if (Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == 2 || Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == 3)
+                else if (Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == (int)e_FluidType.Gas || Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == (int)e_FluidType.Steam)
                 {
                     dr["VapourPressSC1"] = "";
                     dr["VapourPressSC2"] = "";
@@ -1098,7 +1098,7 @@ namespace MelvaRo.Forms
                 }
 
                 // Two-phase items carry no dynamic torque.
-                if (Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == 4)
+                if (Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == (int)e_FluidType.TwoPhase)
                 {
                 }
                 else

@@ -69,7 +69,7 @@ namespace MelvaRo.Forms
                 {
                     // Fluid type 4 is joined with " - " instead of " / ". Both lookups otherwise
                     // match the default branch.
-                    if (Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == 4)
+                    if (Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == (int)e_FluidType.TwoPhase)
                     {
                         dr["FluidDetail"] = GetAttributeValue(1, "FluidType", "", "", "SERVICECONDITION", "FluidType_Ref", dtServiceCond.Rows[iRow]["FluidTypeID"].ToString());
                         dr["FluidDetail"] = dr["FluidDetail"] + " - " + GetAttributeValue(Convert.ToInt32(dtServiceCond.Rows[iRow]["LineItemID"]), "FluidName", "", "OtherFluidName", "SERVICECONDITION", "FluidName_Ref", dtServiceCond.Rows[iRow]["FluidNameID"].ToString());
@@ -289,7 +289,7 @@ namespace MelvaRo.Forms
                 // Fluid types 1 and 4 take the liquid layout. All other types take the gas/vapour
                 // layout in the else branch. Type 4 reuses the liquid branch, then overwrites the
                 // gas-specific columns inside it.
-                if (Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == 1 || Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == 4)
+                if (Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == (int)e_FluidType.Liquid || Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == (int)e_FluidType.TwoPhase)
                 {
                     // This overwrites the raw CriticalPressUnit copied earlier with its display
                     // form.
@@ -303,7 +303,7 @@ namespace MelvaRo.Forms
                     dr["VelMachWarning"] = "Velocity Warning";
                     // These captions are set again further down for type 4. Both writes produce
                     // the same text.
-                    if (Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == 4)
+                    if (Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == (int)e_FluidType.TwoPhase)
                     {
                         dr["Col2"] = "Mol. Wt.";
                         dr["Col3"] = "Specific Heat Ratio";
@@ -345,7 +345,7 @@ namespace MelvaRo.Forms
                     // Fluid type 4 replaces the liquid values with molecular weight and specific
                     // heat ratio. It also fills the two-phase columns. The liquid gravity moves to
                     // TwoPhaseLiqSpecGravity.
-                    if (Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == 4)
+                    if (Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == (int)e_FluidType.TwoPhase)
                     {
                         dr["Col2"] = "Mol. Wt.";
                         dr["Col3"] = "Specific Heat Ratio";
@@ -450,7 +450,7 @@ namespace MelvaRo.Forms
                     // weight, "1" is specific gravity, anything else is density. In each case the
                     // values are read from the MolecularWeight columns, and only scenarios 1 to 4
                     // are set.
-                    if (Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == 2)
+                    if (Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == (int)e_FluidType.Gas)
                     {
                         dr["CriticalPressUnit"] = "";
                         if (dtServiceCond.Rows[iRow]["GasProperty"].ToString() == "0")
@@ -471,7 +471,7 @@ namespace MelvaRo.Forms
                             dr["SpGrMolWetSC3"] = dtServiceCond.Rows[iRow]["MolecularWeightSC3"].ToString() != "" ? Math.Round(Convert.ToDouble(dtServiceCond.Rows[iRow]["MolecularWeightSC3"]), 3).ToString() : "";
                             dr["SpGrMolWetSC4"] = dtServiceCond.Rows[iRow]["MolecularWeightSC4"].ToString() != "" ? Math.Round(Convert.ToDouble(dtServiceCond.Rows[iRow]["MolecularWeightSC4"]), 3).ToString() : "";
                         }
-                        else if (Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == 2)
+                        else if (Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == (int)e_FluidType.Gas)
                         {
                             dr["Col2"] = "Density";
                             // The density unit is "lb/ft3" only if the stored unit contains that
@@ -485,7 +485,7 @@ namespace MelvaRo.Forms
 
                     }
                     //Steam: no critical pressure shown
-                    else if (Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == 3)
+                    else if (Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == (int)e_FluidType.Steam)
                     {
                         dr["Caption"] = string.Empty;
                         dr["CriticalPress"] = string.Empty;
@@ -508,7 +508,7 @@ namespace MelvaRo.Forms
                 }
                 else
                     dr["TravelUOM"] = "Deg";
-                if (Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == 1 || Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == 4)
+                if (Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == (int)e_FluidType.Liquid || Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == (int)e_FluidType.TwoPhase)
                 {
                     dr["PressUOM"] = GetDisplayUnitValue(dtServiceCond.Rows[iRow]["InletPressUom"].ToString(), "Pressure");
 
@@ -516,7 +516,7 @@ namespace MelvaRo.Forms
                     // gas flow unit.
                     dr["FlowRateUom"] = GetDisplayUnitValue(dtServiceCond.Rows[iRow]["FlowRateUom"].ToString(), "LiquidFlow");
 
-                    if (Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == 4)
+                    if (Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == (int)e_FluidType.TwoPhase)
                     {
                         dr["FlowRateUom"] = GetDisplayUnitValue(dtServiceCond.Rows[iRow]["FlowRateUom"].ToString(), "GasFlow");
                     }
@@ -528,7 +528,7 @@ namespace MelvaRo.Forms
 
                     // For type 4, GasProperty "0" or "1" re-sets the label and values. Any other
                     // value keeps the liquid-branch values.
-                    if (Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == 4)
+                    if (Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == (int)e_FluidType.TwoPhase)
                     {
                         if (dtServiceCond.Rows[iRow]["GasProperty"].ToString() == "0")
                         {
@@ -550,7 +550,7 @@ namespace MelvaRo.Forms
                         }
                     }
                 }
-                else if (Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == 2)
+                else if (Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == (int)e_FluidType.Gas)
                 {
                     dr["PressUOM"] = GetDisplayUnitValue(dtServiceCond.Rows[iRow]["InletPressUom"].ToString(), "Pressure");
                     dr["FlowRateUom"] = GetDisplayUnitValue(dtServiceCond.Rows[iRow]["FlowRateUom"].ToString(), "GasFlow");
@@ -559,7 +559,7 @@ namespace MelvaRo.Forms
                     dr["VapourPressureCaption"] = "Compressibility Factor, Z";
                     dr["OutletVelocityUnit"] = "";
                 }
-                else if (Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == 3)
+                else if (Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == (int)e_FluidType.Steam)
                 {
                     dr["PressUOM"] = GetDisplayUnitValue(dtServiceCond.Rows[iRow]["InletPressUom"].ToString(),"Pressure");
                     dr["FlowRateUom"] = GetDisplayUnitValue(dtServiceCond.Rows[iRow]["FlowRateUom"].ToString(),"SteamFlow"); 
@@ -570,7 +570,7 @@ namespace MelvaRo.Forms
                     dr["OutletVelocityUnit"] = string.Empty;
                 }
 
-                else if (Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == 4)
+                else if (Convert.ToInt32(dtServiceCond.Rows[iRow]["FluidTypeID"].ToString()) == (int)e_FluidType.TwoPhase)
                 {
                     dr["ViscosityUOM"] = "cp/cv";
                 }

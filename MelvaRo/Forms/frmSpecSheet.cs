@@ -145,11 +145,11 @@ namespace MelvaRo.Forms
             {
                 // Test the fluid before the model ID. If a brand 101, fluid type 4 item fell
                 // through to the next branches, it would get a single-phase sheet.
-                if (FluidID == 4 && sBrand == 102)
+                if (FluidID == (int)e_FluidType.TwoPhase && sBrand == 102)
                 {
                     SetLocalReportPath("CalrivanTwoPhaseSpecSheet.rdlc");
                 }
-                else if (FluidID == 4 && sBrand == 101)
+                else if (FluidID == (int)e_FluidType.TwoPhase && sBrand == 101)
                 {
                     SetLocalReportPath("ElsaToTwoPhaseSpecSheet.rdlc");
                 }
@@ -228,7 +228,7 @@ namespace MelvaRo.Forms
             DataTable dtSizingCalSheet = new DataTable();
             try
             {
-                if(fluidTypeId == 4)
+                if(fluidTypeId == (int)e_FluidType.TwoPhase)
                 {
                     SetLocalReportPath("TwoPhaseSizingCalSheet.rdlc");
                 }
