@@ -352,11 +352,11 @@ namespace MelvaRo
                     iTrimTypeId = ValveConfigStore.Instance().TrimTypeID;
                     iFlowCharId = ValveConfigStore.Instance().FlowCharacteristicID;
 
-                    if (Convert.ToInt32(clsObjectClass.objfrmSizingSelection.cboFluidType.SelectedValue) == 1)
+                    if (Convert.ToInt32(clsObjectClass.objfrmSizingSelection.cboFluidType.SelectedValue) == (int)clmelvoLinVeriables.e_FluidType.Liquid)
                     {
                         Fl_Xt = "Fl";
                     }
-                    else if (Convert.ToInt32(clsObjectClass.objfrmSizingSelection.cboFluidType.SelectedValue) == 2 || Convert.ToInt32(clsObjectClass.objfrmSizingSelection.cboFluidType.SelectedValue) == 3)
+                    else if (Convert.ToInt32(clsObjectClass.objfrmSizingSelection.cboFluidType.SelectedValue) == (int)clmelvoLinVeriables.e_FluidType.Gas || Convert.ToInt32(clsObjectClass.objfrmSizingSelection.cboFluidType.SelectedValue) == (int)clmelvoLinVeriables.e_FluidType.Steam)
                     {
                         Fl_Xt = "Xt";
                     }
@@ -413,12 +413,12 @@ namespace MelvaRo
                     txtCalrivanRatedCv.Enabled = false;
                     txtCalrivanRatedCv.Text = ValveConfigStore.Instance().CustomRatedCV;
                     txtCalrivanFlowChar.Text = ValveConfigStore.Instance().CustomFlowCharacteristic;
-                    if (Convert.ToInt32(clsObjectClass.objfrmSizingSelection.cboFluidType.SelectedValue) == 1)
+                    if (Convert.ToInt32(clsObjectClass.objfrmSizingSelection.cboFluidType.SelectedValue) == (int)clmelvoLinVeriables.e_FluidType.Liquid)
                     {
                         Fl_Xt = "Fl";
 
                     }
-                    else if (Convert.ToInt32(clsObjectClass.objfrmSizingSelection.cboFluidType.SelectedValue) == 2 || Convert.ToInt32(clsObjectClass.objfrmSizingSelection.cboFluidType.SelectedValue) == 3)
+                    else if (Convert.ToInt32(clsObjectClass.objfrmSizingSelection.cboFluidType.SelectedValue) == (int)clmelvoLinVeriables.e_FluidType.Gas || Convert.ToInt32(clsObjectClass.objfrmSizingSelection.cboFluidType.SelectedValue) == (int)clmelvoLinVeriables.e_FluidType.Steam)
                     {
                         Fl_Xt = "Xt";
 
@@ -1281,12 +1281,12 @@ namespace MelvaRo
                     if (clsObjectClass.objfrmSizingSelection.cboValveSize.Text != "")
                     {
 
-                        if (Convert.ToInt32(clsObjectClass.objfrmSizingSelection.cboFluidType.SelectedValue) == 1)
+                        if (Convert.ToInt32(clsObjectClass.objfrmSizingSelection.cboFluidType.SelectedValue) == (int)clmelvoLinVeriables.e_FluidType.Liquid)
                         {
                             Fl_Xt = "Fl";
 
                         }
-                        else if (Convert.ToInt32(clsObjectClass.objfrmSizingSelection.cboFluidType.SelectedValue) == 2 || Convert.ToInt32(clsObjectClass.objfrmSizingSelection.cboFluidType.SelectedValue) == 3)
+                        else if (Convert.ToInt32(clsObjectClass.objfrmSizingSelection.cboFluidType.SelectedValue) == (int)clmelvoLinVeriables.e_FluidType.Gas || Convert.ToInt32(clsObjectClass.objfrmSizingSelection.cboFluidType.SelectedValue) == (int)clmelvoLinVeriables.e_FluidType.Steam)
                         {
                             Fl_Xt = "Xt";
 
@@ -1750,12 +1750,12 @@ namespace MelvaRo
                     if (clsObjectClass.objfrmSizingSelection.cboCalrivanValveSize.Text != "")
                     {
 
-                        if (Convert.ToInt32(clsObjectClass.objfrmSizingSelection.cboFluidType.SelectedValue) == 1)
+                        if (Convert.ToInt32(clsObjectClass.objfrmSizingSelection.cboFluidType.SelectedValue) == (int)clmelvoLinVeriables.e_FluidType.Liquid)
                         {
                             Fl_Xt = "Fl";
 
                         }
-                        else if (Convert.ToInt32(clsObjectClass.objfrmSizingSelection.cboFluidType.SelectedValue) == 2 || Convert.ToInt32(clsObjectClass.objfrmSizingSelection.cboFluidType.SelectedValue) == 3)
+                        else if (Convert.ToInt32(clsObjectClass.objfrmSizingSelection.cboFluidType.SelectedValue) == (int)clmelvoLinVeriables.e_FluidType.Gas || Convert.ToInt32(clsObjectClass.objfrmSizingSelection.cboFluidType.SelectedValue) == (int)clmelvoLinVeriables.e_FluidType.Steam)
                         {
                             Fl_Xt = "Xt";
 
@@ -2206,12 +2206,12 @@ namespace MelvaRo
 
                 // Fl_Xt is taken again from the sizing form, so the stored label matches the
                 // current fluid type.
-                if (Convert.ToInt32(clsObjectClass.objfrmSizingSelection.cboFluidType.SelectedValue) == 1)
+                if (Convert.ToInt32(clsObjectClass.objfrmSizingSelection.cboFluidType.SelectedValue) == (int)clmelvoLinVeriables.e_FluidType.Liquid)
                 {
                     Fl_Xt = "Fl";
 
                 }
-                else if (Convert.ToInt32(clsObjectClass.objfrmSizingSelection.cboFluidType.SelectedValue) == 2 || Convert.ToInt32(clsObjectClass.objfrmSizingSelection.cboFluidType.SelectedValue) == 3)
+                else if (Convert.ToInt32(clsObjectClass.objfrmSizingSelection.cboFluidType.SelectedValue) == (int)clmelvoLinVeriables.e_FluidType.Gas || Convert.ToInt32(clsObjectClass.objfrmSizingSelection.cboFluidType.SelectedValue) == (int)clmelvoLinVeriables.e_FluidType.Steam)
                 {
                     Fl_Xt = "Xt";
 
@@ -2315,12 +2315,12 @@ namespace MelvaRo
                 dtGrid2Data = dtSecond.Copy();
                 string sql = string.Empty;
 
-                if (Convert.ToInt32(clsObjectClass.objfrmSizingSelection.cboFluidType.SelectedValue) == 1)
+                if (Convert.ToInt32(clsObjectClass.objfrmSizingSelection.cboFluidType.SelectedValue) == (int)clmelvoLinVeriables.e_FluidType.Liquid)
                 {
                     Fl_Xt = "Fl";
 
                 }
-                else if (Convert.ToInt32(clsObjectClass.objfrmSizingSelection.cboFluidType.SelectedValue) == 2 || Convert.ToInt32(clsObjectClass.objfrmSizingSelection.cboFluidType.SelectedValue) == 3)
+                else if (Convert.ToInt32(clsObjectClass.objfrmSizingSelection.cboFluidType.SelectedValue) == (int)clmelvoLinVeriables.e_FluidType.Gas || Convert.ToInt32(clsObjectClass.objfrmSizingSelection.cboFluidType.SelectedValue) == (int)clmelvoLinVeriables.e_FluidType.Steam)
                 {
                     Fl_Xt = "Xt";
 
