@@ -67,7 +67,7 @@ namespace MelvaRo.Forms
                
                 // Only brands 101 and 102 load any sections. For any other BrandID the DataSet
                 // stays empty, and the grid is bound to a table with columns but no rows.
-                if (melvoLin.ValveConfigStore.Instance().BrandID == 101)
+                if (melvoLin.ValveConfigStore.Instance().BrandID == (int)melvoLin.clmelvoLinVeriables.e_Brand.Elsato)
                 {
                     // The first two numeric arguments select the section group and the
                     // sub-section. The last string becomes the section's heading row, which the
@@ -146,7 +146,7 @@ namespace MelvaRo.Forms
                     ds.Tables[20].TableName = "dtVolumeTank";
                     ds.Tables[21].TableName = "dtItemInfo";
                 }
-                else if (melvoLin.ValveConfigStore.Instance().BrandID == 102)
+                else if (melvoLin.ValveConfigStore.Instance().BrandID == (int)melvoLin.clmelvoLinVeriables.e_Brand.Calrivan)
                 {
                     lineiteminformation = RevisionAttributes(melvoLin.ValveConfigStore.Instance().BrandID, 1, 16, "SERVICECONDITION", "Line Item Information");
                     fluiddata = RevisionAttributes(melvoLin.ValveConfigStore.Instance().BrandID, 1, 11, "SERVICECONDITION", "Fluid Data");

@@ -37,7 +37,7 @@ namespace MelvaRo.Forms
             strServiceCaption = string.Empty;
             strPressCaption = string.Empty;
 
-            if (Convert.ToInt32(dtLineIndex.Rows[iRow]["BrandID"].ToString()) == 101)
+            if (Convert.ToInt32(dtLineIndex.Rows[iRow]["BrandID"].ToString()) == (int)clmelvoLinVeriables.e_Brand.Elsato)
             {
 
                 if (dtActuator.Rows[iRow]["ActUOM"].ToString() == "101")
@@ -45,7 +45,7 @@ namespace MelvaRo.Forms
                 else if (dtActuator.Rows[iRow]["ActUOM"].ToString() == "102")
                     strServiceCaption = "Nm";
             }
-            else if (Convert.ToInt32(dtLineIndex.Rows[iRow]["BrandID"].ToString()) == 102)
+            else if (Convert.ToInt32(dtLineIndex.Rows[iRow]["BrandID"].ToString()) == (int)clmelvoLinVeriables.e_Brand.Calrivan)
             {
                 // These hidden markers are overwritten by the lookups at 90 and 168. The same
                 // marking at 466 is what keeps them hidden for BrandID 102.
@@ -97,7 +97,7 @@ namespace MelvaRo.Forms
             {
                 dr["FluidName"] = GetAttributeValue(Convert.ToInt32(dtServiceCond.Rows[iRow]["LineItemID"]), "FluidName", "", "OtherFluidName", "SERVICECONDITION", "FluidName_Ref", dtServiceCond.Rows[iRow]["FluidNameID"].ToString());
             }
-            if (Convert.ToInt32(dtLineIndex.Rows[iRow]["BrandID"].ToString()) == 101)
+            if (Convert.ToInt32(dtLineIndex.Rows[iRow]["BrandID"].ToString()) == (int)clmelvoLinVeriables.e_Brand.Elsato)
             {
                 dr["ItemDescription"] = GetAttributeValue(1, "ValveModel", "", "", "SERVICECONDITION", "ValveModel_Ref", dtSelection.Rows[iRow]["ValveModelID"].ToString()) + ", "
                                         + GetAttributeValue(Convert.ToInt32(dtSelection.Rows[iRow]["LineItemID"]), "ValveSize", "", "", "SERVICECONDITION", "ValveSize_Ref", dtSelection.Rows[iRow]["ValveSizeID"].ToString()) + ", "
@@ -106,7 +106,7 @@ namespace MelvaRo.Forms
                                         + GetAttributeValue(1, "ActType", "", "", "", "ActType_Ref", dtActuator.Rows[iRow]["ActTypeID"].ToString()) + ", "
                                         + GetAttributeValue(Convert.ToInt32(dtActuator.Rows[iRow]["LineItemID"]), "ActModel", "", "CustumActModel", "Actuator", "ActModel_Ref", dtActuator.Rows[iRow]["ActModelID"].ToString());
             }
-            else if (Convert.ToInt32(dtLineIndex.Rows[iRow]["BrandID"].ToString()) == 102)
+            else if (Convert.ToInt32(dtLineIndex.Rows[iRow]["BrandID"].ToString()) == (int)clmelvoLinVeriables.e_Brand.Calrivan)
             {
                 dr["ItemDescription"] = GetAttributeValue(1, "ValveModel", "", "", "SERVICECONDITION", "ValveModel_Ref", dtSelection.Rows[iRow]["ValveModelID"].ToString()) + ", "
                                         + GetAttributeValue(Convert.ToInt32(dtSelection.Rows[iRow]["LineItemID"]), "ValveSize", "", "CustomValveSize", "Selection", "ValveSize_Ref", dtSelection.Rows[iRow]["ValveSizeID"].ToString()) + ", "
@@ -171,9 +171,9 @@ namespace MelvaRo.Forms
             }
             dr["PressureDrop"] = Convert.ToInt32(dPressureDrop) == 0 ? "N/A" : Convert.ToString(dPressureDrop);
             dr["Temperature"] = dtServiceCond.Rows[iRow]["MaxDesignTemp"].ToString();
-            if (Convert.ToInt32(dtLineIndex.Rows[iRow]["BrandID"].ToString()) == 101)
+            if (Convert.ToInt32(dtLineIndex.Rows[iRow]["BrandID"].ToString()) == (int)clmelvoLinVeriables.e_Brand.Elsato)
                 dr["ValveTorque"] = dtActuator.Rows[iRow]["ActTorque"].ToString();
-            else if (Convert.ToInt32(dtLineIndex.Rows[iRow]["BrandID"].ToString()) == 102)
+            else if (Convert.ToInt32(dtLineIndex.Rows[iRow]["BrandID"].ToString()) == (int)clmelvoLinVeriables.e_Brand.Calrivan)
                 dr["ValveTorque"] = dtActuator.Rows[iRow]["ActValveThrust"].ToString();
             dr["ApplicationFactor"] = GetAttributeValue(Convert.ToInt32(dtActuator.Rows[iRow]["LineItemID"]), "Factor", "", "CustumActApplicationFactor", "Actuator", "ActApplicationFactors_Ref", dtActuator.Rows[iRow]["ActApplicationFactorID"].ToString());
             if (dtSelection.Rows[iRow]["ValveModelID"].ToString() == "110")
@@ -251,7 +251,7 @@ namespace MelvaRo.Forms
                 dr["Caption10"] = "Pneumatic End Torque" + " (" + strServiceCaption + ")";
                 dr["ManualOverride"] = GetAttributeValue(Convert.ToInt32(dtActuator.Rows[iRow]["LineItemID"]), "ActManualOverride", "", "", "Actuator", "ActManualOverride_Ref", dtActuator.Rows[iRow]["ActManualOverrideID"].ToString());
 
-                if (Convert.ToInt32(dtLineIndex.Rows[iRow]["BrandID"].ToString()) == 101)
+                if (Convert.ToInt32(dtLineIndex.Rows[iRow]["BrandID"].ToString()) == (int)clmelvoLinVeriables.e_Brand.Elsato)
                 {
                     dr["NoOfSpring"] = GetAttributeValue(Convert.ToInt32(dtActuator.Rows[iRow]["LineItemID"]), "ActNoOfSpring", "", "CustumSpringNo", "Actuator", "ActNoOfSpring_Ref", dtActuator.Rows[iRow]["ActNoOfSpringID"].ToString());
 
@@ -266,7 +266,7 @@ namespace MelvaRo.Forms
                     if (dtActuator.Rows[iRow]["ActModelID"].ToString() != "0" && dtActuator.Rows[iRow]["ActSizeID"].ToString() != "0")
                         dr["ActModelSize"] = GetAttributeValue(Convert.ToInt32(dtActuator.Rows[iRow]["LineItemID"]), "ActBModel", "", "CustumActBModel", "Actuator", "ActBModel_Ref", dtActuator.Rows[iRow]["ActModelID"].ToString()) + " & " + GetAttributeValue(Convert.ToInt32(dtActuator.Rows[iRow]["LineItemID"]), "ActSize", "", "CustumActSize", "Actuator", "ActSize_Ref", dtActuator.Rows[iRow]["ActSizeID"].ToString());
                 }
-                else if (Convert.ToInt32(dtLineIndex.Rows[iRow]["BrandID"].ToString()) == 102)
+                else if (Convert.ToInt32(dtLineIndex.Rows[iRow]["BrandID"].ToString()) == (int)clmelvoLinVeriables.e_Brand.Calrivan)
                 {
                     dr["NoOfSpring"] = GetAttributeValue(Convert.ToInt32(dtActuator.Rows[iRow]["LineItemID"]), "ActNoOfSpring", "", "CustomActBNoOfSpring", "Actuator", "ActNoOfSpring_Ref", dtActuator.Rows[iRow]["ActNoOfSpringID"].ToString());
                     dr["ActuatorType"] = GetAttributeValue(Convert.ToInt32(dtActuator.Rows[iRow]["LineItemID"]), "ActBType", "", "CustumActType", "Actuator", "ActBType_Ref", dtActuator.Rows[iRow]["ActTypeID"].ToString());
@@ -335,7 +335,7 @@ namespace MelvaRo.Forms
                 dr["TorqueValue"] = dtActuator.Rows[iRow]["ActAvailActuatorTorque"].ToString() + " " + strServiceCaption;
                 dr["CaptionForActGraph"] = "Double Acting Torque Curve";
 
-                if (Convert.ToInt32(dtLineIndex.Rows[iRow]["BrandID"].ToString()) == 101)
+                if (Convert.ToInt32(dtLineIndex.Rows[iRow]["BrandID"].ToString()) == (int)clmelvoLinVeriables.e_Brand.Elsato)
                 {
                     dr["Operation"] = GetAttributeValue(Convert.ToInt32(dtActuator.Rows[iRow]["LineItemID"]), "ActManualOverride", "", "", "Actuator", "ActManualOverride_Ref", dtActuator.Rows[iRow]["ActManualOverrideID"].ToString());
                     dr["ValveTorque"] = dtActuator.Rows[iRow]["ActValveThrust"].ToString();
@@ -350,7 +350,7 @@ namespace MelvaRo.Forms
                     if (dr["ActuatorType"].ToString() == "None")
                         dr["ActuatorType"] = string.Empty;
                 }
-                else if (Convert.ToInt32(dtLineIndex.Rows[iRow]["BrandID"].ToString()) == 102)
+                else if (Convert.ToInt32(dtLineIndex.Rows[iRow]["BrandID"].ToString()) == (int)clmelvoLinVeriables.e_Brand.Calrivan)
                 {
                     dr["Caption4"] = "Fail Safe Condition";
                     dr["Caption5"] = "Manual Override";
@@ -398,7 +398,7 @@ namespace MelvaRo.Forms
             }
             else if (dtActuator.Rows[iRow]["ActTypeID"].ToString() == "104")
             {
-                if (Convert.ToInt32(dtLineIndex.Rows[iRow]["BrandID"].ToString()) == 101)
+                if (Convert.ToInt32(dtLineIndex.Rows[iRow]["BrandID"].ToString()) == (int)clmelvoLinVeriables.e_Brand.Elsato)
                 {
                     dr["ValveTorque"] = dtActuator.Rows[iRow]["ActValveThrust"].ToString();
                     dr["MinAvailableSupplyPressure"] = GetAttributeValue(1, "ActType", "", "", "", "ActType_Ref", dtActuator.Rows[iRow]["ActTypeID"].ToString());
@@ -426,7 +426,7 @@ namespace MelvaRo.Forms
                     dr["TorqueValue"] = dtActuator.Rows[iRow]["ActAvailActuatorTorque"].ToString() + " " + strServiceCaption;
                     dr["CaptionForActGraph"] = "Electric Actuator Torque Curve";
                 }
-                else if (Convert.ToInt32(dtLineIndex.Rows[iRow]["BrandID"].ToString()) == 102)
+                else if (Convert.ToInt32(dtLineIndex.Rows[iRow]["BrandID"].ToString()) == (int)clmelvoLinVeriables.e_Brand.Calrivan)
                 {
                     dr["MinAvailableSupplyPressure"] = GetAttributeValue(Convert.ToInt32(dtActuator.Rows[iRow]["LineItemID"]), "ActBType", "", "CustumActType", "Actuator", "ActBType_Ref", dtActuator.Rows[iRow]["ActTypeID"].ToString());
                     dr["MaxAvailableSupplyPressure"] = GetAttributeValue(Convert.ToInt32(dtActuator.Rows[iRow]["LineItemID"]), "ActSupplyVoltage", "", "CustumSupplyVoltage", "Actuator", "ActSupplyVoltage_Ref", dtActuator.Rows[iRow]["ActSupplyVoltage"].ToString());
@@ -470,7 +470,7 @@ namespace MelvaRo.Forms
             }
             // For BrandID 102 with ActTypeID 102, all earlier slots are cleared and only type,
             // mode, model and torque remain.
-            if (Convert.ToInt32(dtLineIndex.Rows[iRow]["BrandID"].ToString()) == 102)
+            if (Convert.ToInt32(dtLineIndex.Rows[iRow]["BrandID"].ToString()) == (int)clmelvoLinVeriables.e_Brand.Calrivan)
             {
                 if (dtActuator.Rows[iRow]["ActTypeID"].ToString() == "102")
                 {

@@ -540,9 +540,9 @@ namespace MelvaRo.Forms
                 dr["ChokeDrop5"] = dtServiceCond.Rows[iRow]["ChokeDrop5"].ToString() == "" ? "" : Math.Round(Convert.ToDouble(dtServiceCond.Rows[iRow]["ChokeDrop5"]), 4).ToString();
 
                 // The logo is read from the Images folder by brand ID: 101 or 102.
-                if (Convert.ToInt32(dtLineIndex.Rows[iRow]["BrandID"].ToString()) == 101)
+                if (Convert.ToInt32(dtLineIndex.Rows[iRow]["BrandID"].ToString()) == (int)clmelvoLinVeriables.e_Brand.Elsato)
                     fs = new FileStream(clmelvoLinVeriables.objclmelvoLinVariables.sDBPath + "\\Images\\CydetraLogo.JPG", FileMode.Open, FileAccess.Read);
-                if (Convert.ToInt32(dtLineIndex.Rows[iRow]["BrandID"].ToString()) == 102)
+                if (Convert.ToInt32(dtLineIndex.Rows[iRow]["BrandID"].ToString()) == (int)clmelvoLinVeriables.e_Brand.Calrivan)
                     fs = new FileStream(clmelvoLinVeriables.objclmelvoLinVariables.sDBPath + "\\Images\\CalrivanLogo.JPG", FileMode.Open, FileAccess.Read);
 
                 r = new BinaryReader(fs);
@@ -553,7 +553,7 @@ namespace MelvaRo.Forms
                 r = null;
 
                 // Append Valve Details with the Item Description
-                if (Convert.ToInt32(dtLineIndex.Rows[iRow]["BrandID"].ToString()) == 101)
+                if (Convert.ToInt32(dtLineIndex.Rows[iRow]["BrandID"].ToString()) == (int)clmelvoLinVeriables.e_Brand.Elsato)
                 {
                     // Brand 101 builds the description from model, size, rating and end
                     // connection. The model and end connection are looked up without their custom
@@ -577,7 +577,7 @@ namespace MelvaRo.Forms
                     dr["NoFlowCurve"] = "0";
                     dr["ValveSize"] = GetAttributeValue(Convert.ToInt32(dtSelection.Rows[iRow]["LineItemID"]), "ValveSize", "", "CustomValveSize", "Selection", "ValveSize_Ref", dtSelection.Rows[iRow]["ValveSizeID"].ToString());
                 }
-                else if (Convert.ToInt32(dtLineIndex.Rows[iRow]["BrandID"].ToString()) == 102)
+                else if (Convert.ToInt32(dtLineIndex.Rows[iRow]["BrandID"].ToString()) == (int)clmelvoLinVeriables.e_Brand.Calrivan)
                 {
                     dr["ItemDescription"] = GetAttributeValue(1, "ValveModel", "", "", "SERVICECONDITION", "ValveModel_Ref", dtSelection.Rows[iRow]["ValveModelID"].ToString())
                                                         + ", " + GetAttributeValue(Convert.ToInt32(dtSelection.Rows[iRow]["LineItemID"]), "ValveSize", "", "CustomValveSize", "Selection", "ValveSize_Ref", dtSelection.Rows[iRow]["ValveSizeID"].ToString())

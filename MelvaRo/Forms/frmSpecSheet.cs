@@ -145,19 +145,19 @@ namespace MelvaRo.Forms
             {
                 // Test the fluid before the model ID. If a brand 101, fluid type 4 item fell
                 // through to the next branches, it would get a single-phase sheet.
-                if (FluidID == (int)e_FluidType.TwoPhase && sBrand == 102)
+                if (FluidID == (int)e_FluidType.TwoPhase && sBrand == (int)melvoLin.clmelvoLinVeriables.e_Brand.Calrivan)
                 {
                     SetLocalReportPath("CalrivanTwoPhaseSpecSheet.rdlc");
                 }
-                else if (FluidID == (int)e_FluidType.TwoPhase && sBrand == 101)
+                else if (FluidID == (int)e_FluidType.TwoPhase && sBrand == (int)melvoLin.clmelvoLinVeriables.e_Brand.Elsato)
                 {
                     SetLocalReportPath("ElsaToTwoPhaseSpecSheet.rdlc");
                 }
-                else if (sBrand == 101 && dtSelection.Rows[iLineItem]["ValveModelID"].ToString() != "110")
+                else if (sBrand == (int)melvoLin.clmelvoLinVeriables.e_Brand.Elsato && dtSelection.Rows[iLineItem]["ValveModelID"].ToString() != "110")
                 {
                     SetLocalReportPath("SpecSheet.rdlc");
                 }
-                else if (sBrand == 101 && dtSelection.Rows[iLineItem]["ValveModelID"].ToString() == "110")
+                else if (sBrand == (int)melvoLin.clmelvoLinVeriables.e_Brand.Elsato && dtSelection.Rows[iLineItem]["ValveModelID"].ToString() == "110")
                 {
                     SetLocalReportPath("SegmentedBallValveSpecSheet.rdlc");
                 }
