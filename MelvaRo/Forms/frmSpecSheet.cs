@@ -138,26 +138,26 @@ namespace MelvaRo.Forms
         /// fluid type 4, and items of any brand other than 101, reach the final else and get
         /// EvdaRo.rdlc.
         /// </summary>
-        private void GenerateSpecSheet(int iLineItem, int sBrand ,int FluidID)
+        private void GenerateSpecSheet(int iLineItem, int brandId ,int fluidTypeId)
         {
             DataTable dtSpecSheet = new DataTable();
             try
             {
                 // Test the fluid before the model ID. If a brand 101, fluid type 4 item fell
                 // through to the next branches, it would get a single-phase sheet.
-                if (FluidID == (int)e_FluidType.TwoPhase && sBrand == (int)melvoLin.clmelvoLinVeriables.e_Brand.Calrivan)
+                if (fluidTypeId == (int)e_FluidType.TwoPhase && brandId == (int)melvoLin.clmelvoLinVeriables.e_Brand.Calrivan)
                 {
                     SetLocalReportPath("CalrivanTwoPhaseSpecSheet.rdlc");
                 }
-                else if (FluidID == (int)e_FluidType.TwoPhase && sBrand == (int)melvoLin.clmelvoLinVeriables.e_Brand.Elsato)
+                else if (fluidTypeId == (int)e_FluidType.TwoPhase && brandId == (int)melvoLin.clmelvoLinVeriables.e_Brand.Elsato)
                 {
                     SetLocalReportPath("ElsaToTwoPhaseSpecSheet.rdlc");
                 }
-                else if (sBrand == (int)melvoLin.clmelvoLinVeriables.e_Brand.Elsato && dtSelection.Rows[iLineItem]["ValveModelID"].ToString() != "110")
+                else if (brandId == (int)melvoLin.clmelvoLinVeriables.e_Brand.Elsato && dtSelection.Rows[iLineItem]["ValveModelID"].ToString() != "110")
                 {
                     SetLocalReportPath("SpecSheet.rdlc");
                 }
-                else if (sBrand == (int)melvoLin.clmelvoLinVeriables.e_Brand.Elsato && dtSelection.Rows[iLineItem]["ValveModelID"].ToString() == "110")
+                else if (brandId == (int)melvoLin.clmelvoLinVeriables.e_Brand.Elsato && dtSelection.Rows[iLineItem]["ValveModelID"].ToString() == "110")
                 {
                     SetLocalReportPath("SegmentedBallValveSpecSheet.rdlc");
                 }
