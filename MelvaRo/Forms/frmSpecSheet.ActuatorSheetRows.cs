@@ -207,8 +207,7 @@ namespace MelvaRo.Forms
             dr["Caption17"] = "MAST" + " (" + strServiceCaption + ")";
             // dtVarsion must contain at least one row.
             dr["Version"] = "Version : " + Convert.ToString(dtVarsion.Rows[0]["BuildVersion"]);
-            DateTime date = System.DateTime.Now;
-            dr["Date"] = date.ToString("dd/MM/yyyy");
+            dr["Date"] = System.DateTime.Now.ToString("dd/MM/yyyy");
             dr["CaptionShutOffPress"] = "Shut off Pressure" + " (" + strCaption + ")";
             // A pressure drop has no gauge or absolute reference. Units ending in g or a become
             // psid, a trailing bracketed suffix loses its last three characters, and one ending in

@@ -355,8 +355,7 @@ namespace MelvaRo.Forms
                 if (dtProjectInfo.Rows.Count > 0)
                     dr["Version"] = dtProjectInfo.Rows[0]["Version"].ToString();
                 // The stamp is the time the row was built, formatted for the current culture.
-                DateTime dtDate = DateTime.Now;
-                dr["Date"] = dtDate.ToString();
+                dr["Date"] = DateTime.Now.ToString();
                 
                 // The filter is built by string concatenation; the Convert.ToInt32 round-trip
                 // means only an integer reaches the expression.

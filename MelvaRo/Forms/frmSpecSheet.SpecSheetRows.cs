@@ -1143,9 +1143,8 @@ namespace MelvaRo.Forms
                 // Assumes dtVarsion has at least one row. If it is empty, an exception aborts the
                 // row.
                 dr["Version"] = "Version : " + Convert.ToString(dtVarsion.Rows[0]["BuildVersion"]);
-                DateTime dt = System.DateTime.Now;
                 // The sheet date is today's local date in day/month/year form.
-                dr["Date"] = dt.ToString("dd/MM/yyyy");
+                dr["Date"] = System.DateTime.Now.ToString("dd/MM/yyyy");
 
                 DataRow[] drRevision;
                 // Up to 26 revisions are shown, in the order Select returns them. Revision numbers
