@@ -832,8 +832,7 @@ namespace MelvaRo.Forms
 
 							// A new GUID per imported item, so importing the same file twice gives
 							// the copies different GUIDs.
-							Guid guid = Guid.NewGuid();
-							sLineItemGUID = guid.ToString();
+							sLineItemGUID = Guid.NewGuid().ToString();
 							//Importing Tables into Access on perticular sequence
 							dtSelection=new DataTable();
 

@@ -420,9 +420,7 @@ namespace MelvaRo.Forms
                                         sLineItem = "#" + (rank + 1) + "-[0] " + ValveConfigStore.Instance().GlobalDataSet.Tables["ItemInfo"].Rows[0]["ItemDesc"].ToString();
                                     }
                                     dt.Rows[0]["LineItemDescription"] = sLineItem;
-                                    Guid sGuid = Guid.NewGuid();
-                                    string sTemp = sGuid.ToString();
-                                    dt.Rows[0]["LineItemGUID"] = sTemp;
+                                    dt.Rows[0]["LineItemGUID"] = Guid.NewGuid().ToString();
                                     dt.Rows[0]["Rank"] = rank + 1;
                                 }
                                 // Only the first row of each table is re-keyed here;
@@ -639,9 +637,7 @@ namespace MelvaRo.Forms
                                 // The "-[0]" suffix is what IsDescriptionPresent strips when it
                                 // compares descriptions.
                                 dt.Rows[0]["LineItemDescription"] = NewDescription + "-[0]";
-                                Guid sGuid = Guid.NewGuid();
-                                string sTemp = sGuid.ToString();
-                                dt.Rows[0]["LineItemGUID"] = sTemp;
+                                dt.Rows[0]["LineItemGUID"] = Guid.NewGuid().ToString();
                             }
                             dt.Rows[0]["LineItemID"] = maxLineIndex;
                             dt.Rows[0]["Revision"] = 0;
