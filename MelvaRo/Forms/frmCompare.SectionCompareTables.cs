@@ -146,8 +146,7 @@ namespace MelvaRo.Forms
                     if (strTemplateCustomColName.Contains("Custom") && sSelColumnName == "137" && strTemplateCustomColName.Contains("CustomValveSize"))
                     {
                         sFirstValue = dtCurrentData.Rows[0][strTemplateCustomColName].ToString();
-                        Int32 Length = Convert.ToInt32(sFirstValue);
-                        dSelValue = Convert.ToInt32(Length * 25);
+                        dSelValue = Convert.ToInt32(sFirstValue) * 25;
                         sFirstValue = sFirstValue.Trim() + "\" [DN " + dSelValue.ToString() + "]";
                     }
                     if ((sSelCompareValue != "") && (strTemplateColName.Contains("ID")) && (sSelCompareValue != "100"))
@@ -189,8 +188,7 @@ namespace MelvaRo.Forms
                     if (strTemplateCustomColName.Contains("Custom") && sSelCompareValue == "137" && strTemplateCustomColName.Contains("CustomValveSize"))
                     {
                         sSecondValue = dtCompareData.Rows[0][strTemplateCustomColName].ToString();
-                        Int32 secLength = Convert.ToInt32(sSecondValue);
-                        dValue = Convert.ToInt32(secLength * 25);
+                        dValue = Convert.ToInt32(sSecondValue) * 25;
                         sSecondValue = sSecondValue.Trim() + "\" [DN " + dValue.ToString() + "]";
 
                     }
