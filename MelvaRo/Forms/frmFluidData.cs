@@ -159,14 +159,14 @@ namespace MelvaRo.Forms
                         return;
                     }
                     //Check Fluid Name already exist or not  in  FluidName_Ref
-                    string strQuery3 = "select * from FluidName_Ref where FluidName='" + EscapeSql(txtFluidName.Text) + "'";
+                    string strSameNameQuery = "select * from FluidName_Ref where FluidName='" + EscapeSql(txtFluidName.Text) + "'";
                     // Duplicates are searched only in FluidName_Ref of the Mydoc database, against
                     // the name as entered and untrimmed. An existing match ends the save with a
                     // message.
-                    DataTable objData3 = new DataTable();
+                    DataTable dtSameName = new DataTable();
                     //Checking Condition for Query Execution
-                    objData3 = MelvaRo.Classes.clsObjectClass.objclsCommon.FillDataTable(strQuery3, melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.sMydocConnString);
-                    if (objData3.Rows.Count > 0)
+                    dtSameName = MelvaRo.Classes.clsObjectClass.objclsCommon.FillDataTable(strSameNameQuery, melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.sMydocConnString);
+                    if (dtSameName.Rows.Count > 0)
                     {
                         frmMsgBox.Show("Fluid Name already exist.", frmMsgBox.Buttons.OK, frmMsgBox.Icons.Info);
                         return;
@@ -197,8 +197,8 @@ namespace MelvaRo.Forms
                 }
 
                 strQuery = "select * from FluidName_L where FluidID=" + FluidID.ToString() + "";
-                string strQuery2 = "SELECT Max(FluidID)+1 FROM FluidListName_L";
-                int iFluidListID = Convert.ToInt32(MelvaRo.Classes.clsObjectClass.objclsCommon.GetQueryValue(strQuery2, melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.sMydocConnString));
+                string strNextListIdQuery = "SELECT Max(FluidID)+1 FROM FluidListName_L";
+                int iFluidListID = Convert.ToInt32(MelvaRo.Classes.clsObjectClass.objclsCommon.GetQueryValue(strNextListIdQuery, melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.sMydocConnString));
                 // Runs after either path. A blank name returns here before the state reset below.
                 if (txtFluidName.Text.Trim() == "")
                 {
