@@ -443,7 +443,7 @@ namespace MelvaRo.Forms
             dr["Attribute"] = sAttributeHeader;
             dtCompareResult.Rows.Add(dr);
 
-            string getActuatorID1 = "";
+            string sAttrColName = "";
             string sActtableName = "";
             string sActIDname = "";
             string UnitTorqueSelection = "";
@@ -510,17 +510,17 @@ namespace MelvaRo.Forms
                     // column.
                     if (sCurrAcuatorValue != "" && sCurrAcuatorValue != "0" && sActColName.Contains("ID") && sCurrAcuatorValue != "100")
                     {
-                        getActuatorID1 = dtAttributes.Rows[i]["AttributeColName"].ToString();
+                        sAttrColName = dtAttributes.Rows[i]["AttributeColName"].ToString();
                         sActtableName = dtAttributes.Rows[i]["AttributeTableName"].ToString();
                         sActIDname = dtAttributes.Rows[i]["AttributeIDColName"].ToString();
-                        sCurrentDesc = GetAttributeDesc(sActIDname, Convert.ToInt32(sCurrAcuatorValue), sActtableName, getActuatorID1);
+                        sCurrentDesc = GetAttributeDesc(sActIDname, Convert.ToInt32(sCurrAcuatorValue), sActtableName, sAttrColName);
                     }
                     else if ((sActColName.Trim() == "ActSupplyVoltage") && (sCurrAcuatorValue != "100" && sCurrAcuatorValue != "0" && sCurrAcuatorValue != ""))
                     {
-                        getActuatorID1 = dtAttributes.Rows[i]["AttributeColName"].ToString();
+                        sAttrColName = dtAttributes.Rows[i]["AttributeColName"].ToString();
                         sActtableName = dtAttributes.Rows[i]["AttributeTableName"].ToString();
                         sActIDname = dtAttributes.Rows[i]["AttributeIDColName"].ToString();
-                        sCurrentDesc = GetAttributeDesc(sActIDname, Convert.ToInt32(sCurrAcuatorValue), sActtableName, getActuatorID1);
+                        sCurrentDesc = GetAttributeDesc(sActIDname, Convert.ToInt32(sCurrAcuatorValue), sActtableName, sAttrColName);
                     }
                     else if ((sCustomColActuadorData.Contains("Custum") || sCustomColActuadorData.Contains("Custom")) && sCurrAcuatorValue == "100")
                     {
@@ -547,18 +547,18 @@ namespace MelvaRo.Forms
 
                     if (sCompareAcuatorValue != "" && sCompareAcuatorValue != "0" && sActColName.Contains("ID") && sCompareAcuatorValue != "100")
                     {
-                        getActuatorID1 = dtAttributes.Rows[i]["AttributeColName"].ToString();
+                        sAttrColName = dtAttributes.Rows[i]["AttributeColName"].ToString();
                         sActtableName = dtAttributes.Rows[i]["AttributeTableName"].ToString();
                         sActIDname = dtAttributes.Rows[i]["AttributeIDColName"].ToString();
-                        sCompareDesc = GetAttributeDesc(sActIDname, Convert.ToInt32(sCompareAcuatorValue), sActtableName, getActuatorID1);
+                        sCompareDesc = GetAttributeDesc(sActIDname, Convert.ToInt32(sCompareAcuatorValue), sActtableName, sAttrColName);
 
                     }
                     else if ((sActColName.Trim() == "ActSupplyVoltage") && (sCompareAcuatorValue != "100" && sCompareAcuatorValue != "0" && sCompareAcuatorValue != ""))
                     {
-                        getActuatorID1 = dtAttributes.Rows[i]["AttributeColName"].ToString();
+                        sAttrColName = dtAttributes.Rows[i]["AttributeColName"].ToString();
                         sActtableName = dtAttributes.Rows[i]["AttributeTableName"].ToString();
                         sActIDname = dtAttributes.Rows[i]["AttributeIDColName"].ToString();
-                        sCompareDesc = GetAttributeDesc(sActIDname, Convert.ToInt32(sCompareAcuatorValue), sActtableName, getActuatorID1);
+                        sCompareDesc = GetAttributeDesc(sActIDname, Convert.ToInt32(sCompareAcuatorValue), sActtableName, sAttrColName);
                     }
                     else if ((sCustomColActuadorData.Contains("Custom") ||
                         sCustomColActuadorData.Contains("Custum")) && sCompareAcuatorValue == "100")
