@@ -185,12 +185,12 @@ namespace SSizing
                     {
                         Double T = 0;
                         Double DV = 0;
-                        DV = Convert.ToDouble(clmelvoLinVeriables.VBPX(ref temp_P_tbp, ref T));
+                        DV = clmelvoLinVeriables.VBPX(ref temp_P_tbp, ref T);
                         _density = (1.0 / DV);
                     }
                     else
                     {
-                        _density = Convert.ToDouble(clmelvoLinVeriables.DBPT(ref temp_P_tbp, ref finalTemperature));
+                        _density = clmelvoLinVeriables.DBPT(ref temp_P_tbp, ref finalTemperature);
                     }
                     // Only the exact sentinel -99999 is mapped to NaN. When the 1/DV path meets
                     // that sentinel, its result is not the sentinel, so it is only divided by
@@ -250,7 +250,7 @@ namespace SSizing
                         // finalTemperature is passed by reference, so VNUBPT may change it.
                         if (finalTemperature > tempTBP && tempTBP != -99999)
                             finalTemperature = System.Math.Round(tempTBP, 1);
-                        _viscosity = Convert.ToDouble(clmelvoLinVeriables.VNUBPT(ref tempP_TBP, ref finalTemperature));
+                        _viscosity = clmelvoLinVeriables.VNUBPT(ref tempP_TBP, ref finalTemperature);
                         if (_viscosity == -99999)
                         {
                             _viscosity = Double.NaN;

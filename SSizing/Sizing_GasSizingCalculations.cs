@@ -941,7 +941,7 @@ namespace SSizing
                 // saturation it is fixed at 1.315.
                 if (_sizingParameters.Temperature_InStandardUnit <= Tsat)
                 {
-                    _sizingParameters.k = Convert.ToDouble(clmelvoLinVeriables.CPBPT(ref convertPressure, ref _sizingParameters.Temperature_InStandardUnit)) / Convert.ToDouble(clmelvoLinVeriables.CVBPT(ref convertPressure, ref _sizingParameters.Temperature_InStandardUnit));
+                    _sizingParameters.k = clmelvoLinVeriables.CPBPT(ref convertPressure, ref _sizingParameters.Temperature_InStandardUnit) / clmelvoLinVeriables.CVBPT(ref convertPressure, ref _sizingParameters.Temperature_InStandardUnit);
                 }
                 else
                 {

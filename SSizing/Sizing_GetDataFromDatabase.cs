@@ -285,7 +285,7 @@ public class Sizing_GetDataFromDatabase
                     {
                         while (objDR.Read())
                         {
-                            RatingClass = (Convert.ToString(objDR[0])).ToString();
+                            RatingClass = Convert.ToString(objDR[0]);
                         }
                     }
                     objDR.Close();
@@ -1856,7 +1856,7 @@ public class Sizing_GetDataFromDatabase
                                 // The Mach cell holds semicolon-separated values, and only the
                                 // third is used. A cell with fewer parts throws, which leaves the
                                 // remaining cases at 0.
-                                Mach[i] = Convert.ToDouble(objDR[caseList[i] + "MachNo"].ToString().Split(';')[2].ToString());
+                                Mach[i] = Convert.ToDouble(objDR[caseList[i] + "MachNo"].ToString().Split(';')[2]);
                             }
                         }
                     }

@@ -747,7 +747,7 @@ namespace SSizing
                 //******Adjust Flow Rate to match user input Cv
                 long Counter1 = 0;
 
-                while (!(Math.Abs(Convert.ToDouble(_sizingParameters.UnCorrectedCv) - Convert.ToDouble(_sizingParameters.Cv)) < 0.01))
+                while (!(Math.Abs(_sizingParameters.UnCorrectedCv - _sizingParameters.Cv) < 0.01))
                 {
                     // Each pass scales the flow by the ratio of the target Cv to the computed Cv.
                     // It repeats until the two agree within 0.01 Cv, and stops after 2001 passes
@@ -761,13 +761,13 @@ namespace SSizing
                         _sizingParameters.W_InStandardUnit = 0.0;
                         // The ratio target / computed is below 1 when the computed Cv is too high.
                         // Example: computed 52, target 50 gives flow × 50/52.
-                        _sizingParameters.Q_InStandardUnit = _sizingParameters.Q_InStandardUnit * (Convert.ToDouble(_sizingParameters.Cv) / Convert.ToDouble(_sizingParameters.UnCorrectedCv));
+                        _sizingParameters.Q_InStandardUnit = _sizingParameters.Q_InStandardUnit * (_sizingParameters.Cv / _sizingParameters.UnCorrectedCv);
                         _sizingParameters.FlowRate_InStandardUnit = _sizingParameters.Q_InStandardUnit;
                     }
                     else
                     {
                         _sizingParameters.Q_InStandardUnit = 0.0;
-                        _sizingParameters.W_InStandardUnit = _sizingParameters.W_InStandardUnit * (Convert.ToDouble(_sizingParameters.Cv) / Convert.ToDouble(_sizingParameters.UnCorrectedCv));
+                        _sizingParameters.W_InStandardUnit = _sizingParameters.W_InStandardUnit * (_sizingParameters.Cv / _sizingParameters.UnCorrectedCv);
                         _sizingParameters.FlowRate_InStandardUnit = _sizingParameters.W_InStandardUnit;
                     }
                     _sizingParameters.UnCorrectedCv = Calculate_UnCorrectedCv(ref _sizingDataFromUserInput, ref _sizingDataFromDatabase, ref _sizingParameters);
@@ -874,7 +874,7 @@ namespace SSizing
             {
                 // Ff = 0.96 − 0.28·√(Pv/Pc). Example: Pv/Pc = 0.25 gives 0.82. Pc = 0 divides by
                 // zero and gives NaN or infinity.
-                Ff = 0.96 - 0.28 * Math.Sqrt((Double)(Pv / Pc));
+                Ff = 0.96 - 0.28 * Math.Sqrt(Pv / Pc);
             }
             catch (Exception Err)
             {
@@ -894,7 +894,7 @@ namespace SSizing
                 if (Pv >= P2)
                     return 0;
                 // FLc is the FL implied by the actual pressures: √((P1 − P2) / (P1 − Ff·Pv)).
-                FLc = System.Math.Sqrt((P1 - P2) / (P1 - ((0.96 - 0.28 * System.Math.Sqrt((Double)(Pv / Pc))) * Pv)));
+                FLc = System.Math.Sqrt((P1 - P2) / (P1 - ((0.96 - 0.28 * System.Math.Sqrt(Pv / Pc)) * Pv)));
             }
             catch (Exception Err)
             {

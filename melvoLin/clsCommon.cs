@@ -73,7 +73,7 @@ namespace melvoLin
             {
                 sQuery = "SELECT MAX(LineItemID) FROM LineIndex";
                 sMax = GetQueryValue(sQuery, clmelvoLinVeriables.objclmelvoLinVariables.sProjectConnString).ToString();
-                if (Convert.ToString(sMax) == "")
+                if (sMax == "")
                     sMax = "0";
             }
             catch (Exception ex)
