@@ -25,8 +25,7 @@ namespace SSizing
 
         public double Calculate_DeltaP(double P1, double P2)
         {
-            double deltaP = P1 - P2;
-            return deltaP;
+            return P1 - P2;
         }
         #endregion
 
@@ -241,9 +240,7 @@ namespace SSizing
             // Flashing % = (h_liq(T1) - h_liq(P2)) / latent heat(P2) * 100. It is negative when
             // the inlet liquid is colder than saturation at P2. A latent heat of zero gives an
             // infinite result.
-            double Flashing = ((Convert.ToDouble(EnthalpyValue) - Convert.ToDouble(EnthalpyLiq)) / Convert.ToDouble(latentHeat)) * 100;
-
-            return Flashing;
+            return ((Convert.ToDouble(EnthalpyValue) - Convert.ToDouble(EnthalpyLiq)) / Convert.ToDouble(latentHeat)) * 100;
         }
         #endregion
 

@@ -414,27 +414,19 @@ namespace melvoLin
 
         public string GetAttributeName(int AttributeID)
         {
-            string sRetVal = "";
-
-
-            return sRetVal;
+            return "";
         }
 
         public string GetAttributeValue(string sAttriColName, string sUOM, string sCustomColName, int iTableNumber)
         {
-            string sRetVal = "";
-
-
-            return sRetVal;
+            return "";
 
 
         }
 
         public string GetAttributeValue(string sAttriColName, string sUOM, string sCustomColName, string sTableName)
         {
-            string sRetVal = "";
-
-            return sRetVal;
+            return "";
 
 
         }
