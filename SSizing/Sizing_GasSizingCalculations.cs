@@ -476,7 +476,7 @@ namespace SSizing
 
                 // Valve size ID 137 is preserved as given; any other ID is re-derived from the
                 // size in mm.
-                if (_sizingDataFromUserInput.valveSizeID != 137)
+                if (_sizingDataFromUserInput.valveSizeID != clmelvoLinVeriables.OtherValveSize)
                     _sizingDataFromUserInput.valveSizeID = objGetGasDataFromDatabase.GetValveSizeID_FromDatabase(_sizingParameters.ValveSize_InMM, "mm");
 
                 _sizingDataFromDatabase.inletPipeDiameterID = objGetGasDataFromDatabase.GetValveSizeID_FromDatabase(_sizingDataFromUserInput.inletPipeSize, _sizingDataFromUserInput.valveSizeUnit);

@@ -394,7 +394,7 @@ namespace SSizing
                 _sizingParameters.ValveOutletDia_InStandardUnit = _sizingDataFromDatabase.valveDiameterStandardUnit;
                 _sizingParameters.ValveSize_InMM = _sizingDataFromDatabase.valveDiameterStandardUnit;
 
-                if (_sizingDataFromUserInput.valveSizeID != 137)
+                if (_sizingDataFromUserInput.valveSizeID != melvoLin.clmelvoLinVeriables.OtherValveSize)
                     _sizingDataFromUserInput.valveSizeID = objGetLiquidDataFromDatabase.GetValveSizeID_FromDatabase(_sizingParameters.ValveSize_InMM, "mm");
                 _sizingDataFromDatabase.inletPipeDiameterID = objGetLiquidDataFromDatabase.GetValveSizeID_FromDatabase(_sizingDataFromUserInput.inletPipeSize, _sizingDataFromUserInput.valveSizeUnit);
                 _sizingDataFromDatabase.outletPipeDiameterID = objGetLiquidDataFromDatabase.GetValveSizeID_FromDatabase(_sizingDataFromUserInput.outletPipeSize, _sizingDataFromUserInput.valveSizeUnit);

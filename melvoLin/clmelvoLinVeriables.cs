@@ -323,7 +323,7 @@ namespace melvoLin
         public bool G_bProjectInfoChanged { get => _G_bProjectInfoChanged; set => _G_bProjectInfoChanged = value; }
         private static bool _G_bSaveUserPreferences;
         public bool G_bSaveUserPreferences { get => _G_bSaveUserPreferences; set => _G_bSaveUserPreferences = value; }
-        private static int _G_CalcType = 101;
+        private static int _G_CalcType = E_UsCalcType.FromCvKv;
         public int G_CalcType { get => _G_CalcType; set => _G_CalcType = value; }
         private static string _G_CalCulationType = "Cv";
         public string G_CalCulationType { get => _G_CalCulationType; set => _G_CalCulationType = value; }
