@@ -274,8 +274,8 @@ namespace SSizing
                     double convertedP2_InStandardUnit = objUnitsConversion.convertPressureFromBarA(_sizingParameters.P2_InStandardUnit, "MPa a");
                     _sizingParameters.V1 = clmelvoLinVeriables.VBPT(ref convertedP1_InStandardUnit, ref _sizingParameters.Temperature_InStandardUnit);
                     _sizingParameters.V2 = clmelvoLinVeriables.VBPT(ref convertedP2_InStandardUnit, ref _sizingParameters.Temperature_InStandardUnit);
-                    double sfgfg = clmelvoLinVeriables.HBPT(ref convertedP2_InStandardUnit, ref _sizingParameters.Temperature_InStandardUnit);
-                    _sizingParameters.T2_StandardUnit = clmelvoLinVeriables.TBPH(ref convertedP2_InStandardUnit, ref sfgfg);
+                    double enthalpyAtP2 = clmelvoLinVeriables.HBPT(ref convertedP2_InStandardUnit, ref _sizingParameters.Temperature_InStandardUnit);
+                    _sizingParameters.T2_StandardUnit = clmelvoLinVeriables.TBPH(ref convertedP2_InStandardUnit, ref enthalpyAtP2);
                 }
             }
             catch (Exception exp)
@@ -2596,28 +2596,28 @@ namespace SSizing
 
             double hfg1 = 0;
             double temp = 0;
-            double pp2 = 0;
-            double gslvxp = 0;
+            double Tsat2 = 0;
+            double outletMach = 0;
             double Vg1 = 0;
             double Vg2 = 0;
             try
             {
                 temp = Temperature;
-                double P2T_ = objUnitsConversion.convertPressureFromBarA(_sizingParameters.P2_InStandardUnit, "MPa a");
-                double P2MPa = objUnitsConversion.convertPressureFromBarA(_sizingParameters.P1_InStandardUnit, "MPa a");
+                double P2MPa = objUnitsConversion.convertPressureFromBarA(_sizingParameters.P2_InStandardUnit, "MPa a");
+                double P1MPa = objUnitsConversion.convertPressureFromBarA(_sizingParameters.P1_InStandardUnit, "MPa a");
                 //Calculate Tsat.
-                pp2 = clmelvoLinVeriables.TBP(ref P2T_);
-                hfg1 = clmelvoLinVeriables.HBPT(ref P2MPa, ref temp);
+                Tsat2 = clmelvoLinVeriables.TBP(ref P2MPa);
+                hfg1 = clmelvoLinVeriables.HBPT(ref P1MPa, ref temp);
                 double hfg2 = hfg1;
                 // hfg1 is scaled by 0.429923 but not used after this, and the unscaled copy hfg2
                 // feeds the outlet state lookups.
                 hfg1 = hfg1 * 0.429923;
                 // The outlet state is found at the inlet enthalpy and outlet pressure, so
                 // expansion through the valve is treated as isenthalpic.
-                _sizingParameters.T2_StandardUnit = clmelvoLinVeriables.TBPH(ref P2T_, ref hfg2);
+                _sizingParameters.T2_StandardUnit = clmelvoLinVeriables.TBPH(ref P2MPa, ref hfg2);
                 _sizingParameters.T2 = objUnitsConversion.convertTemperatureFromDegK(_sizingParameters.T2_StandardUnit, _sizingDataFromUserInput.temperatureUnit);
 
-                _sizingParameters.V2 = clmelvoLinVeriables.VBPH(ref P2T_, ref hfg2);
+                _sizingParameters.V2 = clmelvoLinVeriables.VBPH(ref P2MPa, ref hfg2);
 
                 double W1 = 0;
                 double Q2 = 0;
@@ -2654,7 +2654,7 @@ namespace SSizing
 
                 //Calculate sonic velocity.This is the speed a wave travels through the fluid.
                 _sizingParameters.VSonic = (4650 * Math.Sqrt(_sizingParameters.P2_Inpsia * Vg2)) / 60;
-                gslvxp = _sizingParameters.OutletVelocity / _sizingParameters.VSonic;
+                outletMach = _sizingParameters.OutletVelocity / _sizingParameters.VSonic;
 
                 if (_sizingParameters.ValveInletDia_InInch == 0)
                 {
@@ -2668,7 +2668,7 @@ namespace SSizing
                 //Calculate Mach number.
                 _sizingParameters.InletMach = _sizingParameters.InletVelocity / ((4650 * Math.Sqrt(_sizingParameters.P1_Inpsia * Vg1)) / 60);
                 _sizingParameters.BodyMach = _sizingParameters.BodyVelocity / ((4650 * Math.Sqrt(_sizingParameters.P2_Inpsia * Vg2)) / 60);
-                _sizingParameters.OutletMach = gslvxp;
+                _sizingParameters.OutletMach = outletMach;
 
                 //Velocities are calculated in ft/s; convert them to m/s if required.
                 if (_sizingDataFromUserInput.velocityUnit == "m/s")
