@@ -218,7 +218,7 @@ namespace SSizing
                 }
                 else if (_fluidId != 38 && _fluidTypeId != 4)
                 {
-                    double TempA = 0;
+                    double ConstA = 0;
                     double ConstB = 0;
 
                     double minValue = 0;
@@ -231,8 +231,8 @@ namespace SSizing
                     // (maxValue, maxLimit). B = T1 * T2 * ln(mu1 / mu2) / (T2 - T1). Equal
                     // temperatures divide by zero.
                     ConstB = minValue * maxValue * Math.Log(minLimit / maxLimit) / (maxValue - minValue);
-                    TempA = minLimit / System.Math.Exp((ConstB / minValue));
-                    _viscosity = TempA * Math.Exp(ConstB / finalTemperature);
+                    ConstA = minLimit / System.Math.Exp((ConstB / minValue));
+                    _viscosity = ConstA * Math.Exp(ConstB / finalTemperature);
 
                     // The fitted value is multiplied by 1000 before being returned as Viscosity.
                     _viscosity = _viscosity * 1000;
@@ -282,7 +282,7 @@ namespace SSizing
             double _temperatureInDegK = 0.0;
             const double Mwatm = 28.97; //molecular weight of Air(Atm)
             double _criticalTemperature = 0;
-            double ak = 0;
+            double parsedValue = 0;
 
             NISTFluidLibrary objNISTfunction = new NISTFluidLibrary();
 
@@ -296,53 +296,53 @@ namespace SSizing
                 {
                     if (clmelvoLinVeriables.bISNISTChecked || ((_FluidType == "Two Phase") && (_GasTwoPhaseFluidName.ToLower() == "steam")))
                     {
-                        ak = 0;
+                        parsedValue = 0;
                         // Both Pc and _criticalTemperature are read from the same Pressure "crit"
                         // call, so the critical temperature is set to the critical pressure value.
-                        String cq = objNISTfunction.Pressure(_fluidName, "crit", "molar si").ToString();
-                        if (!double.TryParse(cq, out ak))
-                            cq = "0.0";
-                        Pc = Convert.ToDouble(cq);
+                        String criticalValue = objNISTfunction.Pressure(_fluidName, "crit", "molar si").ToString();
+                        if (!double.TryParse(criticalValue, out parsedValue))
+                            criticalValue = "0.0";
+                        Pc = Convert.ToDouble(criticalValue);
 
-                        ak = 0;
-                        cq = objNISTfunction.Pressure(_fluidName, "crit", "molar si").ToString();
-                        if (!double.TryParse(cq, out ak))
-                            cq = "0.0";
-                        _criticalTemperature = Convert.ToDouble(cq);
+                        parsedValue = 0;
+                        criticalValue = objNISTfunction.Pressure(_fluidName, "crit", "molar si").ToString();
+                        if (!double.TryParse(criticalValue, out parsedValue))
+                            criticalValue = "0.0";
+                        _criticalTemperature = Convert.ToDouble(criticalValue);
 
                         Mw = Convert.ToDouble(objNISTfunction.MolarMass(ref _fluidName));//converting to g/mol
 
                         double _temperatureDegK = objclsUnitsConversion.convertTemperatureToDegK(T1, temperatureUnit);
                         double _offtakepressureMPa = objclsUnitsConversion.convertPressure(P1, pressureUnit, "MPa a");
-                        ak = 0;
+                        parsedValue = 0;
                         String molarImpulseHeatCap = System.Convert.ToString(objNISTfunction.Calculate_Parameters("IsobaricHeatCapacity_Cp", _fluidName, "TP", "Molar SI", _temperatureDegK, _offtakepressureMPa));
                         // If the library result is not a number, Cp falls back to "1.4" and Cv to
-                        // "1", which gives k = 1.4. After a failed TryParse, ak is 0, so the "0"
-                        // branches are not reached.
-                        if (!double.TryParse(molarImpulseHeatCap, out ak))
+                        // "1", which gives k = 1.4. After a failed TryParse, parsedValue is 0, so the
+                        // "0" branches are not reached.
+                        if (!double.TryParse(molarImpulseHeatCap, out parsedValue))
                         {
-                            if (double.IsInfinity(ak) || (double.IsNaN(ak)))
+                            if (double.IsInfinity(parsedValue) || (double.IsNaN(parsedValue)))
                                 molarImpulseHeatCap = "0";
                             else
                                 molarImpulseHeatCap = "1.4";
                         }
                     
                         String molarVolumeHeatCap = System.Convert.ToString(objNISTfunction.Calculate_Parameters("IsochoricHeatCapacity_CV", _fluidName, "TP", "Molar SI", _temperatureDegK, _offtakepressureMPa));
-                        if (!double.TryParse(molarVolumeHeatCap, out ak))
+                        if (!double.TryParse(molarVolumeHeatCap, out parsedValue))
                         {
-                            if (double.IsInfinity(ak) || (double.IsNaN(ak)))
+                            if (double.IsInfinity(parsedValue) || (double.IsNaN(parsedValue)))
                                 molarVolumeHeatCap = "0";
                             else
                                 molarVolumeHeatCap = "1";
                         }
                     
                         String molar_KvalueHeatCap = (Convert.ToDouble(molarImpulseHeatCap) / Convert.ToDouble(molarVolumeHeatCap)).ToString();
-                        ak = 0;
+                        parsedValue = 0;
                         // When Cp/Cv is infinite or NaN, for example 0/0, k falls back to 1.444.
-                        // The next check parses cq, not the ratio.
+                        // The next check parses criticalValue, not the ratio.
                         if (double.IsInfinity(Convert.ToDouble(molar_KvalueHeatCap)) || (double.IsNaN(Convert.ToDouble(molar_KvalueHeatCap))))
                             molar_KvalueHeatCap = "1.444";
-                        else if (!double.TryParse(cq, out ak))
+                        else if (!double.TryParse(criticalValue, out parsedValue))
                             molar_KvalueHeatCap = "0.0";
                         k = Convert.ToDouble(molar_KvalueHeatCap);                     
                     }
@@ -361,13 +361,13 @@ namespace SSizing
                     {
                         double _temperatureDegK = objclsUnitsConversion.convertTemperatureToDegK(T1, temperatureUnit);
                         double _offtakepressureMPa = objclsUnitsConversion.convertPressure(P1, pressureUnit, "MPa a");
-                        ak = 0;
+                        parsedValue = 0;
                         String tempCF = Convert.ToString(objNISTfunction.Calculate_Parameters("CompressibilityFactor", _fluidName, "TP", "Molar SI", _temperatureDegK, _offtakepressureMPa));
                         // An unparseable or non-finite compressibility falls back to Z = 1, which
                         // is the ideal gas value.
-                        if (!double.TryParse(tempCF, out ak))
+                        if (!double.TryParse(tempCF, out parsedValue))
                             tempCF = "1";
-                        if (double.IsInfinity(ak) || (double.IsNaN(ak)))
+                        if (double.IsInfinity(parsedValue) || (double.IsNaN(parsedValue)))
                             tempCF = "1";
 
                         Z = Convert.ToDouble(tempCF);
@@ -400,7 +400,7 @@ namespace SSizing
         {
             double viscosity = 0.0;
             double expon_minValue = 0.0;
-            double TempA = 0.0;
+            double ConstA = 0.0;
             double ConstB = 0.0;
             double temp1 = 0;
             double temp2 = 0;
@@ -411,8 +411,8 @@ namespace SSizing
             // Power-law fit mu = A * T^n through the database points (temp1, vis1) and (temp2,
             // vis2). Equal temperatures make n infinite or NaN.
             expon_minValue = Math.Log(vis2 / vis1) / Math.Log(temp2 / temp1);
-            TempA = vis1 / Math.Pow(temp1, expon_minValue);
-            viscosity = (TempA) * Math.Pow(_workinTemp, expon_minValue);
+            ConstA = vis1 / Math.Pow(temp1, expon_minValue);
+            viscosity = (ConstA) * Math.Pow(_workinTemp, expon_minValue);
             // The result is multiplied by 1000 before it is returned.
             viscosity = viscosity * 1000;
             return viscosity;
