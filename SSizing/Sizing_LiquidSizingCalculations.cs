@@ -1189,7 +1189,7 @@ namespace SSizing
 
                 tempCv2 = tempCv1;
                 bool While2 = true;
-                double Revoldtempcv = 0.0;
+                double previousCvRatio = 0.0;
 
                 while (While2 == true)
                 {
@@ -1317,13 +1317,13 @@ namespace SSizing
                     }
                     // A ratio that rises from one pass to the next means the search is diverging,
                     // so the current guess is returned rather than growing further.
-                    if (Revoldtempcv > 0 && Revoldtempcv < tempCv3 / tempCv1)
+                    if (previousCvRatio > 0 && previousCvRatio < tempCv3 / tempCv1)
                     {
                         While2 = false;
                         return tempCv1;
                     }
 
-                    Revoldtempcv = tempCv3 / tempCv1;
+                    previousCvRatio = tempCv3 / tempCv1;
                 }
             }
             catch (Exception Err)
