@@ -29,8 +29,7 @@ namespace System.Data.OleDb
                 bool textAfter = i + 1 < parts.Count && parts[i + 1].Key == Kind.Text;
                 sb.Append(Code(parts[i].Value, textBefore, textAfter));
             }
-            string s = Wrap(sb.ToString());
-            return Statement(s);
+            return Statement(Wrap(sb.ToString()));
         }
 
         /// <summary>Splits into code, text literals ('..', "..", #..#, all given as '..') and [names].</summary>
