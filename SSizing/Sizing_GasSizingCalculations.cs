@@ -1632,11 +1632,9 @@ namespace SSizing
 
         public double Calculate_DpChoke(double P1_bar, double Fk, double xt, string PressUnit)
         {
-            double DropChk;
             // Choked pressure drop = P1 * Fk * xT, in the unit of P1. For example, 10 bar a, Fk =
             // 1 and xT = 0.4 give 4 bar.
-            DropChk = P1_bar * Fk * xt;
-            return DropChk;
+            return P1_bar * Fk * xt;
         }
 
         public double Calculate_Y(double X, double Xt, double k)

@@ -1463,7 +1463,6 @@ namespace SSizing
         /// <returns></returns>
         public double Calculate_ErosionalVelocity(double inletDensity, string servicetype)
         {
-            double velocity_Limit = 0;
             double C_factor = 0;
 
             // Erosional velocity limit C / sqrt(rho), with C 100 for continuous and 125 for
@@ -1476,8 +1475,7 @@ namespace SSizing
             else if (servicetype == "Intermittent Modulating")
 
                 C_factor = 125;
-            velocity_Limit = C_factor / Math.Sqrt(inletDensity);
-            return velocity_Limit;
+            return C_factor / Math.Sqrt(inletDensity);
         }
     }
 }

@@ -54,9 +54,7 @@ namespace melvoLin
 
         public Color SetFormStyleColor()
         {
-            Color aExitColor = Color.FromArgb(255, 255, 255);
-            aExitColor = Color.FromArgb(255, 255, 255);
-            return aExitColor;
+            return Color.FromArgb(255, 255, 255);
         }
         /// <summary>
         /// To get the maximum line index num
