@@ -51,8 +51,7 @@ namespace SSizing
 
             try
             {
-                double tempInDegK = objclsUnitsConversion.convertTemperatureToDegK(T1, temperatureUnit);
-                finalTemperature = tempInDegK;
+                finalTemperature = objclsUnitsConversion.convertTemperatureToDegK(T1, temperatureUnit);
 
                 double DegCtemperature = objclsUnitsConversion.convertTemperatureFromDegK(finalTemperature, "deg C");
 

@@ -30,8 +30,7 @@ namespace SSizing
         {
             // The null check and assignment both sit inside the lock so two threads cannot create
             // two instances.
-            object myLock = instanceLock;
-            lock (myLock)
+            lock (instanceLock)
             {
                 if (objSizingCommon == null)
                     objSizingCommon = new Sizing_CommonFunctions();
@@ -47,8 +46,7 @@ namespace SSizing
         /// <returns></returns>
         public Sizing_GetDataFromDatabase clsGetLiquidDataFromDatabase_Instance()
         {
-            object myLock = instanceLock;
-            lock (myLock)
+            lock (instanceLock)
             {
                 if (objclsGetLiquidDataFromDatabase == null)
                     objclsGetLiquidDataFromDatabase = new Sizing_GetDataFromDatabase();
@@ -62,8 +60,7 @@ namespace SSizing
         /// <returns></returns>
         public Sizing_LiquidSizingCalculations clsLiquidSizingCalculations_Instance()
         {
-            object myLock = instanceLock;
-            lock (myLock)
+            lock (instanceLock)
             {
                 if (objclsLiquidSizingCalculations == null)
                     objclsLiquidSizingCalculations = new Sizing_LiquidSizingCalculations();
@@ -77,8 +74,7 @@ namespace SSizing
         /// <returns></returns>
         public Sizing_TwoPhaseSizingCalculations clsTwoPhaseSizingCalculations_Instance()
         {
-            object myLock = instanceLock;
-            lock (myLock)
+            lock (instanceLock)
             {
                 if (objclsTwoPhasSizingCalculations == null)
                     objclsTwoPhasSizingCalculations = new Sizing_TwoPhaseSizingCalculations();
@@ -92,8 +88,7 @@ namespace SSizing
         /// <returns></returns>
         public NISTFluidLibrary clsNISTFluidCalculations_Instance()
         {
-            object myLock = instanceLock;
-            lock (myLock)
+            lock (instanceLock)
             {
                 if (objclsNISTFluidCalculations == null)
                     objclsNISTFluidCalculations = new NISTFluidLibrary();
@@ -106,8 +101,7 @@ namespace SSizing
         /// <returns></returns>
         public Sizing_DataStructures clsDataStructures_Instance()
         {
-            object myLock = instanceLock;
-            lock (myLock)
+            lock (instanceLock)
             {
                 if (objclsDataStructures == null)
                     objclsDataStructures = new Sizing_DataStructures();
@@ -121,8 +115,7 @@ namespace SSizing
         /// <returns></returns>
         public Sizing_CalculateThermoDynamicProperties clsPvCalculation_Instance()
         {
-            object myLock = instanceLock;
-            lock (myLock)
+            lock (instanceLock)
             {
                 if (objclsPvCalculation == null)
                     objclsPvCalculation = new Sizing_CalculateThermoDynamicProperties();
@@ -136,8 +129,7 @@ namespace SSizing
         /// <returns></returns>
         public clsUnitsConversion clsUnitsConversion_Instance()
         {
-            object myLock = instanceLock;
-            lock (myLock)
+            lock (instanceLock)
             {
                 if (objclsUnitsConversion == null)
                     objclsUnitsConversion = new clsUnitsConversion();
@@ -151,8 +143,7 @@ namespace SSizing
         /// <returns></returns>
         public Sizing_GasSizingCalculations clsGasSizingCalculations_Instance()
         {
-            object myLock = instanceLock;
-            lock (myLock)
+            lock (instanceLock)
             {
                 if (objclsGasSizingCalculations == null)
                     objclsGasSizingCalculations = new Sizing_GasSizingCalculations();

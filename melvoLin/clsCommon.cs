@@ -1047,8 +1047,7 @@ namespace melvoLin
                 {
                     sQuery = @" SELECT OrderCode FROM OrderCode_ref WHERE ValveModelID=" + valveModelID
                                                 + @" AND " + sAttributeNameID + "= " + Convert.ToInt16(cmbBox.SelectedValue);
-                    var sObj = GetQueryValue(sQuery, clmelvoLinVeriables.objclmelvoLinVariables.sInputConnString);
-                    string sOrd = Convert.ToString(sObj);
+                    string sOrd = Convert.ToString(GetQueryValue(sQuery, clmelvoLinVeriables.objclmelvoLinVariables.sInputConnString));
                     Value[(Convert.ToInt16(clmelvoLinVeriables.OrderCode.ActOperatorID))] = sOrd == "" ? "#" : sOrd;
 
                 }
@@ -1403,9 +1402,7 @@ namespace melvoLin
             form.ShowInTaskbar = false;
 
 
-            Color Initcolor = System.Drawing.Color.FromArgb(255, 255, 255);
-
-            form.BackColor = Initcolor;
+            form.BackColor = System.Drawing.Color.FromArgb(255, 255, 255);
 
             panel1.AutoSize = true;
 
@@ -1476,9 +1473,7 @@ namespace melvoLin
             form.ShowInTaskbar = false;
 
 
-            Color Initcolor = System.Drawing.Color.FromArgb(255, 255, 255);
-
-            form.BackColor = Initcolor;
+            form.BackColor = System.Drawing.Color.FromArgb(255, 255, 255);
 
             panel1.AutoSize = true;
 
