@@ -89,7 +89,7 @@ namespace SSizing
                         pp = "0.0";
                     Pc = Convert.ToDouble(pp);
                 }
-                else if (_fluidId != 38 && _fluidTypeId != 4)
+                else if (_fluidId != 38 && _fluidTypeId != (int)clmelvoLinVeriables.e_FluidType.TwoPhase)
                 {
                     // ReducedT is also reused by the density step below, so this branch must run
                     // before density is computed. If Tc is 0 the ratio is infinite and Pv becomes
@@ -149,7 +149,7 @@ namespace SSizing
                 }
                 else
                 {
-                    if (_fluidId != 38 && _fluidTypeId != 4)
+                    if (_fluidId != 38 && _fluidTypeId != (int)clmelvoLinVeriables.e_FluidType.TwoPhase)
                     {
                         double Zc = 0;
                         double CorrF = 0;
@@ -215,7 +215,7 @@ namespace SSizing
                     }
                     _viscosity = Convert.ToDouble(vsc);
                 }
-                else if (_fluidId != 38 && _fluidTypeId != 4)
+                else if (_fluidId != 38 && _fluidTypeId != (int)clmelvoLinVeriables.e_FluidType.TwoPhase)
                 {
                     double ConstA = 0;
                     double ConstB = 0;
@@ -240,7 +240,7 @@ namespace SSizing
                 //----------Viscosity Calc For Any Two Phase----------//
                 if (_fluidId == 38)
                 {
-                    if (_fluidTypeId != 4)
+                    if (_fluidTypeId != (int)clmelvoLinVeriables.e_FluidType.TwoPhase)
                     {
                         double tempP_TBP1 = objclsUnitsConversion.convertPressureToBarA(P1, pressureUnit);
                         double tempP_TBP = objclsUnitsConversion.convertPressureFromBarA(tempP_TBP1, "MPa a");
