@@ -45,11 +45,10 @@ namespace SSizing
         /// </summary>
         public System.Data.DataSet RetriveData(string str_Query)
         {
-            String ConnectionString = clmelvoLinVeriables.objclmelvoLinVariables.sInputConnString;
             // A new connection is created on every call, but the command and adapter fields are
             // reused across calls. Any parameters already on objCmd are sent with this query. The
             // parameter overload below relies on that.
-            objCon = new OleDbConnection(ConnectionString);
+            objCon = new OleDbConnection(clmelvoLinVeriables.objclmelvoLinVariables.sInputConnString);
             System.Data.DataSet ds = new System.Data.DataSet();
             try
             {
