@@ -344,11 +344,9 @@ namespace MelvaRo
                     clsObjectClass.objfrmSizingSelection.BringToFront();
                     clsObjectClass.objfrmItemFactoryNotes.Hide();
                     ValveConfigStore.Instance().CurrentFormName = "frmSizingSelection";
-                    // 2496732
                     SetImageStatus(EnumSetImageFor.SizeSelection, clsObjectClass.objfrmSizingSelection.ValidSizingSelection());
 
                 }
-                // 2606522 (6.29) 
                 if (!clsObjectClass.objclsActuator.IsMastLessAvailable) clsObjectClass.objclsActuator.IsMastLessAvailable = true;
             }
             catch (Exception exp)
@@ -364,7 +362,7 @@ namespace MelvaRo
         {
             try
             {
-                // 2619933 (6.31) :: When clicked on Actuator link the D2 min value is reset to 5 instead of 7.6. Disabling controls to avoid the issue.
+                // When clicked on Actuator link the D2 min value is reset to 5 instead of 7.6. Disabling controls to avoid the issue.
                 DisableItemControls();
 
                 BoldActLinkLable();

@@ -42,7 +42,6 @@ namespace MelvaRo.Forms
         {
             InitializeComponent();
 
-            //12/02/2010
             //Case Added For Checkbox Checked Or Uncheche.
             CaseForCheckedBox.Add(109);
             CaseForCheckedBox.Add(110);
@@ -275,7 +274,6 @@ namespace MelvaRo.Forms
                 string sTitle = Convert.ToString(grdItemFactoryNotes[grdItemFactoryNotes.Row, (int)(e_GridColName.Title)]);
 
                 #region Check for Electric Actuator
-                //12/02/2010
                 //Case Added For Checkbox Checked Or Uncheche.
                 if (CaseForCheckedBox.Contains(iCheckIndex))
                 {
