@@ -594,9 +594,9 @@ namespace MelvaRo
         {
             try
             {
-                if (string.IsNullOrEmpty(txtAllowableSPL.Text.ToString()) || txtAllowableSPL.Text.ToString() == ".")
+                if (string.IsNullOrEmpty(txtAllowableSPL.Text) || txtAllowableSPL.Text == ".")
                 {
-                    if (txtAllowableSPL.Text.ToString() == ".")
+                    if (txtAllowableSPL.Text == ".")
                     {
                         // The text is rewritten so a leading decimal point can still be parsed.
                         // Setting Text raises this handler again with "0.", so this runs twice for
@@ -608,7 +608,7 @@ namespace MelvaRo
                     }
                     sAllowSpl = clmelvoLinVeriables.objclmelvoLinVariables.G_AllowableSpl.ToString();
                 }
-                melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_AllowableSpl = Convert.ToDouble((txtAllowableSPL.Text.ToString() == string.Empty) ? null : txtAllowableSPL.Text.ToString());
+                melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_AllowableSpl = Convert.ToDouble((txtAllowableSPL.Text == string.Empty) ? null : txtAllowableSPL.Text);
                 clsObjectClass.objfrmSizingSelection.saveMDIValue("MaxNoiseLevel", clmelvoLinVeriables.objclmelvoLinVariables.G_AllowableSpl);
             }
             catch (Exception Ex)

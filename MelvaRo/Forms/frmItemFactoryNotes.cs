@@ -321,7 +321,7 @@ namespace MelvaRo.Forms
                     r["Category"] = grdItemFactoryNotes[grdItemFactoryNotes.Row, Convert.ToInt32(e_GridColName.Category)].ToString();
                     r["SelectedValue"] = grdItemFactoryNotes[grdItemFactoryNotes.Row, (int)(e_GridColName.chkBox)].ToString();
                     r["Description"] = grdItemFactoryNotes[grdItemFactoryNotes.Row, (int)(e_GridColName.Description)].ToString();
-                    r["Remarksv"] = this.txtRemarkFactoryNote.Text.ToString();
+                    r["Remarksv"] = this.txtRemarkFactoryNote.Text;
                     r["GroupID"] = grdItemFactoryNotes[grdItemFactoryNotes.Row, (int)Convert.ToInt16(e_GridColName.groupID)];
                     ValveConfigStore.Instance().dtFactoryNotes.Rows.Add(r);
                     ValveConfigStore.Instance().dtFactoryNotes.AcceptChanges();

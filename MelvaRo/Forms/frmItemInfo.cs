@@ -234,7 +234,7 @@ namespace MelvaRo.Forms
         /// </summary>
         private void txtMinAmbTemp_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (clsObjectClass.objclsCommon.fn_ValidateDecimal_Minus(txtMinAmbTemp.Text.ToString(), 5, 3, Convert.ToInt32(e.KeyChar)) != 0)
+            if (clsObjectClass.objclsCommon.fn_ValidateDecimal_Minus(txtMinAmbTemp.Text, 5, 3, Convert.ToInt32(e.KeyChar)) != 0)
                 e.Handled = false;
             else
                 e.Handled = true;
@@ -243,7 +243,7 @@ namespace MelvaRo.Forms
 
         private void txtMaxAmbTemp_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (clsObjectClass.objclsCommon.fn_ValidateDecimal_Minus(txtMaxAmbTemp.Text.ToString(), 5, 3, Convert.ToInt32(e.KeyChar)) != 0)
+            if (clsObjectClass.objclsCommon.fn_ValidateDecimal_Minus(txtMaxAmbTemp.Text, 5, 3, Convert.ToInt32(e.KeyChar)) != 0)
                 e.Handled = false;
             else
                 e.Handled = true;
@@ -256,7 +256,7 @@ namespace MelvaRo.Forms
         private void txtItemDesc_TextChanged(object sender, EventArgs e)
         {
             melvoLin.ValveConfigStore.Instance().IsItemInfoValueChanged = true;
-            melvoLin.ValveConfigStore.Instance().ItemDesc = txtItemDesc.Text.ToString();
+            melvoLin.ValveConfigStore.Instance().ItemDesc = txtItemDesc.Text;
         }
 
         /// <summary>
@@ -271,11 +271,11 @@ namespace MelvaRo.Forms
                 melvoLin.ValveConfigStore.Instance().IsItemInfoValueChanged = true;
                 if (melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt16(melvoLin.clmelvoLinVeriables.e_Brand.FISHER))
                 {
-                    melvoLin.ValveConfigStore.Instance().OrderCode = txtOrderCode.Text.ToString();
+                    melvoLin.ValveConfigStore.Instance().OrderCode = txtOrderCode.Text;
                 }
                 else
                 {
-                    melvoLin.ValveConfigStore.Instance().OrderCode = txtOrderCode.Text.ToString();
+                    melvoLin.ValveConfigStore.Instance().OrderCode = txtOrderCode.Text;
                 }
             }
 
@@ -291,19 +291,19 @@ namespace MelvaRo.Forms
         {
 
             melvoLin.ValveConfigStore.Instance().IsItemInfoValueChanged = true;
-            melvoLin.ValveConfigStore.Instance().UnitNumber = txtUnitNumber.Text.ToString();
+            melvoLin.ValveConfigStore.Instance().UnitNumber = txtUnitNumber.Text;
         }
 
         private void txtLineNo_TextChanged(object sender, EventArgs e)
         {
             melvoLin.ValveConfigStore.Instance().IsItemInfoValueChanged = true;
-            melvoLin.ValveConfigStore.Instance().LinePidNumber = txtLineNo.Text.ToString();
+            melvoLin.ValveConfigStore.Instance().LinePidNumber = txtLineNo.Text;
         }
 
         private void txtNotes_TextChanged(object sender, EventArgs e)
         {
             melvoLin.ValveConfigStore.Instance().IsItemInfoValueChanged = true;
-            melvoLin.ValveConfigStore.Instance().Notes = txtNotes.Text.ToString();
+            melvoLin.ValveConfigStore.Instance().Notes = txtNotes.Text;
 
         }
 
@@ -376,7 +376,7 @@ namespace MelvaRo.Forms
             try
             {
                 if (txtMaxAmbTemp.Text != "")
-                    melvoLin.ValveConfigStore.Instance().MaxAmbientTemp = Convert.ToDouble(txtMaxAmbTemp.Text.ToString());
+                    melvoLin.ValveConfigStore.Instance().MaxAmbientTemp = Convert.ToDouble(txtMaxAmbTemp.Text);
             }
             catch (Exception ex)
             {
@@ -402,7 +402,7 @@ namespace MelvaRo.Forms
                 // CustomAreaClassifcation.
                 if (Convert.ToInt32(cboAreaClassification.SelectedValue) == 102)
                 {
-                    melvoLin.ValveConfigStore.Instance().CustomAreaClassifcation = txtAreaClassification.Text.ToString();
+                    melvoLin.ValveConfigStore.Instance().CustomAreaClassifcation = txtAreaClassification.Text;
                 }
                 else
                     txtAreaClassification.Clear();
@@ -423,14 +423,14 @@ namespace MelvaRo.Forms
         private void txtAreaClassification_TextChanged(object sender, EventArgs e)
         {
             melvoLin.ValveConfigStore.Instance().IsItemInfoValueChanged = true;
-            melvoLin.ValveConfigStore.Instance().CustomAreaClassifcation = txtAreaClassification.Text.ToString();
+            melvoLin.ValveConfigStore.Instance().CustomAreaClassifcation = txtAreaClassification.Text;
 
         }
 
         private void txtRevisionComments_TextChanged(object sender, EventArgs e)
         {
             melvoLin.ValveConfigStore.Instance().IsItemInfoValueChanged = true;
-            melvoLin.ValveConfigStore.Instance().RevisionComments = txtRevisionComments.Text.ToString();
+            melvoLin.ValveConfigStore.Instance().RevisionComments = txtRevisionComments.Text;
 
         }
 
@@ -455,11 +455,11 @@ namespace MelvaRo.Forms
             // txtOrderCode, and any other brand reads txtCalrivanCode.
             if (melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt16(melvoLin.clmelvoLinVeriables.e_Brand.FISHER))
             {
-                txtOrderCode.Text = clsObjectClass.objfrmSizingSelection.Controls.Find("txtOrderCode", true)[0].Text.ToString();
+                txtOrderCode.Text = clsObjectClass.objfrmSizingSelection.Controls.Find("txtOrderCode", true)[0].Text;
             }
             else
             {
-                txtOrderCode.Text = clsObjectClass.objfrmSizingSelection.Controls.Find("txtCalrivanCode", true)[0].Text.ToString();
+                txtOrderCode.Text = clsObjectClass.objfrmSizingSelection.Controls.Find("txtCalrivanCode", true)[0].Text;
             }
 
 
@@ -507,8 +507,8 @@ namespace MelvaRo.Forms
                 // Labels take the unit from the sizing form's design temperature combo, for
                 // example "Min.Ambient Temp.(°C)". CheckUom later compares against this bracketed
                 // unit.
-                lblMinAmbientTemp.Text = sMinAmbientTemp + "(" + clsObjectClass.objfrmSizingSelection.cboDesignTempUom.Text.ToString() + ")";
-                lblMaxAmbientTemp.Text = sMaxAmbientTemp + "(" + clsObjectClass.objfrmSizingSelection.cboDesignTempUom.Text.ToString() + ")";
+                lblMinAmbientTemp.Text = sMinAmbientTemp + "(" + clsObjectClass.objfrmSizingSelection.cboDesignTempUom.Text + ")";
+                lblMaxAmbientTemp.Text = sMaxAmbientTemp + "(" + clsObjectClass.objfrmSizingSelection.cboDesignTempUom.Text + ")";
 
                 
                 // The flag is set around this assignment so RankChanged does not read the rank
@@ -676,8 +676,8 @@ namespace MelvaRo.Forms
                 lblMinAmbientTemp.Text = "";
                 lblMaxAmbientTemp.Text = "";
 
-                lblMinAmbientTemp.Text = sMinAmbientTemp + "(" + clsObjectClass.objfrmSizingSelection.cboDesignTempUom.Text.ToString() + ")";
-                lblMaxAmbientTemp.Text = sMaxAmbientTemp + "(" + clsObjectClass.objfrmSizingSelection.cboDesignTempUom.Text.ToString() + ")";
+                lblMinAmbientTemp.Text = sMinAmbientTemp + "(" + clsObjectClass.objfrmSizingSelection.cboDesignTempUom.Text + ")";
+                lblMaxAmbientTemp.Text = sMaxAmbientTemp + "(" + clsObjectClass.objfrmSizingSelection.cboDesignTempUom.Text + ")";
 
                 FillLocationCombo();
 
@@ -685,11 +685,11 @@ namespace MelvaRo.Forms
 
                 if (melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt16(melvoLin.clmelvoLinVeriables.e_Brand.FISHER))
                 {
-                    txtOrderCode.Text = clsObjectClass.objfrmSizingSelection.Controls.Find("txtOrderCode", true)[0].Text.ToString();
+                    txtOrderCode.Text = clsObjectClass.objfrmSizingSelection.Controls.Find("txtOrderCode", true)[0].Text;
                 }
                 else
                 {
-                    txtOrderCode.Text = clsObjectClass.objfrmSizingSelection.Controls.Find("txtCalrivanCode", true)[0].Text.ToString();
+                    txtOrderCode.Text = clsObjectClass.objfrmSizingSelection.Controls.Find("txtCalrivanCode", true)[0].Text;
                 }
               
 
@@ -786,7 +786,7 @@ namespace MelvaRo.Forms
         private void txtRevision_TextChanged(object sender, EventArgs e)
         {
             melvoLin.ValveConfigStore.Instance().IsItemInfoValueChanged = true;
-            melvoLin.ValveConfigStore.Instance().ItemRevision = txtRevision.Text.ToString();
+            melvoLin.ValveConfigStore.Instance().ItemRevision = txtRevision.Text;
 
         }
 
@@ -805,20 +805,20 @@ namespace MelvaRo.Forms
 
                 if (lblMaxAmbientTemp.Text != string.Empty)
                 {
-                    strMaxValue = lblMaxAmbientTemp.Text.ToString();
+                    strMaxValue = lblMaxAmbientTemp.Text;
 
                     // Example: "Max.Ambient Temp.(°F)" splits on "(" into "Max.Ambient Temp." and
                     // "°F)", and the ")" split then yields "°F". A label with no "(" has no second
                     // part, so the error goes to the message box and false is returned.
                     arrMaxValuesplit = strMaxValue.Split('(');
                     arrValuesplit = arrMaxValuesplit[1].Split(')');
-                    if (arrValuesplit[0] != clsObjectClass.objfrmSizingSelection.cboDesignTempUom.Text.ToString())
+                    if (arrValuesplit[0] != clsObjectClass.objfrmSizingSelection.cboDesignTempUom.Text)
                     {
                         return true;
                     }
                 }
-                lblMaxAmbientTemp.Text = sMaxAmbientTemp + "(" + clsObjectClass.objfrmSizingSelection.cboDesignTempUom.Text.ToString() + ")";
-                lblMinAmbientTemp.Text = sMinAmbientTemp + "(" + clsObjectClass.objfrmSizingSelection.cboDesignTempUom.Text.ToString() + ")";
+                lblMaxAmbientTemp.Text = sMaxAmbientTemp + "(" + clsObjectClass.objfrmSizingSelection.cboDesignTempUom.Text + ")";
+                lblMinAmbientTemp.Text = sMinAmbientTemp + "(" + clsObjectClass.objfrmSizingSelection.cboDesignTempUom.Text + ")";
                 lblMax.Text = "";
                 lblMin.Text = "";
             }
@@ -957,7 +957,7 @@ namespace MelvaRo.Forms
                 }
             }
             else
-                ValidateRank(txtRank.Text.ToString(), e);
+                ValidateRank(txtRank.Text, e);
         }
 
         /// <summary>
@@ -1020,7 +1020,7 @@ namespace MelvaRo.Forms
                             // "Valve A". Here "[" is at index 3, Remove(0,2) gives " [V-101] Valve
                             // A", cutting through "]" gives " [V-101]", and the result is "#7
                             // [V-101] Valve A".
-                            string sLineItemDescSub = txtItemDesc.Text.ToString();
+                            string sLineItemDescSub = txtItemDesc.Text;
                             sLineItemDescSub = (sLineItemDescSub.Split('#'))[0].ToString();
                             int iStart = melvoLin.ValveConfigStore.Instance().LineItemDescription.IndexOf("[");
                             string sS = melvoLin.ValveConfigStore.Instance().LineItemDescription.Remove(0, iStart - 1);

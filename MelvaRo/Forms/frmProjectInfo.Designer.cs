@@ -1410,7 +1410,7 @@ namespace MelvaRo.Forms
                 {
                     sCustomMarketSeg = "";
                 }
-                sTotalItem = txtTotalItem.Text.ToString().Trim();
+                sTotalItem = txtTotalItem.Text.Trim();
                 Notes = txtNotes.Text.Trim().Replace("'", "''");
                 CustomerRFQNo = txtCustomerRFQNo.Text.Trim().Replace("'", "''");
 
