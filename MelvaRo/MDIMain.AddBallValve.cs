@@ -266,8 +266,7 @@ namespace MelvaRo
                   
 
                     // Every new item gets a fresh GUID, independent of the numeric ID.
-                    Guid guidResult = Guid.NewGuid();
-                    ValveConfigStore.Instance().LineItemGUID = guidResult.ToString();
+                    ValveConfigStore.Instance().LineItemGUID = Guid.NewGuid().ToString();
                     //Size/Config/Trim/Packing/Torque/Seat
 
                     ValveConfigStore.Instance().PrevMCU = 0;
@@ -393,8 +392,7 @@ namespace MelvaRo
                     ValveConfigStore.Instance().CurrentLineItem = 1;
                     ValveConfigStore.Instance().Rank = 1;
                     ValveConfigStore.Instance().LineItemDescription = LineItemTextAndName.Trim();
-                    Guid guidResult = Guid.NewGuid();
-                    ValveConfigStore.Instance().LineItemGUID = guidResult.ToString();
+                    ValveConfigStore.Instance().LineItemGUID = Guid.NewGuid().ToString();
                     //Size/Config/Trim/Packing/Torque/Seat
                     ValveConfigStore.Instance().PrevMCU = 0;
                     ValveConfigStore.Instance().PrevPortTypeID = 0;

@@ -263,8 +263,7 @@ namespace MelvaRo
                     cboBrand.SelectedValue = 102;
                     melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_bIsNavigating = false;
                     // Each line item gets a fresh GUID, independent of its numeric ID.
-                    Guid lineGuid = Guid.NewGuid();
-                    ValveConfigStore.Instance().LineItemGUID = lineGuid.ToString();
+                    ValveConfigStore.Instance().LineItemGUID = Guid.NewGuid().ToString();
                     // The Prev* values hold the selections of the previous item. Zero and empty
                     // strings reset them, so the screens treat every option as changed for this
                     // new item.
@@ -391,8 +390,7 @@ namespace MelvaRo
                     ValveConfigStore.Instance().CurrentLineItem = 1;
                     ValveConfigStore.Instance().Rank = 1;
                     ValveConfigStore.Instance().LineItemDescription = (keyname).Trim();
-                    Guid lineGuid = Guid.NewGuid();
-                    ValveConfigStore.Instance().LineItemGUID = lineGuid.ToString();
+                    ValveConfigStore.Instance().LineItemGUID = Guid.NewGuid().ToString();
                     ValveConfigStore.Instance().PrevMCU = 0;
                     ValveConfigStore.Instance().PrevPortTypeID = 0;
                     ValveConfigStore.Instance().PrevSeatMaterialID = 0;

@@ -316,8 +316,7 @@ namespace MelvaRo
                     cboBrand.SelectedValue = 101;
                     clmelvoLinVeriables.objclmelvoLinVariables.G_bIsNavigating = false;
                     // Each new item gets a fresh GUID, independent of its numeric ID.
-                    Guid strLineItemGUID = Guid.NewGuid();
-                    ValveConfigStore.Instance().LineItemGUID = strLineItemGUID.ToString();
+                    ValveConfigStore.Instance().LineItemGUID = Guid.NewGuid().ToString();
 
                     //All Selected Values should be Nil
                     ValveConfigStore.Instance().PrevMCU = 0;
@@ -496,8 +495,7 @@ namespace MelvaRo
                     ValveConfigStore.Instance().LineItemDescription = sTempItemBodyNo.Trim();
                     sPriviousNode = sTempItemBodyNo;
                     //To Assign LineItemGUID
-                    Guid strLineItemGUID = Guid.NewGuid();
-                    ValveConfigStore.Instance().LineItemGUID = strLineItemGUID.ToString();
+                    ValveConfigStore.Instance().LineItemGUID = Guid.NewGuid().ToString();
                     ValveConfigStore.Instance().PrevMCU = 0;
                     ValveConfigStore.Instance().PrevPortTypeID = 0;
                     ValveConfigStore.Instance().PrevSeatMaterialID = 0;

@@ -259,8 +259,7 @@ namespace MelvaRo
 
                     // Each new item gets a fresh GUID, so it never shares an identity with the
                     // item that was open before.
-                    Guid LineItemGUID = Guid.NewGuid();
-                    ValveConfigStore.Instance().LineItemGUID = LineItemGUID.ToString();
+                    ValveConfigStore.Instance().LineItemGUID = Guid.NewGuid().ToString();
 
                     // The Prev* values hold the previous item's selections for change comparisons.
                     // They are zeroed or emptied so those comparisons do not carry over from the
@@ -404,9 +403,8 @@ namespace MelvaRo
                     ValveConfigStore.Instance().Rank = 1;
 
                     ValveConfigStore.Instance().LineItemDescription = sNodeText.Trim();
-                    Guid LineItemGUID = Guid.NewGuid();
 
-                    ValveConfigStore.Instance().LineItemGUID = LineItemGUID.ToString();
+                    ValveConfigStore.Instance().LineItemGUID = Guid.NewGuid().ToString();
 
                     ValveConfigStore.Instance().PrevMCU = 0;
                     ValveConfigStore.Instance().PrevPortTypeID = 0;

@@ -184,8 +184,7 @@ namespace MelvaRo
                 cboBrand.SelectedValue = Convert.ToInt32(clmelvoLinVeriables.e_Brand.Flowtech);
                 melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_bIsNavigating = false;
 
-                Guid LineItemGUID = Guid.NewGuid();
-                melvoLin.ValveConfigStore.Instance().LineItemGUID = LineItemGUID.ToString();
+                melvoLin.ValveConfigStore.Instance().LineItemGUID = Guid.NewGuid().ToString();
 
                 melvoLin.ValveConfigStore.Instance().PrevMCU = 0;
                 melvoLin.ValveConfigStore.Instance().PrevPortTypeID = 0;
@@ -309,8 +308,7 @@ namespace MelvaRo
                 melvoLin.ValveConfigStore.Instance().CurrentLineItem = 1;
                 melvoLin.ValveConfigStore.Instance().LineItemDescription = str.Trim();
 
-                Guid LineItemGUID = Guid.NewGuid();
-                melvoLin.ValveConfigStore.Instance().LineItemGUID = LineItemGUID.ToString();
+                melvoLin.ValveConfigStore.Instance().LineItemGUID = Guid.NewGuid().ToString();
 
                 melvoLin.ValveConfigStore.Instance().PrevMCU = 0;
                 melvoLin.ValveConfigStore.Instance().PrevPortTypeID = 0;

@@ -257,8 +257,7 @@ namespace MelvaRo
                  ValveConfigStore.Instance().Quantity = 1;
             }            
             //Assign LineItemGUID
-            Guid newLineItemGUID = Guid.NewGuid();
-            ValveConfigStore.Instance().LineItemGUID = newLineItemGUID.ToString();
+            ValveConfigStore.Instance().LineItemGUID = Guid.NewGuid().ToString();
 
             //Assign Revision Date...
             DateTime newRevisionDate = System.DateTime.Today;
