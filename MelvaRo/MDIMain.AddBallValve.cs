@@ -40,9 +40,7 @@ namespace MelvaRo
                 ValveConfigStore.Instance().RevisionDate = dtpRevisionDate.ToString("dd-MMM-yyyy", CultureInfo.InvariantCulture); //Revision date
                 cboBrand.Enabled = true;
 
-                bool bReturn  = clsObjectClass.objfrmProjectInfo.checkCustomValues();
-                
-                if(!bReturn)
+                if(!clsObjectClass.objfrmProjectInfo.checkCustomValues())
                     return;
 
                 if (ValveConfigStore.Instance().CurrentFormName == "frmProjectInfo")
