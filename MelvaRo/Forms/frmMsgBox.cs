@@ -336,8 +336,7 @@ namespace MelvaRo.Forms
             }
             // The separate if blocks below run after the chain and override its layout when the
             // text matches exactly; each one also rebuilds tlp without the revision row.
-            string str = "Selected model is not in manufacturing range-Consult Factory .";
-            if (strtemp1 == str)
+            if (strtemp1 == "Selected model is not in manufacturing range-Consult Factory .")
             {
                 tlp.Controls.Clear();
                 objMessageBox.Size = new System.Drawing.Size(350, 160);
@@ -347,8 +346,7 @@ namespace MelvaRo.Forms
                 tlp.Controls.Add(tlpMessagePanel);
                 tlp.Controls.Add(flpButtons);
             }
-            string str1 = "Your current valve selection and all previous revisions will be lost. Do you want to continue?";
-            if (strtemp1 == str1)
+            if (strtemp1 == "Your current valve selection and all previous revisions will be lost. Do you want to continue?")
             {
                 tlp.Controls.Clear();
                 objMessageBox.Size = new System.Drawing.Size(350, 170);
@@ -359,8 +357,7 @@ namespace MelvaRo.Forms
                 tlp.Controls.Add(flpButtons);
 
             }
-            string str2 = "The project file that you have selected to open has been created using an earlier application version.";
-            if (strtemp1 == str2)
+            if (strtemp1 == "The project file that you have selected to open has been created using an earlier application version.")
             {
                 tlp.Controls.Clear();
                 objMessageBox.Size = new System.Drawing.Size(350, 170);
@@ -371,8 +368,7 @@ namespace MelvaRo.Forms
                 tlp.Controls.Add(flpButtons);
 
             }
-            string str3 = "MAST value is less for the selected stem. Please select alternate stem material to select actuator .";
-            if (strtemp1 == str3)
+            if (strtemp1 == "MAST value is less for the selected stem. Please select alternate stem material to select actuator .")
             {
                 tlp.Controls.Clear();
                 objMessageBox.Size = new System.Drawing.Size(350, 170);
@@ -383,8 +379,7 @@ namespace MelvaRo.Forms
                 tlp.Controls.Add(flpButtons);
 
             }
-            string str4 = "Access to Calrivan application folder is restricted. Please contact your system administrator and request him to grant full privileges to the Calrivan application folder.";
-            if (strtemp1 == str4)
+            if (strtemp1 == "Access to Calrivan application folder is restricted. Please contact your system administrator and request him to grant full privileges to the Calrivan application folder.")
             {
                 tlp.Controls.Clear();
                 objMessageBox.Size = new System.Drawing.Size(350, 170);
@@ -397,8 +392,7 @@ namespace MelvaRo.Forms
             }
             // This text includes the current project file path, so it matches only a message built
             // from that same path.
-            string str5 = "It is Used by another user The process cannot access the file '" + melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.sProjectFilePath + "' because it is being used by another process.";
-            if (strtemp1 == str5)
+            if (strtemp1 == "It is Used by another user The process cannot access the file '" + melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.sProjectFilePath + "' because it is being used by another process.")
             {
                 tlp.Controls.Clear();
                 objMessageBox.Size = new System.Drawing.Size(350, 210);
@@ -409,8 +403,7 @@ namespace MelvaRo.Forms
                 tlp.Controls.Add(tlpMessagePanel);
                 tlp.Controls.Add(flpButtons);
             }
-            string str6 = "File contains configurations created using application version prior to v1.0.0 dated 3/Oct/2012 cannot be imported.";
-            if (strtemp1 == str6)
+            if (strtemp1 == "File contains configurations created using application version prior to v1.0.0 dated 3/Oct/2012 cannot be imported.")
             {
                 tlp.Controls.Clear();
                 objMessageBox.Size = new System.Drawing.Size(350, 170);
@@ -424,8 +417,7 @@ namespace MelvaRo.Forms
 
             // String equality is ordinal, so the typographic quote characters in these texts must
             // match the caller's string exactly.
-            string str7 = "Check Pressure drop data. The Max P2 value must be -14.6 Psig”. You must decrease the dp value or increase the P2.";
-            if (strtemp1 == str7)
+            if (strtemp1 == "Check Pressure drop data. The Max P2 value must be -14.6 Psig”. You must decrease the dp value or increase the P2.")
             {
                 tlp.Controls.Clear();
                 objMessageBox.Size = new System.Drawing.Size(350, 170);
@@ -436,8 +428,7 @@ namespace MelvaRo.Forms
                 tlp.Controls.Add(tlpMessagePanel);
                 tlp.Controls.Add(flpButtons);
             }
-        string str8 = "File contains configurations created using application version prior to v1.0.0 dated 3/Oct/2012 cannot be imported.";
-        if (strtemp1 == str8)
+        if (strtemp1 == "File contains configurations created using application version prior to v1.0.0 dated 3/Oct/2012 cannot be imported.")
         {
             tlp.Controls.Clear();
             objMessageBox.Size = new System.Drawing.Size(350, 170);
@@ -451,8 +442,7 @@ namespace MelvaRo.Forms
 
         // This text uses bare \n breaks rather than CRLF, so it goes through the length-based
         // branch, which leaves strtemp1 equal to the full text and lets this match work.
-        string str9 = "Project created using application version\nprior to v1.0.0 dated 3/Oct/2012 cannot\nbe opened.";
-        if (strtemp1 == str9)
+        if (strtemp1 == "Project created using application version\nprior to v1.0.0 dated 3/Oct/2012 cannot\nbe opened.")
         {
             tlp.Controls.Clear();
             objMessageBox.Size = new System.Drawing.Size(350, 160);
@@ -462,8 +452,7 @@ namespace MelvaRo.Forms
             tlp.Controls.Add(tlpMessagePanel);
             tlp.Controls.Add(flpButtons);
         }
-        string str10 = "“Max allowable Shutoff and Differential pressures Exceeds the limit” Would you like to continue..";
-        if(strtemp1==str10)
+        if(strtemp1=="“Max allowable Shutoff and Differential pressures Exceeds the limit” Would you like to continue..")
             {
             tlp.Controls.Clear();
             objMessageBox.Size = new System.Drawing.Size(350, 160);
