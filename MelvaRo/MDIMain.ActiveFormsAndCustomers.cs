@@ -39,10 +39,10 @@ namespace MelvaRo
                 DataTable dtNewTable = clsObjectClass.objclsCommon.FillDataTable(sQuery, sConnString);
 
                 int count = dtExistingTable.Columns.Count;
-                int count2 = dtNewTable.Columns.Count;
+                int newCount = dtNewTable.Columns.Count;
                 // Every template column is checked against the working table, whether or not
                 // the column counts differ.
-                if (count2 > 0)
+                if (newCount > 0)
                 {
                     bool Finder = false;
                     for (int iCounter = 0; iCounter < dtNewTable.Columns.Count; iCounter++)
@@ -340,8 +340,8 @@ namespace MelvaRo
                         }
                     }
                     IsConfigurationSaved = false;
-                    string Temp_Status = melvoLin.ValveConfigStore.Instance().GlobalDataSet.Tables["LineIndex"].Rows[0]["StatusChars"].ToString();
-                    setImagefromStatus(Temp_Status);
+                    string sStatusChars = melvoLin.ValveConfigStore.Instance().GlobalDataSet.Tables["LineIndex"].Rows[0]["StatusChars"].ToString();
+                    setImagefromStatus(sStatusChars);
                     EnableItemMenus();
                     EnableLinkLables();
                     BoldSSLinkLable();

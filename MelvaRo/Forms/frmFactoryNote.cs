@@ -433,9 +433,9 @@ namespace MelvaRo.Forms
                 {
 
                     int maxValue;
-                    string sql1;
-                    sql1 = " SELECT IIF(ISNULL(MAX(FactNotesID))=true,0,MAX(FactNotesID))+1 FROM FactoryNotes";
-                    maxValue = Convert.ToInt32(clsObjectClass.objclsCommon.GetQueryValue(sql1, clsObjectClass.objclmelvoLinVeriables.sMydocConnString));
+                    string sMaxIdQuery;
+                    sMaxIdQuery = " SELECT IIF(ISNULL(MAX(FactNotesID))=true,0,MAX(FactNotesID))+1 FROM FactoryNotes";
+                    maxValue = Convert.ToInt32(clsObjectClass.objclsCommon.GetQueryValue(sMaxIdQuery, clsObjectClass.objclmelvoLinVeriables.sMydocConnString));
 
                     sql = "INSERT INTO FactoryNotes( FactNotesID, GroupID,Title, Description, DateModified , IsCountUsed ) VALUES("
                     + maxValue.ToString() + ", " + GroupID.ToString() + ",'" + Title + "','" + Description + "','" + dtime.ToString() + "', " + iCountUsed.ToString() + ")";
@@ -649,8 +649,8 @@ namespace MelvaRo.Forms
                 }
                 if (txtFactoryNoteID.Text == "") txtFactoryNoteID.Text = "0";
                 sql = " SELECT COUNT(1) FROM   FactoryNotes WHERE  UCASE(TITLE)='" + txtTitle.Text.Trim().ToUpper().Replace("'", "''") + "' AND    FactNotesID<>" + txtFactoryNoteID.Text;
-                int ii = Convert.ToInt16(clsObjectClass.objclsCommon.GetQueryValue(sql, melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.sMydocConnString));
-                if (ii > 0)
+                int iSameTitleCount = Convert.ToInt16(clsObjectClass.objclsCommon.GetQueryValue(sql, melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.sMydocConnString));
+                if (iSameTitleCount > 0)
                 {
                     frmMsgBox.Show("Factory Note Title already exists...! ", frmMsgBox.Buttons.OK, frmMsgBox.Icons.Info);
                     txtTitle.Focus();                    

@@ -160,12 +160,12 @@ namespace MelvaRo.Forms
             grdTable = clsObjectClass.objclsCommon.FillDataTable(strQuery, clmelvoLinVeriables.objclmelvoLinVariables.sMydocConnString);
 
             string strTitle = "";
-            string Test = "";
+            string sStage = "";
             try
             {
-                Test = "start";
+                sStage = "start";
                 DataRow[] arr = grdTable.Select("FactNotesID >131 ");
-                Test = "find rows";
+                sStage = "find rows";
                 if (arr.Count() > 0)
                 {
                     foreach (DataRow row in arr)
@@ -173,19 +173,19 @@ namespace MelvaRo.Forms
                         strTitle = strTitle + "'" + row[4].ToString().Replace("'", "''") + "',";
                     }
                 }
-                Test = "row found";
+                sStage = "row found";
                 strTitle = strTitle.Substring(0, (strTitle.Length == 0 ? 1 : strTitle.Length) - 1);
-                Test = "add title";
+                sStage = "add title";
                 if (strTitle != string.Empty)
                 {
-                    Test = "query";
+                    sStage = "query";
                     strTitle = "And ItemFactoryNotes.Title Not IN(" + strTitle + ")";
                 }
-                Test = "End";
+                sStage = "End";
             }
             catch (Exception ex)
             {
-                frmMsgBox.Show("frmItemFactoryNotes : CreateGridDatatable - " + ex.Message + Test, frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
+                frmMsgBox.Show("frmItemFactoryNotes : CreateGridDatatable - " + ex.Message + sStage, frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
             }
 
             strQuery = "SELECT  groupID, '' as Category,'',FactNotesID,Title,Description FROM ItemFactoryNotes "

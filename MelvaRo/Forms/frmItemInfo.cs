@@ -1023,16 +1023,16 @@ namespace MelvaRo.Forms
                             string sLineItemDescSub = txtItemDesc.Text;
                             sLineItemDescSub = (sLineItemDescSub.Split('#'))[0].ToString();
                             int iStart = melvoLin.ValveConfigStore.Instance().LineItemDescription.IndexOf("[");
-                            string sS = melvoLin.ValveConfigStore.Instance().LineItemDescription.Remove(0, iStart - 1);
-                            iStart = sS.IndexOf("]");
-                            sS = sS.Substring(0, iStart + 1);
-                            sLineItemDesc = "#" + irank.ToString() + sS + " " +sLineItemDescSub;
+                            string sBracketedPart = melvoLin.ValveConfigStore.Instance().LineItemDescription.Remove(0, iStart - 1);
+                            iStart = sBracketedPart.IndexOf("]");
+                            sBracketedPart = sBracketedPart.Substring(0, iStart + 1);
+                            sLineItemDesc = "#" + irank.ToString() + sBracketedPart + " " +sLineItemDescSub;
 
                             // Single quotes are doubled because the description is placed inside a
                             // quoted SQL literal.
-                            string strQuery1 = sLineItemDesc.Replace("'", "''");
+                            string sEscapedLineItemDesc = sLineItemDesc.Replace("'", "''");
 
-                            strQuery = "Update LineIndex set LineItemDescription='" + strQuery1 + "',Rank =" + irank.ToString() + " Where LineItemID =" + melvoLin.ValveConfigStore.Instance().CurrentLineItem.ToString();
+                            strQuery = "Update LineIndex set LineItemDescription='" + sEscapedLineItemDesc + "',Rank =" + irank.ToString() + " Where LineItemID =" + melvoLin.ValveConfigStore.Instance().CurrentLineItem.ToString();
                             clsObjectClass.objclsCommon.ExecuteQuery(strQuery, melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.sProjectConnString);
 
                             melvoLin.ValveConfigStore.Instance().Rank = irank;

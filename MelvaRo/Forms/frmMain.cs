@@ -198,11 +198,11 @@ namespace MelvaRo.Forms
             {
                
                 // The tag is value name, backslash, full path, as BuildMruMenu writes it; for
-                // 3\C:\Proj\Plant.ssp the prefix iTemp is "3", iFileId becomes 2 and SelectedFile
+                // 3\C:\Proj\Plant.ssp the prefix sValueName is "3", iFileId becomes 2 and SelectedFile
                 // ends as C:\Proj\Plant.ssp.
                 SelectedFile = sTag;
-                string iTemp = SelectedFile.Substring(0, SelectedFile.IndexOf("\\"));
-                iFileId = iTemp.Length + 1;
+                string sValueName = SelectedFile.Substring(0, SelectedFile.IndexOf("\\"));
+                iFileId = sValueName.Length + 1;
                 SelectedFile = SelectedFile.Remove(0, iFileId);
                 if (File.Exists(SelectedFile))
                 {
@@ -245,7 +245,7 @@ namespace MelvaRo.Forms
                     // the rest are renumbered and the links rebuilt; the form stays open because
                     // DialogResult is not set on this path.
                     frmMsgBox.Show("File does not Exist.", frmMsgBox.Buttons.OK, frmMsgBox.Icons.Info);
-                    RemoveInvalidReference(iTemp);
+                    RemoveInvalidReference(sValueName);
                     return;
                 }
                 // Setting DialogResult closes a form shown with ShowDialog and reports OK to its
