@@ -200,7 +200,7 @@ namespace MelvaRo.Classes
 
             int.TryParse(clsObjectClass.objfrmProjectInfo.txtReqDelivery.Text.Trim(), out sReqDelivery);
       
-            CustomerName = Convert.ToString(clsObjectClass.objfrmProjectInfo.cboCustomerName.Text).Replace("'", "''");
+            CustomerName = clsObjectClass.objfrmProjectInfo.cboCustomerName.Text.Replace("'", "''");
             CustomerID = Convert.ToInt32(clsObjectClass.objfrmProjectInfo.cboCustomerName.SelectedValue); 
             Email = clsObjectClass.objfrmProjectInfo.txtEmail.Text.Trim().Replace("'", "''");
             PhoneNumber = clsObjectClass.objfrmProjectInfo.txtPhoneNumber.Text.Trim().Replace("'", "''");

@@ -472,11 +472,11 @@ namespace MelvaRo.Forms
             if (cboCountry.SelectedIndex == 0)
             {
                 cboCountry.SelectedText = "";
-                Country = Convert.ToString(cboCountry.SelectedText);
+                Country = cboCountry.SelectedText;
             }
             else
             {
-                Country = Convert.ToString(cboCountry.Text);
+                Country = cboCountry.Text;
             }
             // With no selection SelectedValue is null, and Convert.ToInt32 turns that into 0.
             CountryID = Convert.ToInt32(cboCountry.SelectedValue);
@@ -495,9 +495,9 @@ namespace MelvaRo.Forms
                 if (cboCountry.Text == "Custom")
                     Country = txtCountry.Text;
                 else if (cboCountry.SelectedIndex == 0)
-                    Country = Convert.ToString(cboCountry.SelectedText);
+                    Country = cboCountry.SelectedText;
                 else
-                    Country = Convert.ToString(cboCountry.Text);
+                    Country = cboCountry.Text;
 
 
                 #region Insert statement
@@ -718,14 +718,14 @@ namespace MelvaRo.Forms
                 // customerID 0 takes the insert branch; every other value updates that key.
                 if (Convert.ToString(customerID) == "" || Convert.ToString(customerID) == "0")
                 {
-                    if (!SaveCustomerData(0, txtCustomerName.Text, txtEmail.Text, txtPhoneNo.Text, txtFaxNo.Text, txtAddress.Text, Convert.ToString(cboCountry.Text), CountryID))
+                    if (!SaveCustomerData(0, txtCustomerName.Text, txtEmail.Text, txtPhoneNo.Text, txtFaxNo.Text, txtAddress.Text, cboCountry.Text, CountryID))
                         return;
                     ClearTextData();
                     txtCustomerName.Focus();
                 }
                 else
                 {
-                    if (!SaveCustomerData(Convert.ToInt32(customerID), txtCustomerName.Text, txtEmail.Text, txtPhoneNo.Text, txtFaxNo.Text, txtAddress.Text, Convert.ToString(cboCountry.Text), CountryID))
+                    if (!SaveCustomerData(customerID, txtCustomerName.Text, txtEmail.Text, txtPhoneNo.Text, txtFaxNo.Text, txtAddress.Text, cboCountry.Text, CountryID))
                         return;
                     ClearTextData();
                     txtCustomerName.Focus();

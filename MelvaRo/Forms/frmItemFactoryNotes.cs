@@ -230,11 +230,11 @@ namespace MelvaRo.Forms
         {
             bool b = Convert.ToBoolean(grdItemFactoryNotes[grdItemFactoryNotes.Row, (int)(e_GridColName.chkBox)]);
             int iCheckIndex = Convert.ToInt32(grdItemFactoryNotes[grdItemFactoryNotes.Row, (int)(e_GridColName.FactNotesID)]);
-            if (Convert.ToInt32(iCheckIndex) > 131)
+            if (iCheckIndex > 131)
             {
                 CountCustomFactoryNodeChecked++;
             }
-            if (Convert.ToInt32(iCheckIndex) > 131 && b == true)
+            if (iCheckIndex > 131 && b == true)
             {
                 MDIMain mDIMain = (MDIMain)this.ParentForm;
                 mDIMain.SetImageStatus(MDIMain.EnumSetImageFor.FactoryNotes, 2);
@@ -246,7 +246,7 @@ namespace MelvaRo.Forms
             int iCheckIndex = Convert.ToInt32(grdItemFactoryNotes[grdItemFactoryNotes.Row, (int)(e_GridColName.FactNotesID)]);
             bool b = Convert.ToBoolean(grdItemFactoryNotes[grdItemFactoryNotes.Row, 2]);
 
-            if (Convert.ToInt32(iCheckIndex) > 131 && b == false)
+            if (iCheckIndex > 131 && b == false)
             {
                 CountCustomFactoryNodeChecked--;
             }

@@ -1444,7 +1444,7 @@ namespace MelvaRo.Forms
                 }
 
                 clsObjectClass.objclsProjectInfo.CustomarID = Convert.ToInt32(cboCustomerName.SelectedValue);
-                CustomarName = Convert.ToString(cboCustomerName.Text);
+                CustomarName = cboCustomerName.Text;
 
                 clsObjectClass.objclsProjectInfo.UP_UserName = txtContactName.Text.Trim().Replace("'", "''");
                 clsObjectClass.objclsProjectInfo.UP_CompanyName = txtCompanyName.Text.Trim().Replace("'", "''");

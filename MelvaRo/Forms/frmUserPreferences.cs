@@ -811,7 +811,7 @@ namespace MelvaRo.Forms
             UP_MaxOpening = Convert.ToDouble(txtMaxOpening.Text);
             UP_OutletVelocity = Convert.ToString(cboOutletVelocity.SelectedValue);
             UP_VapourPressure = Convert.ToString(cboVapourPressure.SelectedValue);
-            UP_CheckOrder = Convert.ToInt32(objclmelvoLinVeriables.CheckOrder);
+            UP_CheckOrder = objclmelvoLinVeriables.CheckOrder;
 
             string strInsertQry = string.Empty;
             OleDbConnection myConnection = new OleDbConnection(melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.sProjectConnString);
@@ -1304,7 +1304,7 @@ namespace MelvaRo.Forms
                         Convert.ToDouble(clsObjectClass.objfrmUserPreferences.txtAllowSpl.Text),
                         Convert.ToInt32(Convert.ToString(cboOpening.SelectedValue)),
                         (txtUserName.Text), (txtCompanyName.Text), (txtUserPhone.Text),
-                        Convert.ToString(clsObjectClass.objfrmUserPreferences.txtUserEmail.Text),
+                        clsObjectClass.objfrmUserPreferences.txtUserEmail.Text,
                         Convert.ToString(clsObjectClass.objfrmUserPreferences.cboUserLocation.SelectedValue), Convert.ToString(cboPipeSizeUnit.SelectedValue), Convert.ToInt32(cboActuatorUnit.SelectedValue), txtCustomLocation.Text, Convert.ToDouble(txtMinOpening.Text), Convert.ToDouble(txtMaxOpening.Text), Convert.ToString(cboOutletVelocity.SelectedValue), Convert.ToString(cboVapourPressure.SelectedValue), objclmelvoLinVeriables.CheckOrder);
                 }
                 // Checked after the user save; a failure there is reported inside that method and
