@@ -1021,7 +1021,7 @@ namespace MelvaRo.Forms
                             // A", cutting through "]" gives " [V-101]", and the result is "#7
                             // [V-101] Valve A".
                             string sLineItemDescSub = txtItemDesc.Text;
-                            sLineItemDescSub = (sLineItemDescSub.Split('#'))[0].ToString();
+                            sLineItemDescSub = (sLineItemDescSub.Split('#'))[0];
                             int iStart = melvoLin.ValveConfigStore.Instance().LineItemDescription.IndexOf("[");
                             string sBracketedPart = melvoLin.ValveConfigStore.Instance().LineItemDescription.Remove(0, iStart - 1);
                             iStart = sBracketedPart.IndexOf("]");

@@ -735,7 +735,7 @@ namespace MelvaRo.Forms
                         return;
                     }
 
-                    SelectedFileName = fileInfo.Name.ToString();
+                    SelectedFileName = fileInfo.Name;
                     SelectedFilePath = fileInfo.Directory.ToString();
                     // For a folder at the drive root, Directory.ToString already ends with a
                     // backslash, so none is added: C:\ plus New.ssp gives C:\New.ssp, while
@@ -823,7 +823,7 @@ namespace MelvaRo.Forms
                     // The path is recorded in the recent list and G_sProjectFileName is set,
                     // extension removed, before the file's existence is checked below.
                     fileInfo = new FileInfo(openDialog.FileName);
-                    SelectedFileName = fileInfo.Name.ToString();
+                    SelectedFileName = fileInfo.Name;
                     SelectedFilePath = fileInfo.Directory.ToString();
                     SelectedFile = openDialog.FileName;
                     BuildMruRegistry(openDialog.FileName);
