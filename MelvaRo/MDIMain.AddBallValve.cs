@@ -34,10 +34,10 @@ namespace MelvaRo
                 // The date goes through the control and is read back, so the stored revision date
                 // is whatever the picker accepts. It is formatted with the invariant culture, for
                 // example "05-Mar-2024" regardless of locale.
-                DateTime dtpRevisionDate = System.DateTime.Today;
-                clsObjectClass.objfrmItemInfo.dtpRevisionDate.Value = dtpRevisionDate;
-                dtpRevisionDate = clsObjectClass.objfrmItemInfo.dtpRevisionDate.Value;
-                ValveConfigStore.Instance().RevisionDate = dtpRevisionDate.ToString("dd-MMM-yyyy", CultureInfo.InvariantCulture); //Revision date
+                DateTime dRevisionDate = System.DateTime.Today;
+                clsObjectClass.objfrmItemInfo.dtpRevisionDate.Value = dRevisionDate;
+                dRevisionDate = clsObjectClass.objfrmItemInfo.dtpRevisionDate.Value;
+                ValveConfigStore.Instance().RevisionDate = dRevisionDate.ToString("dd-MMM-yyyy", CultureInfo.InvariantCulture); //Revision date
                 cboBrand.Enabled = true;
 
                 if(!clsObjectClass.objfrmProjectInfo.checkCustomValues())

@@ -138,9 +138,9 @@ namespace MelvaRo
                                 // The tree lookup uses the trimmed LineItemDescription as the node
                                 // key. If no node has that key, the indexer returns null and .Text
                                 // throws, which the catch below reports.
-                                DialogResult dlt = frmMsgBox.Show("Do you want to save " + "'" + tvw_ProjInfo.Nodes[0].Nodes[ValveConfigStore.Instance().LineItemDescription.Trim()].Text + "' ?", frmMsgBox.Buttons.YesNo, frmMsgBox.Icons.Question);
+                                DialogResult drMessage = frmMsgBox.Show("Do you want to save " + "'" + tvw_ProjInfo.Nodes[0].Nodes[ValveConfigStore.Instance().LineItemDescription.Trim()].Text + "' ?", frmMsgBox.Buttons.YesNo, frmMsgBox.Icons.Question);
 
-                                if (dlt == DialogResult.Yes)
+                                if (drMessage == DialogResult.Yes)
                                 {
 
                                     if (cboCalculationType.DataSource != null)
@@ -154,7 +154,7 @@ namespace MelvaRo
                                     saveToolStripMenuItem_Click();
 
                                 }
-                                else if (dlt == DialogResult.No)
+                                else if (drMessage == DialogResult.No)
                                 {
                                     // Answering No discards graph rows and the tree node of an
                                     // item whose status check is false. The inner
@@ -182,7 +182,7 @@ namespace MelvaRo
                                             tvw_ProjInfo.Nodes[0].Nodes[ValveConfigStore.Instance().LineItemDescription.Trim()].Remove();
                                     }
                                 }
-                                else if (dlt == DialogResult.Cancel)
+                                else if (drMessage == DialogResult.Cancel)
                                 {
                                     return;
                                 }

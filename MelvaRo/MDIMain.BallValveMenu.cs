@@ -34,10 +34,10 @@ namespace MelvaRo
                 // The revision date is set on the Item Info picker and then read back, so the
                 // stored string always matches what the picker shows.
                 clsObjectClass.objfrmItemInfo.dtpRevisionDate.Value = dCurrentDate;
-                DateTime strRevDate = clsObjectClass.objfrmItemInfo.dtpRevisionDate.Value;
+                DateTime dRevDate = clsObjectClass.objfrmItemInfo.dtpRevisionDate.Value;
                 // The invariant culture keeps the month abbreviation in English whatever the
                 // Windows locale is, for example "07-Jan-2000".
-                ValveConfigStore.Instance().RevisionDate = strRevDate.ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
+                ValveConfigStore.Instance().RevisionDate = dRevDate.ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
                 // To refresh Project Info Screen while closing.
                 if (ValveConfigStore.Instance().CurrentFormName == "frmProjectInfo")
                 {
@@ -162,8 +162,8 @@ namespace MelvaRo
                                         // text. LineItemDescription must match it exactly after
                                         // trimming, or the lookup returns null.
                                         string strCaption = "Do you want to save '" + tvw_ProjInfo.Nodes[0].Nodes[ValveConfigStore.Instance().LineItemDescription.Trim()].Text + "' ?";
-                                        DialogResult iMassage = frmMsgBox.Show(strCaption, frmMsgBox.Buttons.YesNo, frmMsgBox.Icons.Question);
-                                        if (iMassage == DialogResult.Yes)
+                                        DialogResult drMessage = frmMsgBox.Show(strCaption, frmMsgBox.Buttons.YesNo, frmMsgBox.Icons.Question);
+                                        if (drMessage == DialogResult.Yes)
                                         {
                                             if (cboCalculationType.DataSource != null)
                                             {
@@ -176,7 +176,7 @@ namespace MelvaRo
                                             // Save the Line item data.
                                             saveToolStripMenuItem_Click();
                                         }
-                                        else if (iMassage == DialogResult.No)
+                                        else if (drMessage == DialogResult.No)
                                         {
                                             //' To chk for Lineitem ID is there are to delete the LineItem which in not stored in DB
                                             if (ValveConfigStore.Instance().CurrentLineItem != 0 && GetLineItemStatus() == false)
@@ -209,7 +209,7 @@ namespace MelvaRo
                                                 }
                                             }
                                         }
-                                        else if (iMassage == DialogResult.Cancel)
+                                        else if (drMessage == DialogResult.Cancel)
                                         {
                                             // Cancel abandons creation and leaves the current item
                                             // and tree as they were.

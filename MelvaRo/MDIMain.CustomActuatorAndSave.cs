@@ -156,7 +156,7 @@ namespace MelvaRo
                 }
 
                 sQuery = "Select MAX(LineItemID) FROM LineIndex";
-                int lICount = Convert.ToInt32((clsObjectClass.objclsCommon.GetQueryValue(sQuery, oleConn) == DBNull.Value ? 0 : clsObjectClass.objclsCommon.GetQueryValue(sQuery, oleConn)));
+                int maxLineItemID = Convert.ToInt32((clsObjectClass.objclsCommon.GetQueryValue(sQuery, oleConn) == DBNull.Value ? 0 : clsObjectClass.objclsCommon.GetQueryValue(sQuery, oleConn)));
                 oleConn.Close();
 
                 sQuery = "Select MAX(Rank) FROM LineIndex";
@@ -164,19 +164,19 @@ namespace MelvaRo
                 melvoLin.ValveConfigStore.Instance().Rank = maxRank + 1;
 
 
-                string str = "Item#" + (maxRank + 1) + "-[0]";
+                string nodeName = "Item#" + (maxRank + 1) + "-[0]";
 
                 System.Windows.Forms.TreeNode node = new System.Windows.Forms.TreeNode();
-                node.Text = str;
-                node.Name = str;
+                node.Text = nodeName;
+                node.Name = nodeName;
 
-                sPriviousNode = str;
+                sPriviousNode = nodeName;
 
                 tvw_ProjInfo.Nodes[0].Nodes.Add(node);
-                tvw_ProjInfo.Nodes[0].Nodes[str].ContextMenuStrip = ctxtLineItem;
+                tvw_ProjInfo.Nodes[0].Nodes[nodeName].ContextMenuStrip = ctxtLineItem;
 
-                melvoLin.ValveConfigStore.Instance().CurrentLineItem = lICount + 1;
-                melvoLin.ValveConfigStore.Instance().LineItemDescription = str.Trim();
+                melvoLin.ValveConfigStore.Instance().CurrentLineItem = maxLineItemID + 1;
+                melvoLin.ValveConfigStore.Instance().LineItemDescription = nodeName.Trim();
 
                 melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_iProductType = Convert.ToInt32(melvoLin.clmelvoLinVeriables.e_Products.Triple_Offset);
 
@@ -288,16 +288,16 @@ namespace MelvaRo
                     }
                 }
 
-                string str = "Item#1-[0]";
+                string nodeName = "Item#1-[0]";
 
                 System.Windows.Forms.TreeNode node = new System.Windows.Forms.TreeNode();
-                node.Name = str;
-                node.Text = str;
+                node.Name = nodeName;
+                node.Text = nodeName;
 
-                sPriviousNode = str;
+                sPriviousNode = nodeName;
 
                 tvw_ProjInfo.Nodes[0].Nodes.Add(node);
-                tvw_ProjInfo.Nodes[0].Nodes[str].ContextMenuStrip = ctxtLineItem;
+                tvw_ProjInfo.Nodes[0].Nodes[nodeName].ContextMenuStrip = ctxtLineItem;
 
                 melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_iProductType = Convert.ToInt32(melvoLin.clmelvoLinVeriables.e_Products.Triple_Offset);
 
@@ -306,7 +306,7 @@ namespace MelvaRo
                 melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_bIsNavigating = false;
 
                 melvoLin.ValveConfigStore.Instance().CurrentLineItem = 1;
-                melvoLin.ValveConfigStore.Instance().LineItemDescription = str.Trim();
+                melvoLin.ValveConfigStore.Instance().LineItemDescription = nodeName.Trim();
 
                 melvoLin.ValveConfigStore.Instance().LineItemGUID = Guid.NewGuid().ToString();
 
@@ -333,8 +333,8 @@ namespace MelvaRo
 
 
                 /***********  Set Status **********/
-                tvw_ProjInfo.Nodes[0].Nodes[str].SelectedImageIndex = 1;
-                tvw_ProjInfo.Nodes[0].Nodes[str].ImageIndex = 1;
+                tvw_ProjInfo.Nodes[0].Nodes[nodeName].SelectedImageIndex = 1;
+                tvw_ProjInfo.Nodes[0].Nodes[nodeName].ImageIndex = 1;
                 melvoLin.ValveConfigStore.Instance().ConfigStatus = InvalidateLineItem();
 
                 clsObjectClass.objfrmItemInfo.Hide();

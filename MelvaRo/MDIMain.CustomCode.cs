@@ -39,7 +39,7 @@ namespace MelvaRo
             tvw_ProjInfo.Nodes[0].Nodes[0].ContextMenuStrip = ctxtLineItem;
             // Install folder. The Database subfolder here is the source that the per-user template
             // copies are made from.
-            string strProds = System.IO.Path.GetDirectoryName(Application.ExecutablePath);
+            string strAppDir = System.IO.Path.GetDirectoryName(Application.ExecutablePath);
             string appDbPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             // Per-user working copies live under Documents\CalrivanDefault. They are copied from
             // the install folder only when missing, so user edits survive between runs, except for
@@ -48,11 +48,11 @@ namespace MelvaRo
                 Directory.CreateDirectory(appDbPath + @"\CalrivanDefault");
             if (System.IO.File.Exists(appDbPath + @"\CalrivanDefault" + @"\Default.mdb") == false)
             {
-                System.IO.File.Copy(strProds + @"\Database" + @"\Default.mdb", appDbPath + @"\CalrivanDefault" + @"\Default.mdb");
+                System.IO.File.Copy(strAppDir + @"\Database" + @"\Default.mdb", appDbPath + @"\CalrivanDefault" + @"\Default.mdb");
             }
             if (System.IO.File.Exists(appDbPath + @"\CalrivanDefault" + @"\CalrivanTemplate.mdb") == false)
             {
-                System.IO.File.Copy(strProds + @"\Database" + @"\CalrivanTemplate.mdb", appDbPath + @"\CalrivanDefault" + @"\CalrivanTemplate.mdb");
+                System.IO.File.Copy(strAppDir + @"\Database" + @"\CalrivanTemplate.mdb", appDbPath + @"\CalrivanDefault" + @"\CalrivanTemplate.mdb");
             }
             if (Directory.Exists(appDbPath + @"\CalrivanDefault\Upgradation_Backup") == false)
                 Directory.CreateDirectory(appDbPath + @"\CalrivanDefault\Upgradation_Backup");
@@ -383,11 +383,11 @@ namespace MelvaRo
                     if (File.Exists(appDbPath + @"\CalrivanDefault" + @"\CalrivanTemplate.mdb"))
                         {
                         File.Delete(appDbPath + @"\CalrivanDefault" + @"\CalrivanTemplate.mdb");
-                       System.IO.File.Copy(strProds + @"\Database" + @"\CalrivanTemplate.mdb", appDbPath + @"\CalrivanDefault" + @"\CalrivanTemplate.mdb");
+                       System.IO.File.Copy(strAppDir + @"\Database" + @"\CalrivanTemplate.mdb", appDbPath + @"\CalrivanDefault" + @"\CalrivanTemplate.mdb");
                         }
                     else if (File.Exists(appDbPath + @"\CalrivanDefault" + @"\CalrivanTemplate.mdb") == false)
                     {
-                        System.IO.File.Copy(strProds + @"\Database" + @"\CalrivanTemplate.mdb", appDbPath + @"\CalrivanDefault" + @"\CalrivanTemplate.mdb");
+                        System.IO.File.Copy(strAppDir + @"\Database" + @"\CalrivanTemplate.mdb", appDbPath + @"\CalrivanDefault" + @"\CalrivanTemplate.mdb");
                     }
                 }
             }              
