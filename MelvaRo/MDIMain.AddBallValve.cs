@@ -495,7 +495,6 @@ namespace MelvaRo
                 // The last node is selected again after both branches, so the new item stays
                 // focused whichever branch ran.
                 tvw_ProjInfo.SelectedNode = tvw_ProjInfo.Nodes[0].Nodes[tvw_ProjInfo.Nodes[0].Nodes.Count - 1];
-                int Recno = ValveConfigStore.Instance().CurrentLineItem;
                 BoldSSLinkLable();
                 picBrand.Image = Resources.Cydetra_Logo;
                 ValveConfigStore.Instance().ProductID = 101;
