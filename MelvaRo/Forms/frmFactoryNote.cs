@@ -524,32 +524,32 @@ namespace MelvaRo.Forms
                 MelvaRo.Classes.clsProjetcInfo clsPrjInfo = new MelvaRo.Classes.clsProjetcInfo();
                 grdFactoryNotes.DataSource = dtLItem.Copy();
                 grdFactoryNotes.FetchRowStyles = true;
-                grdFactoryNotes.Splits[0].DisplayColumns[0].Visible = false;
-                grdFactoryNotes.Splits[0].DisplayColumns[1].Visible = false;
+                grdFactoryNotes.Splits[0].DisplayColumns[(int)e_FactoryNotes.FactNotesID].Visible = false;
+                grdFactoryNotes.Splits[0].DisplayColumns[(int)e_FactoryNotes.GroupID].Visible = false;
                 grdFactoryNotes.Splits[0].DisplayColumns[(int)e_FactoryNotes.GroupDesc].Locked = true;
                 grdFactoryNotes.Splits[0].DisplayColumns[(int)e_FactoryNotes.Title].Locked = true;
                 grdFactoryNotes.Splits[0].DisplayColumns[(int)e_FactoryNotes.Description].Locked = true;
                 grdFactoryNotes.Splits[0].DisplayColumns[(int)e_FactoryNotes.GroupID].Locked = true;
                 grdFactoryNotes.Splits[0].DisplayColumns[(int)e_FactoryNotes.FactNotesID].Locked = true;
-                grdFactoryNotes.Splits[0].DisplayColumns[2].Merge = C1.Win.C1TrueDBGrid.ColumnMergeEnum.Restricted;
+                grdFactoryNotes.Splits[0].DisplayColumns[(int)e_FactoryNotes.GroupDesc].Merge = C1.Win.C1TrueDBGrid.ColumnMergeEnum.Restricted;
                 for (int i = 0; i < grdFactoryNotes.Columns.Count; i++)
                 {
                     grdFactoryNotes.Splits[0].DisplayColumns[i].Style.HorizontalAlignment = C1.Win.C1TrueDBGrid.AlignHorzEnum.Justify;
                     grdFactoryNotes.Splits[0].DisplayColumns[i].HeadingStyle.HorizontalAlignment = C1.Win.C1TrueDBGrid.AlignHorzEnum.Center;
                     grdFactoryNotes.Splits[0].DisplayColumns[i].AllowSizing = false;
                 }
-                grdFactoryNotes.Splits[0].DisplayColumns[2].Style.HorizontalAlignment = C1.Win.C1TrueDBGrid.AlignHorzEnum.Center;
+                grdFactoryNotes.Splits[0].DisplayColumns[(int)e_FactoryNotes.GroupDesc].Style.HorizontalAlignment = C1.Win.C1TrueDBGrid.AlignHorzEnum.Center;
 
                 C1.Win.C1TrueDBGrid.Style styleEditorEnabled = new C1.Win.C1TrueDBGrid.Style();
                 styleEditorEnabled.BackColor = Color.White;
                 styleEditorEnabled.ForeColor = Color.Black;
-                grdFactoryNotes.Splits[0].DisplayColumns[2].AddCellStyle(C1.Win.C1TrueDBGrid.CellStyleFlag.MarqueeRow, styleEditorEnabled);
+                grdFactoryNotes.Splits[0].DisplayColumns[(int)e_FactoryNotes.GroupDesc].AddCellStyle(C1.Win.C1TrueDBGrid.CellStyleFlag.MarqueeRow, styleEditorEnabled);
 
                 C1.Win.C1TrueDBGrid.Style styleEditorDisabled = new C1.Win.C1TrueDBGrid.Style();
                 styleEditorDisabled.BackColor = Color.Silver;
                 styleEditorDisabled.ForeColor = Color.Black;
-                grdFactoryNotes.Splits[0].DisplayColumns[3].AddCellStyle(C1.Win.C1TrueDBGrid.CellStyleFlag.MarqueeRow, styleEditorDisabled);
-                grdFactoryNotes.Splits[0].DisplayColumns[4].AddCellStyle(C1.Win.C1TrueDBGrid.CellStyleFlag.MarqueeRow, styleEditorDisabled);
+                grdFactoryNotes.Splits[0].DisplayColumns[(int)e_FactoryNotes.Title].AddCellStyle(C1.Win.C1TrueDBGrid.CellStyleFlag.MarqueeRow, styleEditorDisabled);
+                grdFactoryNotes.Splits[0].DisplayColumns[(int)e_FactoryNotes.Description].AddCellStyle(C1.Win.C1TrueDBGrid.CellStyleFlag.MarqueeRow, styleEditorDisabled);
 
 
 

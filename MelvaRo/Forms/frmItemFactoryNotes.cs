@@ -244,7 +244,7 @@ namespace MelvaRo.Forms
         public void validateCustomFactNotes()
         {
             int iCheckIndex = Convert.ToInt32(grdItemFactoryNotes[grdItemFactoryNotes.Row, (int)(e_GridColName.FactNotesID)]);
-            bool b = Convert.ToBoolean(grdItemFactoryNotes[grdItemFactoryNotes.Row, 2]);
+            bool b = Convert.ToBoolean(grdItemFactoryNotes[grdItemFactoryNotes.Row, (int)e_GridColName.chkBox]);
 
             if (iCheckIndex > 131 && b == false)
             {
@@ -408,7 +408,7 @@ namespace MelvaRo.Forms
             {
                 if (isFactryNoadLoad)
                 {
-                    if ((grdItemFactoryNotes[grdItemFactoryNotes.Row, 2]).ToString() == "True" || (grdItemFactoryNotes[grdItemFactoryNotes.Row, 2]).ToString() == "true")
+                    if ((grdItemFactoryNotes[grdItemFactoryNotes.Row, (int)e_GridColName.chkBox]).ToString() == "True" || (grdItemFactoryNotes[grdItemFactoryNotes.Row, (int)e_GridColName.chkBox]).ToString() == "true")
                     {
                         bool bchkBox = Convert.ToBoolean(grdItemFactoryNotes[grdItemFactoryNotes.Row, (int)(e_GridColName.chkBox)]);
                         int iCheckIndex = Convert.ToInt32(grdItemFactoryNotes[grdItemFactoryNotes.Row, (int)(e_GridColName.FactNotesID)]);
@@ -425,7 +425,7 @@ namespace MelvaRo.Forms
                     }
                     else
                     {
-                        if (!clsObjectClass.objclmelvoLinVeriables.isFormFactoryNoteClosing || !(Convert.ToInt32(grdItemFactoryNotes[grdItemFactoryNotes.Row, 3]) > 131))
+                        if (!clsObjectClass.objclmelvoLinVeriables.isFormFactoryNoteClosing || !(Convert.ToInt32(grdItemFactoryNotes[grdItemFactoryNotes.Row, (int)e_GridColName.FactNotesID]) > 131))
                         {
                             txtRemarkFactoryNote.Text = "";
                         }
@@ -529,8 +529,8 @@ namespace MelvaRo.Forms
             if (!clsObjectClass.objclmelvoLinVeriables.isFormFactoryNoteClosing)
             {
                 ValveConfigStore.Instance().IsItemFactoryNoteChanged = true;
-                string str = (grdItemFactoryNotes[grdItemFactoryNotes.Row, 2]).ToString();
-                string str1 = (grdItemFactoryNotes[grdItemFactoryNotes.Row, 3]).ToString();
+                string str = (grdItemFactoryNotes[grdItemFactoryNotes.Row, (int)e_GridColName.chkBox]).ToString();
+                string str1 = (grdItemFactoryNotes[grdItemFactoryNotes.Row, (int)e_GridColName.FactNotesID]).ToString();
                 for (int i = 0; i < ValveConfigStore.Instance().dtFactoryNotes.Rows.Count; i++)
                 {
                     string iTitleid = ValveConfigStore.Instance().dtFactoryNotes.Rows[i]["TitleID"].ToString();
