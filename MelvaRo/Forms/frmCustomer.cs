@@ -271,7 +271,7 @@ namespace MelvaRo.Forms
             {
                 string sCaption = "";
                 string sWidth = "";
-                string sHeight = "";
+                string sDataWidth = "";
                 clsProjetcInfo objProjectInfo = new clsProjetcInfo();
                 // The grid gets its own copy, so disposing dtLItem at the end does not empty the
                 // grid.
@@ -298,9 +298,9 @@ namespace MelvaRo.Forms
                 // The captions follow the column order of the select query.
                 sCaption = "CustomerID,Customer Name,Email,Phone Number,Fax Number,Address,Country";
                 sWidth = "0,15,15,9,11, 11";
-                sHeight = "10,50,50,20,20,20";
+                sDataWidth = "10,50,50,20,20,20";
                 Application.DoEvents();
-                objProjectInfo.setXArrayTdb(grdCustomer, sCaption, sWidth, sHeight);
+                objProjectInfo.setXArrayTdb(grdCustomer, sCaption, sWidth, sDataWidth);
                 Application.DoEvents();
                 // Only the local reference is set to null; the caller's dt field still points to
                 // the disposed table.

@@ -530,11 +530,11 @@ namespace MelvaRo.Forms
             {
                 ValveConfigStore.Instance().IsItemFactoryNoteChanged = true;
                 string str = (grdItemFactoryNotes[grdItemFactoryNotes.Row, (int)e_GridColName.chkBox]).ToString();
-                string str1 = (grdItemFactoryNotes[grdItemFactoryNotes.Row, (int)e_GridColName.FactNotesID]).ToString();
+                string sFactNotesID = (grdItemFactoryNotes[grdItemFactoryNotes.Row, (int)e_GridColName.FactNotesID]).ToString();
                 for (int i = 0; i < ValveConfigStore.Instance().dtFactoryNotes.Rows.Count; i++)
                 {
-                    string iTitleid = ValveConfigStore.Instance().dtFactoryNotes.Rows[i]["TitleID"].ToString();
-                    if (str1 == iTitleid)
+                    string sTitleID = ValveConfigStore.Instance().dtFactoryNotes.Rows[i]["TitleID"].ToString();
+                    if (sFactNotesID == sTitleID)
                     {
                         ValveConfigStore.Instance().dtFactoryNotes.Rows[i]["Remarksv"] = txtRemarkFactoryNote.Text;
                         ValveConfigStore.Instance().dtFactoryNotes.AcceptChanges();

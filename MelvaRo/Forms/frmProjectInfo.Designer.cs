@@ -440,10 +440,10 @@ namespace MelvaRo.Forms
         {
             try
             {
-                string oii = "";
+                string sProcessIndex = "";
                 StringBuilder strToolTipText = new StringBuilder();
-                oii = Convert.ToString(cboProcess.SelectedIndex);
-                strToolTipText.AppendFormat("<div style='width:200px'><b>{0}</b><br>", cboProcess.Text.Trim(),oii);
+                sProcessIndex = Convert.ToString(cboProcess.SelectedIndex);
+                strToolTipText.AppendFormat("<div style='width:200px'><b>{0}</b><br>", cboProcess.Text.Trim(),sProcessIndex);
 
                 supValvetooltip.SetToolTip(cboProcess,cboProcess.Text);
 
@@ -1520,7 +1520,7 @@ namespace MelvaRo.Forms
                 DataTable dtProjInfo = new DataTable();
                 string sQuery = "";
                 DateTime Dt;
-                string strDot;
+                string sProjectDate;
 
                 if (sTableName == "Project_Info")
                 {
@@ -1534,9 +1534,9 @@ namespace MelvaRo.Forms
                         {
                             if (System.DateTime.TryParse(dtProjInfo.Rows[0]["ProjectDate"].ToString(), out Dt)) _dtUpdateDate = System.Convert.ToDateTime(dtProjInfo.Rows[0]["ProjectDate"].ToString());
                             else _dtUpdateDate = DateTime.Today;
-                            strDot = _dtUpdateDate.ToString("dd-MMM-yyyy");
+                            sProjectDate = _dtUpdateDate.ToString("dd-MMM-yyyy");
                             sQuery = "UPDATE Project_Info SET" +
-                                                            "ProjectDate = '" + strDot + "'";
+                                                            "ProjectDate = '" + sProjectDate + "'";
                         }
 
                         sQuery = "";
@@ -1545,9 +1545,9 @@ namespace MelvaRo.Forms
                     {
                         if (System.DateTime.TryParse(dtProjInfo.Rows[0]["ProjectDate"].ToString(), out Dt)) _dtUpdateDate = System.Convert.ToDateTime(dtProjInfo.Rows[0]["ProjectDate"].ToString());
                         else _dtUpdateDate = DateTime.Today;
-                        strDot = _dtUpdateDate.ToString("dd-MMM-yyyy");
+                        sProjectDate = _dtUpdateDate.ToString("dd-MMM-yyyy");
                         sQuery = "UPDATE Project_Info SET " +
-                                                        "ProjectDate = '" + strDot + "'";
+                                                        "ProjectDate = '" + sProjectDate + "'";
                         clsObjectClass.objclsCommon.ExecuteQuery(sQuery, clmelvoLinVeriables.objclmelvoLinVariables.GetProjectFilePath());
                     }
 

@@ -354,10 +354,10 @@ namespace MelvaRo.Forms
             {
                 clsObjectClass.clsCommon_Instance();
             }
-            int srecprofileCnt = Convert.ToInt32(objclsCommon.GetQueryValue(strPrjtCnt, melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.sProjectConnString));
+            int iProjectPrefCount = Convert.ToInt32(objclsCommon.GetQueryValue(strPrjtCnt, melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.sProjectConnString));
             // Zero project rows: the whole UserPreferences row is read with SELECT * and inserted
             // by InsertProjectInfo, so a new project starts with the user's defaults.
-            if (srecprofileCnt == 0)
+            if (iProjectPrefCount == 0)
             {
                 OleDbConnection myConnection = new OleDbConnection(melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.sMydocConnString);
                 string strQuery = "SELECT * From UserPreferences";
@@ -829,8 +829,8 @@ namespace MelvaRo.Forms
                     // Counted through the helper on its own connection, separate from
                     // myConnection.
                     string strCntQry = "SELECT COUNT(UP_PrefID) FROM ProjectPreferences";
-                    int Scnt = Convert.ToInt32(objclsCommon.GetQueryValue(strCntQry, melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.sProjectConnString));
-                    if (Scnt == 0)
+                    int iProjectPrefCount = Convert.ToInt32(objclsCommon.GetQueryValue(strCntQry, melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.sProjectConnString));
+                    if (iProjectPrefCount == 0)
                     {
                         // Next key is MAX + 1, with a null MAX treated as 0. Because this runs
                         // only when the count is 0, MAX is always null here and the new key is 1.
