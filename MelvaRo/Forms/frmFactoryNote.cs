@@ -164,7 +164,7 @@ namespace MelvaRo.Forms
                 int iCount = Convert.ToInt32(clsObjectClass.objclsCommon.GetQueryValue(sSQL, melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.sMydocConnString));
                 if (iCount > 0)
                 {
-                    DialogResult mdr = frmMsgBox.Show("Selected Factory Note cannot be deleted as it is associated with one or more line items.", frmMsgBox.Buttons.OK, frmMsgBox.Icons.Info);
+                    frmMsgBox.Show("Selected Factory Note cannot be deleted as it is associated with one or more line items.", frmMsgBox.Buttons.OK, frmMsgBox.Icons.Info);
                     return;
                 }
                 if (SelectFNoteData() == false) return;
