@@ -228,9 +228,9 @@ namespace MelvaRo.Forms
 					this.btnExit.Enabled = false;
                     for (int i = 0; i < 5; i++)
                     {
-                        LinkLabel linHp = (LinkLabel)this.pnlRecentLinks.Controls["lnkRecentProject" + (i + 1)];
-                        linHp.Enabled = false;
-                        linHp = null;
+                        LinkLabel lnkRecent = (LinkLabel)this.pnlRecentLinks.Controls["lnkRecentProject" + (i + 1)];
+                        lnkRecent.Enabled = false;
+                        lnkRecent = null;
                     }
                     lnkMoreProjects.Enabled = false;
                     lnkNewProject.Enabled = false;
@@ -296,15 +296,15 @@ namespace MelvaRo.Forms
                         ReadRegistryValue(ref MRUValue);
                         if (File.Exists(MRUValue.ToString()))
                         {
-                            LinkLabel linHp = (LinkLabel)this.pnlRecentLinks.Controls["lnkRecentProject" + (j + 1)];
+                            LinkLabel lnkRecent = (LinkLabel)this.pnlRecentLinks.Controls["lnkRecentProject" + (j + 1)];
                             j++;
-                            linHp.Visible = true;
+                            lnkRecent.Visible = true;
                             // The tag keeps the value name in front of the path, so LinkClick can
                             // open the file or, if the file has vanished, delete the right
                             // registry value; the text shows only the file name after the last
                             // backslash.
-                            linHp.Tag = Items[iMaxCount] + "\\" + MRUValue.ToString();
-                            linHp.Text = MRUValue.ToString().Substring(MRUValue.ToString().LastIndexOf("\\") + 1);
+                            lnkRecent.Tag = Items[iMaxCount] + "\\" + MRUValue.ToString();
+                            lnkRecent.Text = MRUValue.ToString().Substring(MRUValue.ToString().LastIndexOf("\\") + 1);
                         }
                     }
                 }
@@ -766,14 +766,14 @@ namespace MelvaRo.Forms
                 isNewProject = true;
                 // The project file starts as a copy of the template database kept in the Database
                 // folder under sDBPath; if the template is missing, nothing is copied.
-                string tPath = melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.sDBPath + @"\Database\CalrivanTemplate.mdb";
-                if (File.Exists(tPath))
+                string sTemplatePath = melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.sDBPath + @"\Database\CalrivanTemplate.mdb";
+                if (File.Exists(sTemplatePath))
                 {
                     // File.Copy without overwrite fails when the target exists, so an existing
                     // file at the chosen path is deleted first and replaced by a blank project.
                     if (File.Exists(this.SelectedFilePath + "\\" + this.SelectedFileName))
                         File.Delete(this.SelectedFilePath + "\\" + this.SelectedFileName);
-                    File.Copy(tPath, this.SelectedFilePath + "\\" + this.SelectedFileName);
+                    File.Copy(sTemplatePath, this.SelectedFilePath + "\\" + this.SelectedFileName);
                 }
                 else
                 {
