@@ -153,7 +153,7 @@ namespace MelvaRo
 
         public void SetFactNotesInvalid()
         {
-            SetImageStatus(EnumSetImageFor.FactoryNotes, 0);
+            SetImageStatus(EnumSetImageFor.FactoryNotes, EnumStatus.Invalid);
         }
         #endregion
 

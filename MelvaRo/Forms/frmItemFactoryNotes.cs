@@ -237,7 +237,7 @@ namespace MelvaRo.Forms
             if (iCheckIndex > 131 && b == true)
             {
                 MDIMain mDIMain = (MDIMain)this.ParentForm;
-                mDIMain.SetImageStatus(MDIMain.EnumSetImageFor.FactoryNotes, 2);
+                mDIMain.SetImageStatus(MDIMain.EnumSetImageFor.FactoryNotes, EnumStatus.Custom);
             }
         }
 
@@ -254,7 +254,7 @@ namespace MelvaRo.Forms
             if (CountCustomFactoryNodeChecked == 0)
             {
                 MDIMain mDIMain = (MDIMain)this.ParentForm;
-                mDIMain.SetImageStatus(MDIMain.EnumSetImageFor.FactoryNotes, 1);
+                mDIMain.SetImageStatus(MDIMain.EnumSetImageFor.FactoryNotes, EnumStatus.Valid);
             }
         }
 
@@ -561,7 +561,7 @@ namespace MelvaRo.Forms
                         if (Convert.ToInt32(grdItemFactoryNotes[i, 3]) > 131)
                         {
                             MDIMain mDIMain = (MDIMain)this.ParentForm;
-                            mDIMain.SetImageStatus(MDIMain.EnumSetImageFor.FactoryNotes, 2);
+                            mDIMain.SetImageStatus(MDIMain.EnumSetImageFor.FactoryNotes, EnumStatus.Custom);
                             isMDIImage = true;
                         }
                     }
@@ -569,7 +569,7 @@ namespace MelvaRo.Forms
                 if (!isMDIImage)
                 {
                     MDIMain mDIMain = (MDIMain)this.ParentForm;
-                    mDIMain.SetImageStatus(MDIMain.EnumSetImageFor.FactoryNotes, 1);
+                    mDIMain.SetImageStatus(MDIMain.EnumSetImageFor.FactoryNotes, EnumStatus.Valid);
                 }
             }
             txtRemarkFactoryNote.Text = string.Empty;
