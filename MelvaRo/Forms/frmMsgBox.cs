@@ -228,8 +228,7 @@ namespace MelvaRo.Forms
             // Every build starts the revision date at today. Once an earlier revision dialog has
             // attached the ValueChanged handler, this assignment runs the revision date check
             // whenever the value actually changes.
-            DateTime Date = DateTime.Today;
-            dateTimePickerRevisionDate.Value = Date;
+            dateTimePickerRevisionDate.Value = DateTime.Today;
             dateTimePickerRevisionDate.Height = 20;
             dateTimePickerRevisionDate.Width = 130;
             
@@ -865,8 +864,7 @@ namespace MelvaRo.Forms
                 lblRevisionComment.Visible = true;
                 txtRevisionComment.Visible = true;
                 dateTimePickerRevisionDate.Visible = true;
-                DateTime RDate = dateTimePickerRevisionDate.Value;
-                clsObjectClass.objfrmItemInfo.dtpRevisionDate.Value = RDate;
+                clsObjectClass.objfrmItemInfo.dtpRevisionDate.Value = dateTimePickerRevisionDate.Value;
             }
             else
             {
@@ -927,8 +925,7 @@ namespace MelvaRo.Forms
                     picInvalidteRevisionDate.Visible = true;
                     frmMsgBox.IsLoading = true;
                     frmMsgBox.btempdate = true;
-                    DateTime date = DateTime.Today.Date;
-                    dateTimePickerRevisionDate.Value = date;
+                    dateTimePickerRevisionDate.Value = DateTime.Today.Date;
                     frmMsgBox.IsLoading = false;
                 }
             }
