@@ -74,7 +74,7 @@ namespace MelvaRo.Forms
         /// Set when an invalid date was reset, so the CloseUp that follows keeps the warning shown;
         /// CloseUp clears it again.
         /// </summary>
-        public static bool btempdate = false;
+        public static bool bIsDateReset = false;
         #endregion
 
         #region Private Variables
@@ -920,25 +920,25 @@ namespace MelvaRo.Forms
                 }
                 else
                 {
-                    // An invalid date shows the warning and is replaced by today; btempdate tells
+                    // An invalid date shows the warning and is replaced by today; bIsDateReset tells
                     // CloseUp to leave the warning visible.
                     picInvalidteRevisionDate.Visible = true;
                     frmMsgBox.IsLoading = true;
-                    frmMsgBox.btempdate = true;
+                    frmMsgBox.bIsDateReset = true;
                     dateTimePickerRevisionDate.Value = DateTime.Today.Date;
                     frmMsgBox.IsLoading = false;
                 }
             }
         }
         /// <summary>
-        /// After a reset, the first CloseUp only clears btempdate; any other CloseUp hides the
+        /// After a reset, the first CloseUp only clears bIsDateReset; any other CloseUp hides the
         /// warning.
         /// </summary>
         private static void dateTimePickerRevisionDate_CloseUp(object sender, EventArgs e)
         {
-            if (btempdate)
+            if (bIsDateReset)
             {
-                btempdate = false;
+                bIsDateReset = false;
             }
             else
             {
