@@ -196,8 +196,7 @@ namespace MelvaRo
                 ValveConfigStore.Instance().Rank = 1;
                 ValveConfigStore.Instance().LineItemDescription = strLineItemDescrption.Trim();
 
-                // The double assignment stores 101 once, exactly as a single assignment would.
-                ValveConfigStore.Instance().ProductID = ValveConfigStore.Instance().ProductID = 101;
+                ValveConfigStore.Instance().ProductID = 101;
             }
             else
             {
