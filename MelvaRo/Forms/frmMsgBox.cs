@@ -139,7 +139,7 @@ namespace MelvaRo.Forms
             // Default line count; only the line-break branch below uses it.
             int Lines = 4;
             char[] ch = lblMessage.Text.ToCharArray();
-            string strtemp1 = lblMessage.Text;
+            string sMessagePart = lblMessage.Text;
             int j = 0;
 
             if (TextLength > 40 && lblMessage.Text.Contains("\r\n"))
@@ -148,15 +148,15 @@ namespace MelvaRo.Forms
 
                 for (int i = 0; i < TextLength; i++)
                 {
-                    // The guard uses j from the previous pass, and strtemp1 is cut from index i of
-                    // the full text, so after the loop strtemp1 holds only the last part scanned,
+                    // The guard uses j from the previous pass, and sMessagePart is cut from index i of
+                    // the full text, so after the loop sMessagePart holds only the last part scanned,
                     // not the whole message.
-                    if (j <= TextLength - 2 && strtemp1.Length > 2)
-                        strtemp1 = lblMessage.Text.Substring(i);
+                    if (j <= TextLength - 2 && sMessagePart.Length > 2)
+                        sMessagePart = lblMessage.Text.Substring(i);
 
-                    j = strtemp1.IndexOf("\r\n");
+                    j = sMessagePart.IndexOf("\r\n");
 
-                    if (j == -1 && strtemp1.Length < 40)
+                    if (j == -1 && sMessagePart.Length < 40)
                     {
                         break;
                     }
@@ -290,7 +290,7 @@ namespace MelvaRo.Forms
                 tlp.Controls.Add(tlpMessagePanel);
                 tlp.Controls.Add(flpButtons);
             }
-            else if (strtemp1 == "Existing Actuator Sizes cannot meet Required Torque. Try other Actuator Type or Consult Factory.")
+            else if (sMessagePart == "Existing Actuator Sizes cannot meet Required Torque. Try other Actuator Type or Consult Factory.")
             {
                 tlp.Controls.Clear();
                 objMessageBox.Size = new System.Drawing.Size(350, 170);
@@ -301,7 +301,7 @@ namespace MelvaRo.Forms
                 tlp.Controls.Add(tlpMessagePanel);
                 tlp.Controls.Add(flpButtons);
             }
-            else if (strtemp1.EndsWith("Actuator? "))
+            else if (sMessagePart.EndsWith("Actuator? "))
             {
                 tlp.Controls.Clear();
                 objMessageBox.Size = new System.Drawing.Size(350, 220);
@@ -312,7 +312,7 @@ namespace MelvaRo.Forms
                 tlp.Controls.Add(tlpMessagePanel);
                 tlp.Controls.Add(flpButtons);
             }
-            else if (strtemp1.Contains("If upgrade is successful and proper kindly delete the backup file"))
+            else if (sMessagePart.Contains("If upgrade is successful and proper kindly delete the backup file"))
             {
                 tlp.Controls.Clear();
                 objMessageBox.Size = new System.Drawing.Size(350, 250);
@@ -335,7 +335,7 @@ namespace MelvaRo.Forms
             }
             // The separate if blocks below run after the chain and override its layout when the
             // text matches exactly; each one also rebuilds tlp without the revision row.
-            if (strtemp1 == "Selected model is not in manufacturing range-Consult Factory .")
+            if (sMessagePart == "Selected model is not in manufacturing range-Consult Factory .")
             {
                 tlp.Controls.Clear();
                 objMessageBox.Size = new System.Drawing.Size(350, 160);
@@ -345,7 +345,7 @@ namespace MelvaRo.Forms
                 tlp.Controls.Add(tlpMessagePanel);
                 tlp.Controls.Add(flpButtons);
             }
-            if (strtemp1 == "Your current valve selection and all previous revisions will be lost. Do you want to continue?")
+            if (sMessagePart == "Your current valve selection and all previous revisions will be lost. Do you want to continue?")
             {
                 tlp.Controls.Clear();
                 objMessageBox.Size = new System.Drawing.Size(350, 170);
@@ -356,7 +356,7 @@ namespace MelvaRo.Forms
                 tlp.Controls.Add(flpButtons);
 
             }
-            if (strtemp1 == "The project file that you have selected to open has been created using an earlier application version.")
+            if (sMessagePart == "The project file that you have selected to open has been created using an earlier application version.")
             {
                 tlp.Controls.Clear();
                 objMessageBox.Size = new System.Drawing.Size(350, 170);
@@ -367,7 +367,7 @@ namespace MelvaRo.Forms
                 tlp.Controls.Add(flpButtons);
 
             }
-            if (strtemp1 == "MAST value is less for the selected stem. Please select alternate stem material to select actuator .")
+            if (sMessagePart == "MAST value is less for the selected stem. Please select alternate stem material to select actuator .")
             {
                 tlp.Controls.Clear();
                 objMessageBox.Size = new System.Drawing.Size(350, 170);
@@ -378,7 +378,7 @@ namespace MelvaRo.Forms
                 tlp.Controls.Add(flpButtons);
 
             }
-            if (strtemp1 == "Access to Calrivan application folder is restricted. Please contact your system administrator and request him to grant full privileges to the Calrivan application folder.")
+            if (sMessagePart == "Access to Calrivan application folder is restricted. Please contact your system administrator and request him to grant full privileges to the Calrivan application folder.")
             {
                 tlp.Controls.Clear();
                 objMessageBox.Size = new System.Drawing.Size(350, 170);
@@ -391,7 +391,7 @@ namespace MelvaRo.Forms
             }
             // This text includes the current project file path, so it matches only a message built
             // from that same path.
-            if (strtemp1 == "It is Used by another user The process cannot access the file '" + melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.sProjectFilePath + "' because it is being used by another process.")
+            if (sMessagePart == "It is Used by another user The process cannot access the file '" + melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.sProjectFilePath + "' because it is being used by another process.")
             {
                 tlp.Controls.Clear();
                 objMessageBox.Size = new System.Drawing.Size(350, 210);
@@ -402,7 +402,7 @@ namespace MelvaRo.Forms
                 tlp.Controls.Add(tlpMessagePanel);
                 tlp.Controls.Add(flpButtons);
             }
-            if (strtemp1 == "File contains configurations created using application version prior to v1.0.0 dated 3/Oct/2012 cannot be imported.")
+            if (sMessagePart == "File contains configurations created using application version prior to v1.0.0 dated 3/Oct/2012 cannot be imported.")
             {
                 tlp.Controls.Clear();
                 objMessageBox.Size = new System.Drawing.Size(350, 170);
@@ -416,7 +416,7 @@ namespace MelvaRo.Forms
 
             // String equality is ordinal, so the typographic quote characters in these texts must
             // match the caller's string exactly.
-            if (strtemp1 == "Check Pressure drop data. The Max P2 value must be -14.6 Psig”. You must decrease the dp value or increase the P2.")
+            if (sMessagePart == "Check Pressure drop data. The Max P2 value must be -14.6 Psig”. You must decrease the dp value or increase the P2.")
             {
                 tlp.Controls.Clear();
                 objMessageBox.Size = new System.Drawing.Size(350, 170);
@@ -427,7 +427,7 @@ namespace MelvaRo.Forms
                 tlp.Controls.Add(tlpMessagePanel);
                 tlp.Controls.Add(flpButtons);
             }
-        if (strtemp1 == "File contains configurations created using application version prior to v1.0.0 dated 3/Oct/2012 cannot be imported.")
+        if (sMessagePart == "File contains configurations created using application version prior to v1.0.0 dated 3/Oct/2012 cannot be imported.")
         {
             tlp.Controls.Clear();
             objMessageBox.Size = new System.Drawing.Size(350, 170);
@@ -440,8 +440,8 @@ namespace MelvaRo.Forms
         }
 
         // This text uses bare \n breaks rather than CRLF, so it goes through the length-based
-        // branch, which leaves strtemp1 equal to the full text and lets this match work.
-        if (strtemp1 == "Project created using application version\nprior to v1.0.0 dated 3/Oct/2012 cannot\nbe opened.")
+        // branch, which leaves sMessagePart equal to the full text and lets this match work.
+        if (sMessagePart == "Project created using application version\nprior to v1.0.0 dated 3/Oct/2012 cannot\nbe opened.")
         {
             tlp.Controls.Clear();
             objMessageBox.Size = new System.Drawing.Size(350, 160);
@@ -451,7 +451,7 @@ namespace MelvaRo.Forms
             tlp.Controls.Add(tlpMessagePanel);
             tlp.Controls.Add(flpButtons);
         }
-        if(strtemp1=="“Max allowable Shutoff and Differential pressures Exceeds the limit” Would you like to continue..")
+        if(sMessagePart=="“Max allowable Shutoff and Differential pressures Exceeds the limit” Would you like to continue..")
             {
             tlp.Controls.Clear();
             objMessageBox.Size = new System.Drawing.Size(350, 160);
