@@ -1289,7 +1289,7 @@ namespace MelvaRo.Forms
                     // UserPreferences_Saved from this form's controls, so those are the values
                     // that actually get stored. A FormatException from these conversions is caught
                     // below.
-                    UserPreferences_Saved(Convert.ToInt32(objclmelvoLinVeriables.UP_UPrefID), Convert.ToString(cboSteamFlowRate.SelectedValue),
+                    UserPreferences_Saved(objclmelvoLinVeriables.UP_UPrefID, Convert.ToString(cboSteamFlowRate.SelectedValue),
                         Convert.ToString(cboGasFlowRate.SelectedValue), Convert.ToString(cboLiquidFlowRate.SelectedValue),
                         Convert.ToString(cboInletPressure.SelectedValue),
                         Convert.ToString(cboTemperature.SelectedValue),
@@ -1313,7 +1313,7 @@ namespace MelvaRo.Forms
                 {
                     // Uses UP_PrefID, the project-table key filled by ProjectPrefrencesLoad_data,
                     // which is a different value from the user-table key above.
-                    ProjectPreferences_Saved(Convert.ToInt32(objclmelvoLinVeriables.UP_PrefID), Convert.ToString(cboSteamFlowRate.SelectedValue),
+                    ProjectPreferences_Saved(objclmelvoLinVeriables.UP_PrefID, Convert.ToString(cboSteamFlowRate.SelectedValue),
                         Convert.ToString(cboGasFlowRate.SelectedValue), Convert.ToString(cboLiquidFlowRate.SelectedValue),
                         Convert.ToString(cboInletPressure.SelectedValue),
                         Convert.ToString(cboTemperature.SelectedValue),
