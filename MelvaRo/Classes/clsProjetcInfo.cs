@@ -178,7 +178,7 @@ namespace MelvaRo.Classes
         /// <param name="OtherProcess"></param>
         /// <returns></returns>
         /// <param name="OtherIndustry"></param>
-        public int SaveProject(string ProjectName, string QuotationNo, string dtQuotationDt, string sVersion, string PlantName, int MarketSegment, string sCustomMarketSeg, string sTotalItem, string Notes, string CustomerRFQNo, string sEstAwdDt, string sBidClsingDt, int sReqDelivery, int CustomerID , string CustomerName, string Email, string PhoneNumber, string FaxNumber, string Address, int Country, string otherCountry, string Industry, string Process,string OtherProcess, string OtherIndustry, string UContactName, string UCompanyName, string Uphoneno, string UEmail, string ULocation, int iPrivilageId,string dtDate)
+        public int SaveProject(string ProjectName, string QuotationNo, string dtQuotationDt, string sVersion, string PlantName, int MarketSegment, string sCustomMarketSeg, string sTotalItem, string Notes, string CustomerRFQNo, string sEstAwdDt, string sBidClsingDt, int iReqDelivery, int CustomerID , string CustomerName, string Email, string PhoneNumber, string FaxNumber, string Address, int Country, string otherCountry, string Industry, string Process,string OtherProcess, string OtherIndustry, string UContactName, string UCompanyName, string Uphoneno, string UEmail, string ULocation, int iPrivilageId,string dtDate)
         {
             int retValue = -1;
             bool Isdata = IsData();
@@ -198,7 +198,7 @@ namespace MelvaRo.Classes
               CustomerRFQNo = clsObjectClass.objfrmProjectInfo.txtCustomerRFQNo.Text.Trim().Replace("'", "''");
             
 
-            int.TryParse(clsObjectClass.objfrmProjectInfo.txtReqDelivery.Text.Trim(), out sReqDelivery);
+            int.TryParse(clsObjectClass.objfrmProjectInfo.txtReqDelivery.Text.Trim(), out iReqDelivery);
       
             CustomerName = clsObjectClass.objfrmProjectInfo.cboCustomerName.Text.Replace("'", "''");
             CustomerID = Convert.ToInt32(clsObjectClass.objfrmProjectInfo.cboCustomerName.SelectedValue); 
@@ -243,7 +243,7 @@ namespace MelvaRo.Classes
                         ",'" + Notes + "','" + CustomerRFQNo + "'," +
                         "" + (sEstAwdDt == "null" ? "null" : ("'" + sEstAwdDt + "'")) + ","
                         + (sBidClsingDt == "null" ? "null" : ("'" + sBidClsingDt + "'")) + " ," +
-                        sReqDelivery.ToString() + ", " + CustomerID.ToString() + ", " +
+                        iReqDelivery.ToString() + ", " + CustomerID.ToString() + ", " +
                         " '" + CustomerName + "','" + Email + "', " +
                         "'" + PhoneNumber + "','" + FaxNumber + "','" + Address + "', " +
                         Country.ToString() + ",'" + otherCountry + "','" + Industry + "','" + Process + "','" + OtherProcess + "','" + OtherIndustry + "','" + UContactName + "','" + UCompanyName + "','" + Uphoneno + "','" + UEmail +
@@ -258,7 +258,7 @@ namespace MelvaRo.Classes
                         "  TotalItems =" + Convert.ToInt32(sTotalItem).ToString() + ",Notes ='" + Notes + "' ," +
                         "  CustomerRFQNo='" + CustomerRFQNo + "',EstimatedAwardDate=" + (sEstAwdDt == "null" ? "null" : ("'" + sEstAwdDt + "'")) + "," +
                         "  BidClosingDate=" + (sBidClsingDt == "null" ? "null" : ("'" + sBidClsingDt + "'")) + " ," +
-                        "  ReqDelivery =" + sReqDelivery.ToString() + ", CustomerID= " + CustomerID.ToString() + ", CustomerName='" + CustomerName + "', " +
+                        "  ReqDelivery =" + iReqDelivery.ToString() + ", CustomerID= " + CustomerID.ToString() + ", CustomerName='" + CustomerName + "', " +
                         "  Email ='" + Email + "',PhoneNumber='" + PhoneNumber + "', " +
                         "  FaxNumber='" + FaxNumber + "',Address ='" + Address + "', " +
                         "  Country=" + Country.ToString() + ",OtherCountry='" + otherCountry + "',Industry='" + Industry + "',Process='" + Process + "',OtherProcess='" + OtherProcess +
