@@ -317,12 +317,10 @@ namespace MelvaRo.Forms
             {
                 if (dtpRevisionDate.Checked)
                 {
-                    DateTime serverDt = System.DateTime.Today;
-
                     // If the value is not already today, this assignment raises ValueChanged once
                     // more. That nested call assigns the same date, which raises nothing, so the
                     // chain stops there.
-                    clsObjectClass.objfrmItemInfo.dtpRevisionDate.Value = serverDt.Date;
+                    clsObjectClass.objfrmItemInfo.dtpRevisionDate.Value = System.DateTime.Today.Date;
 
                     melvoLin.ValveConfigStore.Instance().RevisionDate = MelvaRo.Classes.clsObjectClass.objfrmItemInfo.dtpRevisionDate.Value.ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
                 }
@@ -463,8 +461,7 @@ namespace MelvaRo.Forms
             }
 
 
-            DateTime serverDt = System.DateTime.Today;
-            clsObjectClass.objfrmItemInfo.dtpRevisionDate.Value = serverDt.Date;
+            clsObjectClass.objfrmItemInfo.dtpRevisionDate.Value = System.DateTime.Today.Date;
 
             melvoLin.ValveConfigStore.Instance().RevisionDate = MelvaRo.Classes.clsObjectClass.objfrmItemInfo.dtpRevisionDate.Value.ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
 
@@ -578,8 +575,7 @@ namespace MelvaRo.Forms
                 dtpRevisionDate.Format = DateTimePickerFormat.Custom;
                 dtpRevisionDate.CustomFormat = "dd-MMM-yyyy";
 
-                DateTime serverDt = System.DateTime.Today;
-                dtpRevisionDate.Value = serverDt.Date;
+                dtpRevisionDate.Value = System.DateTime.Today.Date;
                 dtpRevisionDate.Checked = true;
                 txtRevisionComments.Clear();
                 txtMinAmbTemp.Text = "0";
@@ -737,9 +733,8 @@ namespace MelvaRo.Forms
                 else
                 {
                     dtpRevisionDate.Checked = true;
-                    DateTime serverDt = System.DateTime.Today;
 
-                    dtpRevisionDate.Value = Convert.ToDateTime(string.Format("{0:dd/MMMM/yyyy}", serverDt));
+                    dtpRevisionDate.Value = Convert.ToDateTime(string.Format("{0:dd/MMMM/yyyy}", System.DateTime.Today));
                 }
 
                 txtRevisionComments.Text = dr["RevisionComments"].ToString();
