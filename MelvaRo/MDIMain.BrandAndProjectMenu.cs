@@ -175,12 +175,10 @@ namespace MelvaRo
                             string linedesc = melvoLin.ValveConfigStore.Instance().LineItemDescription.Trim();
                             string[] linedescArry;
                             string Revsionlineitem;
-                            string CountStr;
                             linedescArry = linedesc.Split('-');
                             Revsionlineitem = linedescArry[0];
 
-                            CountStr = "0";
-                            melvoLin.ValveConfigStore.Instance().LineItemDescription = Revsionlineitem + "-[" + CountStr + "]";
+                            melvoLin.ValveConfigStore.Instance().LineItemDescription = Revsionlineitem + "-[0]";
                             // The tree node's Text and Name are both renamed because other code
                             // looks nodes up by the description used as the key. The rows are
                             // deleted only when a node is selected.
