@@ -133,9 +133,8 @@ namespace MelvaRo.Forms
 						MelvaRo.Classes.clsObjectClass.objclmelvoLinVeriables.iValveSeriesId = Convert.ToInt32((Convert.ToString(cboCalrivanValveSeries.SelectedValue) == "null" ? "0" : cboCalrivanValveSeries.SelectedValue).ToString());
 						// Kept before PopulateSelCombo so the body material chosen before the
 						// series change can still be compared or restored afterwards.
-						iSelPreviousBodyMaterialID = melvoLin.ValveConfigStore.Instance().BodyMaterialId; //04-May-2009
+						iSelPreviousBodyMaterialID = melvoLin.ValveConfigStore.Instance().BodyMaterialId;
 						PopulateSelCombo();
-						//Libe 41 : $7344
 						if (melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.clmelvoLinVeriables.e_Brand.Calrivan)) {
 							// The material combos are reloaded only when the series differs from
 							// the one they were last filled for, and PreviousBodyMaterialID is
@@ -209,12 +208,9 @@ namespace MelvaRo.Forms
 			if (cboCalrivanPressRating.SelectedIndex == -1 || cboCalrivanPressRating.SelectedValue == null)
 				return;
 
-			//Libe8 issue: 993-B075-0024
-			//start
 			if (melvoLin.ValveConfigStore.Instance().ValveSeriesID == 216 && cboCalrivanPressRating.SelectedIndex == 1) {
 				melvoLin.ValveConfigStore.Instance().IsActuatorValuesChanged = true;
 			}
-			//end
 
 			bool addedOverreload = false;
 			if (bIsProcessing == false) {
@@ -245,10 +241,7 @@ namespace MelvaRo.Forms
 				txtBodyMaterial.Text = "";
 			}
 
-			//Libe 7 : $564
-			//Start
 			ToolTip1.SetToolTip(cboCalrivanPressRating, cboCalrivanPressRating.Text);
-			//End
 
 			SetValveConfigStore();
 			// The order code is rebuilt after SetValveConfigStore so it reflects the new pressure
@@ -298,11 +291,8 @@ namespace MelvaRo.Forms
 			SetValveConfigStore();
 
 			if (isFromTemperaturePressure == false) {
-				// bug#5254
-				//Start
 				if (!(melvoLin.ValveConfigStore.Instance().PreviousNaceComplianceID == melvoLin.ValveConfigStore.Instance().NaceComplianceID))
 					MelvaRo.Classes.clsObjectClass.objfrmMaterial.checkConditionNaceCompliance();
-				//End
 				//any change in this combo deactivates actuator
 				MDIMain mdi_main = ((MDIMain)(this.ParentForm));
 				if (melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_iProductType == Convert.ToInt16(melvoLin.clmelvoLinVeriables.EnumProductType.Actuator)) {
@@ -319,11 +309,9 @@ namespace MelvaRo.Forms
 		}
 		
 		//End End Connection
-		//'start Use of other option bug fix : 22448
 		//'combo with option
 		private void cboCalrivanValveSize_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			//start Libe4 use of other option bug fix .
 			//set other option with manual entry
 			if (!IsSetOther) {
 				if (melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.IsCustomValuesEntered) {
@@ -406,12 +394,10 @@ namespace MelvaRo.Forms
 					//set userentryvalues to "Other" value
 					SetOtherComboValue(ref cboCalrivanValveSize, ref txtCalrivanValveSize, melvoLin.ValveConfigStore.Instance().CustomValveSize);
 			}
-			//'Libe4 use of other option bug fix .
 
 			if ((IstxtDesignPressLeave == true || IstxtMinTempPressLeave == true || IstxtTempPressLeave == true) && !string.IsNullOrEmpty(melvoLin.ValveConfigStore.Instance().CustomValveSize) && Convert.ToInt32(cboCalrivanValveSize.SelectedValue) == melvoLin.clmelvoLinVeriables.OtherValveSize) {
 				SetOtherComboValue(ref cboCalrivanValveSize, ref txtCalrivanValveSize, melvoLin.ValveConfigStore.Instance().CustomValveSize);
 			}
-			//'bug#7300
 			MDIMain objmdi = ((MDIMain)(this.ParentForm));
 			// For the Other size, and for the listed size and series combinations, the custom flow
 			// curve menu replaces the standard one.
@@ -423,12 +409,9 @@ namespace MelvaRo.Forms
 				objmdi.CustomFlowCurveTSMI.Visible = false;
 				objmdi.flowCurveToolStripMenuItem.Visible = true;
 			}
-			//'Libe4 use of other option bug fix .
 
 			if (addedOverreload == false) {
 				MelvaRo.Classes.clsObjectClass.objfrmMaterial.PopMaterialOnTempChange();
-				//end Libe4 use of other option bug fix .
-				//Liberty8:Bug 505,$270 :27-Jul-2012 :Start
 				if (isFromTemperaturePressure == false) {
 					if ((melvoLin.ValveConfigStore.Instance().ValveSeriesID != 230 && melvoLin.ValveConfigStore.Instance().ValveSeriesID != 248) && melvoLin.ValveConfigStore.Instance().ValveSeriesID != 223 && !(melvoLin.ValveConfigStore.Instance().ValveSeriesID == 232)) {
 						//'any change in this combo deactivates actuator
@@ -438,10 +421,7 @@ namespace MelvaRo.Forms
 						}
 					}
 				}
-				//Liberty8:Bug 505,$270 :27-Jul-2012 :End
-				//Ticket #8914 - Start
 				setReCal();
-				//Ticket #8914 - End
 			}
 			SetValveConfigStore();
 
@@ -459,8 +439,6 @@ namespace MelvaRo.Forms
 				setReCal();
 			}
 
-			// bug#6236
-			//Start
 			if (isFromTemperaturePressure == false) {
 				if (melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_IsSavedDataLoading != true) {
 					if (melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt16(melvoLin.clmelvoLinVeriables.e_Brand.Calrivan)) {
@@ -468,7 +446,6 @@ namespace MelvaRo.Forms
 						// bIsFromCurve stops the dialog from reopening when closing it changes the
 						// size again.
 						if (Convert.ToInt32(cboCalrivanValveSize.SelectedValue) == 118 && (Convert.ToInt32(cboCalrivanValveSeries.SelectedValue) == 225 | Convert.ToInt32(cboCalrivanValveSeries.SelectedValue) == 226) || (Convert.ToInt32(cboCalrivanValveSize.SelectedValue) == 125 | Convert.ToInt32(cboCalrivanValveSize.SelectedValue) == 126 | Convert.ToInt32(cboCalrivanValveSize.SelectedValue) == 128 | Convert.ToInt32(cboCalrivanValveSize.SelectedValue) == 129 | Convert.ToInt32(cboCalrivanValveSize.SelectedValue) == 132 | Convert.ToInt32(cboCalrivanValveSize.SelectedValue) == 139) && (Convert.ToInt32(cboCalrivanValveSeries.SelectedValue) == 223 | Convert.ToInt32(cboCalrivanValveSeries.SelectedValue) == 224) | Convert.ToInt32(cboCalrivanValveSeries.SelectedValue) == 229) {
-							//1579
 							//For other value with orifice 18mm and 20 mm with customISAFlowCurve will not  pop
 							if (bIsFromCurve == true) {
 								bIsFromCurve = false;
@@ -483,10 +460,8 @@ namespace MelvaRo.Forms
 					}
 				}
 			}
-			//End
 		}
 		
-		//'end Use of other option bug fix : 22448
 		private void cboCalrivanBodyMaterial_SelectedIndexChanged(System.Object sender, System.EventArgs e)
 		{
 			if (cboCalrivanBodyMaterial.SelectedIndex == -1 || cboCalrivanBodyMaterial.SelectedValue == null)
@@ -503,8 +478,6 @@ namespace MelvaRo.Forms
 			int lTempID = 0;
 			Int32.TryParse(cboCalrivanBodyMaterial.SelectedValue.ToString(), out lTempID);
 
-			//Liberty 8: Bug 463,#271
-			//Start
 			//'Restore Do not repopulate fix
 			if (lTempID == 100) {
 				// For the custom body material, the text box is cleared and the stored custom
@@ -528,8 +501,6 @@ namespace MelvaRo.Forms
 				}
 			}
 
-			//'bug 4434; 09-Apr-2012; added for model number bugs
-			//Liberty8: Bug 505,#270,#271 : 27-Jul-2012 : Start
 			if (melvoLin.ValveConfigStore.Instance().ValveSeriesID == 230 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 248) {
 				// For series 230 and 248 the rating class check runs once per change:
 				// CountForBodyMaterial stops nested re-selection from running it again, and
@@ -540,34 +511,27 @@ namespace MelvaRo.Forms
 					ValidateRatingClassOnBodyMaterialChangeCalrivan();
 				}
 			}
-			//Liberty8: Bug 505,#270,#271 : 27-Jul-2012 : End
 			ToolTip1.SetToolTip(cboCalrivanBodyMaterial, cboCalrivanBodyMaterial.Text);
 
 			SetValveConfigStore();
 			if (cboCalrivanBodyMaterial.SelectedIndex > -1 && cboCalrivanBodyMaterial.Enabled == true) {
-				//Liberty7:Ticket- $2296:45: To save user entered body material value
-				//Start
+				//To save user entered body material value
 				if (melvoLin.ValveConfigStore.Instance().BodyMaterialId == 100) {
 					melvoLin.ValveConfigStore.Instance().CustomBodyMaterial = txtCalrivanBodyMaterial.Text.ToString();
 				}
-				//End
 			}
 			txtCalrivanCode.Text = GenCalrivanOrderCode();
 
 			if (addedOverreload == false) {
 				MelvaRo.Classes.clsObjectClass.objfrmMaterial.PopMaterialOnTempChange();
-				//'Bug#5991
 				if (isFromTemperaturePressure == false) {
 					MDIMain mdi_main = ((MDIMain)(this.ParentForm));
 					if (isFromNace == false) {
-						//Libe40: #7552:5-Mar-2013
-						//Start
 						if (Convert.ToInt32(cboCalrivanBodyMaterial.SelectedValue) == 100) {
 							mdi_main.SetImageStatus(MDIMain.EnumSetImageFor.Matrial, 0);
 						} else {
 							mdi_main.SetImageStatus(MDIMain.EnumSetImageFor.Matrial, 0);
 						}
-						//End
 					} else {
 						mdi_main.SetImageStatus(MDIMain.EnumSetImageFor.Matrial, 0);
 						isFromNace = false;
@@ -596,8 +560,6 @@ namespace MelvaRo.Forms
 			Int32.TryParse(cboCalrivanRatingStd.SelectedValue.ToString(), out lTempRatingStd);
 
 			if (Convert.ToInt32(cboCalrivanRatingStd.SelectedValue) == 100) {
-				//'bug#9372
-				//bug#9560
 				if (melvoLin.ValveConfigStore.Instance().ValveSeriesID == 209 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 218 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 223 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 224 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 225 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 226 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 229 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 231 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 232 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 233 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 234) {
 					int _lTempID = Convert.ToInt32(cboCalrivanBodyMaterial.SelectedValue);
 					DataRow[] dr = ((DataTable)dsTemperature.Tables[0]).Rows.Cast<DataRow>().Where(row => row["AttributeID"].ToString() == "107").ToArray();
@@ -610,7 +572,6 @@ namespace MelvaRo.Forms
 						sSQL = sSQL + " AND  Temperature.AttributeValueid = BodyMaterial_ref.BodyMaterialId";
 						sSQL = sSQL + " AND  Temperature.ValveModelid =" + MelvaRo.Classes.clsObjectClass.objclmelvoLinVeriables.iValveSeriesId.ToString() + " AND  Temperature.AttributeID =107 ";
 						sSQL = sSQL + " AND  (FluidTypeID=" + iFluidTypeID.ToString() + " Or FluidTypeID =-1 )";
-						//BUG ID: 5053: SERIES SELECTION IN MODEL NUMBER PAGE
 						sSQL = sSQL + " AND  " + dMinPressRatingTemp.ToString() + ">=Temperature.MinTemp AND " + dMaxPressRatingTemp.ToString() + " <= Temperature.MaxTemp";
 					}
 					sSQL += "  ORDER BY rank";
@@ -632,7 +593,6 @@ namespace MelvaRo.Forms
 				cboCalrivanRatingStd.BringToFront();
 
 				if (addedOverreload == false) {
-					//'libe 51
 					cboCalrivanRating.SelectedIndex = 0;
 					txtCalrivanRatingStandard.Text = "";
 					txtCalrivanRating.Text = "";

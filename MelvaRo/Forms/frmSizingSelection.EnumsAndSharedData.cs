@@ -86,6 +86,6 @@ namespace MelvaRo.Forms
 
         #endregion
         #endregion
-        static string[] strSerCondData = new string[15];//V3_8.0.0_3.1
+        static string[] strSerCondData = new string[15];
     }
 }

@@ -25,7 +25,6 @@ namespace MelvaRo.Forms
 
         #region New BITS/Modcalc related
 
-        //45286
         private void ClearGridColumns(int iColumnNumber)
         {          
             // Builds the grid column key for each output field of the given condition column.
@@ -33,7 +32,6 @@ namespace MelvaRo.Forms
             // "RequiredCv" in column 2 becomes "NormRequiredCv".
             try
             {
-                //IRO603Ha
                 string strTemp = "";
                 string[] strcolHeaderPText;
                 // Index 0 is empty so that the column number can index the prefix directly. Column
@@ -43,7 +41,6 @@ namespace MelvaRo.Forms
                 // every other type uses "XT" and "OutletSpecVol" in place of "FL" and "Warning".
                 if ((int)cboFluidType.SelectedValue == 1 || (int)cboFluidType.SelectedValue == 5)
                 {
-                    // IRO526H : MachNo         
                     string[] strUnitsConvert = new string[18] { "FlowCondition", "RequiredCv", "RatedCv", "Travel", "SoundLVL", "FL", "CalcVelocity", "IsBackPressureUsed", "InletVelocity", "BodyVelocity", "OutletVelocity", 
                         "VelocityLimit", "MachNo", "Warning", "OutletTemp", "SpecificHeat", "InletSpecVol","ActualCavitationNo"};
                     if (iColumnNumber == 1)
@@ -101,7 +98,6 @@ namespace MelvaRo.Forms
                 }
                 else if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4)
                 {
-                    // IRO526H : MachNo         
                     string[] strUnitsConvert = new string[19] { "FlowCondition", "RequiredCv", "RatedCv", "Travel", "SoundLVL", "FL", "CalcVelocity", "IsBackPressureUsed", "InletVelocity", "BodyVelocity", "OutletVelocity", 
                         "VelocityLimit", "MachNo", "Warning", "OutletTemp", "SpecificHeat", "InletSpecVol","ActualCavitationNo","CompressFactor"};
                     if (iColumnNumber == 1)
@@ -157,7 +153,6 @@ namespace MelvaRo.Forms
                 }
                 else
                 {
-                    // IRO526H : MachNo         
                     string[] strUnitsConvert = new string[18] {"FlowCondition", "RequiredCv", "RatedCv", "Travel", "SoundLVL", "XT", "CalcVelocity", "IsBackPressureUsed", "OutletTemp", "SpecificHeat",                       
                                                             "InletSpecVol", "InletVelocity", "BodyVelocity", "OutletVelocity", "ActualCavitationNo","OutletSpecVol",
                                                             "VelocityLimit", "MachNo"};
@@ -296,7 +291,7 @@ namespace MelvaRo.Forms
             if (this.cboInletPressureUnit.SelectedValue != null)
                 this.stroldInletPressureUnit = this.cboInletPressureUnit.SelectedValue.ToString();
 
-            //46776 Actuator Inlet pressure
+            //Actuator Inlet pressure
             if (this.cboInletPressureUnit.SelectedValue != null)
                 this.stroldPressureInletForActuator = cboInletPressureUnit.SelectedValue.ToString();
             #endregion
