@@ -117,7 +117,7 @@ namespace MelvaRo.Forms
                 // Blank text counts as 0 for this comparison. Any difference from the stored
                 // design/shutoff pressure or temperature limits repopulates the
                 // temperature-dependent values, with bIsProcessing set around the call.
-                if ((Convert.ToDouble((txtDesignPress.Text.ToString() == "") ? "0" : txtDesignPress.Text.ToString()) != dDesignPress) || (Convert.ToDouble((txtShutOffPress.Text.ToString() == "") ? "0" : txtShutOffPress.Text.ToString()) != dShutPress) || (Convert.ToDouble((txtMaxDesignTemperature.Text.ToString() == "") ? "0" : txtMaxDesignTemperature.Text.ToString()) != melvoLin.ValveConfigStore.Instance().MaxTemp) || (Convert.ToDouble((txtMinDesignTemperature.Text.ToString() == "") ? "0" : txtMinDesignTemperature.Text.ToString()) != melvoLin.ValveConfigStore.Instance().MinTemp))
+                if ((Convert.ToDouble((txtDesignPress.Text == "") ? "0" : txtDesignPress.Text) != dDesignPress) || (Convert.ToDouble((txtShutOffPress.Text == "") ? "0" : txtShutOffPress.Text) != dShutPress) || (Convert.ToDouble((txtMaxDesignTemperature.Text == "") ? "0" : txtMaxDesignTemperature.Text) != melvoLin.ValveConfigStore.Instance().MaxTemp) || (Convert.ToDouble((txtMinDesignTemperature.Text == "") ? "0" : txtMinDesignTemperature.Text) != melvoLin.ValveConfigStore.Instance().MinTemp))
                 {
                     bIsProcessing = true;
                     this.PopulateValuesOnTempChange();

@@ -517,7 +517,7 @@ namespace MelvaRo.Forms
 			if (cboCalrivanBodyMaterial.SelectedIndex > -1 && cboCalrivanBodyMaterial.Enabled == true) {
 				//To save user entered body material value
 				if (melvoLin.ValveConfigStore.Instance().BodyMaterialId == 100) {
-					melvoLin.ValveConfigStore.Instance().CustomBodyMaterial = txtCalrivanBodyMaterial.Text.ToString();
+					melvoLin.ValveConfigStore.Instance().CustomBodyMaterial = txtCalrivanBodyMaterial.Text;
 				}
 			}
 			txtCalrivanCode.Text = GenCalrivanOrderCode();

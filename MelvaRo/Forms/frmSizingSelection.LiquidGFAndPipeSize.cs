@@ -640,7 +640,7 @@ namespace MelvaRo.Forms
                     txtPipeOutOD.Text = sPipeOutOD;
                     if (txtPipeOutSize.Text != melvoLin.clmelvoLinVeriables.G_sOtherDesc)
                         if (!string.IsNullOrEmpty(txtPipeOutSize.Text))
-                            txtPipeOutSize.Text  = Math.Round(this.objUnitconv.ConvertLength(Convert.ToDouble(txtPipeOutSize.Text.ToString()), PipeSizeUom, cboPipesizeuom.SelectedValue.ToString()), 2).ToString();
+                            txtPipeOutSize.Text  = Math.Round(this.objUnitconv.ConvertLength(Convert.ToDouble(txtPipeOutSize.Text), PipeSizeUom, cboPipesizeuom.SelectedValue.ToString()), 2).ToString();
                 }
                  if (cboPipeInSch.SelectedValue == null || Convert.ToDouble(cboPipeInSch.SelectedValue.ToString()) == 100)
                  {

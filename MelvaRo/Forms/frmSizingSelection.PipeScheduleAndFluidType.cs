@@ -428,7 +428,7 @@ namespace MelvaRo.Forms
                 if (!clmelvoLinVeriables.objclmelvoLinVariables.G_IsSavedDataLoading)
                 {
                     if (
-                        Convert.ToDouble(this.txtShutOffPress.Text.ToString() == "" ? "0" : this.txtShutOffPress.Text.ToString())
+                        Convert.ToDouble(this.txtShutOffPress.Text == "" ? "0" : this.txtShutOffPress.Text)
                         != ValveConfigStore.Instance().ShutoffPressure)
                     {
                         SetValveConfigStore();

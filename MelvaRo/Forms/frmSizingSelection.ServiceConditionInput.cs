@@ -847,7 +847,7 @@ namespace MelvaRo.Forms
                         if (txtBox.Text.ToLower().Contains("sat"))
                         {
                             string strTemp;
-                            strTemp = txtBox.Text.ToString();
+                            strTemp = txtBox.Text;
                             strTemp = strTemp.IndexOf('(') >= 0 ? strTemp.Remove(strTemp.IndexOf('(')) : string.Empty;
                             if (strTemp != string.Empty && Datatype(sColName) == true && double.TryParse(strTemp, out temp))
                             {

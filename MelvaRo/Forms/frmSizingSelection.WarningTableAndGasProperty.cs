@@ -433,7 +433,7 @@ namespace MelvaRo.Forms
                                 dPc = dMwAir / 8.314 * ((dMW * (dInPrdPress * 100)) / (dInPrdTemp * dInPrdZ));
 
 
-                                ((Control)pnlServiceCondition).Controls["txtCriticalPressure" + i.ToString()].Text = Math.Round(objUnitconv.convertDensityFromKg3H(dPc, cbodensityuom.Text.ToString()), 3).ToString();
+                                ((Control)pnlServiceCondition).Controls["txtCriticalPressure" + i.ToString()].Text = Math.Round(objUnitconv.convertDensityFromKg3H(dPc, cbodensityuom.Text), 3).ToString();
                             }
                         }
                     }

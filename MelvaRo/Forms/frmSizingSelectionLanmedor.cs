@@ -62,7 +62,7 @@ namespace MelvaRo.Forms
                             // txtValveSize is stored next to it.
                             if (melvoLin.ValveConfigStore.Instance().ValveSize == melvoLin.clmelvoLinVeriables.OtherValveSize)
                             {
-                                melvoLin.ValveConfigStore.Instance().CustomValveSize = txtValveSize.Text.ToString();
+                                melvoLin.ValveConfigStore.Instance().CustomValveSize = txtValveSize.Text;
                             }
                         }
                         if (cboTrimType.SelectedIndex > -1 && cboTrimType.Enabled)
@@ -72,7 +72,7 @@ namespace MelvaRo.Forms
                             // the fields below that follow the same pattern. Only then is the
                             // matching text box copied into its Custom field.
                             if (melvoLin.ValveConfigStore.Instance().TrimTypeID == 100)
-                                melvoLin.ValveConfigStore.Instance().CustomTrimType = txtTrimType.Text.ToString();
+                                melvoLin.ValveConfigStore.Instance().CustomTrimType = txtTrimType.Text;
                         }
                         if (cboBodyDesign.SelectedIndex > -1 && cboBodyDesign.Enabled)
                             melvoLin.ValveConfigStore.Instance().BodyDesignID = int.Parse(Convert.ToString(cboBodyDesign.SelectedValue == null ? "0" : cboBodyDesign.SelectedValue));
@@ -97,7 +97,7 @@ namespace MelvaRo.Forms
                             melvoLin.ValveConfigStore.Instance().FacetoFaceID = int.Parse(Convert.ToString(cboFacetoFace.SelectedValue == null ? "0" : cboFacetoFace.SelectedValue));
                             if (melvoLin.ValveConfigStore.Instance().FacetoFaceID == 100)
                             {
-                                melvoLin.ValveConfigStore.Instance().CustomFacetoFace = txtFacetoFace.Text.ToString();
+                                melvoLin.ValveConfigStore.Instance().CustomFacetoFace = txtFacetoFace.Text;
                             }
                         }
                         if (cboSeatMaterial.SelectedIndex > -1 && cboSeatMaterial.Enabled)
@@ -105,7 +105,7 @@ namespace MelvaRo.Forms
                             melvoLin.ValveConfigStore.Instance().SeatMaterialID = int.Parse(Convert.ToString(cboSeatMaterial.SelectedValue == null ? "0" : cboSeatMaterial.SelectedValue));
                             if (melvoLin.ValveConfigStore.Instance().SeatMaterialID == 100)
                             {
-                                melvoLin.ValveConfigStore.Instance().CustomSeatMaterial = txtSeatMaterial.Text.ToString();
+                                melvoLin.ValveConfigStore.Instance().CustomSeatMaterial = txtSeatMaterial.Text;
                             }
                         }
                         if (cboRatingStd.SelectedIndex > -1 && cboRatingStd.Enabled)
@@ -113,14 +113,14 @@ namespace MelvaRo.Forms
                             melvoLin.ValveConfigStore.Instance().RatingStdID = int.Parse(Convert.ToString(cboRatingStd.SelectedValue == null ? "0" : cboRatingStd.SelectedValue));
                             if (melvoLin.ValveConfigStore.Instance().RatingStdID == 100)
                             {
-                                melvoLin.ValveConfigStore.Instance().CustomRatingStdID = txtRatingStd.Text.ToString();
+                                melvoLin.ValveConfigStore.Instance().CustomRatingStdID = txtRatingStd.Text;
                             }
                         }
                         if (cboRating.SelectedIndex > -1 && cboRating.Enabled)
                         {
                             melvoLin.ValveConfigStore.Instance().RatingID = int.Parse(Convert.ToString(cboRating.SelectedValue == null ? "0" : cboRating.SelectedValue));
                             if (melvoLin.ValveConfigStore.Instance().RatingID == 100)
-                                melvoLin.ValveConfigStore.Instance().CustomRating = txtRating.Text.ToString();
+                                melvoLin.ValveConfigStore.Instance().CustomRating = txtRating.Text;
                         }
 
                         // For JT II trims the rating is disabled when none is selected.
@@ -156,7 +156,7 @@ namespace MelvaRo.Forms
                         }
                         else if (cboFlowCharacteristics.SelectedIndex == -1 && cboFlowCharacteristics.Text != "")
                         {
-                            melvoLin.ValveConfigStore.Instance().CustomFlowCharacteristic = txtFlowCharacteristics.Text.ToString();
+                            melvoLin.ValveConfigStore.Instance().CustomFlowCharacteristic = txtFlowCharacteristics.Text;
 
                         }
 
@@ -165,26 +165,26 @@ namespace MelvaRo.Forms
                         {
                             melvoLin.ValveConfigStore.Instance().RatedCVID = int.Parse(Convert.ToString(cboRatedCv.SelectedValue == null ? "0" : cboRatedCv.SelectedValue));
                             // Both the ID and the displayed text of the rated Cv are kept.
-                            melvoLin.ValveConfigStore.Instance().RatedCV = cboRatedCv.Text.ToString();
+                            melvoLin.ValveConfigStore.Instance().RatedCV = cboRatedCv.Text;
                             if (melvoLin.ValveConfigStore.Instance().RatedCVID == 100)
-                                melvoLin.ValveConfigStore.Instance().CustomRatedCV = txtRatedCv.Text.ToString();
+                                melvoLin.ValveConfigStore.Instance().CustomRatedCV = txtRatedCv.Text;
                         }
                         else if (cboRatedCv.SelectedIndex == -1 && cboRatedCv.Text != "")
                         {
-                            melvoLin.ValveConfigStore.Instance().CustomRatedCV = txtRatedCv.Text.ToString();
+                            melvoLin.ValveConfigStore.Instance().CustomRatedCV = txtRatedCv.Text;
                         }
                         else
                         {
                             // With no rated Cv selected or typed, the custom Cv is still stored
                             // when both trim type and flow characteristic are custom (100).
                             if (melvoLin.ValveConfigStore.Instance().TrimTypeID == 100 && melvoLin.ValveConfigStore.Instance().FlowCharacteristicID == 100)
-                                melvoLin.ValveConfigStore.Instance().CustomRatedCV = txtRatedCv.Text.ToString();
+                                melvoLin.ValveConfigStore.Instance().CustomRatedCV = txtRatedCv.Text;
                         }
 
                         if (cboFlangeFinish.SelectedIndex > -1 && cboFlangeFinish.Enabled)
                         {
                             melvoLin.ValveConfigStore.Instance().FlangeFinishID = int.Parse(Convert.ToString(cboFlangeFinish.SelectedValue == null ? "0" : cboFlangeFinish.SelectedValue));
-                            melvoLin.ValveConfigStore.Instance().CustomFlangeFinish = txtFlangeFinish.Text.ToString();
+                            melvoLin.ValveConfigStore.Instance().CustomFlangeFinish = txtFlangeFinish.Text;
                         }
                         if (cboEndConnection.SelectedIndex > -1 && cboEndConnection.Enabled)
                         {
@@ -195,7 +195,7 @@ namespace MelvaRo.Forms
                             melvoLin.ValveConfigStore.Instance().BodyMaterialId = int.Parse(Convert.ToString(cboBodyMaterial.SelectedValue == null ? "0" : cboBodyMaterial.SelectedValue));
                             if (melvoLin.ValveConfigStore.Instance().BodyMaterialId == 100)
                             {
-                                melvoLin.ValveConfigStore.Instance().CustomBodyMaterial = txtBodyMaterial.Text.ToString();
+                                melvoLin.ValveConfigStore.Instance().CustomBodyMaterial = txtBodyMaterial.Text;
                             }
                         }
                         if (cboMCU.SelectedIndex > -1 && cboMCU.Enabled)
@@ -210,7 +210,7 @@ namespace MelvaRo.Forms
                             melvoLin.ValveConfigStore.Instance().ValveSize = int.Parse(Convert.ToString(cboCalrivanValveSize.SelectedValue == null ? "0" : cboCalrivanValveSize.SelectedValue));
                             if (melvoLin.ValveConfigStore.Instance().ValveSize == melvoLin.clmelvoLinVeriables.OtherValveSize)
                             {
-                                melvoLin.ValveConfigStore.Instance().CustomValveSize = txtCalrivanValveSize.Text.ToString();
+                                melvoLin.ValveConfigStore.Instance().CustomValveSize = txtCalrivanValveSize.Text;
                             }
                         }
                       
@@ -225,7 +225,7 @@ namespace MelvaRo.Forms
                             melvoLin.ValveConfigStore.Instance().RatingStdID = int.Parse(Convert.ToString(cboCalrivanRatingStd.SelectedValue == null ? "0" : cboCalrivanRatingStd.SelectedValue));
                             if (melvoLin.ValveConfigStore.Instance().RatingStdID == 100)
                             {
-                                melvoLin.ValveConfigStore.Instance().CustomRatingStdID = txtCalrivanRatingStandard.Text.ToString();
+                                melvoLin.ValveConfigStore.Instance().CustomRatingStdID = txtCalrivanRatingStandard.Text;
                             }
                         }
                         if (cboCalrivanRating.SelectedIndex > -1 && cboCalrivanRating.Enabled)
@@ -236,22 +236,22 @@ namespace MelvaRo.Forms
                         if (cboCalrivanRatedCV.SelectedIndex > -1 && cboCalrivanRatedCV.Enabled)
                         {
                             melvoLin.ValveConfigStore.Instance().RatedCVID = int.Parse(Convert.ToString(cboCalrivanRatedCV.SelectedValue == null ? "0" : cboCalrivanRatedCV.SelectedValue));
-                            melvoLin.ValveConfigStore.Instance().RatedCV = cboCalrivanRatedCV.Text.ToString();
+                            melvoLin.ValveConfigStore.Instance().RatedCV = cboCalrivanRatedCV.Text;
                             if (melvoLin.ValveConfigStore.Instance().RatedCVID == 100)
                             {
-                                melvoLin.ValveConfigStore.Instance().CustomRatedCV = txtCalrivanRatedCv.Text.ToString();
+                                melvoLin.ValveConfigStore.Instance().CustomRatedCV = txtCalrivanRatedCv.Text;
                             }
                         }
                         else if (cboCalrivanRatedCV.SelectedIndex == -1 && cboCalrivanRatedCV.Text != "")
                         {
-                            melvoLin.ValveConfigStore.Instance().CustomRatedCV = txtCalrivanRatedCv.Text.ToString();
+                            melvoLin.ValveConfigStore.Instance().CustomRatedCV = txtCalrivanRatedCv.Text;
                         }
 
                         // This runs after the branches above, so any non-blank text in the box
                         // wins over what they stored. The stored value is the untrimmed text.
                         if (!string.IsNullOrEmpty(txtCalrivanRatedCv.Text.Trim()))
                         {
-                            melvoLin.ValveConfigStore.Instance().CustomRatedCV = txtCalrivanRatedCv.Text.ToString();
+                            melvoLin.ValveConfigStore.Instance().CustomRatedCV = txtCalrivanRatedCv.Text;
                         }
 
                         if (cboCalrivanSeatType.SelectedIndex > -1 && cboCalrivanSeatType.Enabled)
@@ -268,25 +268,25 @@ namespace MelvaRo.Forms
                             melvoLin.ValveConfigStore.Instance().FlowCharacteristic = cboCalrivanFlowCharacteristics.Text;
                             if (melvoLin.ValveConfigStore.Instance().FlowCharacteristicID == 100)
                             {
-                                melvoLin.ValveConfigStore.Instance().CustomFlowCharacteristic = txtCalrivanFlowCharacteristics.Text.ToString();
+                                melvoLin.ValveConfigStore.Instance().CustomFlowCharacteristic = txtCalrivanFlowCharacteristics.Text;
                             }
                         }
                         else if (cboCalrivanFlowCharacteristics.SelectedIndex == -1 && txtCalrivanFlowCharacteristics.Text != "")
                         {
-                            melvoLin.ValveConfigStore.Instance().CustomFlowCharacteristic = txtCalrivanFlowCharacteristics.Text.ToString();
+                            melvoLin.ValveConfigStore.Instance().CustomFlowCharacteristic = txtCalrivanFlowCharacteristics.Text;
 
                         }
                         // As with rated Cv, non-blank custom text always overrides the
                         // characteristic stored by the branches above.
                         if (!string.IsNullOrEmpty(txtCalrivanFlowCharacteristics.Text.Trim()))
                         {
-                            melvoLin.ValveConfigStore.Instance().CustomFlowCharacteristic = txtCalrivanFlowCharacteristics.Text.ToString();
+                            melvoLin.ValveConfigStore.Instance().CustomFlowCharacteristic = txtCalrivanFlowCharacteristics.Text;
                         }
 
                         if (cboCalrivanPainting.SelectedIndex > -1 && cboCalrivanPainting.Enabled)
                         {
                             melvoLin.ValveConfigStore.Instance().PaintingID = int.Parse(Convert.ToString(cboCalrivanPainting.SelectedValue == null ? "0" : cboCalrivanPainting.SelectedValue));
-                            melvoLin.ValveConfigStore.Instance().CustomPainting = txtCalrivanPainting.Text.ToString();
+                            melvoLin.ValveConfigStore.Instance().CustomPainting = txtCalrivanPainting.Text;
                         }
                         if (cboCalrivanPressRating.SelectedIndex > -1 && cboCalrivanPressRating.Enabled)
                             melvoLin.ValveConfigStore.Instance().PressRatingID = int.Parse(Convert.ToString(cboCalrivanPressRating.SelectedValue == null ? "0" : cboCalrivanPressRating.SelectedValue));
@@ -297,7 +297,7 @@ namespace MelvaRo.Forms
                             melvoLin.ValveConfigStore.Instance().BodyMaterialId = int.Parse(Convert.ToString(cboCalrivanBodyMaterial.SelectedValue == null ? "0" : cboCalrivanBodyMaterial.SelectedValue));
                             if (melvoLin.ValveConfigStore.Instance().BodyMaterialId == 100)
                             {
-                                melvoLin.ValveConfigStore.Instance().CustomBodyMaterial = txtCalrivanBodyMaterial.Text.ToString();
+                                melvoLin.ValveConfigStore.Instance().CustomBodyMaterial = txtCalrivanBodyMaterial.Text;
                             }
                         }
                         if (cboCalrivanFlowDirection.SelectedIndex > -1 && cboCalrivanFlowDirection.Enabled)
@@ -315,7 +315,7 @@ namespace MelvaRo.Forms
                             melvoLin.ValveConfigStore.Instance().FlangeFinishID = int.Parse(Convert.ToString(cboCalrivanFlangeFinish.SelectedValue == null ? "0" : cboCalrivanFlangeFinish.SelectedValue));
                             if (melvoLin.ValveConfigStore.Instance().FlangeFinishID == 100)
                             {
-                                melvoLin.ValveConfigStore.Instance().CustomFlangeFinish = txtCalrivanFlangFinish.Text.ToString();
+                                melvoLin.ValveConfigStore.Instance().CustomFlangeFinish = txtCalrivanFlangFinish.Text;
                             }
                         }
                         if (cboCalrivanValveSeries.SelectedIndex > -1 && cboCalrivanValveSeries.Enabled)
