@@ -32,7 +32,7 @@ namespace MelvaRo.Forms
                 // SelectedValue.ToString() throws if the combo has no selected value. Gas and
                 // Liquid are matched on the text first, but the || form does not short-circuit the
                 // | operator, so the conversion always runs.
-                if (Convert.ToString(cboFluidType.Text) == "Gas" | Convert.ToString(cboFluidType.Text) == "Liquid" | Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4)
+                if (cboFluidType.Text == "Gas" | cboFluidType.Text == "Liquid" | Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4)
                 {
                     // Precedence makes this "(both boxes empty) OR fluid is the Other entry". In
                     // either case the value is not compared with the stored one.
@@ -131,7 +131,7 @@ namespace MelvaRo.Forms
 
             if (txtViscosity5.Text != "." & txtViscosity5.Text != "-" & txtViscosity5.Text != "-.")
             {
-                if (Convert.ToString(cboFluidType.Text) == "Gas" | Convert.ToString(cboFluidType.Text) == "Liquid")
+                if (cboFluidType.Text == "Gas" | cboFluidType.Text == "Liquid")
                 {
                     if (txtViscosity5.Text == string.Empty & txtFlowrate5.Text == string.Empty || cboFluidName.Text.ToLower() == melvoLin.clmelvoLinVeriables.G_sOtherDesc.ToLower())
                         txtViscosity5.ForeColor = System.Drawing.Color.Black;
@@ -214,7 +214,7 @@ namespace MelvaRo.Forms
             {
                 // The || here short-circuits, so SelectedValue is read only when the fluid type
                 // text is not Liquid.
-                if (Convert.ToString(cboFluidType.Text) == "Liquid" || Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4)
+                if (cboFluidType.Text == "Liquid" || Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4)
                 {
                     if (txtLiquidGF1.Text == string.Empty & txtFlowrate1.Text == string.Empty || cboFluidName.Text.ToLower() == melvoLin.clmelvoLinVeriables.G_sOtherDesc.ToLower())
                         txtLiquidGF1.ForeColor = System.Drawing.Color.Black;
@@ -279,7 +279,7 @@ namespace MelvaRo.Forms
 
             if ((txtLiquidGF2.Text != "." & txtLiquidGF2.Text != "-." & txtLiquidGF2.Text != "-"))
             {
-                if (Convert.ToString(cboFluidType.Text) == "Liquid" || Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4)
+                if (cboFluidType.Text == "Liquid" || Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4)
                 {
                     if (txtLiquidGF2.Text == string.Empty & txtFlowrate2.Text == string.Empty || cboFluidName.Text.ToLower() == melvoLin.clmelvoLinVeriables.G_sOtherDesc.ToLower())
                         txtLiquidGF2.ForeColor = System.Drawing.Color.Black;
@@ -338,7 +338,7 @@ namespace MelvaRo.Forms
 
             if ((txtLiquidGF3.Text != "." & txtLiquidGF3.Text != "-." & txtLiquidGF3.Text != "-"))
             {
-                if (Convert.ToString(cboFluidType.Text) == "Liquid")
+                if (cboFluidType.Text == "Liquid")
                 {
                     if (txtLiquidGF3.Text == string.Empty & txtFlowrate3.Text == string.Empty || cboFluidName.Text.ToLower() == melvoLin.clmelvoLinVeriables.G_sOtherDesc.ToLower())
                         txtLiquidGF3.ForeColor = System.Drawing.Color.Black;
@@ -396,7 +396,7 @@ namespace MelvaRo.Forms
 
             if ((txtLiquidGF4.Text != "." & txtLiquidGF4.Text != "-" & txtLiquidGF4.Text != "-."))
             {
-                if (Convert.ToString(cboFluidType.Text) == "Liquid")
+                if (cboFluidType.Text == "Liquid")
                 {
                     if (txtLiquidGF4.Text == string.Empty & txtFlowrate4.Text == string.Empty || cboFluidName.Text.ToLower() == melvoLin.clmelvoLinVeriables.G_sOtherDesc.ToLower())
                         txtLiquidGF4.ForeColor = System.Drawing.Color.Black;
@@ -453,7 +453,7 @@ namespace MelvaRo.Forms
             }
             if ((txtLiquidGF5.Text != "-" & txtLiquidGF5.Text != "-." & txtLiquidGF5.Text != "."))
             {
-                if (Convert.ToString(this.cboFluidType.Text) == "Liquid")
+                if (this.cboFluidType.Text == "Liquid")
                 {
                     if (txtLiquidGF5.Text == string.Empty & txtFlowrate5.Text == string.Empty || cboFluidName.Text.ToLower() == melvoLin.clmelvoLinVeriables.G_sOtherDesc.ToLower())
                         txtLiquidGF5.ForeColor = System.Drawing.Color.Black;
