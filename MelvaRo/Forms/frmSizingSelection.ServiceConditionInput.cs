@@ -49,50 +49,50 @@ namespace MelvaRo.Forms
                         {
                             // "Warning" fields take the column number as a suffix instead of a
                             // prefix, so column 3 gives "Warning3" rather than "MinWarning".
-                            if (!strUnitsConvert[b].ToString().ToLower().Contains("warning"))
-                                strTemp = strcolHeaderPText[1] + strUnitsConvert[b].ToString();
+                            if (!strUnitsConvert[b].ToLower().Contains("warning"))
+                                strTemp = strcolHeaderPText[1] + strUnitsConvert[b];
                             else
-                                strTemp = strUnitsConvert[b].ToString() + iColumnNumber.ToString();
+                                strTemp = strUnitsConvert[b] + iColumnNumber.ToString();
                         }
                     }
                     if (iColumnNumber == 2)
                     {
                         for (byte b = 0; b < strUnitsConvert.Length; b++)
                         {
-                            if (!strUnitsConvert[b].ToString().ToLower().Contains("warning"))
-                                strTemp = strcolHeaderPText[2] + strUnitsConvert[b].ToString();
+                            if (!strUnitsConvert[b].ToLower().Contains("warning"))
+                                strTemp = strcolHeaderPText[2] + strUnitsConvert[b];
                             else
-                                strTemp = strUnitsConvert[b].ToString() + iColumnNumber.ToString();
+                                strTemp = strUnitsConvert[b] + iColumnNumber.ToString();
                         }
                     }
                     if (iColumnNumber == 3)
                     {
                         for (byte b = 0; b < strUnitsConvert.Length; b++)
                         {
-                            if (!strUnitsConvert[b].ToString().ToLower().Contains("warning"))
-                                strTemp = strcolHeaderPText[3] + strUnitsConvert[b].ToString();
+                            if (!strUnitsConvert[b].ToLower().Contains("warning"))
+                                strTemp = strcolHeaderPText[3] + strUnitsConvert[b];
                             else
-                                strTemp = strUnitsConvert[b].ToString() + iColumnNumber.ToString();
+                                strTemp = strUnitsConvert[b] + iColumnNumber.ToString();
                         }
                     }
                     if (iColumnNumber == 4)
                     {
                         for (byte b = 0; b < strUnitsConvert.Length; b++)
                         {
-                            if (!strUnitsConvert[b].ToString().ToLower().Contains("warning"))
-                                strTemp = strcolHeaderPText[4] + strUnitsConvert[b].ToString();
+                            if (!strUnitsConvert[b].ToLower().Contains("warning"))
+                                strTemp = strcolHeaderPText[4] + strUnitsConvert[b];
                             else
-                                strTemp = strUnitsConvert[b].ToString() + iColumnNumber.ToString();
+                                strTemp = strUnitsConvert[b] + iColumnNumber.ToString();
                         }
                     }
                     if (iColumnNumber == 5)
                     {
                         for (byte b = 0; b < strUnitsConvert.Length; b++)
                         {
-                            if (!strUnitsConvert[b].ToString().ToLower().Contains("warning"))
-                                strTemp = strcolHeaderPText[5] + strUnitsConvert[b].ToString();
+                            if (!strUnitsConvert[b].ToLower().Contains("warning"))
+                                strTemp = strcolHeaderPText[5] + strUnitsConvert[b];
                             else
-                                strTemp = strUnitsConvert[b].ToString() + iColumnNumber.ToString();
+                                strTemp = strUnitsConvert[b] + iColumnNumber.ToString();
                         }
                     }
                 }
@@ -104,50 +104,50 @@ namespace MelvaRo.Forms
                     {
                         for (byte b = 0; b < strUnitsConvert.Length; b++)
                         {
-                            if (!strUnitsConvert[b].ToString().ToLower().Contains("warning"))
-                                strTemp = strcolHeaderPText[1] + strUnitsConvert[b].ToString();
+                            if (!strUnitsConvert[b].ToLower().Contains("warning"))
+                                strTemp = strcolHeaderPText[1] + strUnitsConvert[b];
                             else
-                                strTemp = strUnitsConvert[b].ToString() + iColumnNumber.ToString();
+                                strTemp = strUnitsConvert[b] + iColumnNumber.ToString();
                         }
                     }
                     if (iColumnNumber == 2)
                     {
                         for (byte b = 0; b < strUnitsConvert.Length; b++)
                         {
-                            if (!strUnitsConvert[b].ToString().ToLower().Contains("warning"))
-                                strTemp = strcolHeaderPText[2] + strUnitsConvert[b].ToString();
+                            if (!strUnitsConvert[b].ToLower().Contains("warning"))
+                                strTemp = strcolHeaderPText[2] + strUnitsConvert[b];
                             else
-                                strTemp = strUnitsConvert[b].ToString() + iColumnNumber.ToString();
+                                strTemp = strUnitsConvert[b] + iColumnNumber.ToString();
                         }
                     }
                     if (iColumnNumber == 3)
                     {
                         for (byte b = 0; b < strUnitsConvert.Length; b++)
                         {
-                            if (!strUnitsConvert[b].ToString().ToLower().Contains("warning"))
-                                strTemp = strcolHeaderPText[3] + strUnitsConvert[b].ToString();
+                            if (!strUnitsConvert[b].ToLower().Contains("warning"))
+                                strTemp = strcolHeaderPText[3] + strUnitsConvert[b];
                             else
-                                strTemp = strUnitsConvert[b].ToString() + iColumnNumber.ToString();
+                                strTemp = strUnitsConvert[b] + iColumnNumber.ToString();
                         }
                     }
                     if (iColumnNumber == 4)
                     {
                         for (byte b = 0; b < strUnitsConvert.Length; b++)
                         {
-                            if (!strUnitsConvert[b].ToString().ToLower().Contains("warning"))
-                                strTemp = strcolHeaderPText[4] + strUnitsConvert[b].ToString();
+                            if (!strUnitsConvert[b].ToLower().Contains("warning"))
+                                strTemp = strcolHeaderPText[4] + strUnitsConvert[b];
                             else
-                                strTemp = strUnitsConvert[b].ToString() + iColumnNumber.ToString();
+                                strTemp = strUnitsConvert[b] + iColumnNumber.ToString();
                         }
                     }
                     if (iColumnNumber == 5)
                     {
                         for (byte b = 0; b < strUnitsConvert.Length; b++)
                         {
-                            if (!strUnitsConvert[b].ToString().ToLower().Contains("warning"))
-                                strTemp = strcolHeaderPText[5] + strUnitsConvert[b].ToString();
+                            if (!strUnitsConvert[b].ToLower().Contains("warning"))
+                                strTemp = strcolHeaderPText[5] + strUnitsConvert[b];
                             else
-                                strTemp = strUnitsConvert[b].ToString() + iColumnNumber.ToString();
+                                strTemp = strUnitsConvert[b] + iColumnNumber.ToString();
                         }
                     }
                 }
@@ -161,50 +161,50 @@ namespace MelvaRo.Forms
                     {
                         for (byte b = 0; b < strUnitsConvert.Length; b++)
                         {
-                            if (!strUnitsConvert[b].ToString().ToLower().Contains("warning"))
-                                strTemp = strcolHeaderPText[1] + strUnitsConvert[b].ToString();
+                            if (!strUnitsConvert[b].ToLower().Contains("warning"))
+                                strTemp = strcolHeaderPText[1] + strUnitsConvert[b];
                             else
-                                strTemp = strUnitsConvert[b].ToString() + iColumnNumber.ToString();
+                                strTemp = strUnitsConvert[b] + iColumnNumber.ToString();
                         }
                     }
                     if (iColumnNumber == 2)
                     {
                         for (byte b = 0; b < strUnitsConvert.Length; b++)
                         {
-                            if (!strUnitsConvert[b].ToString().ToLower().Contains("warning"))
-                                strTemp = strcolHeaderPText[2] + strUnitsConvert[b].ToString();
+                            if (!strUnitsConvert[b].ToLower().Contains("warning"))
+                                strTemp = strcolHeaderPText[2] + strUnitsConvert[b];
                             else
-                                strTemp = strUnitsConvert[b].ToString() + iColumnNumber.ToString();
+                                strTemp = strUnitsConvert[b] + iColumnNumber.ToString();
                         }
                     }
                     if (iColumnNumber == 3)
                     {
                         for (byte b = 0; b < strUnitsConvert.Length; b++)
                         {
-                            if (!strUnitsConvert[b].ToString().ToLower().Contains("warning"))
-                                strTemp = strcolHeaderPText[3] + strUnitsConvert[b].ToString();
+                            if (!strUnitsConvert[b].ToLower().Contains("warning"))
+                                strTemp = strcolHeaderPText[3] + strUnitsConvert[b];
                             else
-                                strTemp = strUnitsConvert[b].ToString() + iColumnNumber.ToString();
+                                strTemp = strUnitsConvert[b] + iColumnNumber.ToString();
                         }
                     }
                     if (iColumnNumber == 4)
                     {
                         for (byte b = 0; b < strUnitsConvert.Length; b++)
                         {
-                            if (!strUnitsConvert[b].ToString().ToLower().Contains("warning"))
-                                strTemp = strcolHeaderPText[4] + strUnitsConvert[b].ToString();
+                            if (!strUnitsConvert[b].ToLower().Contains("warning"))
+                                strTemp = strcolHeaderPText[4] + strUnitsConvert[b];
                             else
-                                strTemp = strUnitsConvert[b].ToString() + iColumnNumber.ToString();
+                                strTemp = strUnitsConvert[b] + iColumnNumber.ToString();
                         }
                     }
                     if (iColumnNumber == 5)
                     {
                         for (byte b = 0; b < strUnitsConvert.Length; b++)
                         {
-                            if (!strUnitsConvert[b].ToString().ToLower().Contains("warning"))
-                                strTemp = strcolHeaderPText[5] + strUnitsConvert[b].ToString();
+                            if (!strUnitsConvert[b].ToLower().Contains("warning"))
+                                strTemp = strcolHeaderPText[5] + strUnitsConvert[b];
                             else
-                                strTemp = strUnitsConvert[b].ToString() + iColumnNumber.ToString();
+                                strTemp = strUnitsConvert[b] + iColumnNumber.ToString();
                         }
                     }
                 }
