@@ -2453,9 +2453,7 @@ namespace MelvaRo.Classes
             sQuery += ",UP_InletPressureUOM ,UP_TemperatureUOM , UP_ViscosityUOM ,UP_SerialLanguage, UP_Brand";
             sQuery += ", UP_SCFirstHeading, UP_SCSecondHeading, UP_SCThirdHeading ,UP_SCFourthHeading,UP_SCFifthHeading ";
             sQuery += ", UP_AllowSPL ,UP_Opening,UP_PipeSizeUnit,UP_ActuatorTorqueUnit,UP_MinOpening,UP_MaxOpening,UP_VapourPressure,UP_OutletVelocity from ProjectPreferences ";
-            DataTable dtGetUserPrefrences = new DataTable();
-            dtGetUserPrefrences = clsObjectClass.objclsCommon.FillDataTable(sQuery, clmelvoLinVeriables.objclmelvoLinVariables.sTempConnString);
-            return dtGetUserPrefrences;
+            return clsObjectClass.objclsCommon.FillDataTable(sQuery, clmelvoLinVeriables.objclmelvoLinVariables.sTempConnString);
         }
 
         public DataTable PopProjectPreference()
@@ -2466,11 +2464,9 @@ namespace MelvaRo.Classes
             sQuery += ",UP_InletPressureUOM ,UP_TemperatureUOM , UP_ViscosityUOM ,UP_SerialLanguage, UP_Brand";
             sQuery += ", UP_SCFirstHeading, UP_SCSecondHeading, UP_SCThirdHeading ,UP_SCFourthHeading,UP_SCFifthHeading ";
             sQuery += ", UP_AllowSPL ,UP_Opening,UP_PipeSizeUnit,UP_ActuatorTorqueUnit FROM ProjectPreferences ";
-            DataTable dtGetUserPrefrences = new DataTable();
             // The project file path is passed as the connection argument, so project preferences
             // are read from the open project file.
-            dtGetUserPrefrences = clsObjectClass.objclsCommon.FillDataTable(sQuery, clsObjectClass.objclmelvoLinVeriables.GetProjectFilePath());
-            return dtGetUserPrefrences;
+            return clsObjectClass.objclsCommon.FillDataTable(sQuery, clsObjectClass.objclmelvoLinVeriables.GetProjectFilePath());
         }
         #region "Pulp"
         public void FillPulpType(ref System.Windows.Forms.ComboBox cmbBox)
