@@ -144,7 +144,7 @@ namespace MelvaRo.Forms
                      // G_CalcType selects which value was solved for. 102 writes the solved flow
                      // back to the flow box, 103 writes the inlet pressure, and 104 writes the
                      // outlet pressure.
-                     if (melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType == 102)
+                     if (melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType == (int)e_CalculationTypeIndex.Flow)
                      {
                          // A zero standard-unit volumetric flow means the case is mass based, so W
                          // is shown in place of Q.
@@ -159,7 +159,7 @@ namespace MelvaRo.Forms
                      }
                      else
                      {
-                         if (melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType == 103)
+                         if (melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType == (int)e_CalculationTypeIndex.P1)
                          {
                              if (Math.Round(_sizingParameters.P1, 4) <= Math.Round(_sizingParameters.P2, 4))
                              {
@@ -177,7 +177,7 @@ namespace MelvaRo.Forms
                              }
                          }
 
-                         else if (melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType == 104)
+                         else if (melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType == (int)e_CalculationTypeIndex.P2)
                          {
                              // A solved outlet pressure at or above the entered inlet pressure
                              // means there is no valid drop. The boxes are cleared, the button
@@ -440,7 +440,7 @@ namespace MelvaRo.Forms
 
                             }                           
 
-                            if (melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType == 102)
+                            if (melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType == (int)e_CalculationTypeIndex.Flow)
                             {
                                 if (_sizingParameters.Q_InStandardUnit == 0)
                                 {
@@ -454,7 +454,7 @@ namespace MelvaRo.Forms
                                
                             else
                             {
-                                if (melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType == 103)
+                                if (melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType == (int)e_CalculationTypeIndex.P1)
                                 {
                                     if (Math.Round(_sizingParameters.P1, 4) <= Math.Round(_sizingParameters.P2, 4))
                                     {
@@ -468,7 +468,7 @@ namespace MelvaRo.Forms
                                         SetDesigneShutoffPressTemp();
                                     }
                                 }
-                                else if (melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType == 104)
+                                else if (melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType == (int)e_CalculationTypeIndex.P2)
                                 {
                                     // As in the liquid path, an invalid solved outlet pressure
                                     // clears the boxes, turns the button red and returns before

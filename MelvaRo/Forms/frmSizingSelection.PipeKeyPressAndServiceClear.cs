@@ -415,8 +415,8 @@ namespace MelvaRo.Forms
             PressureDropValueChanged = true;
             // For calculation types 103 and 104 no recalculation happens. The typed value is still
             // stored as the original value.
-            if (clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != 103 &&
-                clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != 104)
+            if (clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != (int)e_CalculationTypeIndex.P1 &&
+                clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != (int)e_CalculationTypeIndex.P2)
             {
                 CalculateDP(1);
             }
@@ -433,8 +433,8 @@ namespace MelvaRo.Forms
         {
             FisrtPressUnit = cboInletPressureUnit.SelectedValue.ToString();
             PressureDropValueChanged = true;
-            if (clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != 103 &&
-                clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != 104)
+            if (clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != (int)e_CalculationTypeIndex.P1 &&
+                clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != (int)e_CalculationTypeIndex.P2)
             {
                 CalculateDP(2);
             }
@@ -449,8 +449,8 @@ namespace MelvaRo.Forms
         {
             FisrtPressUnit = cboInletPressureUnit.SelectedValue.ToString();
             PressureDropValueChanged = true;
-            if (clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != 103 &&
-                clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != 104)
+            if (clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != (int)e_CalculationTypeIndex.P1 &&
+                clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != (int)e_CalculationTypeIndex.P2)
             {
                 CalculateDP(3);
             }
@@ -465,8 +465,8 @@ namespace MelvaRo.Forms
         {
             FisrtPressUnit = cboInletPressureUnit.SelectedValue.ToString();
             PressureDropValueChanged = true;
-            if (clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != 103 &&
-                clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != 104)
+            if (clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != (int)e_CalculationTypeIndex.P1 &&
+                clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != (int)e_CalculationTypeIndex.P2)
             {
                 CalculateDP(4);
             }
@@ -481,8 +481,8 @@ namespace MelvaRo.Forms
         {
             FisrtPressUnit = cboInletPressureUnit.SelectedValue.ToString();
             PressureDropValueChanged = true;
-            if (clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != 103 &&
-                clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != 104)
+            if (clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != (int)e_CalculationTypeIndex.P1 &&
+                clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != (int)e_CalculationTypeIndex.P2)
             {
                 CalculateDP(5);
             }

@@ -386,8 +386,8 @@ namespace MelvaRo.Forms
             {
                 // Calc type 103 skips both the pressure drop and the inlet pressure handling. Calc
                 // type 104 skips only the pressure drop.
-                if (melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != 103 && melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != 104) { CalculateDP(1); }
-                if (melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != 103) this.OnInletPressureLeave(1);
+                if (melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != (int)e_CalculationTypeIndex.P1 && melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != (int)e_CalculationTypeIndex.P2) { CalculateDP(1); }
+                if (melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != (int)e_CalculationTypeIndex.P1) this.OnInletPressureLeave(1);
                 onTempLeave(1);
                 ChkVapourPressure(1);
             }
@@ -415,8 +415,8 @@ namespace MelvaRo.Forms
             textboxCheckdecimalonLeave(sender, e);
             if (IsPressureInrange(((TextBox)sender).Text))
             {
-                if (melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != 103 && melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != 104) { CalculateDP(2); }
-                if (melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != 103) this.OnInletPressureLeave(2);
+                if (melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != (int)e_CalculationTypeIndex.P1 && melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != (int)e_CalculationTypeIndex.P2) { CalculateDP(2); }
+                if (melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != (int)e_CalculationTypeIndex.P1) this.OnInletPressureLeave(2);
                 onTempLeave(2);
                 ChkVapourPressure(2);
             }
@@ -441,8 +441,8 @@ namespace MelvaRo.Forms
             textboxCheckdecimalonLeave(sender, e);
             if (IsPressureInrange(((TextBox)sender).Text))
             {
-                if (melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != 103 && melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != 104) { CalculateDP(3); }
-                if (melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != 103) this.OnInletPressureLeave(3);
+                if (melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != (int)e_CalculationTypeIndex.P1 && melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != (int)e_CalculationTypeIndex.P2) { CalculateDP(3); }
+                if (melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != (int)e_CalculationTypeIndex.P1) this.OnInletPressureLeave(3);
                 onTempLeave(3);
                 ChkVapourPressure(3);
             }
@@ -467,8 +467,8 @@ namespace MelvaRo.Forms
             textboxCheckdecimalonLeave(sender, e);
             if (IsPressureInrange(((TextBox)sender).Text))
             {
-                if (melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != 103 && melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != 104) { CalculateDP(4); }
-                if (melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != 103) this.OnInletPressureLeave(4);
+                if (melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != (int)e_CalculationTypeIndex.P1 && melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != (int)e_CalculationTypeIndex.P2) { CalculateDP(4); }
+                if (melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != (int)e_CalculationTypeIndex.P1) this.OnInletPressureLeave(4);
                 onTempLeave(4);
                 ChkVapourPressure(4);
             }
@@ -490,8 +490,8 @@ namespace MelvaRo.Forms
         {
             // Condition 5 runs the dependent calculations directly, with no range check and no
             // P1ValueChanged flag.
-            if (melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != 103 && melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != 104) { CalculateDP(5); }
-            if (melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != 103) this.OnInletPressureLeave(5);
+            if (melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != (int)e_CalculationTypeIndex.P1 && melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != (int)e_CalculationTypeIndex.P2) { CalculateDP(5); }
+            if (melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != (int)e_CalculationTypeIndex.P1) this.OnInletPressureLeave(5);
             onTempLeave(5);
             ChkVapourPressure(5);
             txtinletpressOriginalvalue5.Text = txtInletPressure5.Text;

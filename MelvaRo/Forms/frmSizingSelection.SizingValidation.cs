@@ -592,7 +592,7 @@ namespace MelvaRo.Forms
                         // For calc types 103 and 104, field index 4 (pressure drop) counts as
                         // present whenever the two fields before it are filled, so it need not be
                         // typed.
-                        if ((melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType == 103 || melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType == 104) && j == 4)
+                        if ((melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType == (int)e_CalculationTypeIndex.P1 || melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType == (int)e_CalculationTypeIndex.P2) && j == 4)
                         {
                             if (ValidSizing[j - 1] == true && ValidSizing[j - 2] == true)
                                 ValidSizing[j] = true;

@@ -205,7 +205,7 @@ namespace MelvaRo.Forms
                         // written back to the form. 102 writes back the flow, using W when
                         // Q_InStandardUnit is 0 and Q otherwise. 103 writes back the inlet
                         // pressure. 104 writes back the outlet pressure.
-                        if (clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType == 102)
+                        if (clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType == (int)e_CalculationTypeIndex.Flow)
                         {
                             if (_sizingParameters.Q_InStandardUnit == 0)
                             {
@@ -216,7 +216,7 @@ namespace MelvaRo.Forms
                                 pnlServiceCondition.Controls["txtFlowrate" + bConditionCount].Text = Convert.ToString(Math.Round(_sizingParameters.Q, 3));
                             }
                         }
-                        else if (clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType == 103)
+                        else if (clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType == (int)e_CalculationTypeIndex.P1)
                         {
                             if (Math.Round(_sizingParameters.P1, 4) <= Math.Round(_sizingParameters.P2, 4))
                             {
@@ -232,7 +232,7 @@ namespace MelvaRo.Forms
                                 SetDesigneShutoffPressTemp();
                             }
                         }
-                        else if (clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType == 104)
+                        else if (clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType == (int)e_CalculationTypeIndex.P2)
                         {
                             // If the solved outlet pressure is not below the entered inlet
                             // pressure, there is no valid drop. The pressure boxes are blanked,
