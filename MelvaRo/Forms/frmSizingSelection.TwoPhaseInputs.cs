@@ -211,7 +211,7 @@ namespace MelvaRo.Forms
             if (!isFromTemperaturePressure)
             {
                 MDIMain mdimain = (MDIMain)this.ParentForm;
-                if ((int)melvoLin.ValveConfigStore.Instance().BrandID == 101 && (int)melvoLin.ValveConfigStore.Instance().TrimTypeID == 104)
+                if (melvoLin.ValveConfigStore.Instance().BrandID == 101 && melvoLin.ValveConfigStore.Instance().TrimTypeID == 104)
                     mdimain.SetImageStatus(MDIMain.EnumSetImageFor.Actuator, Convert.ToInt16(clsObjectClass.objfrmActuator.InValidateActuator()));
             }
         }
