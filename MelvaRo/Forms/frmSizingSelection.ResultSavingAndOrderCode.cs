@@ -253,7 +253,7 @@ namespace MelvaRo.Forms
         /// </summary>
         public double GetRatedCv()
         {
-            bool bCalrivan = ValveConfigStore.Instance().BrandID == 102;
+            bool bCalrivan = ValveConfigStore.Instance().BrandID == (int)clmelvoLinVeriables.e_Brand.Calrivan;
             ComboBox cboCv = bCalrivan ? cboCalrivanRatedCV : cboRatedCv;
             TextBox txtCv = bCalrivan ? txtCalrivanRatedCv : txtRatedCv;
             string sCv = Convert.ToString(cboCv.SelectedValue) == "100" ? txtCv.Text : cboCv.Text;

@@ -243,7 +243,7 @@ namespace MelvaRo.Forms
                 MDIMain objMDI = (MDIMain)this.ParentForm;
                 // The actuator status depends on temperature units only for brand 101 with trim
                 // type 104. The inlet pressure unit handler refreshes it for every brand.
-                if (melvoLin.ValveConfigStore.Instance().BrandID == 101 && melvoLin.ValveConfigStore.Instance().TrimTypeID == 104)
+                if (melvoLin.ValveConfigStore.Instance().BrandID == (int)melvoLin.clmelvoLinVeriables.e_Brand.Elsato && melvoLin.ValveConfigStore.Instance().TrimTypeID == 104)
                     objMDI.SetImageStatus(MDIMain.EnumSetImageFor.Actuator, Convert.ToInt16(MelvaRo.Classes.clsObjectClass.objfrmActuator.InValidateActuator()));
             }
 
@@ -360,7 +360,7 @@ namespace MelvaRo.Forms
             {
                 MDIMain objMDI = (MDIMain)this.ParentForm;
                 // The actuator is refreshed only for brand 101 with trim type 104.
-                if (melvoLin.ValveConfigStore.Instance().BrandID == 101 && melvoLin.ValveConfigStore.Instance().TrimTypeID == 104)
+                if (melvoLin.ValveConfigStore.Instance().BrandID == (int)melvoLin.clmelvoLinVeriables.e_Brand.Elsato && melvoLin.ValveConfigStore.Instance().TrimTypeID == 104)
                     objMDI.SetImageStatus(MDIMain.EnumSetImageFor.Actuator, Convert.ToInt16(MelvaRo.Classes.clsObjectClass.objfrmActuator.InValidateActuator()));
             }
 
