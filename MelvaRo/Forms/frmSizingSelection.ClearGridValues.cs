@@ -41,7 +41,7 @@ namespace MelvaRo.Forms
                         // Values "2", "3" and 4 clear XTSC, while "1" clears FLSC instead. Any
                         // other value clears neither. A null SelectedValue makes ToString throw,
                         // and the catch then ends the whole method.
-                        if (cboFluidType.SelectedValue.ToString() == "2" || cboFluidType.SelectedValue.ToString() == "3" || Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4)
+                        if (cboFluidType.SelectedValue.ToString() == "2" || cboFluidType.SelectedValue.ToString() == "3" || Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == (int)clmelvoLinVeriables.e_FluidType.TwoPhase)
                         {
                             melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.dtServiceCondition.Rows[0][(strFields[1]) + i] = System.DBNull.Value;
                         }
@@ -90,7 +90,7 @@ namespace MelvaRo.Forms
                         // With value 4, FLSC is cleared here in addition to XTSC above, so both
                         // are empty for that fluid. CompressFactor is also cleared by the Steam
                         // branch, so it is cleared when either branch applies.
-                        if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4)
+                        if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == (int)clmelvoLinVeriables.e_FluidType.TwoPhase)
                         {
                             melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.dtServiceCondition.Rows[0][(strFields[2]) + i] = System.DBNull.Value;
                             melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.dtServiceCondition.Rows[0][(strFields[21]) + i] = System.DBNull.Value;

@@ -31,7 +31,7 @@ namespace MelvaRo.Forms
                 // Only this first handler also checks fluid type value 4 here. Services 2 to 5
                 // check only the "Liquid" text. Convert.ToInt32 needs SelectedValue to be set and
                 // numeric, or it throws.
-                if (cboFluidType.Text == "Liquid" || Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4)
+                if (cboFluidType.Text == "Liquid" || Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == (int)melvoLin.clmelvoLinVeriables.e_FluidType.TwoPhase)
                 {
                     // An empty box with no flow rate, or the "other" fluid name (compared
                     // case-insensitively), means there is no default to compare with. The text
@@ -113,7 +113,7 @@ namespace MelvaRo.Forms
                 sColName = "VapourPressSC1";
                 SaveServiceAttributes(ref SpR, sColName);
             }
-            else if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4)
+            else if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == (int)melvoLin.clmelvoLinVeriables.e_FluidType.TwoPhase)
             {
                 sColName = "VapourPressSC1";
                 SaveServiceAttributes(ref txtVapourPressure1, sColName);
@@ -197,7 +197,7 @@ namespace MelvaRo.Forms
                 sColName = "VapourPressSC2";
                 SaveServiceAttributes(ref Vap2, sColName);
             }
-            else if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4)
+            else if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == (int)melvoLin.clmelvoLinVeriables.e_FluidType.TwoPhase)
             {
                 sColName = "VapourPressSC2";
                 SaveServiceAttributes(ref txtVapourPressure2, sColName);
@@ -277,7 +277,7 @@ namespace MelvaRo.Forms
                 sColName = "VapourPressSC3";
                 SaveServiceAttributes(ref Vap3, sColName);
             }
-            else if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4)
+            else if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == (int)melvoLin.clmelvoLinVeriables.e_FluidType.TwoPhase)
             {
                 sColName = "VapourPressSC3";
                 SaveServiceAttributes(ref txtVapourPressure3, sColName);
@@ -356,7 +356,7 @@ namespace MelvaRo.Forms
                 sColName = "VapourPressSC4";
                 SaveServiceAttributes(ref Vap4, sColName);
             }
-            else if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4)
+            else if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == (int)melvoLin.clmelvoLinVeriables.e_FluidType.TwoPhase)
             {
                 sColName = "VapourPressSC4";
                 SaveServiceAttributes(ref txtVapourPressure4, sColName);
@@ -437,7 +437,7 @@ namespace MelvaRo.Forms
                 sColName = "VapourPressSC5";
                 SaveServiceAttributes(ref Vap5, sColName);
             }
-            else if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4)
+            else if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == (int)melvoLin.clmelvoLinVeriables.e_FluidType.TwoPhase)
             {
                 sColName = "VapourPressSC5";
                 SaveServiceAttributes(ref txtVapourPressure5, sColName);
@@ -485,7 +485,7 @@ namespace MelvaRo.Forms
                 sColName = "CriticalPressSC1";
                 SaveServiceAttributes(ref MW, sColName);
             }
-            else if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4)
+            else if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == (int)melvoLin.clmelvoLinVeriables.e_FluidType.TwoPhase)
             {
                 sColName = "CriticalPressSC1";
                 SaveServiceAttributes(ref txtCriticalPressure1, sColName);
@@ -525,7 +525,7 @@ namespace MelvaRo.Forms
                 sColName = "CriticalPressSC2";
                 SaveServiceAttributes(ref MW2, sColName);
             }
-            else if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4)
+            else if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == (int)melvoLin.clmelvoLinVeriables.e_FluidType.TwoPhase)
             {
                 sColName = "CriticalPressSC2";
                 SaveServiceAttributes(ref txtCriticalPressure2, sColName);
@@ -565,7 +565,7 @@ namespace MelvaRo.Forms
                 sColName = "CriticalPressSC3";
                 SaveServiceAttributes(ref MW3, sColName);
             }
-            else if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4)
+            else if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == (int)melvoLin.clmelvoLinVeriables.e_FluidType.TwoPhase)
             {
                 sColName = "CriticalPressSC3";
                 SaveServiceAttributes(ref txtCriticalPressure3, sColName);
@@ -605,7 +605,7 @@ namespace MelvaRo.Forms
                 sColName = "CriticalPressSC4";
                 SaveServiceAttributes(ref MW4, sColName);
             }
-            else if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4)
+            else if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == (int)melvoLin.clmelvoLinVeriables.e_FluidType.TwoPhase)
             {
                 sColName = "CriticalPressSC4";
                 SaveServiceAttributes(ref txtCriticalPressure4, sColName);
@@ -645,7 +645,7 @@ namespace MelvaRo.Forms
                 sColName = "CriticalPressSC5";
                 SaveServiceAttributes(ref MW5, sColName);
             }
-            else if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4)
+            else if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == (int)melvoLin.clmelvoLinVeriables.e_FluidType.TwoPhase)
             {
                 sColName = "CriticalPressSC5";
                 SaveServiceAttributes(ref txtCriticalPressure5, sColName);
@@ -672,7 +672,7 @@ namespace MelvaRo.Forms
                 // The mixed | and || still evaluate every test before the last one, so
                 // Convert.ToInt32 runs for any type that is not Gas or Liquid. It needs a numeric
                 // SelectedValue.
-                if (cboFluidType.Text == "Gas" | cboFluidType.Text == "Liquid" || Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4)
+                if (cboFluidType.Text == "Gas" | cboFluidType.Text == "Liquid" || Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == (int)melvoLin.clmelvoLinVeriables.e_FluidType.TwoPhase)
                 {
                     // With no default to compare against (empty box with no flow rate, or the
                     // "other" fluid), only the colour is reset. No custom text is kept for
@@ -736,7 +736,7 @@ namespace MelvaRo.Forms
                 sColName = "ViscositySC1";
                 SaveServiceAttributes(ref StdVisc1, sColName);
             }
-            else if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4)
+            else if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == (int)melvoLin.clmelvoLinVeriables.e_FluidType.TwoPhase)
             {
                 sColName = "LiquidGFSC1";
                 SaveServiceAttributes(ref txtViscosity1, sColName);
@@ -756,7 +756,7 @@ namespace MelvaRo.Forms
             }
             if (txtViscosity2.Text != "." & txtViscosity2.Text != "-" & txtViscosity2.Text != "-.")
             {
-                if (cboFluidType.Text == "Gas" | cboFluidType.Text == "Liquid" | Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4)
+                if (cboFluidType.Text == "Gas" | cboFluidType.Text == "Liquid" | Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == (int)melvoLin.clmelvoLinVeriables.e_FluidType.TwoPhase)
                 {
                     if ((txtViscosity2.Text == string.Empty && txtFlowrate2.Text == string.Empty) || cboFluidName.Text.ToLower() == melvoLin.clmelvoLinVeriables.G_sOtherDesc.ToLower())
                     {
@@ -811,7 +811,7 @@ namespace MelvaRo.Forms
                 sColName = "ViscositySC2";
                 SaveServiceAttributes(ref StdVis2, sColName);
             }
-            else if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4)
+            else if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == (int)melvoLin.clmelvoLinVeriables.e_FluidType.TwoPhase)
             {
                 sColName = "LiquidGFSC2";
                 SaveServiceAttributes(ref txtViscosity2, sColName);
@@ -889,7 +889,7 @@ namespace MelvaRo.Forms
                 sColName = "ViscositySC3";
                 SaveServiceAttributes(ref StdVis3, sColName);
             }
-            else if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4)
+            else if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == (int)melvoLin.clmelvoLinVeriables.e_FluidType.TwoPhase)
             {
                 sColName = "LiquidGFSC3";
                 SaveServiceAttributes(ref txtViscosity3, sColName);

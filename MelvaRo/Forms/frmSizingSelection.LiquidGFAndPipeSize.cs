@@ -32,7 +32,7 @@ namespace MelvaRo.Forms
                 // SelectedValue.ToString() throws if the combo has no selected value. Gas and
                 // Liquid are matched on the text first, but the || form does not short-circuit the
                 // | operator, so the conversion always runs.
-                if (cboFluidType.Text == "Gas" | cboFluidType.Text == "Liquid" | Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4)
+                if (cboFluidType.Text == "Gas" | cboFluidType.Text == "Liquid" | Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == (int)melvoLin.clmelvoLinVeriables.e_FluidType.TwoPhase)
                 {
                     // Precedence makes this "(both boxes empty) OR fluid is the Other entry". In
                     // either case the value is not compared with the stored one.
@@ -110,7 +110,7 @@ namespace MelvaRo.Forms
                 sColName = "ViscositySC4";
                 this.SaveServiceAttributes(ref c, this.sColName);
             }
-            else if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4)
+            else if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == (int)melvoLin.clmelvoLinVeriables.e_FluidType.TwoPhase)
             {
                 sColName = "LiquidGFSC4";
                 SaveServiceAttributes(ref txtViscosity4, this.sColName);
@@ -190,7 +190,7 @@ namespace MelvaRo.Forms
                 sColName = "ViscositySC5";
                 this.SaveServiceAttributes(ref c, this.sColName);
             }
-            else if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4)
+            else if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == (int)melvoLin.clmelvoLinVeriables.e_FluidType.TwoPhase)
             {
                 sColName = "LiquidGFSC5";
                 this.SaveServiceAttributes(ref txtViscosity5, this.sColName);
@@ -214,7 +214,7 @@ namespace MelvaRo.Forms
             {
                 // The || here short-circuits, so SelectedValue is read only when the fluid type
                 // text is not Liquid.
-                if (cboFluidType.Text == "Liquid" || Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4)
+                if (cboFluidType.Text == "Liquid" || Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == (int)melvoLin.clmelvoLinVeriables.e_FluidType.TwoPhase)
                 {
                     if (txtLiquidGF1.Text == string.Empty & txtFlowrate1.Text == string.Empty || cboFluidName.Text.ToLower() == melvoLin.clmelvoLinVeriables.G_sOtherDesc.ToLower())
                         txtLiquidGF1.ForeColor = System.Drawing.Color.Black;
@@ -253,7 +253,7 @@ namespace MelvaRo.Forms
 
             // The target column depends only on SelectedValue, so this also runs for Gas and
             // Steam, where the entry is saved as GF.
-            if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4)
+            if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == (int)melvoLin.clmelvoLinVeriables.e_FluidType.TwoPhase)
             {
                 this.sColName = "MolecularWeightSC1";
                 SaveServiceAttributes(ref txtLiquidGF1, this.sColName);
@@ -279,7 +279,7 @@ namespace MelvaRo.Forms
 
             if ((txtLiquidGF2.Text != "." & txtLiquidGF2.Text != "-." & txtLiquidGF2.Text != "-"))
             {
-                if (cboFluidType.Text == "Liquid" || Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4)
+                if (cboFluidType.Text == "Liquid" || Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == (int)melvoLin.clmelvoLinVeriables.e_FluidType.TwoPhase)
                 {
                     if (txtLiquidGF2.Text == string.Empty & txtFlowrate2.Text == string.Empty || cboFluidName.Text.ToLower() == melvoLin.clmelvoLinVeriables.G_sOtherDesc.ToLower())
                         txtLiquidGF2.ForeColor = System.Drawing.Color.Black;
@@ -312,7 +312,7 @@ namespace MelvaRo.Forms
                     txtLiquidGF2.ForeColor = System.Drawing.Color.Black;
             }
 
-            if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4)
+            if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == (int)melvoLin.clmelvoLinVeriables.e_FluidType.TwoPhase)
             {
                 this.sColName = "MolecularWeightSC2";
                 SaveServiceAttributes(ref txtLiquidGF2, this.sColName);
@@ -371,7 +371,7 @@ namespace MelvaRo.Forms
                     txtLiquidGF3.ForeColor = System.Drawing.Color.Black;
             }
 
-            if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4)
+            if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == (int)melvoLin.clmelvoLinVeriables.e_FluidType.TwoPhase)
             {
                 this.sColName = "MolecularWeightSC3";
                 SaveServiceAttributes(ref txtLiquidGF3, this.sColName);
@@ -429,7 +429,7 @@ namespace MelvaRo.Forms
                     txtLiquidGF4.ForeColor = System.Drawing.Color.Black;
             }
 
-            if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4)
+            if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == (int)melvoLin.clmelvoLinVeriables.e_FluidType.TwoPhase)
             {
                 this.sColName = "MolecularWeightSC4";
                 SaveServiceAttributes(ref txtLiquidGF4, this.sColName);
@@ -486,7 +486,7 @@ namespace MelvaRo.Forms
                     txtLiquidGF5.ForeColor = System.Drawing.Color.Black;
             }
 
-            if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4)
+            if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == (int)melvoLin.clmelvoLinVeriables.e_FluidType.TwoPhase)
             {
                 this.sColName = "MolecularWeightSC5";
                 SaveServiceAttributes(ref txtLiquidGF5, this.sColName);

@@ -530,7 +530,7 @@ namespace MelvaRo.Forms
                 bWasProcessing = true;
             }
 
-            if (Convert.ToInt32(this.cboFluidType.SelectedValue.ToString()) != 4)
+            if (Convert.ToInt32(this.cboFluidType.SelectedValue.ToString()) != (int)clmelvoLinVeriables.e_FluidType.TwoPhase)
             {
                 this.chkPulp.Enabled = true;
                 this.chkUseNISTFluid.Enabled = true;
@@ -555,7 +555,7 @@ namespace MelvaRo.Forms
                 {
                     // While two-phase is selected, the type is switched to 1 before the fluid data
                     // is reset. That assignment re-enters this handler as a nested call.
-                    if (Convert.ToInt32(this.cboFluidType.SelectedValue.ToString()) == 4)
+                    if (Convert.ToInt32(this.cboFluidType.SelectedValue.ToString()) == (int)clmelvoLinVeriables.e_FluidType.TwoPhase)
                         this.cboFluidType.SelectedValue = 1;
                 }
                 for (byte i = 0; i < 5; i++)
@@ -592,7 +592,7 @@ namespace MelvaRo.Forms
                     this.iFluidTypeID = Convert.ToInt16(this.cboFluidType.SelectedValue);
                 if (this.cboFluidType.SelectedValue != null)
                 {
-                    if (Convert.ToInt32(this.cboFluidType.SelectedValue.ToString()) == 4)
+                    if (Convert.ToInt32(this.cboFluidType.SelectedValue.ToString()) == (int)clmelvoLinVeriables.e_FluidType.TwoPhase)
                     {
                         #region FluidNameComboBox
 
@@ -652,7 +652,7 @@ namespace MelvaRo.Forms
                     this.cboLiqTwoPhasFlowRateUOM.Visible = false;
 
                 }
-                else if (Convert.ToInt32(this.cboFluidType.SelectedValue.ToString()) == 4)
+                else if (Convert.ToInt32(this.cboFluidType.SelectedValue.ToString()) == (int)clmelvoLinVeriables.e_FluidType.TwoPhase)
                 {
                     this.cboFluidName.SelectedIndex = 0;
                     dataGridView1.Location = new System.Drawing.Point(149, 40);
@@ -684,7 +684,7 @@ namespace MelvaRo.Forms
                     lblMachNumber.Visible = true;
                 // Dependent valve values are recomputed only for single-phase types.
                 // isFromTemperaturePressure is true only around setLastSelectedValues.
-                if (!(Convert.ToInt32(this.cboFluidType.SelectedValue.ToString()) == 4))
+                if (!(Convert.ToInt32(this.cboFluidType.SelectedValue.ToString()) == (int)clmelvoLinVeriables.e_FluidType.TwoPhase))
                 {
                     PopulateValuesOnTempChange();
                     isFromTemperaturePressure = true;
@@ -758,7 +758,7 @@ namespace MelvaRo.Forms
                 this.lblValveVelocity.Visible = true;
                 this.lblWarning.Location = new System.Drawing.Point(90, 440);
             }
-            if (Convert.ToInt32(this.cboFluidType.SelectedValue.ToString()) == 4)
+            if (Convert.ToInt32(this.cboFluidType.SelectedValue.ToString()) == (int)clmelvoLinVeriables.e_FluidType.TwoPhase)
             {
 
                 this.chkPulp.Enabled = false;
@@ -782,7 +782,7 @@ namespace MelvaRo.Forms
             if (!bWasProcessing)
             {
                 DisplayTextAsFluidType();
-                if (Convert.ToInt32(this.cboFluidType.SelectedValue) == 4)
+                if (Convert.ToInt32(this.cboFluidType.SelectedValue) == (int)clmelvoLinVeriables.e_FluidType.TwoPhase)
                 {
                     lblTwoPhaseNotes.Enabled = true;
                     lblTwoPhaseNotes.Visible = true;

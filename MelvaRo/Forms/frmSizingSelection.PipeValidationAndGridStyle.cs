@@ -806,15 +806,15 @@ namespace MelvaRo.Forms
                 {
                     // Fluid type IDs 1, 2 and 3 pick the liquid, gas and steam flow unit. Any
                     // other ID leaves the unit as it is.
-                    if (Convert.ToInt16(cboFluidType.SelectedValue) == 1)
+                    if (Convert.ToInt16(cboFluidType.SelectedValue) == (int)melvoLin.clmelvoLinVeriables.e_FluidType.Liquid)
                     {
                         cboFlowRateUnit.SelectedValue = dt.Rows[0]["UP_LiquidFlowRateUOM"];
                     }
-                    else if (Convert.ToInt16(cboFluidType.SelectedValue) == 2)
+                    else if (Convert.ToInt16(cboFluidType.SelectedValue) == (int)melvoLin.clmelvoLinVeriables.e_FluidType.Gas)
                     {
                         cboFlowRateUnit.SelectedValue = dt.Rows[0]["UP_GasFlowRateUOM"];
                     }
-                    else if (Convert.ToInt16(cboFluidType.SelectedValue) == 3)
+                    else if (Convert.ToInt16(cboFluidType.SelectedValue) == (int)melvoLin.clmelvoLinVeriables.e_FluidType.Steam)
                     {
                         cboFlowRateUnit.SelectedValue = dt.Rows[0]["UP_SteamFlowRateUOM"];
                     }

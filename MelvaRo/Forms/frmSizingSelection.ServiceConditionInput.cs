@@ -96,7 +96,7 @@ namespace MelvaRo.Forms
                         }
                     }
                 }
-                else if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4)
+                else if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == (int)clmelvoLinVeriables.e_FluidType.TwoPhase)
                 {
                     string[] strUnitsConvert = new string[19] { "FlowCondition", "RequiredCv", "RatedCv", "Travel", "SoundLVL", "FL", "CalcVelocity", "IsBackPressureUsed", "InletVelocity", "BodyVelocity", "OutletVelocity", 
                         "VelocityLimit", "MachNo", "Warning", "OutletTemp", "SpecificHeat", "InletSpecVol","ActualCavitationNo","CompressFactor"};
@@ -320,7 +320,7 @@ namespace MelvaRo.Forms
         {
             // Both branches do the same thing. The conversion must run before strOldcboFlowUnit is
             // overwritten, because it converts from the old unit to the new one.
-            if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4)
+            if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == (int)clmelvoLinVeriables.e_FluidType.TwoPhase)
             {
                 setFlowrate_onUnitChange();
                 if (this.cboFlowRateUnit.SelectedValue != null)

@@ -125,7 +125,7 @@ namespace MelvaRo.Forms
 
                     // Fluid type 4 takes its fluid names from the two-phase liquid and gas combos
                     // instead of cboFluidName.
-                    if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4) {
+                    if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == (int)clmelvoLinVeriables.e_FluidType.TwoPhase) {
                     }
                     else {
                         cboFluidName.SelectedValue = dr["FluidNameID"];
@@ -133,7 +133,7 @@ namespace MelvaRo.Forms
 
                     OutletVelocityUnit = dr["OutletVelocityUnit"].ToString();
 
-                    if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4) {
+                    if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == (int)clmelvoLinVeriables.e_FluidType.TwoPhase) {
                         cboTwoPhaseLiqFluidName.SelectedValue = dr["TotalFlowrateFluidNameID"];
                         cboTwoPhaseGasFluidName.SelectedValue = dr["TwoPhaseGasFluidNameID"];
                     }
@@ -155,7 +155,7 @@ namespace MelvaRo.Forms
                     // Only fluid name ID "41" reloads a free-text fluid name.
                     if (cboFluidName.SelectedValue != null) { if (cboFluidName.SelectedValue.ToString() == "41") txtOtherFluidName.Text = dr["OtherFluidName"].ToString(); }
 
-                    if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4) {
+                    if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == (int)clmelvoLinVeriables.e_FluidType.TwoPhase) {
                         // An empty GasProperty maps to index -1, which clears the selection
                         // instead of throwing on Convert.ToInt16.
                         cboTwoPhaseGasSpecGravity.SelectedIndex = Convert.ToInt16(dr["GasProperty"].ToString() == string.Empty ? "-1" : dr["GasProperty"].ToString());
@@ -241,7 +241,7 @@ namespace MelvaRo.Forms
                     cboViscosityUOM.SelectedValue = dr["ViscosityUOM"].ToString();
                     cboVapourPressUnit.SelectedValue = dr["VapourPressureUnit"].ToString();
 
-                    if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4) {
+                    if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == (int)clmelvoLinVeriables.e_FluidType.TwoPhase) {
                         cboLiqTwoPhasFlowRateUOM.SelectedValue = dr["TotalFlowrateUOM"].ToString();
                     }
                     SC1.Text = dr["SC1"].ToString();
@@ -258,7 +258,7 @@ namespace MelvaRo.Forms
                         // ExistCondition is written for conditions 1 to 5.
                         for (byte i = 1; i < 6; i++) {
                             clmelvoLinVeriables.ExistCondition[i - 1] = false;
-                            if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4) {
+                            if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == (int)clmelvoLinVeriables.e_FluidType.TwoPhase) {
                                 pnlServiceCondition.Controls["txtTotalFlowrate" + i.ToString()].Text = dr["TotalFlowRateSC" + i.ToString()].ToString() == "" ? "" : dr["TotalFlowRateSC" + i.ToString()].ToString();
                                 if (!string.IsNullOrEmpty(pnlServiceCondition.Controls["txtTotalFlowrate" + i.ToString()].Text)) {
                                     clmelvoLinVeriables.ExistCondition[i - 1] = true;
@@ -288,7 +288,7 @@ namespace MelvaRo.Forms
                                 pnlServiceCondition.Controls["txtViscosity" + i.ToString()].Text = dr["ViscositySC" + i.ToString()].ToString() == "0" ? "" : dr["ViscositySC" + i.ToString()].ToString();
                                 pnlServiceCondition.Controls["txtLiquidGF" + i.ToString()].Text = dr["LiquidGFSC" + i.ToString()].ToString() == "0" ? "" : dr["LiquidGFSC" + i.ToString()].ToString();
                             }
-                            else if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4) {
+                            else if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == (int)clmelvoLinVeriables.e_FluidType.TwoPhase) {
                                 pnlServiceCondition.Controls["txtVapourPressure" + i.ToString()].Text = dr["VapourPressSC" + i.ToString()].ToString() == "" ? "" : dr["VapourPressSC" + i.ToString()].ToString();
                                 pnlServiceCondition.Controls["txtCriticalPressure" + i.ToString()].Text = dr["CriticalPressSC" + i.ToString()].ToString() == "0" ? "" : dr["CriticalPressSC" + i.ToString()].ToString();
                                 pnlServiceCondition.Controls["txtViscosity" + i.ToString()].Text = dr["LiquidGFSC" + i.ToString()].ToString() == "0" ? "" : dr["LiquidGFSC" + i.ToString()].ToString();
@@ -336,7 +336,7 @@ namespace MelvaRo.Forms
                         dt.Columns.Add("Cond4");
                         dt.Columns.Add("Cond5");
 
-                        if (Convert.ToInt32(cboFluidType.SelectedValue) == 1) {
+                        if (Convert.ToInt32(cboFluidType.SelectedValue) == (int)clmelvoLinVeriables.e_FluidType.Liquid) {
 
                             // The row order of the grid is fixed: row 0 is uncorrected Cv, row 1
                             // is rated Cv, then travel, noise, FL or XT, velocity or Mach, and
@@ -399,7 +399,7 @@ namespace MelvaRo.Forms
 
 
                         }
-                        else if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4) {
+                        else if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == (int)clmelvoLinVeriables.e_FluidType.TwoPhase) {
 
                             var lstBox = new[] { "UnCorrectCVSC", "RatedCV", "TravelSC", "SPLNoiseSC", "XTSC", "OutletVelocitySC", "BodyVelocity" };
                             for (byte j = 0; j < lstBox.Length; j++) {
@@ -629,7 +629,7 @@ namespace MelvaRo.Forms
                     btnCalculate.BackColor = Color.FromArgb(224, 235, 252);
                 }
 
-                if (Convert.ToInt32(objfrmSizingSelection.cboFluidType.SelectedValue) == 4) {
+                if (Convert.ToInt32(objfrmSizingSelection.cboFluidType.SelectedValue) == (int)clmelvoLinVeriables.e_FluidType.TwoPhase) {
                     objfrmSizingSelection.lblTwoPhaseNotes.Enabled = true;
                     objfrmSizingSelection.lblTwoPhaseNotes.Visible = true;
                     objfrmSizingSelection.lblTwoPhaseNotes.BringToFront();

@@ -403,9 +403,9 @@ namespace MelvaRo.Forms
                     Number_Of_ConditionenteredByUser = 7;
                 else if (cboFluidType.Text == "Liquid")
                     Number_Of_ConditionenteredByUser = 9;
-                else if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4 && cboTwoPhaseGasFluidName.Text == "Steam")
+                else if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == (int)clmelvoLinVeriables.e_FluidType.TwoPhase && cboTwoPhaseGasFluidName.Text == "Steam")
                     Number_Of_ConditionenteredByUser = 5;
-                else if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4)
+                else if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == (int)clmelvoLinVeriables.e_FluidType.TwoPhase)
                     Number_Of_ConditionenteredByUser = 12;
 
                 // The array is reset to false at the start of each row's check, so one row's
@@ -551,7 +551,7 @@ namespace MelvaRo.Forms
                         // vapour pressure is first converted from its own unit into the inlet
                         // pressure unit before comparing. Bare sign or decimal-point fragments are
                         // excluded so that partial typing is not parsed.
-                        if (cboFluidType.SelectedValue != null && (int)cboFluidType.SelectedValue == 1)
+                        if (cboFluidType.SelectedValue != null && (int)cboFluidType.SelectedValue == (int)clmelvoLinVeriables.e_FluidType.Liquid)
                         {
                             if (this.pnlServiceCondition.Controls[ControlNameArray[1] + i.ToString()].Text != string.Empty && this.pnlServiceCondition.Controls[ControlNameArray[5] + i.ToString()].Text != string.Empty
                                 && this.pnlServiceCondition.Controls[ControlNameArray[5] + i.ToString()].Text != "." && this.pnlServiceCondition.Controls[ControlNameArray[5] + i.ToString()].Text != "-"
@@ -683,7 +683,7 @@ namespace MelvaRo.Forms
             // Two-phase fluids (type 4) keep their labels unchanged. For other fluids, each mode
             // relabels the input that becomes the Cv entry: flow for "Flow", inlet for "P1",
             // outlet for "P2". Pressure drop entry is disabled when solving for a pressure.
-            if (cboFluidType.SelectedValue != null && Convert.ToInt32(cboFluidType.SelectedValue.ToString()) != 4)
+            if (cboFluidType.SelectedValue != null && Convert.ToInt32(cboFluidType.SelectedValue.ToString()) != (int)clmelvoLinVeriables.e_FluidType.TwoPhase)
             {
                 if (CalculationType == "Cv")
                 {

@@ -134,7 +134,7 @@ namespace MelvaRo.Forms
                         // Fluid type 4 is the only case where the molecular-weight or
                         // specific-gravity flags are set here. For other types the flags keep
                         // their previous values.
-                        if (Convert.ToInt32(this.cboFluidType.SelectedValue.ToString()) == 4)
+                        if (Convert.ToInt32(this.cboFluidType.SelectedValue.ToString()) == (int)clmelvoLinVeriables.e_FluidType.TwoPhase)
                         {
                             if (this.cboTwoPhaseGasSpecGravity.SelectedIndex == 0)
                             {
