@@ -41,170 +41,170 @@ namespace MelvaRo.Forms
                 // every other type uses "XT" and "OutletSpecVol" in place of "FL" and "Warning".
                 if ((int)cboFluidType.SelectedValue == 1 || (int)cboFluidType.SelectedValue == 5)
                 {
-                    string[] strUnitsConvert = new string[18] { "FlowCondition", "RequiredCv", "RatedCv", "Travel", "SoundLVL", "FL", "CalcVelocity", "IsBackPressureUsed", "InletVelocity", "BodyVelocity", "OutletVelocity", 
+                    string[] strOutputFields = new string[18] { "FlowCondition", "RequiredCv", "RatedCv", "Travel", "SoundLVL", "FL", "CalcVelocity", "IsBackPressureUsed", "InletVelocity", "BodyVelocity", "OutletVelocity", 
                         "VelocityLimit", "MachNo", "Warning", "OutletTemp", "SpecificHeat", "InletSpecVol","ActualCavitationNo"};
                     if (iColumnNumber == 1)
                     {
-                        for (byte b = 0; b < strUnitsConvert.Length; b++)
+                        for (byte b = 0; b < strOutputFields.Length; b++)
                         {
                             // "Warning" fields take the column number as a suffix instead of a
                             // prefix, so column 3 gives "Warning3" rather than "MinWarning".
-                            if (!strUnitsConvert[b].ToLower().Contains("warning"))
-                                strTemp = strcolHeaderPText[1] + strUnitsConvert[b];
+                            if (!strOutputFields[b].ToLower().Contains("warning"))
+                                strTemp = strcolHeaderPText[1] + strOutputFields[b];
                             else
-                                strTemp = strUnitsConvert[b] + iColumnNumber.ToString();
+                                strTemp = strOutputFields[b] + iColumnNumber.ToString();
                         }
                     }
                     if (iColumnNumber == 2)
                     {
-                        for (byte b = 0; b < strUnitsConvert.Length; b++)
+                        for (byte b = 0; b < strOutputFields.Length; b++)
                         {
-                            if (!strUnitsConvert[b].ToLower().Contains("warning"))
-                                strTemp = strcolHeaderPText[2] + strUnitsConvert[b];
+                            if (!strOutputFields[b].ToLower().Contains("warning"))
+                                strTemp = strcolHeaderPText[2] + strOutputFields[b];
                             else
-                                strTemp = strUnitsConvert[b] + iColumnNumber.ToString();
+                                strTemp = strOutputFields[b] + iColumnNumber.ToString();
                         }
                     }
                     if (iColumnNumber == 3)
                     {
-                        for (byte b = 0; b < strUnitsConvert.Length; b++)
+                        for (byte b = 0; b < strOutputFields.Length; b++)
                         {
-                            if (!strUnitsConvert[b].ToLower().Contains("warning"))
-                                strTemp = strcolHeaderPText[3] + strUnitsConvert[b];
+                            if (!strOutputFields[b].ToLower().Contains("warning"))
+                                strTemp = strcolHeaderPText[3] + strOutputFields[b];
                             else
-                                strTemp = strUnitsConvert[b] + iColumnNumber.ToString();
+                                strTemp = strOutputFields[b] + iColumnNumber.ToString();
                         }
                     }
                     if (iColumnNumber == 4)
                     {
-                        for (byte b = 0; b < strUnitsConvert.Length; b++)
+                        for (byte b = 0; b < strOutputFields.Length; b++)
                         {
-                            if (!strUnitsConvert[b].ToLower().Contains("warning"))
-                                strTemp = strcolHeaderPText[4] + strUnitsConvert[b];
+                            if (!strOutputFields[b].ToLower().Contains("warning"))
+                                strTemp = strcolHeaderPText[4] + strOutputFields[b];
                             else
-                                strTemp = strUnitsConvert[b] + iColumnNumber.ToString();
+                                strTemp = strOutputFields[b] + iColumnNumber.ToString();
                         }
                     }
                     if (iColumnNumber == 5)
                     {
-                        for (byte b = 0; b < strUnitsConvert.Length; b++)
+                        for (byte b = 0; b < strOutputFields.Length; b++)
                         {
-                            if (!strUnitsConvert[b].ToLower().Contains("warning"))
-                                strTemp = strcolHeaderPText[5] + strUnitsConvert[b];
+                            if (!strOutputFields[b].ToLower().Contains("warning"))
+                                strTemp = strcolHeaderPText[5] + strOutputFields[b];
                             else
-                                strTemp = strUnitsConvert[b] + iColumnNumber.ToString();
+                                strTemp = strOutputFields[b] + iColumnNumber.ToString();
                         }
                     }
                 }
                 else if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == (int)clmelvoLinVeriables.e_FluidType.TwoPhase)
                 {
-                    string[] strUnitsConvert = new string[19] { "FlowCondition", "RequiredCv", "RatedCv", "Travel", "SoundLVL", "FL", "CalcVelocity", "IsBackPressureUsed", "InletVelocity", "BodyVelocity", "OutletVelocity", 
+                    string[] strOutputFields = new string[19] { "FlowCondition", "RequiredCv", "RatedCv", "Travel", "SoundLVL", "FL", "CalcVelocity", "IsBackPressureUsed", "InletVelocity", "BodyVelocity", "OutletVelocity", 
                         "VelocityLimit", "MachNo", "Warning", "OutletTemp", "SpecificHeat", "InletSpecVol","ActualCavitationNo","CompressFactor"};
                     if (iColumnNumber == 1)
                     {
-                        for (byte b = 0; b < strUnitsConvert.Length; b++)
+                        for (byte b = 0; b < strOutputFields.Length; b++)
                         {
-                            if (!strUnitsConvert[b].ToLower().Contains("warning"))
-                                strTemp = strcolHeaderPText[1] + strUnitsConvert[b];
+                            if (!strOutputFields[b].ToLower().Contains("warning"))
+                                strTemp = strcolHeaderPText[1] + strOutputFields[b];
                             else
-                                strTemp = strUnitsConvert[b] + iColumnNumber.ToString();
+                                strTemp = strOutputFields[b] + iColumnNumber.ToString();
                         }
                     }
                     if (iColumnNumber == 2)
                     {
-                        for (byte b = 0; b < strUnitsConvert.Length; b++)
+                        for (byte b = 0; b < strOutputFields.Length; b++)
                         {
-                            if (!strUnitsConvert[b].ToLower().Contains("warning"))
-                                strTemp = strcolHeaderPText[2] + strUnitsConvert[b];
+                            if (!strOutputFields[b].ToLower().Contains("warning"))
+                                strTemp = strcolHeaderPText[2] + strOutputFields[b];
                             else
-                                strTemp = strUnitsConvert[b] + iColumnNumber.ToString();
+                                strTemp = strOutputFields[b] + iColumnNumber.ToString();
                         }
                     }
                     if (iColumnNumber == 3)
                     {
-                        for (byte b = 0; b < strUnitsConvert.Length; b++)
+                        for (byte b = 0; b < strOutputFields.Length; b++)
                         {
-                            if (!strUnitsConvert[b].ToLower().Contains("warning"))
-                                strTemp = strcolHeaderPText[3] + strUnitsConvert[b];
+                            if (!strOutputFields[b].ToLower().Contains("warning"))
+                                strTemp = strcolHeaderPText[3] + strOutputFields[b];
                             else
-                                strTemp = strUnitsConvert[b] + iColumnNumber.ToString();
+                                strTemp = strOutputFields[b] + iColumnNumber.ToString();
                         }
                     }
                     if (iColumnNumber == 4)
                     {
-                        for (byte b = 0; b < strUnitsConvert.Length; b++)
+                        for (byte b = 0; b < strOutputFields.Length; b++)
                         {
-                            if (!strUnitsConvert[b].ToLower().Contains("warning"))
-                                strTemp = strcolHeaderPText[4] + strUnitsConvert[b];
+                            if (!strOutputFields[b].ToLower().Contains("warning"))
+                                strTemp = strcolHeaderPText[4] + strOutputFields[b];
                             else
-                                strTemp = strUnitsConvert[b] + iColumnNumber.ToString();
+                                strTemp = strOutputFields[b] + iColumnNumber.ToString();
                         }
                     }
                     if (iColumnNumber == 5)
                     {
-                        for (byte b = 0; b < strUnitsConvert.Length; b++)
+                        for (byte b = 0; b < strOutputFields.Length; b++)
                         {
-                            if (!strUnitsConvert[b].ToLower().Contains("warning"))
-                                strTemp = strcolHeaderPText[5] + strUnitsConvert[b];
+                            if (!strOutputFields[b].ToLower().Contains("warning"))
+                                strTemp = strcolHeaderPText[5] + strOutputFields[b];
                             else
-                                strTemp = strUnitsConvert[b] + iColumnNumber.ToString();
+                                strTemp = strOutputFields[b] + iColumnNumber.ToString();
                         }
                     }
                 }
                 else
                 {
-                    string[] strUnitsConvert = new string[18] {"FlowCondition", "RequiredCv", "RatedCv", "Travel", "SoundLVL", "XT", "CalcVelocity", "IsBackPressureUsed", "OutletTemp", "SpecificHeat",                       
+                    string[] strOutputFields = new string[18] {"FlowCondition", "RequiredCv", "RatedCv", "Travel", "SoundLVL", "XT", "CalcVelocity", "IsBackPressureUsed", "OutletTemp", "SpecificHeat",                       
                                                             "InletSpecVol", "InletVelocity", "BodyVelocity", "OutletVelocity", "ActualCavitationNo","OutletSpecVol",
                                                             "VelocityLimit", "MachNo"};
 
                     if (iColumnNumber == 1)
                     {
-                        for (byte b = 0; b < strUnitsConvert.Length; b++)
+                        for (byte b = 0; b < strOutputFields.Length; b++)
                         {
-                            if (!strUnitsConvert[b].ToLower().Contains("warning"))
-                                strTemp = strcolHeaderPText[1] + strUnitsConvert[b];
+                            if (!strOutputFields[b].ToLower().Contains("warning"))
+                                strTemp = strcolHeaderPText[1] + strOutputFields[b];
                             else
-                                strTemp = strUnitsConvert[b] + iColumnNumber.ToString();
+                                strTemp = strOutputFields[b] + iColumnNumber.ToString();
                         }
                     }
                     if (iColumnNumber == 2)
                     {
-                        for (byte b = 0; b < strUnitsConvert.Length; b++)
+                        for (byte b = 0; b < strOutputFields.Length; b++)
                         {
-                            if (!strUnitsConvert[b].ToLower().Contains("warning"))
-                                strTemp = strcolHeaderPText[2] + strUnitsConvert[b];
+                            if (!strOutputFields[b].ToLower().Contains("warning"))
+                                strTemp = strcolHeaderPText[2] + strOutputFields[b];
                             else
-                                strTemp = strUnitsConvert[b] + iColumnNumber.ToString();
+                                strTemp = strOutputFields[b] + iColumnNumber.ToString();
                         }
                     }
                     if (iColumnNumber == 3)
                     {
-                        for (byte b = 0; b < strUnitsConvert.Length; b++)
+                        for (byte b = 0; b < strOutputFields.Length; b++)
                         {
-                            if (!strUnitsConvert[b].ToLower().Contains("warning"))
-                                strTemp = strcolHeaderPText[3] + strUnitsConvert[b];
+                            if (!strOutputFields[b].ToLower().Contains("warning"))
+                                strTemp = strcolHeaderPText[3] + strOutputFields[b];
                             else
-                                strTemp = strUnitsConvert[b] + iColumnNumber.ToString();
+                                strTemp = strOutputFields[b] + iColumnNumber.ToString();
                         }
                     }
                     if (iColumnNumber == 4)
                     {
-                        for (byte b = 0; b < strUnitsConvert.Length; b++)
+                        for (byte b = 0; b < strOutputFields.Length; b++)
                         {
-                            if (!strUnitsConvert[b].ToLower().Contains("warning"))
-                                strTemp = strcolHeaderPText[4] + strUnitsConvert[b];
+                            if (!strOutputFields[b].ToLower().Contains("warning"))
+                                strTemp = strcolHeaderPText[4] + strOutputFields[b];
                             else
-                                strTemp = strUnitsConvert[b] + iColumnNumber.ToString();
+                                strTemp = strOutputFields[b] + iColumnNumber.ToString();
                         }
                     }
                     if (iColumnNumber == 5)
                     {
-                        for (byte b = 0; b < strUnitsConvert.Length; b++)
+                        for (byte b = 0; b < strOutputFields.Length; b++)
                         {
-                            if (!strUnitsConvert[b].ToLower().Contains("warning"))
-                                strTemp = strcolHeaderPText[5] + strUnitsConvert[b];
+                            if (!strOutputFields[b].ToLower().Contains("warning"))
+                                strTemp = strcolHeaderPText[5] + strOutputFields[b];
                             else
-                                strTemp = strUnitsConvert[b] + iColumnNumber.ToString();
+                                strTemp = strOutputFields[b] + iColumnNumber.ToString();
                         }
                     }
                 }
