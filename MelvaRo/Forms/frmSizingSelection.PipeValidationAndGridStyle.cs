@@ -825,12 +825,12 @@ namespace MelvaRo.Forms
                     {
                         // Opening 102 means degrees and 101 means percent. Other values leave the
                         // label and the flag untouched.
-                        if (Opening == 102)
+                        if (Opening == melvoLin.clmelvoLinVeriables.e_CvType.OpeningDeg)
                         {
                             lblTravelPercent.Text = "Opening Deg"; 
                             melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.dtServiceCondition.Rows[0]["IsOpeningPercent"] = false;
                         }
-                        else if (Opening == 101)
+                        else if (Opening == melvoLin.clmelvoLinVeriables.e_CvType.Opening)
                         {
                             melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.dtServiceCondition.Rows[0]["IsOpeningPercent"] = true;
                             lblTravelPercent.Text = "Opening %";
