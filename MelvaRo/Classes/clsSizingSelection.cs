@@ -699,7 +699,7 @@ namespace MelvaRo.Classes
                             // Collects the body materials allowed for this model, with each
                             // material's pressure–temperature table name and maximum rating
                             // column. The loop below tests availability against these.
-                            sQuery = "SELECT BodyMaterial_Ref.BodyMaterialID, BodyMaterial_Ref.MaterialTableName, MaterialANSI.MAXANSIField, MaterialANSI.MAXANSI " + " FROM MaterialANSI, BodyMaterial_Ref " + " WHERE BodyMaterial_Ref.BodyMaterialID IN" + " (SELECT DISTINCT InnerTable.BodyMaterialID FROM Bodymaterial_Ref as InnerTable WHERE " + " InnerTable.BodyMaterialid IN " + " (SELECT NondependentAttr.AttrValueID FROM NondependentAttr WHERE NondependentAttr.valvemodelid =" + dRow[1].ToString() + " AND NondependentAttr.attributeid = 107) " + " AND languageid = " + clsObjectClass.objclmelvoLinVeriables.G_LanguageID + " ) " + " AND BodyMaterial_Ref.BodyMaterialID = MaterialANSI.MaterialID " + " AND MaterialANSI.ValveModelid = " + dRow[1].ToString() + " AND Materialansi.AttributeID= " + ((int)clmelvoLinVeriables.Attributes.BodyMaterials).ToString();
+                            sQuery = "SELECT BodyMaterial_Ref.BodyMaterialID, BodyMaterial_Ref.MaterialTableName, MaterialANSI.MAXANSIField, MaterialANSI.MAXANSI " + " FROM MaterialANSI, BodyMaterial_Ref " + " WHERE BodyMaterial_Ref.BodyMaterialID IN" + " (SELECT DISTINCT InnerTable.BodyMaterialID FROM Bodymaterial_Ref as InnerTable WHERE " + " InnerTable.BodyMaterialid IN " + " (SELECT NondependentAttr.AttrValueID FROM NondependentAttr WHERE NondependentAttr.valvemodelid =" + dRow[1].ToString() + " AND NondependentAttr.attributeid = 107) " + " AND languageid = " + clsObjectClass.objclmelvoLinVeriables.G_LanguageID + " ) " + " AND BodyMaterial_Ref.BodyMaterialID = MaterialANSI.MaterialID " + " AND MaterialANSI.ValveModelid = " + dRow[1].ToString() + " AND Materialansi.AttributeID= " + clmelvoLinVeriables.Attributes.BodyMaterials.ToString();
                             temp = clsObjectClass.objclsCommon.FillDataTable(sQuery, clsObjectClass.objclmelvoLinVeriables.sInputConnString);
 
                             int count = temp.Rows.Count;
@@ -740,7 +740,7 @@ namespace MelvaRo.Classes
                                 int count;
                                 if (nBodyMat == -1)
                                 {
-                                    sQuery = "SELECT BodyMaterial_Ref.BodyMaterialID, BodyMaterial_Ref.MaterialTableName, MaterialANSI.MAXANSIField, MaterialANSI.MAXANSI " + " FROM MaterialANSI, BodyMaterial_Ref " + " WHERE BodyMaterial_Ref.BodyMaterialID IN" + " (SELECT DISTINCT InnerTable.BodyMaterialID FROM Bodymaterial_Ref as InnerTable WHERE " + " InnerTable.BodyMaterialid IN " + " (SELECT NondependentAttr.AttrValueID FROM NondependentAttr WHERE NondependentAttr.valvemodelid =" + dRow[1].ToString() + " AND NondependentAttr.attributeid = 107) " + " AND languageid = " + clsObjectClass.objclmelvoLinVeriables.G_LanguageID + " ) " + " AND BodyMaterial_Ref.BodyMaterialID = MaterialANSI.MaterialID " + " AND MaterialANSI.ValveModelid = " + dRow[1].ToString() + " AND Materialansi.AttributeID= " + ((int)clmelvoLinVeriables.Attributes.BodyMaterials).ToString();
+                                    sQuery = "SELECT BodyMaterial_Ref.BodyMaterialID, BodyMaterial_Ref.MaterialTableName, MaterialANSI.MAXANSIField, MaterialANSI.MAXANSI " + " FROM MaterialANSI, BodyMaterial_Ref " + " WHERE BodyMaterial_Ref.BodyMaterialID IN" + " (SELECT DISTINCT InnerTable.BodyMaterialID FROM Bodymaterial_Ref as InnerTable WHERE " + " InnerTable.BodyMaterialid IN " + " (SELECT NondependentAttr.AttrValueID FROM NondependentAttr WHERE NondependentAttr.valvemodelid =" + dRow[1].ToString() + " AND NondependentAttr.attributeid = 107) " + " AND languageid = " + clsObjectClass.objclmelvoLinVeriables.G_LanguageID + " ) " + " AND BodyMaterial_Ref.BodyMaterialID = MaterialANSI.MaterialID " + " AND MaterialANSI.ValveModelid = " + dRow[1].ToString() + " AND Materialansi.AttributeID= " + clmelvoLinVeriables.Attributes.BodyMaterials.ToString();
                                 }
                                 else
                                 {
@@ -778,7 +778,7 @@ namespace MelvaRo.Classes
                                     }
                                     // Closes both open sub-selects. The language condition is the
                                     // last term after the chain of "AND" terms.
-                                    sQuery = sQuery + "  languageid = " + clsObjectClass.objclmelvoLinVeriables.G_LanguageID + " ))  " + " AND BodyMaterial_Ref.BodyMaterialID = MaterialANSI.MaterialID " + " AND MaterialANSI.ValveModelid = " + dRow[1].ToString() + " AND Materialansi.AttributeID= " + ((int)clmelvoLinVeriables.Attributes.BodyMaterials).ToString();
+                                    sQuery = sQuery + "  languageid = " + clsObjectClass.objclmelvoLinVeriables.G_LanguageID + " ))  " + " AND BodyMaterial_Ref.BodyMaterialID = MaterialANSI.MaterialID " + " AND MaterialANSI.ValveModelid = " + dRow[1].ToString() + " AND Materialansi.AttributeID= " + clmelvoLinVeriables.Attributes.BodyMaterials.ToString();
                                 }
                                 temp = clsObjectClass.objclsCommon.FillDataTable(sQuery, clsObjectClass.objclmelvoLinVeriables.sInputConnString);
 
@@ -1152,7 +1152,7 @@ namespace MelvaRo.Classes
                     {
                         // The material table name is looked up for these two brands. For any other
                         // brand sQuery keeps whatever a previous call left in it.
-                        sQuery = "SELECT BodyMaterial, MaterialTableName, MaxANSI, MaxANSIField " + " FROM BodyMaterial_Ref, MaterialANSI " + " WHERE BodyMaterial_Ref.BodyMaterialID = " + BodyMaterialID + " " + " AND BodyMaterial_Ref.BodyMaterialID = MaterialANSI.MaterialID " + " AND MaterialANSI.valveModelid = " + ValveModelID.ToString() + " AND Materialansi.AttributeID= " + ((int)clmelvoLinVeriables.Attributes.BodyMaterials).ToString();
+                        sQuery = "SELECT BodyMaterial, MaterialTableName, MaxANSI, MaxANSIField " + " FROM BodyMaterial_Ref, MaterialANSI " + " WHERE BodyMaterial_Ref.BodyMaterialID = " + BodyMaterialID + " " + " AND BodyMaterial_Ref.BodyMaterialID = MaterialANSI.MaterialID " + " AND MaterialANSI.valveModelid = " + ValveModelID.ToString() + " AND Materialansi.AttributeID= " + clmelvoLinVeriables.Attributes.BodyMaterials.ToString();
                     }
                     cmd = new OleDbCommand();
                     cmd.CommandType = CommandType.Text;
