@@ -356,7 +356,7 @@ namespace MelvaRo.Classes
                         {
                             switch (iMaterialID)
                             {
-                                case 107:
+                                case clmelvoLinVeriables.Attributes.BodyMaterials:
                                     attr = dtAttributes.Rows.Cast<DataRow>().Where(x => x["AttributeColName"].ToString() == objAttributes.BodyMaterial).ToArray();
                                     break;
                                 case 113:
