@@ -562,7 +562,7 @@ namespace MelvaRo.Forms
 			if (Convert.ToInt32(cboCalrivanRatingStd.SelectedValue) == 100) {
 				if (melvoLin.ValveConfigStore.Instance().ValveSeriesID == 209 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 218 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 223 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 224 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 225 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 226 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 229 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 231 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 232 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 233 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 234) {
 					int _lTempID = Convert.ToInt32(cboCalrivanBodyMaterial.SelectedValue);
-					DataRow[] dr = ((DataTable)dsTemperature.Tables[0]).Rows.Cast<DataRow>().Where(row => row["AttributeID"].ToString() == "107").ToArray();
+					DataRow[] dr = dsTemperature.Tables[0].Rows.Cast<DataRow>().Where(row => row["AttributeID"].ToString() == "107").ToArray();
 
 					string sSQL = " SELECT BodyMaterial,BodyMaterialId FROM BodyMaterial_ref" + (dr.Length > 0 ? ", Temperature" : "") + " WHERE BodyMaterialId IN (SELECT AttrvalueID "
                         + " FROM NonDependentAttr "
