@@ -439,7 +439,7 @@ namespace MelvaRo.Forms
                                     // Row 0 holds the required Cv. A cell above the rated Cv of
                                     // the chosen series is flagged.
                                     SizingValue = Convert.ToDouble(GetRatedCv());
-                                    if (double.TryParse(Convert.ToString(grdSizing[0, i].ToString()), out dbl))
+                                    if (double.TryParse(grdSizing[0, i].ToString(), out dbl))
                                         if (Convert.ToDouble(grdSizing[0, i].ToString()) > (SizingValue))
                                         {
                                             e.CellStyle.BackColor = Color.Red;
@@ -472,7 +472,7 @@ namespace MelvaRo.Forms
                                 if (grdSizing[2, i] != null && grdSizing[2, i].ToString() != string.Empty)
                                 {
                                     double dblValue = 0;
-                                    if (double.TryParse(Convert.ToString(grdSizing[2, i].ToString()), out dblValue))
+                                    if (double.TryParse(grdSizing[2, i].ToString(), out dblValue))
                                         if (Convert.ToDouble(grdSizing[2, i].ToString()) == 100)
                                         {
                                             e.CellStyle.BackColor = Color.Red;
@@ -540,7 +540,7 @@ namespace MelvaRo.Forms
                             if (grdSizing[3, i] != null && grdSizing[3, i].ToString() != string.Empty)
                             {
                                 double DoubleData;
-                                if (double.TryParse(Convert.ToString(grdSizing[3, i].ToString()), out DoubleData))
+                                if (double.TryParse(grdSizing[3, i].ToString(), out DoubleData))
                                 {
                                     // Row 3 is compared with the allowable SPL. The text
                                     // "Infinity" is also flagged, because it can fail to parse as
@@ -641,7 +641,7 @@ namespace MelvaRo.Forms
                                         }
                                     }
                                     double dblData = 0;
-                                    if (double.TryParse(Convert.ToString(grdSizing[5, i].ToString()), out dblData))
+                                    if (double.TryParse(grdSizing[5, i].ToString(), out dblData))
                                         if (Convert.ToDouble(grdSizing[5, i].ToString()) > _sizingParameters.Velocity_Limit)
                                         {
                                             e.CellStyle.BackColor = Color.Red;
@@ -664,7 +664,7 @@ namespace MelvaRo.Forms
                                     // 0.33 using >=, not >.
                                     _sizingParameters.Velocity_Limit = 0.33;
                                     double dblGas = 0;
-                                    if (double.TryParse(Convert.ToString(grdSizing[5, i].ToString()), out dblGas) && dblGas >= _sizingParameters.Velocity_Limit)
+                                    if (double.TryParse(grdSizing[5, i].ToString(), out dblGas) && dblGas >= _sizingParameters.Velocity_Limit)
                                     {
                                         e.CellStyle.BackColor = Color.Red;
                                         e.CellStyle.ForeColor = Color.White;
