@@ -227,10 +227,9 @@ namespace MelvaRo.Forms
                             if (double.TryParse(this.txtLiquidGF1.Text, out dViscosity) == true)
                             {
 
-                                // The cast matches the double comparison used elsewhere. Exact
-                                // equality means that, for example, "1.0" and "1" both parse to 1
-                                // and count as unchanged.
-                                if (arrServicePara[2, 0, 1] != 1 & dViscosity == (double)arrServicePara[2, 0, 0])
+                                // Exact equality means that, for example, "1.0" and "1" both parse to
+                                // 1 and count as unchanged.
+                                if (arrServicePara[2, 0, 1] != 1 & dViscosity == arrServicePara[2, 0, 0])
                                 {
                                     arrServicePara[2, 0, 1] = -1;
                                 }
@@ -291,7 +290,7 @@ namespace MelvaRo.Forms
 
                             if (double.TryParse(this.txtLiquidGF2.Text, out dViscosity) == true)
                             {
-                                if (arrServicePara[2, 1, 1] != 1 & dViscosity == (double)arrServicePara[2, 1, 0])
+                                if (arrServicePara[2, 1, 1] != 1 & dViscosity == arrServicePara[2, 1, 0])
                                 {
                                     arrServicePara[2, 1, 1] = -1;
                                 }
@@ -350,7 +349,7 @@ namespace MelvaRo.Forms
 
                             if (double.TryParse(this.txtLiquidGF3.Text, out dViscosity) == true)
                             {
-                                if (arrServicePara[2, 2, 1] != 1 & dViscosity == (double) arrServicePara[2, 2, 0])
+                                if (arrServicePara[2, 2, 1] != 1 & dViscosity == arrServicePara[2, 2, 0])
                                 {
                                     arrServicePara[2, 2, 1] = -1;
                                 }
@@ -408,7 +407,7 @@ namespace MelvaRo.Forms
 
                             if (double.TryParse(this.txtLiquidGF4.Text, out dViscosity) == true)
                             {
-                                if (arrServicePara[2, 3, 1] != 1 & dViscosity == (double)arrServicePara[2, 3, 0])
+                                if (arrServicePara[2, 3, 1] != 1 & dViscosity == arrServicePara[2, 3, 0])
                                 {
                                     arrServicePara[2, 3, 1] = -1;
                                 }
@@ -465,7 +464,7 @@ namespace MelvaRo.Forms
 
                             if (double.TryParse(this.txtLiquidGF5.Text, out dViscosity) == true)
                             {
-                                if (arrServicePara[2, 4, 1] != 1 & dViscosity == (double)arrServicePara[2, 4, 0])
+                                if (arrServicePara[2, 4, 1] != 1 & dViscosity == arrServicePara[2, 4, 0])
                                 {
                                     arrServicePara[2, 4, 1] = -1;
                                 }
