@@ -222,14 +222,14 @@ namespace MelvaRo.Forms
                     {
                         if (this.txtLiquidGF1.Text != string.Empty)
                         {
-                            double dViscosity = 0;
+                            double dLiquidGF = 0;
 
-                            if (double.TryParse(this.txtLiquidGF1.Text, out dViscosity) == true)
+                            if (double.TryParse(this.txtLiquidGF1.Text, out dLiquidGF) == true)
                             {
 
                                 // Exact equality means that, for example, "1.0" and "1" both parse to
                                 // 1 and count as unchanged.
-                                if (arrServicePara[2, 0, 1] != 1 & dViscosity == arrServicePara[2, 0, 0])
+                                if (arrServicePara[2, 0, 1] != 1 & dLiquidGF == arrServicePara[2, 0, 0])
                                 {
                                     arrServicePara[2, 0, 1] = -1;
                                 }
@@ -286,11 +286,11 @@ namespace MelvaRo.Forms
                     {
                         if (this.txtLiquidGF2.Text != string.Empty)
                         {
-                            double dViscosity = 0;
+                            double dLiquidGF = 0;
 
-                            if (double.TryParse(this.txtLiquidGF2.Text, out dViscosity) == true)
+                            if (double.TryParse(this.txtLiquidGF2.Text, out dLiquidGF) == true)
                             {
-                                if (arrServicePara[2, 1, 1] != 1 & dViscosity == arrServicePara[2, 1, 0])
+                                if (arrServicePara[2, 1, 1] != 1 & dLiquidGF == arrServicePara[2, 1, 0])
                                 {
                                     arrServicePara[2, 1, 1] = -1;
                                 }
@@ -345,11 +345,11 @@ namespace MelvaRo.Forms
                     {
                         if (this.txtLiquidGF3.Text != string.Empty)
                         {
-                            double dViscosity = 0;
+                            double dLiquidGF = 0;
 
-                            if (double.TryParse(this.txtLiquidGF3.Text, out dViscosity) == true)
+                            if (double.TryParse(this.txtLiquidGF3.Text, out dLiquidGF) == true)
                             {
-                                if (arrServicePara[2, 2, 1] != 1 & dViscosity == arrServicePara[2, 2, 0])
+                                if (arrServicePara[2, 2, 1] != 1 & dLiquidGF == arrServicePara[2, 2, 0])
                                 {
                                     arrServicePara[2, 2, 1] = -1;
                                 }
@@ -403,11 +403,11 @@ namespace MelvaRo.Forms
                     {
                         if (this.txtLiquidGF4.Text != string.Empty)
                         {
-                            double dViscosity = 0;
+                            double dLiquidGF = 0;
 
-                            if (double.TryParse(this.txtLiquidGF4.Text, out dViscosity) == true)
+                            if (double.TryParse(this.txtLiquidGF4.Text, out dLiquidGF) == true)
                             {
-                                if (arrServicePara[2, 3, 1] != 1 & dViscosity == arrServicePara[2, 3, 0])
+                                if (arrServicePara[2, 3, 1] != 1 & dLiquidGF == arrServicePara[2, 3, 0])
                                 {
                                     arrServicePara[2, 3, 1] = -1;
                                 }
@@ -460,11 +460,11 @@ namespace MelvaRo.Forms
                     {
                         if (this.txtLiquidGF5.Text != string.Empty)
                         {
-                            double dViscosity = 0;
+                            double dLiquidGF = 0;
 
-                            if (double.TryParse(this.txtLiquidGF5.Text, out dViscosity) == true)
+                            if (double.TryParse(this.txtLiquidGF5.Text, out dLiquidGF) == true)
                             {
-                                if (arrServicePara[2, 4, 1] != 1 & dViscosity == arrServicePara[2, 4, 0])
+                                if (arrServicePara[2, 4, 1] != 1 & dLiquidGF == arrServicePara[2, 4, 0])
                                 {
                                     arrServicePara[2, 4, 1] = -1;
                                 }
