@@ -505,7 +505,7 @@ namespace MelvaRo.Forms
                     {
                         // Assumes the controls txtCriticalPressure1 to txtCriticalPressure4 exist
                         // as TextBoxes on pnlServiceCondition. A missing one would throw at .Text.
-                        TextBox txtTemp = (TextBox)((Control)pnlServiceCondition).Controls["txtCriticalPressure" + i.ToString()] as TextBox;
+                        TextBox txtTemp = (TextBox)((Control)pnlServiceCondition).Controls["txtCriticalPressure" + i.ToString()];
                         if (txtTemp.Text != string.Empty)
                         {
                             double dCriticalPressure = objUnitconv.convertDensityFromKg3H(objUnitconv.convertDensityToKg3H(Convert.ToDouble(txtTemp.Text), Densityuom), cbodensityuom.Text);
