@@ -754,8 +754,7 @@ namespace MelvaRo.Forms
                                 // Converting the size in inches to DN uses 25 per inch, so 4 gives
                                 // "4\" [DN 100]". The size is read as a decimal, so a value such
                                 // as "2.5" is accepted too.
-                                decimal ex = Convert.ToDecimal(sEnteredVal);
-                                returnSize = Convert.ToInt32(ex * 25);
+                                returnSize = Convert.ToInt32(Convert.ToDecimal(sEnteredVal) * 25);
                                 txtBox.Text = sEnteredVal.Trim() + "\" [DN " + returnSize.ToString() + "]";
                             }
                         }
