@@ -90,8 +90,7 @@ namespace MelvaRo.Forms
                          {
                              double Visosity = Convert.ToDouble(((Control)pnlServiceCondition).Controls["txtViscosity" + iLoop.ToString()].Text);
                              double Gf = Convert.ToDouble(((Control)pnlServiceCondition).Controls["txtLiquidGF" + iLoop.ToString()].Text);
-                             double dViscosity = objUnitConversion.convertViscosityToCentipoise(Visosity, cboViscosityUOM.SelectedValue.ToString(), Gf);
-                             _sizingParameters.Viscosity = dViscosity;
+                             _sizingParameters.Viscosity = objUnitConversion.convertViscosityToCentipoise(Visosity, cboViscosityUOM.SelectedValue.ToString(), Gf);
                          }
                      }
                      objStringBuilder.Append("Calculation From sizing dll " + "\r\n"); 

@@ -113,8 +113,7 @@ namespace MelvaRo.Forms
                                 // The conversion uses _sizingParameters.Gf as set by
                                 // SetDataFromUserSelection, not the dblLiquidGf value parsed just
                                 // above.
-                                double dblConvertedViscocity = Objclsunitconversion.convertViscosityToCentipoise(dblViscocity, cboViscosityUOM.SelectedValue.ToString(), _sizingParameters.Gf);
-                                _sizingParameters.Viscosity = dblConvertedViscocity;
+                                _sizingParameters.Viscosity = Objclsunitconversion.convertViscosityToCentipoise(dblViscocity, cboViscosityUOM.SelectedValue.ToString(), _sizingParameters.Gf);
                             }
                         }
                         sb.Append("Calculation From sizing dll \r\n");
