@@ -23,8 +23,6 @@ namespace MelvaRo.Forms
     public partial class frmSizingSelection : Form
     {
 
-        #region New BITS/Modcalc related
-
         private void ClearGridColumns(int iColumnNumber)
         {          
             // Builds the grid column key for each output field of the given condition column.
@@ -218,8 +216,6 @@ namespace MelvaRo.Forms
             }
         }
 
-        #endregion
-
         #region TextBoxEvents
 
         #region  Units Event'S
@@ -256,7 +252,6 @@ namespace MelvaRo.Forms
         /// <param name="e">EventArgs.</param>
         private void cboInletPressureUnit_SelectedIndexChanged(object sender, EventArgs e)
         {
-            #region New BITS/MODCAlc Logic
             // An empty or zero shut-off pressure is left alone, and so is the design pressure,
             // which is only adjusted relative to it.
             if (this.txtShutOffPress.Text != string.Empty && this.txtShutOffPress.Text != "0")
@@ -294,7 +289,6 @@ namespace MelvaRo.Forms
             //Actuator Inlet pressure
             if (this.cboInletPressureUnit.SelectedValue != null)
                 this.stroldPressureInletForActuator = cboInletPressureUnit.SelectedValue.ToString();
-            #endregion
             //to update Databse
             sColName = "InletPressUom";
             // Saving after conversion means the stored unit always matches the values now shown.
