@@ -753,7 +753,7 @@ namespace MelvaRo.Classes
                                     foreach (DataRow dr in dtDependentCol.Rows)
                                     {
                                         string sColAlias = "";
-                                        int sColValue = 0;
+                                        int iColValue = 0;
 
                                         if (dr["AttributeColName"].ToString() == "ValveModel")
                                             sColAlias = "ValveSeries";
@@ -767,13 +767,13 @@ namespace MelvaRo.Classes
                                             switch (sColAlias)
                                             {
                                                 case "ValveSize":
-                                                    sColValue = ValveConfigStore.Instance().ValveSize;
+                                                    iColValue = ValveConfigStore.Instance().ValveSize;
                                                     break;
                                                 case "PressRating":
-                                                    sColValue = ValveConfigStore.Instance().PressRatingID;
+                                                    iColValue = ValveConfigStore.Instance().PressRatingID;
                                                     break;
                                             }
-                                            sQuery = sQuery + "(" + dr["AttributeIDColName"].ToString() + " = " + sColValue.ToString() + " OR " + dr["AttributeIDColName"].ToString() + "= -1 )  AND ";
+                                            sQuery = sQuery + "(" + dr["AttributeIDColName"].ToString() + " = " + iColValue.ToString() + " OR " + dr["AttributeIDColName"].ToString() + "= -1 )  AND ";
                                         }
                                     }
                                     // Closes both open sub-selects. The language condition is the
