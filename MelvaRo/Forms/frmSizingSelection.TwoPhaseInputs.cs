@@ -229,7 +229,7 @@ namespace MelvaRo.Forms
             else { bTemp = true; }
             // The combined name is liquid name, slash, gas name; for example, "Water" and "Air"
             // give "Water/Air".
-            txtOtherFluidName.Text = (cboTwoPhaseLiqFluidName.Text + "/" + cboTwoPhaseGasFluidName.Text).ToString();
+            txtOtherFluidName.Text = cboTwoPhaseLiqFluidName.Text + "/" + cboTwoPhaseGasFluidName.Text;
             if (bTemp == false)
             {
                 DisplayTextAsFluidType();
@@ -256,7 +256,7 @@ namespace MelvaRo.Forms
             }
             else { bTemp = true; }
 
-            txtOtherFluidName.Text = (cboTwoPhaseLiqFluidName.Text + "/" + cboTwoPhaseGasFluidName.Text).ToString();
+            txtOtherFluidName.Text = cboTwoPhaseLiqFluidName.Text + "/" + cboTwoPhaseGasFluidName.Text;
             if (bTemp == false)
             {
                 DisplayTextAsFluidType();
