@@ -218,19 +218,19 @@ namespace MelvaRo.Forms
 
         private void cboTwoPhaseLiqFluidName_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // bTemp records whether bIsProcessing was already set on entry. Only the outermost
+            // bNestedCall records whether bIsProcessing was already set on entry. Only the outermost
             // call runs DisplayTextAsFluidType and clears the flag. A nested call still rebuilds
             // the combined name, saves and sets the tooltip.
-            bool bTemp = false;
+            bool bNestedCall = false;
             if (bIsProcessing == false)
             {
                 bIsProcessing = true;
             }
-            else { bTemp = true; }
+            else { bNestedCall = true; }
             // The combined name is liquid name, slash, gas name; for example, "Water" and "Air"
             // give "Water/Air".
             txtOtherFluidName.Text = cboTwoPhaseLiqFluidName.Text + "/" + cboTwoPhaseGasFluidName.Text;
-            if (bTemp == false)
+            if (bNestedCall == false)
             {
                 DisplayTextAsFluidType();
                 bIsProcessing = false;
@@ -249,15 +249,15 @@ namespace MelvaRo.Forms
         /// </summary>
         private void cboTwoPhaseGasFluidName_SelectedIndexChanged(object sender, EventArgs e)
         {
-            bool bTemp = false;
+            bool bNestedCall = false;
             if (bIsProcessing == false)
             {
                 bIsProcessing = true;
             }
-            else { bTemp = true; }
+            else { bNestedCall = true; }
 
             txtOtherFluidName.Text = cboTwoPhaseLiqFluidName.Text + "/" + cboTwoPhaseGasFluidName.Text;
-            if (bTemp == false)
+            if (bNestedCall == false)
             {
                 DisplayTextAsFluidType();
                 bIsProcessing = false;
