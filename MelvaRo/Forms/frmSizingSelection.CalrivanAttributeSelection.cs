@@ -339,7 +339,7 @@ namespace MelvaRo.Forms
             if (!isFromTemperaturePressure)
             {
                 MDIMain frmMDIMain = (MDIMain)this.ParentForm;
-                if (clmelvoLinVeriables.objclmelvoLinVariables.G_iProductType == 102)
+                if (clmelvoLinVeriables.objclmelvoLinVariables.G_iProductType == (int)clmelvoLinVeriables.e_ProductType.Calrivan)
                 {
                     frmMDIMain.SetImageStatus(MDIMain.EnumSetImageFor.Actuator, Convert.ToInt16(clsObjectClass.objfrmActuator.InValidateActuator()));
                 }
@@ -403,7 +403,7 @@ namespace MelvaRo.Forms
                 if (!(Convert.ToDouble(cboCalrivanValveSeries.SelectedValue) != 209 && Convert.ToDouble(cboCalrivanValveSeries.SelectedValue) != 218 && Convert.ToDouble(cboCalrivanValveSeries.SelectedValue) != 223 && Convert.ToDouble(cboCalrivanValveSeries.SelectedValue) != 224 && Convert.ToDouble(cboCalrivanValveSeries.SelectedValue) != 225 && Convert.ToDouble(cboCalrivanValveSeries.SelectedValue) != 226 && Convert.ToDouble(cboCalrivanValveSeries.SelectedValue) != 231 && Convert.ToDouble(cboCalrivanValveSeries.SelectedValue) != 229 && ValveConfigStore.Instance().ValveSeriesID != 230 && ValveConfigStore.Instance().ValveSeriesID != 248 && ValveConfigStore.Instance().ValveSeriesID != 232 && ValveConfigStore.Instance().ValveSeriesID != 233) || ValveConfigStore.Instance().ValveSeriesID == 234)
                 {
                     MDIMain frmMDIMain = (MDIMain)this.ParentForm;
-                    if (clmelvoLinVeriables.objclmelvoLinVariables.G_iProductType == 102)
+                    if (clmelvoLinVeriables.objclmelvoLinVariables.G_iProductType == (int)clmelvoLinVeriables.e_ProductType.Calrivan)
                     {
                         frmMDIMain.SetImageStatus(MDIMain.EnumSetImageFor.Actuator, Convert.ToInt16(clsObjectClass.objfrmActuator.InValidateActuator()));
 
@@ -623,7 +623,7 @@ namespace MelvaRo.Forms
             {
                 MDIMain frmMDIMain = (MDIMain)this.ParentForm;
 
-                if (clmelvoLinVeriables.objclmelvoLinVariables.G_iProductType == 102)
+                if (clmelvoLinVeriables.objclmelvoLinVariables.G_iProductType == (int)clmelvoLinVeriables.e_ProductType.Calrivan)
                 {
                     frmMDIMain.SetImageStatus(MDIMain.EnumSetImageFor.Actuator, Convert.ToInt16(clsObjectClass.objfrmActuator.InValidateActuator()));
 
@@ -670,7 +670,7 @@ namespace MelvaRo.Forms
             if (!isFromTemperaturePressure)
             {
                 MDIMain frmMDIMain = (MDIMain)this.ParentForm;
-                if (clmelvoLinVeriables.objclmelvoLinVariables.G_iProductType == 102)
+                if (clmelvoLinVeriables.objclmelvoLinVariables.G_iProductType == (int)clmelvoLinVeriables.e_ProductType.Calrivan)
                 {
                     frmMDIMain.SetImageStatus(MDIMain.EnumSetImageFor.Actuator, Convert.ToInt16(clsObjectClass.objfrmActuator.InValidateActuator()));
                 }
