@@ -398,7 +398,7 @@ namespace MelvaRo.Forms
             if (!dtService.Columns.Contains(sColName))
                 return;
             double dValue;
-            if (string.IsNullOrEmpty(sValue) || (Datatype(sColName) && !double.TryParse(sValue, out dValue)))
+            if (string.IsNullOrEmpty(sValue) || (IsDoubleColumn(sColName) && !double.TryParse(sValue, out dValue)))
                 dtService.Rows[0][sColName] = DBNull.Value;
             else
                 dtService.Rows[0][sColName] = sValue;

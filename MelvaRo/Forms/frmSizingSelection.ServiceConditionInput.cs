@@ -820,11 +820,11 @@ namespace MelvaRo.Forms
                         // A lone "-" or "-." is never stored, so a negative number being typed
                         // does not overwrite the stored value. Numeric columns are written only
                         // when the text parses as a double. Text columns take the trimmed text.
-                        if (txtBox.Text != "-" && txtBox.Text != "-." && Datatype(sColName) == false)
+                        if (txtBox.Text != "-" && txtBox.Text != "-." && IsDoubleColumn(sColName) == false)
                         {
                             melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.dtServiceCondition.Rows[0][sColName] = txtBox.Text.Trim();
                         }
-                        else if (txtBox.Text != "-" && txtBox.Text != "-." && Datatype(sColName) == true)
+                        else if (txtBox.Text != "-" && txtBox.Text != "-." && IsDoubleColumn(sColName) == true)
                         {
                             if (Double.TryParse(txtBox.Text, out temp))
                             {
@@ -843,7 +843,7 @@ namespace MelvaRo.Forms
                             string strTemp;
                             strTemp = txtBox.Text;
                             strTemp = strTemp.IndexOf('(') >= 0 ? strTemp.Remove(strTemp.IndexOf('(')) : string.Empty;
-                            if (strTemp != string.Empty && Datatype(sColName) == true && double.TryParse(strTemp, out temp))
+                            if (strTemp != string.Empty && IsDoubleColumn(sColName) == true && double.TryParse(strTemp, out temp))
                             {
                                 melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.dtServiceCondition.Rows[0][sColName] = strTemp;
                             }
@@ -851,11 +851,11 @@ namespace MelvaRo.Forms
                         }
                         else
                         {
-                            if (txtBox.Text != "-" && txtBox.Text != "-." && Datatype(sColName) == false)
+                            if (txtBox.Text != "-" && txtBox.Text != "-." && IsDoubleColumn(sColName) == false)
                             {
                                 melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.dtServiceCondition.Rows[0][sColName] = txtBox.Text.Trim();
                             }
-                            else if (txtBox.Text != "-" && txtBox.Text != "-." && Datatype(sColName) == true)
+                            else if (txtBox.Text != "-" && txtBox.Text != "-." && IsDoubleColumn(sColName) == true)
                             {
                                 if (Double.TryParse(txtBox.Text, out temp))
                                 {
@@ -931,7 +931,7 @@ namespace MelvaRo.Forms
         /// </summary>
         /// <param name="sCol">DataColumn</param>
         /// <returns>Returns true if it is double else returns false</returns>
-        public bool Datatype(string sCol)
+        public bool IsDoubleColumn(string sCol)
         {
             // Returns false when the table is null or the column name is unknown, so such columns
             // are treated as text.
