@@ -2326,7 +2326,7 @@ namespace MelvaRo.Classes
         /// schedule other than 100, or for sizes 151 and 138. Otherwise the user's value stays. An
         /// empty result throws on Rows[0].
         /// </summary>
-        public void txtPipeInOut(int sizeVal, int schVal, ref TextBox txtOD, ref TextBox txtwall, string uom)
+        public void FillPipeODAndWall(int sizeVal, int schVal, ref TextBox txtOD, ref TextBox txtwall, string uom)
         {
             sQuery = "SELECT DISTINCT Piping_L.PipeOD_" + uom + ",Piping_L.WALLTHICKNESS_" + uom + " FROM Piping_L,PIPESCHEDULE_REF WHERE Piping_L.PipeSchedid ";
             sQuery += "= PIPESCHEDULE_REF.SCHEDULEID AND Piping_L.VALVESIZEID = " + sizeVal.ToString() + " AND Piping_L.PipeSchedid= " + schVal.ToString();

@@ -699,7 +699,7 @@ namespace MelvaRo.Forms
 
         /// <summary>
         /// Converts the entered OD and wall values from the previous OD/wall unit (OdWallUom) to
-        /// the new one, rounded to 2 places. Standard values are then refreshed from txtPipeInOut,
+        /// the new one, rounded to 2 places. Standard values are then refreshed from FillPipeODAndWall,
         /// and the user-entered Other OD and schedule-100 wall are kept.
         /// </summary>
         private void cboOdWalluom_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -729,7 +729,7 @@ namespace MelvaRo.Forms
                     Double dInOD = Convert.ToDouble(txtPipeInOD.Text == string.Empty ? null : txtPipeInOD.Text);
                     Double dInWall = Convert.ToDouble(txtPipeInWall.Text == string.Empty ? null : txtPipeInWall.Text);
 
-                    Classes.clsObjectClass.objclsSizingSelection.txtPipeInOut(PipeInSize, PipeInsCH, ref this.txtPipeInOD, ref this.txtPipeInWall, cboOdWalluom.SelectedValue.ToString());
+                    Classes.clsObjectClass.objclsSizingSelection.FillPipeODAndWall(PipeInSize, PipeInsCH, ref this.txtPipeInOD, ref this.txtPipeInWall, cboOdWalluom.SelectedValue.ToString());
 
                     if (Convert.ToDouble(cboPipeInSize.SelectedValue) == melvoLin.clmelvoLinVeriables.OtherValveSize)
                         this.txtPipeInOD.Text = Convert.ToString(dInOD);
@@ -747,7 +747,7 @@ namespace MelvaRo.Forms
                     Double dOutOD = Convert.ToDouble(txtPipeOutOD.Text == string.Empty ? null: txtPipeOutOD.Text);
                     Double dOutWall = Convert.ToDouble(txtPipeOutWall.Text == string.Empty ? null : txtPipeOutWall.Text);
 
-                    Classes.clsObjectClass.objclsSizingSelection.txtPipeInOut(PipeoutSize, PipeoutSch, ref this.txtPipeOutOD, ref this.txtPipeOutWall, cboOdWalluom.SelectedValue.ToString());
+                    Classes.clsObjectClass.objclsSizingSelection.FillPipeODAndWall(PipeoutSize, PipeoutSch, ref this.txtPipeOutOD, ref this.txtPipeOutWall, cboOdWalluom.SelectedValue.ToString());
 
                     if (Convert.ToDouble(cboPipeOutSize.SelectedValue) == melvoLin.clmelvoLinVeriables.OtherValveSize)
                         this.txtPipeOutOD.Text = Convert.ToString(dOutOD);

@@ -184,7 +184,7 @@ namespace MelvaRo.Forms
             // OD and wall are only looked up when both size and schedule are known. cboOdWalluom
             // must have a selection at this point, or ToString throws.
             if (cboPipeInSize.SelectedValue != null && cboPipeInSch.SelectedValue != null)
-                clsObjectClass.objclsSizingSelection.txtPipeInOut(size, sch, ref txtPipeInOD, ref txtPipeInWall, cboOdWalluom.SelectedValue.ToString());
+                clsObjectClass.objclsSizingSelection.FillPipeODAndWall(size, sch, ref txtPipeInOD, ref txtPipeInWall, cboOdWalluom.SelectedValue.ToString());
 
            
 
@@ -238,7 +238,7 @@ namespace MelvaRo.Forms
             if (cboPipeOutSch.SelectedValue != null)
                 sch = Convert.ToInt32(cboPipeOutSch.SelectedValue.ToString());
             if (cboPipeOutSize.SelectedValue != null && cboPipeOutSch.SelectedValue != null)
-                clsObjectClass.objclsSizingSelection.txtPipeInOut(size, sch, ref txtPipeOutOD, ref txtPipeOutWall, cboOdWalluom.SelectedValue.ToString());
+                clsObjectClass.objclsSizingSelection.FillPipeODAndWall(size, sch, ref txtPipeOutOD, ref txtPipeOutWall, cboOdWalluom.SelectedValue.ToString());
 
             SaveServiceAttributes(ref cboPipeOutSch, "PipeOutschID");
             if (!bWasProcessing)
