@@ -50,7 +50,7 @@ namespace MelvaRo.Forms
             // For series 110 or 248 with rating standard other than 100, the selected rating row
             // is validated against the valve size before sizing. If that sets bGretShutOffPress,
             // the flag is cleared and the calculation stops.
-            if (melvoLin.ValveConfigStore.Instance().RatingStdID != 100 && (melvoLin.ValveConfigStore.Instance().ValveSeriesID == 110 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 248))
+            if (melvoLin.ValveConfigStore.Instance().RatingStdID != 100 && (melvoLin.ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_110 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_248))
             {
                 if (cboRating.DataSource != null)
                 {
@@ -268,7 +268,7 @@ namespace MelvaRo.Forms
 
                     // Series 227, and series 230 while ValveSeriesID is 248, do not set the
                     // actuator's bIscalculatedhit flag.
-                    if (Convert.ToDouble(cboCalrivanValveSeries.SelectedValue) != 227 && !(Convert.ToDouble(cboCalrivanValveSeries.SelectedValue) == 230 && melvoLin.ValveConfigStore.Instance().ValveSeriesID == 248))
+                    if (Convert.ToDouble(cboCalrivanValveSeries.SelectedValue) != 227 && !(Convert.ToDouble(cboCalrivanValveSeries.SelectedValue) == 230 && melvoLin.ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_248))
                     {
                         MelvaRo.Classes.clsObjectClass.objfrmActuator.bIscalculatedhit = true;
                     }
@@ -297,7 +297,7 @@ namespace MelvaRo.Forms
                 #region "Code to change ratedcv on the base of Calculated Cv "
                 if (!IsRatedCvChanged)
                 {
-                    if ((melvoLin.ValveConfigStore.Instance().ValveSeriesID != 110 && melvoLin.ValveConfigStore.Instance().ValveSeriesID != 248) && melvoLin.ValveConfigStore.Instance().TrimTypeID == 102 && cboRatedCv.DataSource != null)
+                    if ((melvoLin.ValveConfigStore.Instance().ValveSeriesID != (int)clmelvoLinVeriables.enumSeriesID.SERIES_110 && melvoLin.ValveConfigStore.Instance().ValveSeriesID != (int)clmelvoLinVeriables.enumSeriesID.SERIES_248) && melvoLin.ValveConfigStore.Instance().TrimTypeID == 102 && cboRatedCv.DataSource != null)
                     {
                         DataView dv = new DataView();
                         DataTable dtRatedCv = new DataTable();
@@ -392,7 +392,7 @@ namespace MelvaRo.Forms
                 // For series 110/248, the stored rated Cv and custom value are reapplied. The
                 // custom text is restored when ID 100 is selected, because the combo selection can
                 // overwrite CustomRatedCV.
-                if ((melvoLin.ValveConfigStore.Instance().ValveSeriesID == 110 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 248) && cboValveSeries.DataSource != null)
+                if ((melvoLin.ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_110 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_248) && cboValveSeries.DataSource != null)
                 {
                     Int32 ratedcv = melvoLin.ValveConfigStore.Instance().RatedCVID;
                     string customratedcv = melvoLin.ValveConfigStore.Instance().CustomRatedCV;
@@ -481,7 +481,7 @@ namespace MelvaRo.Forms
 
             // For series 110/248 with no valve size list and size 0, the status icon is forced to
             // 0 instead of using the validation result.
-            if (cboValveSize.DataSource == null && Convert.ToInt32(cboValveSize.SelectedValue) == 0 && (melvoLin.ValveConfigStore.Instance().ValveSeriesID == 110 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 248))
+            if (cboValveSize.DataSource == null && Convert.ToInt32(cboValveSize.SelectedValue) == 0 && (melvoLin.ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_110 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_248))
             {
 
                 objMDIMain.SetImageStatus(MDIMain.EnumSetImageFor.SizeSelection, 0);

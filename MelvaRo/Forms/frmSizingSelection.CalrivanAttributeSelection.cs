@@ -73,7 +73,7 @@ namespace MelvaRo.Forms
                 bIsProcessing = false;
 
                 // A rating change recalculates only for series 230 and 248.
-                if (ValveConfigStore.Instance().ValveSeriesID == 230 || ValveConfigStore.Instance().ValveSeriesID == 248) setReCal();
+                if (ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_230 || ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_248) setReCal();
             }
 
         }
@@ -400,7 +400,7 @@ namespace MelvaRo.Forms
                 // The double negation means: refresh the actuator image when the series is one of
                 // 209, 218, 223–226, 229, 230, 231, 232, 233, 248 or 234. The first checks read
                 // the combo value, the rest read the store.
-                if (!(Convert.ToDouble(cboCalrivanValveSeries.SelectedValue) != 209 && Convert.ToDouble(cboCalrivanValveSeries.SelectedValue) != 218 && Convert.ToDouble(cboCalrivanValveSeries.SelectedValue) != 223 && Convert.ToDouble(cboCalrivanValveSeries.SelectedValue) != 224 && Convert.ToDouble(cboCalrivanValveSeries.SelectedValue) != 225 && Convert.ToDouble(cboCalrivanValveSeries.SelectedValue) != 226 && Convert.ToDouble(cboCalrivanValveSeries.SelectedValue) != 231 && Convert.ToDouble(cboCalrivanValveSeries.SelectedValue) != 229 && ValveConfigStore.Instance().ValveSeriesID != 230 && ValveConfigStore.Instance().ValveSeriesID != 248 && ValveConfigStore.Instance().ValveSeriesID != 232 && ValveConfigStore.Instance().ValveSeriesID != 233) || ValveConfigStore.Instance().ValveSeriesID == 234)
+                if (!(Convert.ToDouble(cboCalrivanValveSeries.SelectedValue) != 209 && Convert.ToDouble(cboCalrivanValveSeries.SelectedValue) != 218 && Convert.ToDouble(cboCalrivanValveSeries.SelectedValue) != 223 && Convert.ToDouble(cboCalrivanValveSeries.SelectedValue) != 224 && Convert.ToDouble(cboCalrivanValveSeries.SelectedValue) != 225 && Convert.ToDouble(cboCalrivanValveSeries.SelectedValue) != 226 && Convert.ToDouble(cboCalrivanValveSeries.SelectedValue) != 231 && Convert.ToDouble(cboCalrivanValveSeries.SelectedValue) != 229 && ValveConfigStore.Instance().ValveSeriesID != (int)clmelvoLinVeriables.enumSeriesID.SERIES_230 && ValveConfigStore.Instance().ValveSeriesID != (int)clmelvoLinVeriables.enumSeriesID.SERIES_248 && ValveConfigStore.Instance().ValveSeriesID != 232 && ValveConfigStore.Instance().ValveSeriesID != 233) || ValveConfigStore.Instance().ValveSeriesID == 234)
                 {
                     MDIMain frmMDIMain = (MDIMain)this.ParentForm;
                     if (clmelvoLinVeriables.objclmelvoLinVariables.G_iProductType == (int)clmelvoLinVeriables.e_ProductType.Calrivan)
@@ -415,7 +415,7 @@ namespace MelvaRo.Forms
                 bIsProcessing = false;
                 // Recalculates only for series 209, 218, 223–226, 229, 230, 231 and 248.
                 if (!(ValveConfigStore.Instance().ValveSeriesID != 209 && ValveConfigStore.Instance().ValveSeriesID != 218 && ValveConfigStore.Instance().ValveSeriesID != 223 && ValveConfigStore.Instance().ValveSeriesID != 224 && ValveConfigStore.Instance().ValveSeriesID != 225 && ValveConfigStore.Instance().ValveSeriesID != 226 &&
-                ValveConfigStore.Instance().ValveSeriesID != 229 && ValveConfigStore.Instance().ValveSeriesID != 231 && ValveConfigStore.Instance().ValveSeriesID != 230) || ValveConfigStore.Instance().ValveSeriesID == 248)
+                ValveConfigStore.Instance().ValveSeriesID != 229 && ValveConfigStore.Instance().ValveSeriesID != 231 && ValveConfigStore.Instance().ValveSeriesID != (int)clmelvoLinVeriables.enumSeriesID.SERIES_230) || ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_248)
                 {
 
                     setReCal();
@@ -706,7 +706,7 @@ namespace MelvaRo.Forms
 
                 // For series 230/248, seat 102 forces the second leakage class and seat 101 the
                 // first. The combo must already hold at least two items.
-                if ((ValveConfigStore.Instance().ValveSeriesID == 230 || ValveConfigStore.Instance().ValveSeriesID == 248) && cboCalrivanValveSeries.SelectedValue != null)
+                if ((ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_230 || ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_248) && cboCalrivanValveSeries.SelectedValue != null)
                 {
                     if (Convert.ToInt32(cboCalrivanSeatType.SelectedValue) == 102)
                     {
@@ -796,7 +796,7 @@ namespace MelvaRo.Forms
             else
             {
                 txtCalrivanRating.Text = ValveConfigStore.Instance().CustomRating;
-                if (ValveConfigStore.Instance().RatingID == 100 && (ValveConfigStore.Instance().ValveSeriesID == 230 || ValveConfigStore.Instance().ValveSeriesID == 248))
+                if (ValveConfigStore.Instance().RatingID == 100 && (ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_230 || ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_248))
                 {
                     txtCalrivanRatedCv.Text = ValveConfigStore.Instance().CustomRatedCV;
                 }

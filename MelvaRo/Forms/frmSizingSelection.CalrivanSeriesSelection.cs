@@ -301,7 +301,7 @@ namespace MelvaRo.Forms
 			}
 
 			if (addedOverreload == false) {
-				if (melvoLin.ValveConfigStore.Instance().ValveSeriesID != 230 || !(melvoLin.ValveConfigStore.Instance().ValveSeriesID == 248)) {
+				if (melvoLin.ValveConfigStore.Instance().ValveSeriesID != (int)clmelvoLinVeriables.enumSeriesID.SERIES_230 || !(melvoLin.ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_248)) {
 					MDIMain mdi_main = ((MDIMain)(this.ParentForm));
 				}
 				bIsProcessing = false;
@@ -413,7 +413,7 @@ namespace MelvaRo.Forms
 			if (addedOverreload == false) {
 				MelvaRo.Classes.clsObjectClass.objfrmMaterial.PopMaterialOnTempChange();
 				if (isFromTemperaturePressure == false) {
-					if ((melvoLin.ValveConfigStore.Instance().ValveSeriesID != 230 && melvoLin.ValveConfigStore.Instance().ValveSeriesID != 248) && melvoLin.ValveConfigStore.Instance().ValveSeriesID != 223 && !(melvoLin.ValveConfigStore.Instance().ValveSeriesID == 232)) {
+					if ((melvoLin.ValveConfigStore.Instance().ValveSeriesID != (int)clmelvoLinVeriables.enumSeriesID.SERIES_230 && melvoLin.ValveConfigStore.Instance().ValveSeriesID != (int)clmelvoLinVeriables.enumSeriesID.SERIES_248) && melvoLin.ValveConfigStore.Instance().ValveSeriesID != 223 && !(melvoLin.ValveConfigStore.Instance().ValveSeriesID == 232)) {
 						//'any change in this combo deactivates actuator
 						if (melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt16(melvoLin.clmelvoLinVeriables.e_Brand.Calrivan)) {
 							if (melvoLin.ValveConfigStore.Instance().CurrentFormName == "frmSizingSelection" && melvoLin.ValveConfigStore.Instance().ValveSeriesID != 0)
@@ -501,7 +501,7 @@ namespace MelvaRo.Forms
 				}
 			}
 
-			if (melvoLin.ValveConfigStore.Instance().ValveSeriesID == 230 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 248) {
+			if (melvoLin.ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_230 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_248) {
 				// For series 230 and 248 the rating class check runs once per change:
 				// CountForBodyMaterial stops nested re-selection from running it again, and
 				// isBodyMaterialChange blocks it while a series change is in progress.

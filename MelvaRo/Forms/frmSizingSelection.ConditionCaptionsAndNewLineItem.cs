@@ -564,7 +564,7 @@ namespace MelvaRo.Forms
             {
                 // Applies only to trim type 102 and only outside valve series 110 and 248; other
                 // combinations keep whatever rated Cv is selected.
-                if ((ValveConfigStore.Instance().ValveSeriesID != 110 && ValveConfigStore.Instance().ValveSeriesID != 248) && ValveConfigStore.Instance().TrimTypeID == 102 && cboRatedCv.DataSource != null)
+                if ((ValveConfigStore.Instance().ValveSeriesID != (int)clmelvoLinVeriables.enumSeriesID.SERIES_110 && ValveConfigStore.Instance().ValveSeriesID != (int)clmelvoLinVeriables.enumSeriesID.SERIES_248) && ValveConfigStore.Instance().TrimTypeID == 102 && cboRatedCv.DataSource != null)
                 {
                     DataView dview = new DataView();
                     DataTable dTab = new DataTable();

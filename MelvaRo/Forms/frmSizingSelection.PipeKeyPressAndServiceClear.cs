@@ -560,7 +560,7 @@ namespace MelvaRo.Forms
                 // Only the valve series IDs 110 and 248 are checked, and only when the chosen size
                 // is not the "other" size entry. For every other series or size this method does
                 // nothing.
-                if ((ValveConfigStore.Instance().ValveSeriesID == 110 || ValveConfigStore.Instance().ValveSeriesID == 248) && !(Convert.ToInt32(this.cboValveSize.SelectedValue) == clmelvoLinVeriables.OtherValveSize))
+                if ((ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_110 || ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_248) && !(Convert.ToInt32(this.cboValveSize.SelectedValue) == clmelvoLinVeriables.OtherValveSize))
                 {
                     Boolean isHandledDeltaP = false;
 

@@ -447,8 +447,8 @@ namespace MelvaRo.Forms
                         }
                         PopulateValuesOnTempChange();
 
-                        if ((ValveConfigStore.Instance().ValveSeriesID == 110 ||
-                             ValveConfigStore.Instance().ValveSeriesID == 248) && this.cboValveSeries.DataSource != null)
+                        if ((ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_110 ||
+                             ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_248) && this.cboValveSeries.DataSource != null)
                         {
                             isFromValidateValveSize = true;
                             isFromValidateValveSize = false;
@@ -457,8 +457,8 @@ namespace MelvaRo.Forms
                         // the size-selection status image on the MDI parent. This assumes the
                         // parent is MDIMain.
                         if (cboValveSize.DataSource == null && Convert.ToInt32(cboValveSize.SelectedValue) == 0 &&
-                            (ValveConfigStore.Instance().ValveSeriesID == 110 ||
-                             ValveConfigStore.Instance().ValveSeriesID == 248))
+                            (ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_110 ||
+                             ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_248))
                         {
                             MDIMain obj = (MDIMain)this.ParentForm;
                             obj.SetImageStatus(MDIMain.EnumSetImageFor.SizeSelection, 0);

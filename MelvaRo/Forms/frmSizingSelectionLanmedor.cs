@@ -124,7 +124,7 @@ namespace MelvaRo.Forms
                         }
 
                         // For JT II trims the rating is disabled when none is selected.
-                        if (melvoLin.ValveConfigStore.Instance().ValveSeriesID == 110 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 248)
+                        if (melvoLin.ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_110 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_248)
                         {
                             // With no rating selected for these series, the rating combo is
                             // disabled and the material image status is set to 0.
@@ -329,7 +329,7 @@ namespace MelvaRo.Forms
 
                     // The shut-off pressure is written only for series 230 on this path. For any
                     // other series it stays at the value already in the store.
-                    if (melvoLin.ValveConfigStore.Instance().ValveSeriesID == 230)
+                    if (melvoLin.ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_230)
                         if (txtShutOffPress.Text != string.Empty && txtShutOffPress.Text != "0" && cboInletPressureUnit.Text != "Psig")
                         {
 
