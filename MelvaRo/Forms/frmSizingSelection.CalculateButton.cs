@@ -50,7 +50,7 @@ namespace MelvaRo.Forms
             // For series 110 or 248 with rating standard other than 100, the selected rating row
             // is validated against the valve size before sizing. If that sets bGretShutOffPress,
             // the flag is cleared and the calculation stops.
-            if (melvoLin.ValveConfigStore.Instance().RatingStdID != 100 && (melvoLin.ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_110 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_248))
+            if (melvoLin.ValveConfigStore.Instance().RatingStdID != (int)clmelvoLinVeriables.enumRatingStdID.CUSTOM && (melvoLin.ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_110 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_248))
             {
                 if (cboRating.DataSource != null)
                 {

@@ -559,7 +559,7 @@ namespace MelvaRo.Forms
 			int lTempRatingStd = 0;
 			Int32.TryParse(cboCalrivanRatingStd.SelectedValue.ToString(), out lTempRatingStd);
 
-			if (Convert.ToInt32(cboCalrivanRatingStd.SelectedValue) == 100) {
+			if (Convert.ToInt32(cboCalrivanRatingStd.SelectedValue) == (int)clmelvoLinVeriables.enumRatingStdID.CUSTOM) {
 				if (melvoLin.ValveConfigStore.Instance().ValveSeriesID == 209 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 218 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 223 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 224 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 225 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 226 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 229 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 231 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 232 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 233 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 234) {
 					int _lTempID = Convert.ToInt32(cboCalrivanBodyMaterial.SelectedValue);
 					DataRow[] dr = dsTemperature.Tables[0].Rows.Cast<DataRow>().Where(row => row["AttributeID"].ToString() == "107").ToArray();
@@ -585,10 +585,10 @@ namespace MelvaRo.Forms
 			}
 
 			//'CHECK FOR CUSTOM VALUES SELECTED CAN BE FOUND OR NOT
-			if (lTempRatingStd == 100) {
+			if (lTempRatingStd == (int)clmelvoLinVeriables.enumRatingStdID.CUSTOM) {
 				FillCustomAttribute(ref cboCalrivanRatingStd, "RatingStd");
 				cboCalrivanRatingStd.SendToBack();
-			} else if (!(lTempRatingStd == 100)) {
+			} else if (!(lTempRatingStd == (int)clmelvoLinVeriables.enumRatingStdID.CUSTOM)) {
 				PopulateOtherDepCombo("RatingStd");
 				cboCalrivanRatingStd.BringToFront();
 

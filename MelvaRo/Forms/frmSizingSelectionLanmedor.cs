@@ -111,7 +111,7 @@ namespace MelvaRo.Forms
                         if (cboRatingStd.SelectedIndex > -1 && cboRatingStd.Enabled)
                         {
                             melvoLin.ValveConfigStore.Instance().RatingStdID = int.Parse(Convert.ToString(cboRatingStd.SelectedValue == null ? "0" : cboRatingStd.SelectedValue));
-                            if (melvoLin.ValveConfigStore.Instance().RatingStdID == 100)
+                            if (melvoLin.ValveConfigStore.Instance().RatingStdID == (int)clmelvoLinVeriables.enumRatingStdID.CUSTOM)
                             {
                                 melvoLin.ValveConfigStore.Instance().CustomRatingStdID = txtRatingStd.Text;
                             }
@@ -223,7 +223,7 @@ namespace MelvaRo.Forms
                         if (cboCalrivanRatingStd.SelectedIndex > -1 && cboCalrivanRatingStd.Enabled)
                         {
                             melvoLin.ValveConfigStore.Instance().RatingStdID = int.Parse(Convert.ToString(cboCalrivanRatingStd.SelectedValue == null ? "0" : cboCalrivanRatingStd.SelectedValue));
-                            if (melvoLin.ValveConfigStore.Instance().RatingStdID == 100)
+                            if (melvoLin.ValveConfigStore.Instance().RatingStdID == (int)clmelvoLinVeriables.enumRatingStdID.CUSTOM)
                             {
                                 melvoLin.ValveConfigStore.Instance().CustomRatingStdID = txtCalrivanRatingStandard.Text;
                             }
