@@ -751,7 +751,7 @@ namespace MelvaRo.Forms
                 {
                     MDIMain objmain;
                     objmain = ((MDIMain)this.ParentForm);
-                    if (ValveConfigStore.Instance().BrandID == (int)melvoLin.clmelvoLinVeriables.e_Brand.Elsato && ValveConfigStore.Instance().TrimTypeID == 104) objmain.SetImageStatus(MDIMain.EnumSetImageFor.Actuator, Convert.ToInt16(clsObjectClass.objfrmActuator.InValidateActuator()));
+                    if (ValveConfigStore.Instance().BrandID == (int)melvoLin.clmelvoLinVeriables.e_Brand.Elsato && ValveConfigStore.Instance().TrimTypeID == (int)clmelvoLinVeriables.TrimType.Diaphragm) objmain.SetImageStatus(MDIMain.EnumSetImageFor.Actuator, Convert.ToInt16(clsObjectClass.objfrmActuator.InValidateActuator()));
                 }
 			}
 			catch (Exception ex)

@@ -239,7 +239,7 @@ namespace MelvaRo.Forms
                 MDIMain objMDI = (MDIMain)this.ParentForm;
                 // The actuator status depends on temperature units only for brand 101 with trim
                 // type 104. The inlet pressure unit handler refreshes it for every brand.
-                if (melvoLin.ValveConfigStore.Instance().BrandID == (int)melvoLin.clmelvoLinVeriables.e_Brand.Elsato && melvoLin.ValveConfigStore.Instance().TrimTypeID == 104)
+                if (melvoLin.ValveConfigStore.Instance().BrandID == (int)melvoLin.clmelvoLinVeriables.e_Brand.Elsato && melvoLin.ValveConfigStore.Instance().TrimTypeID == (int)clmelvoLinVeriables.TrimType.Diaphragm)
                     objMDI.SetImageStatus(MDIMain.EnumSetImageFor.Actuator, Convert.ToInt16(MelvaRo.Classes.clsObjectClass.objfrmActuator.InValidateActuator()));
             }
 
@@ -354,7 +354,7 @@ namespace MelvaRo.Forms
             {
                 MDIMain objMDI = (MDIMain)this.ParentForm;
                 // The actuator is refreshed only for brand 101 with trim type 104.
-                if (melvoLin.ValveConfigStore.Instance().BrandID == (int)melvoLin.clmelvoLinVeriables.e_Brand.Elsato && melvoLin.ValveConfigStore.Instance().TrimTypeID == 104)
+                if (melvoLin.ValveConfigStore.Instance().BrandID == (int)melvoLin.clmelvoLinVeriables.e_Brand.Elsato && melvoLin.ValveConfigStore.Instance().TrimTypeID == (int)clmelvoLinVeriables.TrimType.Diaphragm)
                     objMDI.SetImageStatus(MDIMain.EnumSetImageFor.Actuator, Convert.ToInt16(MelvaRo.Classes.clsObjectClass.objfrmActuator.InValidateActuator()));
             }
 

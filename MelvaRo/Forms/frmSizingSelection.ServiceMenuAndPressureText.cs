@@ -486,7 +486,7 @@ namespace MelvaRo.Forms
 
             // By this point isFromTemperaturePressure is always false, so the actuator status is
             // refreshed for Calrivan, or for Zaldenex when the trim type ID is 104.
-            if (!(isFromTemperaturePressure || melvoLin.ValveConfigStore.Instance().BrandID != Convert.ToInt16(melvoLin.clmelvoLinVeriables.e_Brand.Zaldenex) || melvoLin.ValveConfigStore.Instance().TrimTypeID != 104) || melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt16(melvoLin.clmelvoLinVeriables.e_Brand.Calrivan))
+            if (!(isFromTemperaturePressure || melvoLin.ValveConfigStore.Instance().BrandID != Convert.ToInt16(melvoLin.clmelvoLinVeriables.e_Brand.Zaldenex) || melvoLin.ValveConfigStore.Instance().TrimTypeID != (int)melvoLin.clmelvoLinVeriables.TrimType.Diaphragm) || melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt16(melvoLin.clmelvoLinVeriables.e_Brand.Calrivan))
             {
                 mainFrm.SetImageStatus(MDIMain.EnumSetImageFor.Actuator, Convert.ToInt32(MelvaRo.Classes.clsObjectClass.objfrmActuator.InValidateActuator()));
             }

@@ -211,7 +211,7 @@ namespace MelvaRo.Forms
             if (!isFromTemperaturePressure)
             {
                 MDIMain mdimain = (MDIMain)this.ParentForm;
-                if (melvoLin.ValveConfigStore.Instance().BrandID == (int)melvoLin.clmelvoLinVeriables.e_Brand.Elsato && melvoLin.ValveConfigStore.Instance().TrimTypeID == 104)
+                if (melvoLin.ValveConfigStore.Instance().BrandID == (int)melvoLin.clmelvoLinVeriables.e_Brand.Elsato && melvoLin.ValveConfigStore.Instance().TrimTypeID == (int)clmelvoLinVeriables.TrimType.Diaphragm)
                     mdimain.SetImageStatus(MDIMain.EnumSetImageFor.Actuator, Convert.ToInt16(clsObjectClass.objfrmActuator.InValidateActuator()));
             }
         }
