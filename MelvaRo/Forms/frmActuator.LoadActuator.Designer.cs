@@ -23,13 +23,13 @@ namespace MelvaRo.Forms
             melvoLin.clmelvoLinVeriables.bIsActShuttOffPressChanged = false;
             DataTable dtLineItemStatus = melvoLin.ValveConfigStore.Instance().LineItemStatus;
             int TempValveModelID = melvoLin.ValveConfigStore.Instance().PrevValveSeriesID;
-            this.iValveModelID = (int)melvoLin.ValveConfigStore.Instance().ValveSeriesID;
+            this.iValveModelID = melvoLin.ValveConfigStore.Instance().ValveSeriesID;
             melvoLin.ValveConfigStore.Instance().prevActUOM = melvoLin.ValveConfigStore.Instance().ActUOM;
 
             objfrmMainForm.SetImageStatus(MDIMain.EnumSetImageFor.Actuator, Convert.ToInt16(this.ValidateActuator()));
             lblMsgforsize.Visible = false;
 
-            if ((int)melvoLin.ValveConfigStore.Instance().TrimTypeID == 104)
+            if (melvoLin.ValveConfigStore.Instance().TrimTypeID == 104)
             {
                 lblSafetyFactor.Text = "Safety Factor (SF)";
                 lblMoreInfo.Visible = false;
@@ -50,12 +50,12 @@ namespace MelvaRo.Forms
                 bPopActTypeCondition = false;
             }
 
-            if ((int)melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.clmelvoLinVeriables.e_Brand.Durco))
+            if (melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.clmelvoLinVeriables.e_Brand.Durco))
             {
                 txtDynamicTorque.Enabled = true;
 
             }
-            else if ((int)melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.clmelvoLinVeriables.e_Brand.Calrivan))
+            else if (melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.clmelvoLinVeriables.e_Brand.Calrivan))
             {
                 if (iValveModelID == 110)
                 {
@@ -82,11 +82,11 @@ namespace MelvaRo.Forms
                         if (clsObjectClass.objMDIMain.GetLineItemStatus() == false)
                         {
                             bPoponceValue = true;
-                            if ((int)melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.clmelvoLinVeriables.e_Brand.Durco))
+                            if (melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.clmelvoLinVeriables.e_Brand.Durco))
                             {
                                 txtDynamicTorque.Enabled = true;
                             }
-                            else if ((int)melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.clmelvoLinVeriables.e_Brand.Calrivan))
+                            else if (melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.clmelvoLinVeriables.e_Brand.Calrivan))
                             {
 
                                 if ((iValveModelID == 110))
@@ -104,13 +104,13 @@ namespace MelvaRo.Forms
                             if ((TempValveModelID != iValveModelID))
                             {
                                 clsObjectClass.objclsSizingSelection.PopPressureUOMTable(ref cboMinAirSupplyUom);
-                                if ((int)melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.clmelvoLinVeriables.e_Brand.Durco))
+                                if (melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.clmelvoLinVeriables.e_Brand.Durco))
                                 {
                                     cboActBCharOfApp.Text = "";
                                     cboActBCharOfApp.DropDownStyle = ComboBoxStyle.DropDownList;
                                     clsObjectClass.objclsActuator.PopActCharofApplication(ref cboActBCharOfApp);
                                 }
-                                else if ((int)melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.clmelvoLinVeriables.e_Brand.Calrivan))
+                                else if (melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.clmelvoLinVeriables.e_Brand.Calrivan))
                                 {
                                     clsObjectClass.objclsCommon.DisableCombo(ref cboActBCharOfApp);
                                     cboActBCharOfApp.DropDownStyle = ComboBoxStyle.DropDown;
@@ -120,7 +120,7 @@ namespace MelvaRo.Forms
                                 PopSelectionData();
 
                                 LoadSelectionCombo();
-                                if ((int)melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.clmelvoLinVeriables.e_Brand.Calrivan))
+                                if (melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.clmelvoLinVeriables.e_Brand.Calrivan))
                                 {
                                     cboActBCharOfApp.Enabled = false;
                                 }
@@ -264,7 +264,7 @@ namespace MelvaRo.Forms
                                                 txtMaxAirSupply.Text = strsupplypress;
                                             }
                                         }
-                                        if ((int)melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.clmelvoLinVeriables.e_Brand.Calrivan) | (int)melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.clmelvoLinVeriables.e_Brand.Durco))
+                                        if (melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.clmelvoLinVeriables.e_Brand.Calrivan) | melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.clmelvoLinVeriables.e_Brand.Durco))
                                         {
                                             if (Convert.ToInt32(melvoLin.ValveConfigStore.Instance().ValveSize) <= 111)
                                             {
@@ -288,7 +288,7 @@ namespace MelvaRo.Forms
                                             TempActTorqueForElec = Convert.ToString(melvoLin.ValveConfigStore.Instance().ActBAvlTorqueElecID);
                                             double dTorqueCondition = 0;
                                             string strTorqueStatus = "Required Valve Torque";
-                                            if ((int)melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.clmelvoLinVeriables.e_Brand.Calrivan) && melvoLin.ValveConfigStore.Instance().ValveSeriesID == melvoLin.clmelvoLinVeriables.e_ValveModelUS.TZBraiseTrim2Way && melvoLin.ValveConfigStore.Instance().ValveSize == melvoLin.clmelvoLinVeriables.OtherValveSize)
+                                            if (melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.clmelvoLinVeriables.e_Brand.Calrivan) && melvoLin.ValveConfigStore.Instance().ValveSeriesID == melvoLin.clmelvoLinVeriables.e_ValveModelUS.TZBraiseTrim2Way && melvoLin.ValveConfigStore.Instance().ValveSize == melvoLin.clmelvoLinVeriables.OtherValveSize)
                                             {
                                                 if (dDynamicTorque > dTorqur)
                                                 {
@@ -358,7 +358,7 @@ namespace MelvaRo.Forms
                                             else
                                             {
                                                 clsObjectClass.objclsActuator.PopActSize(ref this.cboActuatorSize, dTorqueCondition, dAviAirSup, this.cboActuatorType, this.cboActuatorModel, this.cboFailPosition, this.cboActBAvlTorqueElec);
-                                                if (clsObjectClass.objclsActuator.IsMastLessAvailable && (cboActuatorSize.DataSource == null) && ((cboActuatorType.DataSource) != null) && Convert.ToInt32(cboActuatorType.SelectedValue) != melvoLin.clmelvoLinVeriables.e_ActType.Mulitispring && Convert.ToInt32(cboActuatorType.SelectedValue) != melvoLin.clmelvoLinVeriables.e_ActType.Custom && (int)melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.clmelvoLinVeriables.e_Brand.Durco) && melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_IsSavedDataLoading == false && IsSizingChanged())
+                                                if (clsObjectClass.objclsActuator.IsMastLessAvailable && (cboActuatorSize.DataSource == null) && ((cboActuatorType.DataSource) != null) && Convert.ToInt32(cboActuatorType.SelectedValue) != melvoLin.clmelvoLinVeriables.e_ActType.Mulitispring && Convert.ToInt32(cboActuatorType.SelectedValue) != melvoLin.clmelvoLinVeriables.e_ActType.Custom && melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.clmelvoLinVeriables.e_Brand.Durco) && melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_IsSavedDataLoading == false && IsSizingChanged())
                                                 {
                                                     frmMsgBox.Show("MAST value is less for the selected stem. Please select alternate stem material to select actuator .", frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
                                                     clsObjectClass.objclsActuator.IsMastLessAvailable = false;
@@ -473,13 +473,13 @@ namespace MelvaRo.Forms
                             if (TempValveModelID != iValveModelID)
                             {
                                 clsObjectClass.objclsSizingSelection.PopPressureUOMTable(ref cboMinAirSupplyUom);
-                                if ((int)melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.clmelvoLinVeriables.e_Brand.Durco))
+                                if (melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.clmelvoLinVeriables.e_Brand.Durco))
                                 {
                                     cboActBCharOfApp.Text = "";
                                     cboActBCharOfApp.DropDownStyle = ComboBoxStyle.DropDownList;
                                     clsObjectClass.objclsActuator.PopActCharofApplication(ref cboActBCharOfApp);
                                 }
-                                else if ((int)melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.clmelvoLinVeriables.e_Brand.Calrivan))
+                                else if (melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.clmelvoLinVeriables.e_Brand.Calrivan))
                                 {
                                     clsObjectClass.objclsCommon.DisableCombo(ref cboActBCharOfApp);
                                     cboActBCharOfApp.DropDownStyle = ComboBoxStyle.DropDown;
@@ -487,7 +487,7 @@ namespace MelvaRo.Forms
                                 }
                                 bPoponceValue = true;
                                 LoadSelectionCombo();
-                                if ((int)melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.clmelvoLinVeriables.e_Brand.Calrivan))
+                                if (melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.clmelvoLinVeriables.e_Brand.Calrivan))
                                 {
                                     cboActBCharOfApp.Enabled = false;
                                 }
@@ -638,7 +638,7 @@ namespace MelvaRo.Forms
                                             }
 
                                         }
-                                        if ((int)melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.clmelvoLinVeriables.e_Brand.Calrivan))
+                                        if (melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.clmelvoLinVeriables.e_Brand.Calrivan))
                                         {
                                             if (Convert.ToInt32(melvoLin.ValveConfigStore.Instance().ValveSize) <= 111)
                                             {
@@ -661,7 +661,7 @@ namespace MelvaRo.Forms
                                             TempActTorqueForElec = Convert.ToString(melvoLin.ValveConfigStore.Instance().ActBAvlTorqueElecID);
                                             double dTorqueCondition = 0;
                                             string strTorqueStatus = "Required Valve Torque";
-                                            if ((int)melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.clmelvoLinVeriables.e_Brand.Calrivan) && melvoLin.ValveConfigStore.Instance().ValveSeriesID == melvoLin.clmelvoLinVeriables.e_ValveModelUS.TZBraiseTrim2Way && melvoLin.ValveConfigStore.Instance().ValveSize == melvoLin.clmelvoLinVeriables.OtherValveSize)
+                                            if (melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.clmelvoLinVeriables.e_Brand.Calrivan) && melvoLin.ValveConfigStore.Instance().ValveSeriesID == melvoLin.clmelvoLinVeriables.e_ValveModelUS.TZBraiseTrim2Way && melvoLin.ValveConfigStore.Instance().ValveSize == melvoLin.clmelvoLinVeriables.OtherValveSize)
                                             {
                                                 if (dDynamicTorque > dTorqur)
                                                 {
@@ -791,7 +791,7 @@ namespace MelvaRo.Forms
                                         }
                                     }
                                     string strTorqueCondn;
-                                    if ((int)melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.clmelvoLinVeriables.e_Brand.Durco))
+                                    if (melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.clmelvoLinVeriables.e_Brand.Durco))
                                     {
                                         if ((Convert.ToString(melvoLin.ValveConfigStore.Instance().PrevTorque) != txtValveTorque.Text) || (Convert.ToString(melvoLin.ValveConfigStore.Instance().PrevDynamicTorque) != txtDynamicTorque.Text) || Convert.ToInt32(melvoLin.ValveConfigStore.Instance().ServiceID) != Convert.ToInt32(melvoLin.ValveConfigStore.Instance().PrevServiceID) || (Convert.ToInt32(melvoLin.ValveConfigStore.Instance().StemPostID) != Convert.ToInt32(melvoLin.ValveConfigStore.Instance().PrevStemPostID) && melvoLin.ValveConfigStore.Instance().TrimTypeID == melvoLin.clmelvoLinVeriables.e_TrimType.Globe) || Convert.ToInt32(melvoLin.ValveConfigStore.Instance().McuID) != Convert.ToInt32(melvoLin.ValveConfigStore.Instance().PrevMCU) || Convert.ToInt32(melvoLin.ValveConfigStore.Instance().PrevStemMaterialID) != Convert.ToInt32(melvoLin.ValveConfigStore.Instance().StemMaterialID) || Convert.ToInt32(melvoLin.ValveConfigStore.Instance().ValveSize) != Convert.ToInt32(melvoLin.ValveConfigStore.Instance().PrevValveSizeID))
                                         {
@@ -877,7 +877,7 @@ namespace MelvaRo.Forms
                                                 }
 
                                             }
-                                            if ((int)melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.clmelvoLinVeriables.e_Brand.Calrivan) | (int)melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.clmelvoLinVeriables.e_Brand.Durco))
+                                            if (melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.clmelvoLinVeriables.e_Brand.Calrivan) | melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.clmelvoLinVeriables.e_Brand.Durco))
                                             {
                                                 if (Convert.ToInt32(melvoLin.ValveConfigStore.Instance().ValveSize) <= 111)
                                                 {
@@ -898,7 +898,7 @@ namespace MelvaRo.Forms
                                                 TempActTorqueForElec = Convert.ToString(melvoLin.ValveConfigStore.Instance().ActBAvlTorqueElecID);
                                                 double dTorqueCondition = 0;
                                                 string strTorqueStatus = "Required Valve Torque";
-                                                if ((int)melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.clmelvoLinVeriables.e_Brand.Calrivan) && melvoLin.ValveConfigStore.Instance().ValveSeriesID == melvoLin.clmelvoLinVeriables.e_ValveModelUS.TZBraiseTrim2Way && melvoLin.ValveConfigStore.Instance().ValveSize == melvoLin.clmelvoLinVeriables.OtherValveSize)
+                                                if (melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.clmelvoLinVeriables.e_Brand.Calrivan) && melvoLin.ValveConfigStore.Instance().ValveSeriesID == melvoLin.clmelvoLinVeriables.e_ValveModelUS.TZBraiseTrim2Way && melvoLin.ValveConfigStore.Instance().ValveSize == melvoLin.clmelvoLinVeriables.OtherValveSize)
                                                 {
                                                     if (dDynamicTorque > dTorqur)
                                                     {
@@ -967,7 +967,7 @@ namespace MelvaRo.Forms
                                                 else
                                                 {
                                                     clsObjectClass.objclsActuator.PopActSize(ref this.cboActuatorSize, dTorqueCondition, dAviAirSup, this.cboActuatorType, this.cboActuatorModel, this.cboFailPosition, this.cboActBAvlTorqueElec);
-                                                    if (clsObjectClass.objclsActuator.IsMastLessAvailable && (cboActuatorSize.DataSource == null) && ((cboActuatorType.DataSource) != null) && Convert.ToInt32(cboActuatorType.SelectedValue) != melvoLin.clmelvoLinVeriables.e_ActType.Mulitispring && Convert.ToInt32(cboActuatorType.SelectedValue) != melvoLin.clmelvoLinVeriables.e_ActType.Custom && (int)melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.clmelvoLinVeriables.e_Brand.Durco) && melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_IsSavedDataLoading == false && IsSizingChanged())
+                                                    if (clsObjectClass.objclsActuator.IsMastLessAvailable && (cboActuatorSize.DataSource == null) && ((cboActuatorType.DataSource) != null) && Convert.ToInt32(cboActuatorType.SelectedValue) != melvoLin.clmelvoLinVeriables.e_ActType.Mulitispring && Convert.ToInt32(cboActuatorType.SelectedValue) != melvoLin.clmelvoLinVeriables.e_ActType.Custom && melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.clmelvoLinVeriables.e_Brand.Durco) && melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_IsSavedDataLoading == false && IsSizingChanged())
                                                     {
                                                         frmMsgBox.Show("MAST value is less for the selected stem. Please select alternate stem material to select actuator .", frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
                                                         clsObjectClass.objclsActuator.IsMastLessAvailable = false;
@@ -1049,13 +1049,13 @@ namespace MelvaRo.Forms
                         {
                             bPoponceValue = true;
                             clsObjectClass.objclsSizingSelection.PopPressureUOMTable(ref cboMinAirSupplyUom);
-                            if ((int)melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.clmelvoLinVeriables.e_Brand.Durco))
+                            if (melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.clmelvoLinVeriables.e_Brand.Durco))
                             {
                                 cboActBCharOfApp.Text = "";
                                 cboActBCharOfApp.DropDownStyle = ComboBoxStyle.DropDownList;
                                 clsObjectClass.objclsActuator.PopActCharofApplication(ref cboActBCharOfApp);
                             }
-                            else if ((int)melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.clmelvoLinVeriables.e_Brand.Calrivan))
+                            else if (melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.clmelvoLinVeriables.e_Brand.Calrivan))
                             {
                                 clsObjectClass.objclsCommon.DisableCombo(ref cboActBCharOfApp);
                                 cboActBCharOfApp.DropDownStyle = ComboBoxStyle.DropDown;
@@ -1070,7 +1070,7 @@ namespace MelvaRo.Forms
                             SetInitialValues();
                             PopSelectionData();
                             LoadSelectionCombo();
-                            if ((int)melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.clmelvoLinVeriables.e_Brand.Calrivan))
+                            if (melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.clmelvoLinVeriables.e_Brand.Calrivan))
                             {
                                 cboActBCharOfApp.Enabled = false;
                             }
@@ -1082,7 +1082,7 @@ namespace MelvaRo.Forms
                             ClearActuator();
                         }
                     }
-                    if (clsObjectClass.objclsActuator.IsMastLessAvailable && (cboActuatorSize.DataSource == null) && ((cboActuatorType.DataSource) != null) && Convert.ToInt32(cboActuatorType.SelectedValue) != melvoLin.clmelvoLinVeriables.e_ActType.Mulitispring && Convert.ToInt32(cboActuatorType.SelectedValue) != melvoLin.clmelvoLinVeriables.e_ActType.Custom && (int)melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.clmelvoLinVeriables.e_Brand.Durco) && melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_IsSavedDataLoading == false && IsSizingChanged())
+                    if (clsObjectClass.objclsActuator.IsMastLessAvailable && (cboActuatorSize.DataSource == null) && ((cboActuatorType.DataSource) != null) && Convert.ToInt32(cboActuatorType.SelectedValue) != melvoLin.clmelvoLinVeriables.e_ActType.Mulitispring && Convert.ToInt32(cboActuatorType.SelectedValue) != melvoLin.clmelvoLinVeriables.e_ActType.Custom && melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.clmelvoLinVeriables.e_Brand.Durco) && melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_IsSavedDataLoading == false && IsSizingChanged())
                     {
                         frmMsgBox.Show("MAST value is less for the selected stem. Please select alternate stem material to select actuator .", frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
                         clsObjectClass.objclsActuator.IsMastLessAvailable = false;
