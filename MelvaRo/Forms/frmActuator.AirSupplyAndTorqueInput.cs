@@ -567,7 +567,7 @@ namespace MelvaRo
 							{
 								// dTorqur is always in lbs-in: the basic torque in lbs-in times
 								// the summed factor, plus the MCU torque in lbs-in.
-								dTorqur = Convert.ToDouble(this.dBasicTorque * final_val) + Convert.ToDouble(strdecimal);
+								dTorqur = (this.dBasicTorque * final_val) + Convert.ToDouble(strdecimal);
 							}
 							else
 							{
@@ -582,7 +582,7 @@ namespace MelvaRo
 							dMcuTorque = Convert.ToDouble(strdecimal == string.Empty ? "0" : strdecimal);
 							if (ValveConfigStore.Instance().TrimTypeID != (int)clmelvoLinVeriables.TrimTypes.Metal_Seat)
 							{
-								dTorqur = Convert.ToDouble(this.dBasicTorque * final_val) + dMcuTorque;
+								dTorqur = (this.dBasicTorque * final_val) + dMcuTorque;
 							}
 							else
 							{

@@ -541,7 +541,7 @@ namespace MelvaRo.Forms
                                 }
                                 if (!string.IsNullOrEmpty(this.txtRPBTOReqTorqueWithSF.Text))
                                 {
-                                    clsActuator.dValveTorquOpen = Convert.ToDouble(Convert.ToDouble(this.txtRPBTOReqTorqueWithSF.Text) * Convert.ToDouble(this.txtSafetyFactor.Text));
+                                    clsActuator.dValveTorquOpen = Convert.ToDouble(this.txtRPBTOReqTorqueWithSF.Text) * Convert.ToDouble(this.txtSafetyFactor.Text);
                                 }
                                 else
                                 {
@@ -549,7 +549,7 @@ namespace MelvaRo.Forms
                                 }
                                 if (!string.IsNullOrEmpty(this.txtRPRTOReqTorqueWithSF.Text))
                                 {
-                                    clsActuator.dRun1 = Convert.ToDouble(Convert.ToDouble(this.txtRPRTOReqTorqueWithSF.Text) * Convert.ToDouble(this.txtSafetyFactor.Text));
+                                    clsActuator.dRun1 = Convert.ToDouble(this.txtRPRTOReqTorqueWithSF.Text) * Convert.ToDouble(this.txtSafetyFactor.Text);
                                 }
                                 else
                                 {
@@ -557,7 +557,7 @@ namespace MelvaRo.Forms
                                 }
                                 if (!string.IsNullOrEmpty(this.txtRPETOReqTorqueWithSF.Text))
                                 {
-                                    clsActuator.dvalveEndOpen = Convert.ToDouble(Convert.ToDouble(this.txtRPETOReqTorqueWithSF.Text) * Convert.ToDouble(this.txtSafetyFactor.Text));
+                                    clsActuator.dvalveEndOpen = Convert.ToDouble(this.txtRPETOReqTorqueWithSF.Text) * Convert.ToDouble(this.txtSafetyFactor.Text);
                                 }
                                 else
                                 {
@@ -565,7 +565,7 @@ namespace MelvaRo.Forms
                                 }
                                 if (!string.IsNullOrEmpty(this.txtRPBTCReqTorqueWithSF.Text))
                                 {
-                                    clsActuator.dBreakOut = Convert.ToDouble(Convert.ToDouble(this.txtRPBTCReqTorqueWithSF.Text) * Convert.ToDouble(this.txtSafetyFactor.Text));
+                                    clsActuator.dBreakOut = Convert.ToDouble(this.txtRPBTCReqTorqueWithSF.Text) * Convert.ToDouble(this.txtSafetyFactor.Text);
                                 }
                                 else
                                 {
@@ -573,7 +573,7 @@ namespace MelvaRo.Forms
                                 }
                                 if (!string.IsNullOrEmpty(this.txtRPRTCReqTorqueWithSF.Text))
                                 {
-                                    clsActuator.dRun2 = Convert.ToDouble(Convert.ToDouble(this.txtRPRTCReqTorqueWithSF.Text) * Convert.ToDouble(this.txtSafetyFactor.Text));
+                                    clsActuator.dRun2 = Convert.ToDouble(this.txtRPRTCReqTorqueWithSF.Text) * Convert.ToDouble(this.txtSafetyFactor.Text);
                                 }
                                 else
                                 {
@@ -581,7 +581,7 @@ namespace MelvaRo.Forms
                                 }
                                 if (!string.IsNullOrEmpty(this.txtRPETCReqTorqueWithSF.Text))
                                 {
-                                    clsActuator.dSeatingActuator = Convert.ToDouble(Convert.ToDouble(this.txtRPETCReqTorqueWithSF.Text) * Convert.ToDouble(this.txtSafetyFactor.Text));
+                                    clsActuator.dSeatingActuator = Convert.ToDouble(this.txtRPETCReqTorqueWithSF.Text) * Convert.ToDouble(this.txtSafetyFactor.Text);
                                 }
                                 else
                                 {
@@ -657,7 +657,7 @@ namespace MelvaRo.Forms
                 // The previous shut-off pressure is copied from the store after
                 // SetValuesToProperty, which presumably updates ShutoffPressure first, so both end
                 // up equal after each edit.
-                melvoLin.ValveConfigStore.Instance().PrevShutoffPressure = Convert.ToDouble(melvoLin.ValveConfigStore.Instance().ShutoffPressure);
+                melvoLin.ValveConfigStore.Instance().PrevShutoffPressure = melvoLin.ValveConfigStore.Instance().ShutoffPressure;
             }
             catch (Exception excep)
             {

@@ -137,7 +137,7 @@ namespace MelvaRo.Forms
                                     // An empty Cs_Cb value counts as 0, so the result then falls
                                     // back to the rounded column value alone.
                                     double Ishutoffpressure = Math.Round(Convert.ToDouble(Convert.ToString(dt.Rows[0]["Cs_Cb"]) == "" ? "0" : dt.Rows[0]["Cs_Cb"]) * iShutOfPressure);
-                                    iRetorque = Convert.ToDouble(Iretorque + Ishutoffpressure);
+                                    iRetorque = Iretorque + Ishutoffpressure;
                                 }
                             }
                             else
@@ -290,7 +290,7 @@ namespace MelvaRo.Forms
                                 {
                                     double Iretorque = Math.Round(Convert.ToDouble(dt.Rows[0][strColumn]));
                                     double Ishutoffpressure = Math.Round(Convert.ToDouble(dt.Rows[0]["Cs_Cb"]) * iShutOfPressure);
-                                    iRetorque = Convert.ToDouble(Iretorque + Ishutoffpressure);
+                                    iRetorque = Iretorque + Ishutoffpressure;
                                 }
                             }
                             else
@@ -431,7 +431,7 @@ namespace MelvaRo.Forms
                                 // then returns 0 after the error box is shown.
                                 double Iretorque = Math.Round(Convert.ToDouble(dt.Rows[0][strColumn]));
                                 double Ishutoffpressure = Math.Round(Convert.ToDouble(dt.Rows[0]["Cs_Cb"]) * iShutOfPressure);
-                                iRetorque = Convert.ToDouble(Iretorque + Ishutoffpressure);
+                                iRetorque = Iretorque + Ishutoffpressure;
                             }
                         }
                         else

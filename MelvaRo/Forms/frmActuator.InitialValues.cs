@@ -436,7 +436,7 @@ namespace MelvaRo.Forms
                             if (dTDynamic > 0)
                             {
                                 dDynamicTorque = dTDynamic;
-                                txtDynamicTorque.Text = Convert.ToString(dDynamicTorque.ToString());
+                                txtDynamicTorque.Text = dDynamicTorque.ToString();
                             }
                         }
 
@@ -453,7 +453,7 @@ namespace MelvaRo.Forms
                             if (ValveConfigStore.Instance().ValveSeriesID == 218 || ValveConfigStore.Instance().ValveSeriesID == 209 || ValveConfigStore.Instance().ValveSeriesID == 231)
                             {
                                 dDynamicTorque = dTDynamic;
-                                txtDynamicTorque.Text = Convert.ToString(dDynamicTorque.ToString());
+                                txtDynamicTorque.Text = dDynamicTorque.ToString();
                             }
                            
                         }

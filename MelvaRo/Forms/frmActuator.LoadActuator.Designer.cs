@@ -144,7 +144,7 @@ namespace MelvaRo.Forms
                             else if (TempValveModelID == iValveModelID)
                             {
                                 bPoponceValue = true;
-                                if (IsSizingChanged()||(Convert.ToInt32(melvoLin.ValveConfigStore.Instance().PrevStemMaterialID) != Convert.ToInt32(melvoLin.ValveConfigStore.Instance().StemMaterialID)))
+                                if (IsSizingChanged()||(Convert.ToInt32(melvoLin.ValveConfigStore.Instance().PrevStemMaterialID) != melvoLin.ValveConfigStore.Instance().StemMaterialID))
                                 {
                                     SetInitialValues();
 
@@ -181,14 +181,14 @@ namespace MelvaRo.Forms
                                         }
                                     }
 
-                                    if ((Convert.ToString(melvoLin.ValveConfigStore.Instance().PrevTorque) != txtValveTorque.Text) || (Convert.ToString(melvoLin.ValveConfigStore.Instance().PrevDynamicTorque) != txtDynamicTorque.Text) || Convert.ToInt32(melvoLin.ValveConfigStore.Instance().ServiceID) != Convert.ToInt32(melvoLin.ValveConfigStore.Instance().PrevServiceID) || (Convert.ToInt32(melvoLin.ValveConfigStore.Instance().StemPostID) != Convert.ToInt32(melvoLin.ValveConfigStore.Instance().PrevStemPostID) && melvoLin.ValveConfigStore.Instance().TrimTypeID == melvoLin.clmelvoLinVeriables.e_TrimType.Globe) || Convert.ToInt32(melvoLin.ValveConfigStore.Instance().McuID) != Convert.ToInt32(melvoLin.ValveConfigStore.Instance().PrevMCU) || Convert.ToInt32(melvoLin.ValveConfigStore.Instance().PrevStemMaterialID) != Convert.ToInt32(melvoLin.ValveConfigStore.Instance().StemMaterialID) || Convert.ToInt32(melvoLin.ValveConfigStore.Instance().ValveSize) != Convert.ToInt32(melvoLin.ValveConfigStore.Instance().PrevValveSizeID) || melvoLin.clmelvoLinVeriables.bIsActShuttOffPressChanged)
+                                    if ((melvoLin.ValveConfigStore.Instance().PrevTorque != txtValveTorque.Text) || (melvoLin.ValveConfigStore.Instance().PrevDynamicTorque != txtDynamicTorque.Text) || melvoLin.ValveConfigStore.Instance().ServiceID != melvoLin.ValveConfigStore.Instance().PrevServiceID || (melvoLin.ValveConfigStore.Instance().StemPostID != melvoLin.ValveConfigStore.Instance().PrevStemPostID && melvoLin.ValveConfigStore.Instance().TrimTypeID == melvoLin.clmelvoLinVeriables.e_TrimType.Globe) || melvoLin.ValveConfigStore.Instance().McuID != melvoLin.ValveConfigStore.Instance().PrevMCU || Convert.ToInt32(melvoLin.ValveConfigStore.Instance().PrevStemMaterialID) != melvoLin.ValveConfigStore.Instance().StemMaterialID || melvoLin.ValveConfigStore.Instance().ValveSize != melvoLin.ValveConfigStore.Instance().PrevValveSizeID || melvoLin.clmelvoLinVeriables.bIsActShuttOffPressChanged)
                                     {
                                         double dActMastBeforCalc = clsObjectClass.objclsActuator.PopMast();
                                         if (dActMastBeforCalc > 0)
                                         {
                                             dMast = dActMastBeforCalc;
                                         }
-                                        if (!(Convert.ToInt32(melvoLin.ValveConfigStore.Instance().PrevStemMaterialID) == Convert.ToInt32(melvoLin.ValveConfigStore.Instance().StemMaterialID) && Convert.ToInt32(melvoLin.ValveConfigStore.Instance().StemPostID) == Convert.ToInt32(melvoLin.ValveConfigStore.Instance().PrevStemPostID)) | Convert.ToInt32(melvoLin.ValveConfigStore.Instance().ValveSize) != Convert.ToInt32(melvoLin.ValveConfigStore.Instance().PrevValveSizeID))
+                                        if (!(Convert.ToInt32(melvoLin.ValveConfigStore.Instance().PrevStemMaterialID) == melvoLin.ValveConfigStore.Instance().StemMaterialID && melvoLin.ValveConfigStore.Instance().StemPostID == melvoLin.ValveConfigStore.Instance().PrevStemPostID) | melvoLin.ValveConfigStore.Instance().ValveSize != melvoLin.ValveConfigStore.Instance().PrevValveSizeID)
                                         {
 
                                             if (dActMastBeforCalc > 0)
@@ -234,7 +234,7 @@ namespace MelvaRo.Forms
                                             }
                                         }
                                         StatuscharforAcc = melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.StatusChar;
-                                        if (!(Convert.ToInt32(melvoLin.ValveConfigStore.Instance().ServiceID) == Convert.ToInt32(melvoLin.ValveConfigStore.Instance().PrevServiceID)))
+                                        if (!(melvoLin.ValveConfigStore.Instance().ServiceID == melvoLin.ValveConfigStore.Instance().PrevServiceID))
                                         {
                                             TempActType = Convert.ToString(cboActuatorType.SelectedValue);
                                             TempCustomeActType = txtCustumActType.Text;
@@ -266,9 +266,9 @@ namespace MelvaRo.Forms
                                         }
                                         if (melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.clmelvoLinVeriables.e_Brand.Calrivan) | melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.clmelvoLinVeriables.e_Brand.Durco))
                                         {
-                                            if (Convert.ToInt32(melvoLin.ValveConfigStore.Instance().ValveSize) <= 111)
+                                            if (melvoLin.ValveConfigStore.Instance().ValveSize <= 111)
                                             {
-                                                if (!(Convert.ToInt32(melvoLin.ValveConfigStore.Instance().ValveSize) == Convert.ToInt32(melvoLin.ValveConfigStore.Instance().PrevValveSizeID)))
+                                                if (!(melvoLin.ValveConfigStore.Instance().ValveSize == melvoLin.ValveConfigStore.Instance().PrevValveSizeID))
                                                 {
                                                     clsObjectClass.objclsActuator.PopActType(ref this.cboActuatorType, this.cboApplicationFactor);
                                                 }
@@ -438,7 +438,7 @@ namespace MelvaRo.Forms
                                         PopSelectionData();
                                     }
 
-                                    if (Convert.ToInt32(melvoLin.ValveConfigStore.Instance().SeatMaterialID) != Convert.ToInt32(melvoLin.ValveConfigStore.Instance().PrevSeatMaterialID) && melvoLin.ValveConfigStore.Instance().TrimTypeID == melvoLin.clmelvoLinVeriables.e_TrimType.Globe)
+                                    if (melvoLin.ValveConfigStore.Instance().SeatMaterialID != melvoLin.ValveConfigStore.Instance().PrevSeatMaterialID && melvoLin.ValveConfigStore.Instance().TrimTypeID == melvoLin.clmelvoLinVeriables.e_TrimType.Globe)
                                     {
                                         PopSelectionData();
                                     }
@@ -549,17 +549,17 @@ namespace MelvaRo.Forms
                                         }
                                     }
 
-                                    if ((Convert.ToString(melvoLin.ValveConfigStore.Instance().PrevTorque) != txtValveTorque.Text) || (Convert.ToString(melvoLin.ValveConfigStore.Instance().PrevDynamicTorque) != txtDynamicTorque.Text) || Convert.ToInt32(melvoLin.ValveConfigStore.Instance().ServiceID) != Convert.ToInt32(melvoLin.ValveConfigStore.Instance().PrevServiceID)
-                                        || (Convert.ToInt32(melvoLin.ValveConfigStore.Instance().StemPostID) != Convert.ToInt32(melvoLin.ValveConfigStore.Instance().PrevStemPostID) && melvoLin.ValveConfigStore.Instance().TrimTypeID == melvoLin.clmelvoLinVeriables.e_TrimType.Globe)
-                                        || Convert.ToInt32(melvoLin.ValveConfigStore.Instance().PrevStemMaterialID) != Convert.ToInt32(melvoLin.ValveConfigStore.Instance().StemMaterialID) || Convert.ToInt32(melvoLin.ValveConfigStore.Instance().McuID) != Convert.ToInt32(melvoLin.ValveConfigStore.Instance().PrevMCU) || Convert.ToInt32(melvoLin.ValveConfigStore.Instance().ValveSize) != Convert.ToInt32(melvoLin.ValveConfigStore.Instance().PrevValveSizeID)
-                                        || (melvoLin.ValveConfigStore.Instance().ValveSeriesID == melvoLin.clmelvoLinVeriables.e_ValveModelUS.FourWayPlug && (Convert.ToInt32(melvoLin.ValveConfigStore.Instance().PrevRatingID) != Convert.ToInt32(melvoLin.ValveConfigStore.Instance().RatingID) || Convert.ToInt32(melvoLin.ValveConfigStore.Instance().PrevFlowDirectionID) != Convert.ToInt32(melvoLin.ValveConfigStore.Instance().FlowDirectionID))))
+                                    if ((melvoLin.ValveConfigStore.Instance().PrevTorque != txtValveTorque.Text) || (melvoLin.ValveConfigStore.Instance().PrevDynamicTorque != txtDynamicTorque.Text) || melvoLin.ValveConfigStore.Instance().ServiceID != melvoLin.ValveConfigStore.Instance().PrevServiceID
+                                        || (melvoLin.ValveConfigStore.Instance().StemPostID != melvoLin.ValveConfigStore.Instance().PrevStemPostID && melvoLin.ValveConfigStore.Instance().TrimTypeID == melvoLin.clmelvoLinVeriables.e_TrimType.Globe)
+                                        || Convert.ToInt32(melvoLin.ValveConfigStore.Instance().PrevStemMaterialID) != melvoLin.ValveConfigStore.Instance().StemMaterialID || melvoLin.ValveConfigStore.Instance().McuID != melvoLin.ValveConfigStore.Instance().PrevMCU || melvoLin.ValveConfigStore.Instance().ValveSize != melvoLin.ValveConfigStore.Instance().PrevValveSizeID
+                                        || (melvoLin.ValveConfigStore.Instance().ValveSeriesID == melvoLin.clmelvoLinVeriables.e_ValveModelUS.FourWayPlug && (melvoLin.ValveConfigStore.Instance().PrevRatingID != melvoLin.ValveConfigStore.Instance().RatingID || melvoLin.ValveConfigStore.Instance().PrevFlowDirectionID != melvoLin.ValveConfigStore.Instance().FlowDirectionID)))
                                     {
                                         double dActMastBeforCalc = clsObjectClass.objclsActuator.PopMast();
                                         if (dActMastBeforCalc > 0)
                                         {
                                             dMast = dActMastBeforCalc;
                                         }
-                                        if (!(Convert.ToInt32(melvoLin.ValveConfigStore.Instance().PrevStemMaterialID) == Convert.ToInt32(melvoLin.ValveConfigStore.Instance().StemMaterialID) && Convert.ToInt32(melvoLin.ValveConfigStore.Instance().StemPostID) == Convert.ToInt32(melvoLin.ValveConfigStore.Instance().PrevStemPostID)) | Convert.ToInt32(melvoLin.ValveConfigStore.Instance().ValveSize) != Convert.ToInt32(melvoLin.ValveConfigStore.Instance().PrevValveSizeID))
+                                        if (!(Convert.ToInt32(melvoLin.ValveConfigStore.Instance().PrevStemMaterialID) == melvoLin.ValveConfigStore.Instance().StemMaterialID && melvoLin.ValveConfigStore.Instance().StemPostID == melvoLin.ValveConfigStore.Instance().PrevStemPostID) | melvoLin.ValveConfigStore.Instance().ValveSize != melvoLin.ValveConfigStore.Instance().PrevValveSizeID)
                                         {
 
                                             if (dActMastBeforCalc > 0)
@@ -605,7 +605,7 @@ namespace MelvaRo.Forms
                                             }
                                         }
                                         StatuscharforAcc = melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.StatusChar;
-                                        if (!(Convert.ToInt32(melvoLin.ValveConfigStore.Instance().ServiceID) == Convert.ToInt32(melvoLin.ValveConfigStore.Instance().PrevServiceID)))
+                                        if (!(melvoLin.ValveConfigStore.Instance().ServiceID == melvoLin.ValveConfigStore.Instance().PrevServiceID))
                                         {
 
                                             TempActType = Convert.ToString(cboActuatorType.SelectedValue);
@@ -640,9 +640,9 @@ namespace MelvaRo.Forms
                                         }
                                         if (melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.clmelvoLinVeriables.e_Brand.Calrivan))
                                         {
-                                            if (Convert.ToInt32(melvoLin.ValveConfigStore.Instance().ValveSize) <= 111)
+                                            if (melvoLin.ValveConfigStore.Instance().ValveSize <= 111)
                                             {
-                                                if (!(Convert.ToInt32(melvoLin.ValveConfigStore.Instance().ValveSize) == Convert.ToInt32(melvoLin.ValveConfigStore.Instance().PrevValveSizeID)))
+                                                if (!(melvoLin.ValveConfigStore.Instance().ValveSize == melvoLin.ValveConfigStore.Instance().PrevValveSizeID))
                                                 {
                                                     clsObjectClass.objclsActuator.PopActType(ref this.cboActuatorType, this.cboApplicationFactor);
                                                 }
@@ -793,14 +793,14 @@ namespace MelvaRo.Forms
                                     string strTorqueCondn;
                                     if (melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.clmelvoLinVeriables.e_Brand.Durco))
                                     {
-                                        if ((Convert.ToString(melvoLin.ValveConfigStore.Instance().PrevTorque) != txtValveTorque.Text) || (Convert.ToString(melvoLin.ValveConfigStore.Instance().PrevDynamicTorque) != txtDynamicTorque.Text) || Convert.ToInt32(melvoLin.ValveConfigStore.Instance().ServiceID) != Convert.ToInt32(melvoLin.ValveConfigStore.Instance().PrevServiceID) || (Convert.ToInt32(melvoLin.ValveConfigStore.Instance().StemPostID) != Convert.ToInt32(melvoLin.ValveConfigStore.Instance().PrevStemPostID) && melvoLin.ValveConfigStore.Instance().TrimTypeID == melvoLin.clmelvoLinVeriables.e_TrimType.Globe) || Convert.ToInt32(melvoLin.ValveConfigStore.Instance().McuID) != Convert.ToInt32(melvoLin.ValveConfigStore.Instance().PrevMCU) || Convert.ToInt32(melvoLin.ValveConfigStore.Instance().PrevStemMaterialID) != Convert.ToInt32(melvoLin.ValveConfigStore.Instance().StemMaterialID) || Convert.ToInt32(melvoLin.ValveConfigStore.Instance().ValveSize) != Convert.ToInt32(melvoLin.ValveConfigStore.Instance().PrevValveSizeID))
+                                        if ((melvoLin.ValveConfigStore.Instance().PrevTorque != txtValveTorque.Text) || (melvoLin.ValveConfigStore.Instance().PrevDynamicTorque != txtDynamicTorque.Text) || melvoLin.ValveConfigStore.Instance().ServiceID != melvoLin.ValveConfigStore.Instance().PrevServiceID || (melvoLin.ValveConfigStore.Instance().StemPostID != melvoLin.ValveConfigStore.Instance().PrevStemPostID && melvoLin.ValveConfigStore.Instance().TrimTypeID == melvoLin.clmelvoLinVeriables.e_TrimType.Globe) || melvoLin.ValveConfigStore.Instance().McuID != melvoLin.ValveConfigStore.Instance().PrevMCU || Convert.ToInt32(melvoLin.ValveConfigStore.Instance().PrevStemMaterialID) != melvoLin.ValveConfigStore.Instance().StemMaterialID || melvoLin.ValveConfigStore.Instance().ValveSize != melvoLin.ValveConfigStore.Instance().PrevValveSizeID)
                                         {
                                             double dActMastBeforCalc = clsObjectClass.objclsActuator.PopMast();
                                             if (dActMastBeforCalc > 0)
                                             {
                                                 dMast = dActMastBeforCalc;
                                             }
-                                            if (!(Convert.ToInt32(melvoLin.ValveConfigStore.Instance().PrevStemMaterialID) == Convert.ToInt32(melvoLin.ValveConfigStore.Instance().StemMaterialID) && Convert.ToInt32(melvoLin.ValveConfigStore.Instance().StemPostID) == Convert.ToInt32(melvoLin.ValveConfigStore.Instance().PrevStemPostID)) | Convert.ToInt32(melvoLin.ValveConfigStore.Instance().ValveSize) != Convert.ToInt32(melvoLin.ValveConfigStore.Instance().PrevValveSizeID))
+                                            if (!(Convert.ToInt32(melvoLin.ValveConfigStore.Instance().PrevStemMaterialID) == melvoLin.ValveConfigStore.Instance().StemMaterialID && melvoLin.ValveConfigStore.Instance().StemPostID == melvoLin.ValveConfigStore.Instance().PrevStemPostID) | melvoLin.ValveConfigStore.Instance().ValveSize != melvoLin.ValveConfigStore.Instance().PrevValveSizeID)
                                             {
 
                                                 if (dActMastBeforCalc > 0)
@@ -846,7 +846,7 @@ namespace MelvaRo.Forms
                                                 }
                                             }
                                             StatuscharforAcc = melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.StatusChar;
-                                            if (!(Convert.ToInt32(melvoLin.ValveConfigStore.Instance().ServiceID) == Convert.ToInt32(melvoLin.ValveConfigStore.Instance().PrevServiceID)))
+                                            if (!(melvoLin.ValveConfigStore.Instance().ServiceID == melvoLin.ValveConfigStore.Instance().PrevServiceID))
                                             {
                                                 TempActType = Convert.ToString(cboActuatorType.SelectedValue);
                                                 TempCustomeActType = txtCustumActType.Text;
@@ -879,9 +879,9 @@ namespace MelvaRo.Forms
                                             }
                                             if (melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.clmelvoLinVeriables.e_Brand.Calrivan) | melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(melvoLin.clmelvoLinVeriables.e_Brand.Durco))
                                             {
-                                                if (Convert.ToInt32(melvoLin.ValveConfigStore.Instance().ValveSize) <= 111)
+                                                if (melvoLin.ValveConfigStore.Instance().ValveSize <= 111)
                                                 {
-                                                    if (!(Convert.ToInt32(melvoLin.ValveConfigStore.Instance().ValveSize) == Convert.ToInt32(melvoLin.ValveConfigStore.Instance().PrevValveSizeID)))
+                                                    if (!(melvoLin.ValveConfigStore.Instance().ValveSize == melvoLin.ValveConfigStore.Instance().PrevValveSizeID))
                                                     {
                                                         clsObjectClass.objclsActuator.PopActType(ref this.cboActuatorType, this.cboApplicationFactor);
                                                     }

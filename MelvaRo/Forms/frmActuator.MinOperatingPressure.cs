@@ -184,7 +184,7 @@ namespace MelvaRo.Forms
                             sizeIndex = 9;
                         }
                         model = modelCodes[sizeIndex];
-                        actuatorTorque = Convert.ToDouble(maxTorques[sizeIndex]);
+                        actuatorTorque = maxTorques[sizeIndex];
                         // Spring-return models take both pressure and spring efficiency tables.
                         // The S987 to S989 rows differ from the smaller sizes from index 15
                         // onward, and only index 19 is read (0.83 in those rows, 0.85 in the
@@ -483,13 +483,13 @@ namespace MelvaRo.Forms
                 // The checks below run only when some selection is still the custom value 100, the
                 // valve torque is blank, or the dynamic torque is blank. Otherwise control falls
                 // through to the final return true.
-                if (!(Convert.ToInt32(melvoLin.ValveConfigStore.Instance().ActTypeID) != 100 && Convert.ToInt32(melvoLin.ValveConfigStore.Instance().ActActuatorManufacturerID) != 100 && Convert.ToInt32(melvoLin.ValveConfigStore.Instance().ActSupplyVoltage) != 100 && !(txtValveTorque.Text == string.Empty)) || txtDynamicTorque.Text == string.Empty)
+                if (!(melvoLin.ValveConfigStore.Instance().ActTypeID != 100 && melvoLin.ValveConfigStore.Instance().ActActuatorManufacturerID != 100 && melvoLin.ValveConfigStore.Instance().ActSupplyVoltage != 100 && !(txtValveTorque.Text == string.Empty)) || txtDynamicTorque.Text == string.Empty)
                 {
-                    if (Convert.ToInt32(melvoLin.ValveConfigStore.Instance().ActTypeID) == 100 && txtCustumActType.Text.Trim() == string.Empty)
+                    if (melvoLin.ValveConfigStore.Instance().ActTypeID == 100 && txtCustumActType.Text.Trim() == string.Empty)
                     {
                         return false;
                     }
-                    if (Convert.ToInt32(melvoLin.ValveConfigStore.Instance().ActSupplyVoltage) == 100 && txtCustumSupplyVoltage.Visible && txtCustumSupplyVoltage.Text == string.Empty)
+                    if (melvoLin.ValveConfigStore.Instance().ActSupplyVoltage == 100 && txtCustumSupplyVoltage.Visible && txtCustumSupplyVoltage.Text == string.Empty)
                     {
                         return false;
                     }
@@ -508,7 +508,7 @@ namespace MelvaRo.Forms
                         // Type 100 is the custom actuator. Its free-text pressure, fail-position,
                         // model, size, orientation and override boxes become required whenever
                         // they are enabled.
-                        if (Convert.ToInt32(melvoLin.ValveConfigStore.Instance().ActTypeID) == 100)
+                        if (melvoLin.ValveConfigStore.Instance().ActTypeID == 100)
                         {
                             if (txtAvailableAirSupply.Text.Trim() == string.Empty && txtAvailableAirSupply.Enabled)
                             {

@@ -38,7 +38,7 @@ namespace MelvaRo.Forms
                             //OT & RT
                             if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
                             {
-                                txtRPBTOReqTorqueWithSF.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Convert.ToString(Torque_OT)))).ToString();
+                                txtRPBTOReqTorqueWithSF.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Torque_OT))).ToString();
                             }
                             else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
                             {
@@ -48,7 +48,7 @@ namespace MelvaRo.Forms
                             //RPRTO
                             if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
                             {
-                                txtRPRTOReqTorqueWithSF.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Convert.ToString(Torque_RT)))).ToString();
+                                txtRPRTOReqTorqueWithSF.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Torque_RT))).ToString();
                             }
                             else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
                             {
@@ -60,7 +60,7 @@ namespace MelvaRo.Forms
                             // Combined end-to-open value: (OT + RT) / 8, rounded to a whole
                             // number. Example: OT 400 and RT 240 give 640 / 8 = 80. This assumes
                             // both strings parse; the guard above only ensures they are non-empty.
-                            double dsum = Math.Round(Convert.ToDouble(((Convert.ToDouble(Torque_OT)) + (Convert.ToDouble(Torque_RT))) / 8));
+                            double dsum = Math.Round(((Convert.ToDouble(Torque_OT)) + (Convert.ToDouble(Torque_RT))) / 8);
                             if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
                             {
                                 txtRPETOReqTorqueWithSF.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Convert.ToString(dsum)))).ToString();
@@ -82,13 +82,13 @@ namespace MelvaRo.Forms
                                 // Break-to-close is set equal to the end-to-open figure just
                                 // computed, so end-to-open must be filled in before this line
                                 // runs.
-                                txtRPBTCReqTorqueWithSF.Text = Convert.ToString(txtRPETOReqTorqueWithSF.Text);
+                                txtRPBTCReqTorqueWithSF.Text = txtRPETOReqTorqueWithSF.Text;
                             }
 
                             //RPETC
                             if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
                             {
-                                txtRPETCReqTorqueWithSF.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Convert.ToString(Torque_CT)))).ToString();
+                                txtRPETCReqTorqueWithSF.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Torque_CT))).ToString();
                             }
                             else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
                             {
@@ -98,7 +98,7 @@ namespace MelvaRo.Forms
                             //RPRTC
                             if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
                             {
-                                txtRPRTCReqTorqueWithSF.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Convert.ToString(Torque_RT)))).ToString();
+                                txtRPRTCReqTorqueWithSF.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Torque_RT))).ToString();
                             }
                             else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
                             {
@@ -123,7 +123,7 @@ namespace MelvaRo.Forms
                             //OT & RT
                             if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
                             {
-                                txtRPBTOReqTorqueWithSF.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Convert.ToString(Torque_OT)))).ToString();
+                                txtRPBTOReqTorqueWithSF.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Torque_OT))).ToString();
                             }
                             else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
                             {
@@ -133,7 +133,7 @@ namespace MelvaRo.Forms
                             //RPRTO
                             if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
                             {
-                                txtRPRTOReqTorqueWithSF.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Convert.ToString(Torque_RT)))).ToString();
+                                txtRPRTOReqTorqueWithSF.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Torque_RT))).ToString();
                             }
                             else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
                             {
@@ -144,7 +144,7 @@ namespace MelvaRo.Forms
                             double Dsum = 0.0;
                             if (!string.IsNullOrEmpty(Torque_OT) && !string.IsNullOrEmpty(Torque_RT))
                             {
-                                Dsum = Math.Round(Convert.ToDouble(((Convert.ToDouble(Torque_OT)) + (Convert.ToDouble(Torque_RT))) / 8));
+                                Dsum = Math.Round(((Convert.ToDouble(Torque_OT)) + (Convert.ToDouble(Torque_RT))) / 8);
                             }
                             if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
                             {
@@ -165,13 +165,13 @@ namespace MelvaRo.Forms
                             }
                             else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
                             {
-                                txtRPBTCReqTorqueWithSF.Text = Convert.ToString(txtRPETOReqTorqueWithSF.Text);
+                                txtRPBTCReqTorqueWithSF.Text = txtRPETOReqTorqueWithSF.Text;
                             }
 
                             //RPETC
                             if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
                             {
-                                txtRPETCReqTorqueWithSF.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Convert.ToString(Torque_CT)))).ToString();
+                                txtRPETCReqTorqueWithSF.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Torque_CT))).ToString();
                             }
                             else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
                             {
@@ -181,7 +181,7 @@ namespace MelvaRo.Forms
                             //RPRTC
                             if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
                             {
-                                txtRPRTCReqTorqueWithSF.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Convert.ToString(Torque_RT)))).ToString();
+                                txtRPRTCReqTorqueWithSF.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Torque_RT))).ToString();
                             }
                             else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
                             {
@@ -195,27 +195,27 @@ namespace MelvaRo.Forms
                             // block at the end of the method writes the same six values to
                             // clsActuator using txtSafetyFactor.Text, so the two stores can hold
                             // different values.
-                            clmelvoLinVeriables.dValveTorquOpen = Convert.ToDouble((Convert.ToDouble(txtRPBTOReqTorqueWithSF.Text) * Convert.ToDouble(dSafetyFactor)));
+                            clmelvoLinVeriables.dValveTorquOpen = Convert.ToDouble(txtRPBTOReqTorqueWithSF.Text) * dSafetyFactor;
                         }
                         if (!string.IsNullOrEmpty(txtRPRTOReqTorqueWithSF.Text))
                         {
-                            clmelvoLinVeriables.dRun1 = Convert.ToDouble((Convert.ToDouble(txtRPRTOReqTorqueWithSF.Text) * Convert.ToDouble(dSafetyFactor)));
+                            clmelvoLinVeriables.dRun1 = Convert.ToDouble(txtRPRTOReqTorqueWithSF.Text) * dSafetyFactor;
                         }
                         if (!string.IsNullOrEmpty(txtRPETOReqTorqueWithSF.Text))
                         {
-                            clmelvoLinVeriables.dvalveEndOpen = Convert.ToDouble((Convert.ToDouble(txtRPETOReqTorqueWithSF.Text) * Convert.ToDouble(dSafetyFactor)));
+                            clmelvoLinVeriables.dvalveEndOpen = Convert.ToDouble(txtRPETOReqTorqueWithSF.Text) * dSafetyFactor;
                         }
                         if (!string.IsNullOrEmpty(txtRPBTCReqTorqueWithSF.Text))
                         {
-                            clmelvoLinVeriables.dBreakOut = Convert.ToDouble((Convert.ToDouble(txtRPBTCReqTorqueWithSF.Text) * Convert.ToDouble(dSafetyFactor)));
+                            clmelvoLinVeriables.dBreakOut = Convert.ToDouble(txtRPBTCReqTorqueWithSF.Text) * dSafetyFactor;
                         }
                         if (!string.IsNullOrEmpty(txtRPRTCReqTorqueWithSF.Text))
                         {
-                            clmelvoLinVeriables.dRun2 = Convert.ToDouble((Convert.ToDouble(txtRPRTCReqTorqueWithSF.Text) * Convert.ToDouble(dSafetyFactor)));
+                            clmelvoLinVeriables.dRun2 = Convert.ToDouble(txtRPRTCReqTorqueWithSF.Text) * dSafetyFactor;
                         }
                         if (!string.IsNullOrEmpty(txtRPETCReqTorqueWithSF.Text))
                         {
-                            clmelvoLinVeriables.dSeatingActuator = Convert.ToDouble((Convert.ToDouble(txtRPETCReqTorqueWithSF.Text) * Convert.ToDouble(dSafetyFactor)));
+                            clmelvoLinVeriables.dSeatingActuator = Convert.ToDouble(txtRPETCReqTorqueWithSF.Text) * dSafetyFactor;
                         }
                         #endregion
                     }
@@ -379,7 +379,7 @@ namespace MelvaRo.Forms
                 // Non-numeric text in either box throws, and the catch below reports it.
                 if (!string.IsNullOrEmpty(txtRPBTOReqTorqueWithSF.Text))
                 {
-                    MelvaRo.Classes.clsActuator.dValveTorquOpen = Convert.ToDouble((Convert.ToDouble(txtRPBTOReqTorqueWithSF.Text) * Convert.ToDouble(txtSafetyFactor.Text)));
+                    MelvaRo.Classes.clsActuator.dValveTorquOpen = Convert.ToDouble(txtRPBTOReqTorqueWithSF.Text) * Convert.ToDouble(txtSafetyFactor.Text);
                 }
                 else
                 {
@@ -387,7 +387,7 @@ namespace MelvaRo.Forms
                 }
                 if (!string.IsNullOrEmpty(txtRPRTOReqTorqueWithSF.Text))
                 {
-                    MelvaRo.Classes.clsActuator.dRun1 = Convert.ToDouble((Convert.ToDouble(txtRPRTOReqTorqueWithSF.Text) * Convert.ToDouble(txtSafetyFactor.Text)));
+                    MelvaRo.Classes.clsActuator.dRun1 = Convert.ToDouble(txtRPRTOReqTorqueWithSF.Text) * Convert.ToDouble(txtSafetyFactor.Text);
                 }
                 else
                 {
@@ -395,7 +395,7 @@ namespace MelvaRo.Forms
                 }
                 if (!string.IsNullOrEmpty(txtRPETOReqTorqueWithSF.Text))
                 {
-                    MelvaRo.Classes.clsActuator.dvalveEndOpen = Convert.ToDouble((Convert.ToDouble(txtRPETOReqTorqueWithSF.Text) * Convert.ToDouble(txtSafetyFactor.Text)));
+                    MelvaRo.Classes.clsActuator.dvalveEndOpen = Convert.ToDouble(txtRPETOReqTorqueWithSF.Text) * Convert.ToDouble(txtSafetyFactor.Text);
                 }
                 else
                 {
@@ -403,7 +403,7 @@ namespace MelvaRo.Forms
                 }
                 if (!string.IsNullOrEmpty(txtRPBTCReqTorqueWithSF.Text))
                 {
-                    MelvaRo.Classes.clsActuator.dBreakOut = Convert.ToDouble((Convert.ToDouble(txtRPBTCReqTorqueWithSF.Text) * Convert.ToDouble(txtSafetyFactor.Text)));
+                    MelvaRo.Classes.clsActuator.dBreakOut = Convert.ToDouble(txtRPBTCReqTorqueWithSF.Text) * Convert.ToDouble(txtSafetyFactor.Text);
                 }
                 else
                 {
@@ -411,7 +411,7 @@ namespace MelvaRo.Forms
                 }
                 if (!string.IsNullOrEmpty(txtRPRTCReqTorqueWithSF.Text))
                 {
-                    MelvaRo.Classes.clsActuator.dRun2 = Convert.ToDouble((Convert.ToDouble(txtRPRTCReqTorqueWithSF.Text) * Convert.ToDouble(txtSafetyFactor.Text)));
+                    MelvaRo.Classes.clsActuator.dRun2 = Convert.ToDouble(txtRPRTCReqTorqueWithSF.Text) * Convert.ToDouble(txtSafetyFactor.Text);
                 }
                 else
                 {
@@ -419,7 +419,7 @@ namespace MelvaRo.Forms
                 }
                 if (!string.IsNullOrEmpty(txtRPETCReqTorqueWithSF.Text))
                 {
-                    MelvaRo.Classes.clsActuator.dSeatingActuator = Convert.ToDouble((Convert.ToDouble(txtRPETCReqTorqueWithSF.Text) * Convert.ToDouble(txtSafetyFactor.Text)));
+                    MelvaRo.Classes.clsActuator.dSeatingActuator = Convert.ToDouble(txtRPETCReqTorqueWithSF.Text) * Convert.ToDouble(txtSafetyFactor.Text);
                 }
                 else
                 {
@@ -468,7 +468,7 @@ namespace MelvaRo.Forms
 
                                 // An empty MAST is treated as 0. In that case the branch below is
                                 // reached but shows nothing, because of the empty/"0" check there.
-                                dTorqueWithVAlveTorque = Convert.ToDouble(txtMast.Text == string.Empty ? 0 : Convert.ToDouble(txtMast.Text));
+                                dTorqueWithVAlveTorque = txtMast.Text == string.Empty ? 0 : Convert.ToDouble(txtMast.Text);
 
                                 // No warning is shown when MAST is strictly greater than the
                                 // largest actuator torque. A MAST equal to the maximum still
@@ -500,7 +500,7 @@ namespace MelvaRo.Forms
 
                                 double dTorqueWithVAlveTorque = 0;
 
-                                dTorqueWithVAlveTorque = Convert.ToDouble(txtMast.Text == string.Empty ? 0 : Convert.ToDouble(txtMast.Text));
+                                dTorqueWithVAlveTorque = txtMast.Text == string.Empty ? 0 : Convert.ToDouble(txtMast.Text);
 
                                 if (dTorqueWithVAlveTorque > iGrMax)
                                 {

@@ -27,8 +27,8 @@ namespace MelvaRo.Forms
                         dBTCAvailActTorque = System.Convert.ToDouble(System.Convert.ToDouble(dtAvilableTorqueSY.Rows[(dtAvilableTorqueSY.Rows.Count - 1)][2]).ToString());
                         dETCAvailActTorque = System.Convert.ToDouble(System.Convert.ToDouble(dtAvilableTorqueSY.Rows[(dtAvilableTorqueSY.Rows.Count - 1)][3]).ToString());
 
-                        dRTCAvailActTorque = System.Convert.ToDouble((dBTCAvailActTorque + dETCAvailActTorque) / 2.0d);
-                        dRTOAvailActTorque = System.Convert.ToDouble((dBTOAvailActTorque + dETOAvailActTorque) / 2.0d);
+                        dRTCAvailActTorque = (dBTCAvailActTorque + dETCAvailActTorque) / 2.0d;
+                        dRTOAvailActTorque = (dBTOAvailActTorque + dETOAvailActTorque) / 2.0d;
                     }
                     else if (System.Convert.ToInt32(cboActuatorType.SelectedValue) == 106 && System.Convert.ToInt32(cboFailPosition.SelectedValue) == 101)
                     {
@@ -38,21 +38,21 @@ namespace MelvaRo.Forms
                         dBTCAvailActTorque = System.Convert.ToDouble(System.Convert.ToDouble(dtAvilableTorqueSY.Rows[(dtAvilableTorqueSY.Rows.Count - 1)][0]).ToString());
                         dETCAvailActTorque = System.Convert.ToDouble(System.Convert.ToDouble(dtAvilableTorqueSY.Rows[(dtAvilableTorqueSY.Rows.Count - 1)][1]).ToString());
 
-                        dRTCAvailActTorque = System.Convert.ToDouble((dBTCAvailActTorque + dETCAvailActTorque) / 2.0d);
-                        dRTOAvailActTorque = System.Convert.ToDouble((dBTOAvailActTorque + dETOAvailActTorque) / 2.0d);
+                        dRTCAvailActTorque = (dBTCAvailActTorque + dETCAvailActTorque) / 2.0d;
+                        dRTOAvailActTorque = (dBTOAvailActTorque + dETOAvailActTorque) / 2.0d;
                     }
                     #endregion
                     #region "SINGLE - ACTING - RACK AND PINION"
                     else if (System.Convert.ToInt32(cboActuatorType.SelectedValue) == 105)
                     {
-                        dBTOAvailActTorque = System.Convert.ToDouble(System.Convert.ToDouble(dtAvilableTorqueSY.Rows[0]["Torque"]));
-                        dRTOAvailActTorque = System.Convert.ToDouble(System.Convert.ToDouble(dtAvilableTorqueSY.Rows[0]["Torque"]));
-                        dETOAvailActTorque = System.Convert.ToDouble(System.Convert.ToDouble(dtAvilableTorqueSY.Rows[0]["Torque"]));
+                        dBTOAvailActTorque = System.Convert.ToDouble(dtAvilableTorqueSY.Rows[0]["Torque"]);
+                        dRTOAvailActTorque = System.Convert.ToDouble(dtAvilableTorqueSY.Rows[0]["Torque"]);
+                        dETOAvailActTorque = System.Convert.ToDouble(dtAvilableTorqueSY.Rows[0]["Torque"]);
 
                         //FOR SINGLE ACTING WE NEED TO HAVE THE SAME AVILABLE STARING TORQUE VALUE
-                        dBTCAvailActTorque = System.Convert.ToDouble(System.Convert.ToDouble(dtAvilableTorqueSY.Rows[0]["Torque"]));
-                        dRTCAvailActTorque = System.Convert.ToDouble(System.Convert.ToDouble(dtAvilableTorqueSY.Rows[0]["Torque"]));
-                        dETCAvailActTorque = System.Convert.ToDouble(System.Convert.ToDouble(dtAvilableTorqueSY.Rows[0]["Torque"]));
+                        dBTCAvailActTorque = System.Convert.ToDouble(dtAvilableTorqueSY.Rows[0]["Torque"]);
+                        dRTCAvailActTorque = System.Convert.ToDouble(dtAvilableTorqueSY.Rows[0]["Torque"]);
+                        dETCAvailActTorque = System.Convert.ToDouble(dtAvilableTorqueSY.Rows[0]["Torque"]);
                     }
                     #endregion
                 }

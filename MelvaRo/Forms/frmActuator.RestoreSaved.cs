@@ -1179,7 +1179,7 @@ namespace MelvaRo.Forms
                 }
                 else if (melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt32(clmelvoLinVeriables.e_Brand.FenraRel))
                 {
-                    if (Convert.ToInt32(melvoLin.ValveConfigStore.Instance().ValveSeriesID) == 110)
+                    if (melvoLin.ValveConfigStore.Instance().ValveSeriesID == 110)
                     {
                         txtDynamicTorque.Enabled = false;
                     }
@@ -1221,7 +1221,7 @@ namespace MelvaRo.Forms
                 melvoLin.ValveConfigStore.Instance().previousActModelID = (int)Convert.ToInt16(drActuator["ActModelID"]);
                 // The current shut-off pressure becomes the baseline for detecting a later
                 // pressure change.
-                melvoLin.ValveConfigStore.Instance().PrevShutoffPressure = Convert.ToDouble(melvoLin.ValveConfigStore.Instance().ShutoffPressure);
+                melvoLin.ValveConfigStore.Instance().PrevShutoffPressure = melvoLin.ValveConfigStore.Instance().ShutoffPressure;
 
             }
             catch (Exception ex)

@@ -623,27 +623,27 @@ namespace MelvaRo.Forms
                 {
                     if (!string.IsNullOrEmpty(txtRPBTOReqTorqueWithSF.Text))
                     {
-                        melvoLin.clmelvoLinVeriables.dValveTorquOpen = Convert.ToDouble(Convert.ToDouble(txtRPBTOReqTorqueWithSF.Text) * Convert.ToDouble(dSafetyFactor));
+                        melvoLin.clmelvoLinVeriables.dValveTorquOpen = Convert.ToDouble(txtRPBTOReqTorqueWithSF.Text) * dSafetyFactor;
                     }
                     if (!string.IsNullOrEmpty(txtRPRTOReqTorqueWithSF.Text))
                     {
-                        melvoLin.clmelvoLinVeriables.dRun1 = Convert.ToDouble(Convert.ToDouble(txtRPRTOReqTorqueWithSF.Text) * Convert.ToDouble(dSafetyFactor));
+                        melvoLin.clmelvoLinVeriables.dRun1 = Convert.ToDouble(txtRPRTOReqTorqueWithSF.Text) * dSafetyFactor;
                     }
                     if (!string.IsNullOrEmpty(txtRPETOReqTorqueWithSF.Text))
                     {
-                        melvoLin.clmelvoLinVeriables.dvalveEndOpen = Convert.ToDouble(Convert.ToDouble(txtRPETOReqTorqueWithSF.Text) * Convert.ToDouble(dSafetyFactor));
+                        melvoLin.clmelvoLinVeriables.dvalveEndOpen = Convert.ToDouble(txtRPETOReqTorqueWithSF.Text) * dSafetyFactor;
                     }
                     if (!string.IsNullOrEmpty(txtRPBTCReqTorqueWithSF.Text))
                     {
-                        melvoLin.clmelvoLinVeriables.dBreakOut = Convert.ToDouble(Convert.ToDouble(txtRPBTCReqTorqueWithSF.Text) * Convert.ToDouble(dSafetyFactor));
+                        melvoLin.clmelvoLinVeriables.dBreakOut = Convert.ToDouble(txtRPBTCReqTorqueWithSF.Text) * dSafetyFactor;
                     }
                     if (!string.IsNullOrEmpty(txtRPRTCReqTorqueWithSF.Text))
                     {
-                        melvoLin.clmelvoLinVeriables.dRun2 = Convert.ToDouble(Convert.ToDouble(txtRPRTCReqTorqueWithSF.Text) * Convert.ToDouble(dSafetyFactor));
+                        melvoLin.clmelvoLinVeriables.dRun2 = Convert.ToDouble(txtRPRTCReqTorqueWithSF.Text) * dSafetyFactor;
                     }
                     if (!string.IsNullOrEmpty(txtRPETCReqTorqueWithSF.Text))
                     {
-                        melvoLin.clmelvoLinVeriables.dSeatingActuator = Convert.ToDouble(Convert.ToDouble(txtRPETCReqTorqueWithSF.Text) * Convert.ToDouble(dSafetyFactor));
+                        melvoLin.clmelvoLinVeriables.dSeatingActuator = Convert.ToDouble(txtRPETCReqTorqueWithSF.Text) * dSafetyFactor;
                     }
                 }
                 else

@@ -281,7 +281,7 @@ namespace MelvaRo.Forms
                     // Division by a zero MOP gives Infinity or NaN, and an empty text box gives 0.
                     // The guard below skips the MOP warning in all three cases instead of showing
                     // a misleading dialog.
-                    dActAvailableAirSupply = Convert.ToDouble(dTempAvailableAirSupply / MOP_Value);
+                    dActAvailableAirSupply = dTempAvailableAirSupply / MOP_Value;
                     dActAvailableAirSupply = dActAvailableAirSupply * 1.05;
                     if (dActAvailableAirSupply != 0 && !double.IsInfinity(dActAvailableAirSupply) && !double.IsNaN(dActAvailableAirSupply))
                     {

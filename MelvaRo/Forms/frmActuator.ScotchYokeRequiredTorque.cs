@@ -318,7 +318,7 @@ namespace MelvaRo.Forms
                             // unchanged.
                             if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == Convert.ToInt32(clmelvoLinVeriables.e_Torque_Units.lbfin))
                             {
-                                txtBTOReqTorqueWithSF.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Convert.ToString(Torque_OT)))).ToString();
+                                txtBTOReqTorqueWithSF.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Torque_OT))).ToString();
                             }
                             else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == Convert.ToInt32(clmelvoLinVeriables.e_Torque_Units.Nm))
                             {
@@ -327,7 +327,7 @@ namespace MelvaRo.Forms
 
                             if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == Convert.ToInt32(clmelvoLinVeriables.e_Torque_Units.lbfin))
                             {
-                                txtRTOReqTorqueWithSF.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Convert.ToString(Torque_RT)))).ToString();
+                                txtRTOReqTorqueWithSF.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Torque_RT))).ToString();
                             }
                             else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == Convert.ToInt32(clmelvoLinVeriables.e_Torque_Units.Nm))
                             {
@@ -342,7 +342,7 @@ namespace MelvaRo.Forms
                                 // Sums the stored open torque and the stored running torque, then
                                 // divides by 8 and rounds. Example: 800 and 240 give 1040 / 8 =
                                 // 130.
-                                TorquettoLB = Math.Round(Convert.ToDouble((Convert.ToDouble(Torque_OT) + Convert.ToDouble(Torque_RT)) / 8));
+                                TorquettoLB = Math.Round((Convert.ToDouble(Torque_OT) + Convert.ToDouble(Torque_RT)) / 8);
                             }
 
                             if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == Convert.ToInt32(clmelvoLinVeriables.e_Torque_Units.lbfin))
@@ -367,7 +367,7 @@ namespace MelvaRo.Forms
 
                             if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == Convert.ToInt32(clmelvoLinVeriables.e_Torque_Units.lbfin))
                             {
-                                txtETCReqTorqueWithSF.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Convert.ToString(Torque_CT)))).ToString();
+                                txtETCReqTorqueWithSF.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Torque_CT))).ToString();
                             }
                             else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == Convert.ToInt32(clmelvoLinVeriables.e_Torque_Units.Nm))
                             {
@@ -376,7 +376,7 @@ namespace MelvaRo.Forms
 
                             if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == Convert.ToInt32(clmelvoLinVeriables.e_Torque_Units.lbfin))
                             {
-                                txtRTCReqTorqueWithSF.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Convert.ToString(Torque_RT)))).ToString();
+                                txtRTCReqTorqueWithSF.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Torque_RT))).ToString();
                             }
                             else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == Convert.ToInt32(clmelvoLinVeriables.e_Torque_Units.Nm))
                             {
@@ -394,7 +394,7 @@ namespace MelvaRo.Forms
                                 GetBasicTorqueFor_CustomBelrinix();
                             if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == Convert.ToInt32(clmelvoLinVeriables.e_Torque_Units.lbfin))
                             {
-                                txtBTOReqTorqueWithSF.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Convert.ToString(Torque_OT)))).ToString();
+                                txtBTOReqTorqueWithSF.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Torque_OT))).ToString();
                             }
                             else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == Convert.ToInt32(clmelvoLinVeriables.e_Torque_Units.Nm))
                             {
@@ -403,7 +403,7 @@ namespace MelvaRo.Forms
 
                             if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == Convert.ToInt32(clmelvoLinVeriables.e_Torque_Units.lbfin))
                             {
-                                txtRTOReqTorqueWithSF.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Convert.ToString(Torque_RT)))).ToString();
+                                txtRTOReqTorqueWithSF.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Torque_RT))).ToString();
                             }
                             else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == Convert.ToInt32(clmelvoLinVeriables.e_Torque_Units.Nm))
                             {
@@ -413,7 +413,7 @@ namespace MelvaRo.Forms
                             double TorquettoLB = 0;
                             if (!string.IsNullOrEmpty(txtBTOReqTorqueWithSF.Text) && !string.IsNullOrEmpty(Torque_RT))
                             {
-                                TorquettoLB = Math.Round(Convert.ToDouble((Convert.ToDouble(Torque_OT) + Convert.ToDouble(Torque_RT)) / 8));
+                                TorquettoLB = Math.Round((Convert.ToDouble(Torque_OT) + Convert.ToDouble(Torque_RT)) / 8);
                             }
 
                             if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == Convert.ToInt32(clmelvoLinVeriables.e_Torque_Units.lbfin))
@@ -436,7 +436,7 @@ namespace MelvaRo.Forms
 
                             if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == Convert.ToInt32(clmelvoLinVeriables.e_Torque_Units.lbfin))
                             {
-                                txtETCReqTorqueWithSF.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Convert.ToString(Torque_CT)))).ToString();
+                                txtETCReqTorqueWithSF.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Torque_CT))).ToString();
                             }
                             else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == Convert.ToInt32(clmelvoLinVeriables.e_Torque_Units.Nm))
                             {
@@ -445,7 +445,7 @@ namespace MelvaRo.Forms
 
                             if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == Convert.ToInt32(clmelvoLinVeriables.e_Torque_Units.lbfin))
                             {
-                                txtRTCReqTorqueWithSF.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Convert.ToString(Torque_RT)))).ToString();
+                                txtRTCReqTorqueWithSF.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Torque_RT))).ToString();
                             }
                             else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == Convert.ToInt32(clmelvoLinVeriables.e_Torque_Units.Nm))
                             {

@@ -271,7 +271,7 @@ namespace MelvaRo.Forms
                     // example 100 × 1.25 = 125. An empty source box stores 0.
                     if (!string.IsNullOrEmpty(txtRPBTOReqTorqueWithSF.Text))
                     {
-                        clsActuator.dValveTorquOpen = Convert.ToDouble(Convert.ToDouble(txtRPBTOReqTorqueWithSF.Text) * Convert.ToDouble(txtSafetyFactor.Text));
+                        clsActuator.dValveTorquOpen = Convert.ToDouble(txtRPBTOReqTorqueWithSF.Text) * Convert.ToDouble(txtSafetyFactor.Text);
                     }
                     else
                     {
@@ -279,7 +279,7 @@ namespace MelvaRo.Forms
                     }
                     if (!string.IsNullOrEmpty(txtRPRTOReqTorqueWithSF.Text))
                     {
-                        clsActuator.dRun1 = Convert.ToDouble(Convert.ToDouble(txtRPRTOReqTorqueWithSF.Text) * Convert.ToDouble(txtSafetyFactor.Text));
+                        clsActuator.dRun1 = Convert.ToDouble(txtRPRTOReqTorqueWithSF.Text) * Convert.ToDouble(txtSafetyFactor.Text);
                     }
                     else
                     {
@@ -287,7 +287,7 @@ namespace MelvaRo.Forms
                     }
                     if (!string.IsNullOrEmpty(txtRPETOReqTorqueWithSF.Text))
                     {
-                        clsActuator.dvalveEndOpen = Convert.ToDouble(Convert.ToDouble(txtRPETOReqTorqueWithSF.Text) * Convert.ToDouble(txtSafetyFactor.Text));
+                        clsActuator.dvalveEndOpen = Convert.ToDouble(txtRPETOReqTorqueWithSF.Text) * Convert.ToDouble(txtSafetyFactor.Text);
                     }
                     else
                     {
@@ -295,7 +295,7 @@ namespace MelvaRo.Forms
                     }
                     if (!string.IsNullOrEmpty(txtRPBTCReqTorqueWithSF.Text))
                     {
-                        clsActuator.dBreakOut = Convert.ToDouble(Convert.ToDouble(txtRPBTCReqTorqueWithSF.Text) * Convert.ToDouble(txtSafetyFactor.Text));
+                        clsActuator.dBreakOut = Convert.ToDouble(txtRPBTCReqTorqueWithSF.Text) * Convert.ToDouble(txtSafetyFactor.Text);
                     }
                     else
                     {
@@ -303,7 +303,7 @@ namespace MelvaRo.Forms
                     }
                     if (!string.IsNullOrEmpty(txtRPRTCReqTorqueWithSF.Text))
                     {
-                        clsActuator.dRun2 = Convert.ToDouble(Convert.ToDouble(txtRPRTCReqTorqueWithSF.Text) * Convert.ToDouble(txtSafetyFactor.Text));
+                        clsActuator.dRun2 = Convert.ToDouble(txtRPRTCReqTorqueWithSF.Text) * Convert.ToDouble(txtSafetyFactor.Text);
                     }
                     else
                     {
@@ -311,7 +311,7 @@ namespace MelvaRo.Forms
                     }
                     if (!string.IsNullOrEmpty(txtRPETCReqTorqueWithSF.Text))
                     {
-                        clsActuator.dSeatingActuator = Convert.ToDouble(Convert.ToDouble(txtRPETCReqTorqueWithSF.Text) * Convert.ToDouble(txtSafetyFactor.Text));
+                        clsActuator.dSeatingActuator = Convert.ToDouble(txtRPETCReqTorqueWithSF.Text) * Convert.ToDouble(txtSafetyFactor.Text);
                     }
                     else
                     {

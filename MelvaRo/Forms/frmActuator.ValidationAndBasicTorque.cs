@@ -29,7 +29,7 @@ namespace MelvaRo.Forms
             {
                 // Convert.ToInt32 of a null object gives 0, so an unset current ID and an unset
                 // previous ID count as equal.
-                if (System.Convert.ToInt32(ValveConfigStore.Instance().ServiceID) != System.Convert.ToInt32(ValveConfigStore.Instance().PrevServiceID))
+                if (ValveConfigStore.Instance().ServiceID != ValveConfigStore.Instance().PrevServiceID)
                 {
                     return true;
                 }
@@ -37,23 +37,23 @@ namespace MelvaRo.Forms
                 // brand. The rating is compared only for series 110.
                 if (ValveConfigStore.Instance().BrandID == Convert.ToInt32(clmelvoLinVeriables.e_Brand.Cameron))
                 {
-                    if (System.Convert.ToInt32(ValveConfigStore.Instance().PortTypeID) != Convert.ToInt32(ValveConfigStore.Instance().PrevPortTypeID))
+                    if (ValveConfigStore.Instance().PortTypeID != ValveConfigStore.Instance().PrevPortTypeID)
                     {
                         return true;
                     }
-                    if (System.Convert.ToInt32(ValveConfigStore.Instance().SeatMaterialID) != Convert.ToInt32(ValveConfigStore.Instance().PrevSeatMaterialID))
+                    if (ValveConfigStore.Instance().SeatMaterialID != ValveConfigStore.Instance().PrevSeatMaterialID)
                     {
                         return true;
                     }
-                    if (System.Convert.ToInt32(ValveConfigStore.Instance().McuID) != Convert.ToInt32(ValveConfigStore.Instance().PrevMCU))
+                    if (ValveConfigStore.Instance().McuID != ValveConfigStore.Instance().PrevMCU)
                     {
                         return true;
                     }
-                    if (System.Convert.ToInt32(ValveConfigStore.Instance().SteamPackingID) != Convert.ToInt32(ValveConfigStore.Instance().PrevSteamPackingID))
+                    if (ValveConfigStore.Instance().SteamPackingID != Convert.ToInt32(ValveConfigStore.Instance().PrevSteamPackingID))
                     {
                         return true;
                     }
-                    if (System.Convert.ToInt32(ValveConfigStore.Instance().StemPostID) != Convert.ToInt32(ValveConfigStore.Instance().PrevStemPostID))
+                    if (ValveConfigStore.Instance().StemPostID != ValveConfigStore.Instance().PrevStemPostID)
                     {
                         return true;
                     }
@@ -66,7 +66,7 @@ namespace MelvaRo.Forms
                 // This is the only check that raises the global shutoff-pressure flag. The flag is
                 // not raised when an earlier check has already returned true, even if the pressure
                 // changed as well.
-                if (Convert.ToDouble(ValveConfigStore.Instance().ShutoffPressure) != Convert.ToDouble(ValveConfigStore.Instance().PrevShutoffPressure))
+                if (ValveConfigStore.Instance().ShutoffPressure != ValveConfigStore.Instance().PrevShutoffPressure)
                 {
                     melvoLin.clmelvoLinVeriables.bIsActShuttOffPressChanged = true;
                     return true;
@@ -78,7 +78,7 @@ namespace MelvaRo.Forms
                 {
                     return true;
                 }
-                if (System.Convert.ToInt32(ValveConfigStore.Instance().ValveSize) != System.Convert.ToInt32(ValveConfigStore.Instance().PrevValveSizeID))
+                if (ValveConfigStore.Instance().ValveSize != ValveConfigStore.Instance().PrevValveSizeID)
                 {
                     return true;
                 }
@@ -89,32 +89,32 @@ namespace MelvaRo.Forms
                 {
                     if (ValveConfigStore.Instance().ValveSeriesID == 209 || ValveConfigStore.Instance().ValveSeriesID == 218 || ValveConfigStore.Instance().ValveSeriesID == 223 || ValveConfigStore.Instance().ValveSeriesID == 224 || ValveConfigStore.Instance().ValveSeriesID == 225 || ValveConfigStore.Instance().ValveSeriesID == 226 || ValveConfigStore.Instance().ValveSeriesID == 231 || ValveConfigStore.Instance().ValveSeriesID == 229 || ValveConfigStore.Instance().ValveSeriesID == 232 || ValveConfigStore.Instance().ValveSeriesID == 233 || ValveConfigStore.Instance().ValveSeriesID == 234)
                     {
-                        if (Convert.ToInt32(ValveConfigStore.Instance().PrevFlowDirectionID) != Convert.ToInt32(ValveConfigStore.Instance().FlowDirectionID))
+                        if (ValveConfigStore.Instance().PrevFlowDirectionID != ValveConfigStore.Instance().FlowDirectionID)
                         {
                             return true;
                         }
                     }
-                    if (Convert.ToInt32(ValveConfigStore.Instance().PrevStemMaterialID) != Convert.ToInt32(ValveConfigStore.Instance().StemMaterialID))
+                    if (Convert.ToInt32(ValveConfigStore.Instance().PrevStemMaterialID) != ValveConfigStore.Instance().StemMaterialID)
                     {
                         if (ValveConfigStore.Instance().ValveSeriesID == 201 || ValveConfigStore.Instance().ValveSeriesID == 202 || ValveConfigStore.Instance().ValveSeriesID == 210 || ValveConfigStore.Instance().ValveSeriesID == 211 || ValveConfigStore.Instance().ValveSeriesID == 249 || ValveConfigStore.Instance().ValveSeriesID == 250 || ValveConfigStore.Instance().ValveSeriesID == 209 || ValveConfigStore.Instance().ValveSeriesID == 218 || ValveConfigStore.Instance().ValveSeriesID == 223 || ValveConfigStore.Instance().ValveSeriesID == 224 || ValveConfigStore.Instance().ValveSeriesID == 225 || ValveConfigStore.Instance().ValveSeriesID == 226 || ValveConfigStore.Instance().ValveSeriesID == 229 || ValveConfigStore.Instance().ValveSeriesID == 231)
                         {
                             return true;
                         }
                     }
-                    if (Convert.ToInt32(ValveConfigStore.Instance().PrevRatingID) != Convert.ToInt32(ValveConfigStore.Instance().RatingID))
+                    if (ValveConfigStore.Instance().PrevRatingID != ValveConfigStore.Instance().RatingID)
                     {
                         if (ValveConfigStore.Instance().ValveSeriesID == 230 || ValveConfigStore.Instance().ValveSeriesID == 248)
                         {
                             return true;
                         }
                     }
-                    if (Convert.ToInt32(ValveConfigStore.Instance().PrevFireSafeID) != Convert.ToInt32(ValveConfigStore.Instance().FireSafeValveID))
+                    if (ValveConfigStore.Instance().PrevFireSafeID != ValveConfigStore.Instance().FireSafeValveID)
                     {
                         return true;
                     }
                     if (ValveConfigStore.Instance().ValveSeriesID == 230 || ValveConfigStore.Instance().ValveSeriesID == 248)
                     {
-                        if (Convert.ToInt32(ValveConfigStore.Instance().PrevFlowDirectionID) != Convert.ToInt32(ValveConfigStore.Instance().FlowDirectionID))
+                        if (ValveConfigStore.Instance().PrevFlowDirectionID != ValveConfigStore.Instance().FlowDirectionID)
                         {
                             return true;
                         }
@@ -122,7 +122,7 @@ namespace MelvaRo.Forms
 
                     if (ValveConfigStore.Instance().ValveSeriesID == 203 || ValveConfigStore.Instance().ValveSeriesID == 204 || ValveConfigStore.Instance().ValveSeriesID == 210 || ValveConfigStore.Instance().ValveSeriesID == 211 || ValveConfigStore.Instance().ValveSeriesID == 249 || ValveConfigStore.Instance().ValveSeriesID == 250 || ValveConfigStore.Instance().ValveSeriesID == 216)
                     {
-                        if (Convert.ToInt32(ValveConfigStore.Instance().PrevPressureRatingID) != Convert.ToInt32(ValveConfigStore.Instance().PressRatingID))
+                        if (ValveConfigStore.Instance().PrevPressureRatingID != ValveConfigStore.Instance().PressRatingID)
                         {
                             return true;
                         }
@@ -131,7 +131,7 @@ namespace MelvaRo.Forms
 
                     if (ValveConfigStore.Instance().ValveSeriesID == 209 || ValveConfigStore.Instance().ValveSeriesID == 218 || ValveConfigStore.Instance().ValveSeriesID == 240 || ValveConfigStore.Instance().ValveSeriesID == 241 || ValveConfigStore.Instance().ValveSeriesID == 242 || ValveConfigStore.Instance().ValveSeriesID == 243 || ValveConfigStore.Instance().ValveSeriesID == 244 || ValveConfigStore.Instance().ValveSeriesID == 245 || ValveConfigStore.Instance().ValveSeriesID == 246 || ValveConfigStore.Instance().ValveSeriesID == 247 || ValveConfigStore.Instance().ValveSeriesID == 223 || ValveConfigStore.Instance().ValveSeriesID == 224 || ValveConfigStore.Instance().ValveSeriesID == 225 || ValveConfigStore.Instance().ValveSeriesID == 226 || ValveConfigStore.Instance().ValveSeriesID == 229 || ValveConfigStore.Instance().ValveSeriesID == 231)
                     {
-                        if (Convert.ToInt32(ValveConfigStore.Instance().PrevSeatTypeID) != Convert.ToInt32(ValveConfigStore.Instance().SeatTypeID))
+                        if (ValveConfigStore.Instance().PrevSeatTypeID != ValveConfigStore.Instance().SeatTypeID)
                         {
                             return true;
                         }
@@ -171,7 +171,7 @@ namespace MelvaRo.Forms
         /// </summary>
         public string InValidateActuator()
         {
-            if (Convert.ToString(ValveConfigStore.Instance().ActValveThrust) != string.Empty && ValveConfigStore.Instance().ActValveThrust != null && ValveConfigStore.Instance().ActTypeID != 0 && (clsObjectClass.objfrmSizingSelection.bIsCalculating == false || ValveConfigStore.Instance().TrimTypeID == 104))
+            if (ValveConfigStore.Instance().ActValveThrust != string.Empty && ValveConfigStore.Instance().ActValveThrust != null && ValveConfigStore.Instance().ActTypeID != 0 && (clsObjectClass.objfrmSizingSelection.bIsCalculating == false || ValveConfigStore.Instance().TrimTypeID == 104))
             {
                 return "0";
             }
@@ -187,7 +187,7 @@ namespace MelvaRo.Forms
         /// </summary>
         public string ValidateActuator()
         {
-            if (Convert.ToInt32(ValveConfigStore.Instance().ActTypeID) != 100 && Convert.ToInt32(ValveConfigStore.Instance().ActSupplyVoltage) != 100)
+            if (ValveConfigStore.Instance().ActTypeID != 100 && ValveConfigStore.Instance().ActSupplyVoltage != 100)
             {
                 return "1";
             }
@@ -471,7 +471,7 @@ namespace MelvaRo.Forms
 
                 // The pressure rating selects the column prefix. Any rating other than 102 uses
                 // "Full".
-                srtPresuureRatingID = Convert.ToInt32(ValveConfigStore.Instance().PressRatingID);
+                srtPresuureRatingID = ValveConfigStore.Instance().PressRatingID;
                 switch (srtPresuureRatingID)
                 {
                     case 101:

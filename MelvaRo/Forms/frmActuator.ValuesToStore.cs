@@ -204,16 +204,16 @@ namespace MelvaRo.Forms
                 ValveConfigStore.Instance().ActBDynamicTorque = Convert.ToDouble((this.txtDynamicTorque.Text == string.Empty) ? "0" : this.txtDynamicTorque.Text);
                 // The lbf values come from form fields, not from the text boxes. They are stored
                 // as they stand when this method runs, so those fields must already be up to date.
-                ValveConfigStore.Instance().ActDynamicTorquelbf = Convert.ToDouble(dDynamicTorque); 
+                ValveConfigStore.Instance().ActDynamicTorquelbf = dDynamicTorque; 
                 ValveConfigStore.Instance().ActTorqueWithSafetyFactor = (this.txtTorqueWithSafetyFactor.Text == string.Empty) ? "0" : this.txtTorqueWithSafetyFactor.Text;
-                ValveConfigStore.Instance().ActTorqueWithSFlbf = Convert.ToDouble(dTorqueWithSafetyFactor); 
+                ValveConfigStore.Instance().ActTorqueWithSFlbf = dTorqueWithSafetyFactor; 
                 ValveConfigStore.Instance().ActSpringStartTorque = (this.txtSpringStartTorque.Text == string.Empty) ? "0" : this.txtSpringStartTorque.Text;
                 ValveConfigStore.Instance().ActSpringEndTorque = (this.txtSpringEndTorque.Text == string.Empty) ? "0" : this.txtSpringEndTorque.Text;
                 ValveConfigStore.Instance().ActPneumaticStartTorque = (this.txtPneumaticStartTorque.Text == string.Empty) ? "0" : this.txtPneumaticStartTorque.Text;
                 ValveConfigStore.Instance().ActPneumaticEndTorque = (this.txtPneumaticEndTorque.Text == string.Empty) ? "0" : this.txtPneumaticEndTorque.Text;
                 ValveConfigStore.Instance().ActValveSeries = (this.txtValveSeries.Text == string.Empty) ? "0" : this.txtValveSeries.Text;
                 ValveConfigStore.Instance().ActMast = (this.txtMast.Text == string.Empty) ? "0" : this.txtMast.Text;
-                ValveConfigStore.Instance().ActMastlbf = Convert.ToDouble(dMast);
+                ValveConfigStore.Instance().ActMastlbf = dMast;
                 // This has no else branch. When the valve-size combo is hidden or unselected, the
                 // store keeps its earlier ActValveSizeID.
                 if (this.cboActValveSize.SelectedIndex > -1 && this.cboActValveSize.Visible == true)
@@ -277,12 +277,12 @@ namespace MelvaRo.Forms
                 ValveConfigStore.Instance().ActRTCReqTorqueWithSF = Convert.ToDouble((this.txtRTCReqTorqueWithSF.Text == string.Empty) ? "0" : this.txtRTCReqTorqueWithSF.Text);
                 // These lbf counterparts are copied from form fields. They are not recomputed from
                 // the text boxes just read.
-                ValveConfigStore.Instance().ActBTOReqTorqueWithSFlbf = Convert.ToDouble(dBTOReqTorqueWithSF);
-                ValveConfigStore.Instance().ActETOReqTorqueWithSFlbf = Convert.ToDouble(dETOReqTorqueWithSF);
-                ValveConfigStore.Instance().ActRTOReqTorqueWithSFlbf = Convert.ToDouble(dRTOReqTorqueWithSF);
-                ValveConfigStore.Instance().ActBTCReqTorqueWithSFlbf = Convert.ToDouble(dBTCReqTorqueWithSF);
-                ValveConfigStore.Instance().ActETCReqTorqueWithSFlbf = Convert.ToDouble(dETCReqTorqueWithSF);
-                ValveConfigStore.Instance().ActRTCReqTorqueWithSFlbf = Convert.ToDouble(dRTCReqTorqueWithSF);
+                ValveConfigStore.Instance().ActBTOReqTorqueWithSFlbf = dBTOReqTorqueWithSF;
+                ValveConfigStore.Instance().ActETOReqTorqueWithSFlbf = dETOReqTorqueWithSF;
+                ValveConfigStore.Instance().ActRTOReqTorqueWithSFlbf = dRTOReqTorqueWithSF;
+                ValveConfigStore.Instance().ActBTCReqTorqueWithSFlbf = dBTCReqTorqueWithSF;
+                ValveConfigStore.Instance().ActETCReqTorqueWithSFlbf = dETCReqTorqueWithSF;
+                ValveConfigStore.Instance().ActRTCReqTorqueWithSFlbf = dRTCReqTorqueWithSF;
                 ValveConfigStore.Instance().ActBTOAvailActTorque = Convert.ToDouble((this.txtBTOAvailActTorque.Text == string.Empty) ? "0" : this.txtBTOAvailActTorque.Text);
                 ValveConfigStore.Instance().ActETOAvailActTorque = Convert.ToDouble((this.txtETOAvailActTorque.Text == string.Empty) ? "0" : this.txtETOAvailActTorque.Text);
                 ValveConfigStore.Instance().ActRTOAvailActTorque = Convert.ToDouble((this.txtRTOAvailActTorque.Text == string.Empty) ? "0" : this.txtRTOAvailActTorque.Text);

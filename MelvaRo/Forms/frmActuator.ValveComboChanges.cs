@@ -215,57 +215,57 @@ namespace MelvaRo.Forms
             {
                 // This line gives a plain product as the default. The unit checks below overwrite
                 // it whenever the torque unit is metric or imperial.
-                SYBTOReqTorqueWithSF = Convert.ToDouble(Convert.ToDouble(txtBTOReqTorqueWithSF.Text) * Convert.ToDouble(txtSafetyFactor.Text));
+                SYBTOReqTorqueWithSF = Convert.ToDouble(txtBTOReqTorqueWithSF.Text) * Convert.ToDouble(txtSafetyFactor.Text);
                 if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)
-                    SYBTOReqTorqueWithSF = Convert.ToDouble(Convert.ToDouble(ConvertStemThrust("Nm", "lbs-in", Convert.ToString(txtBTOReqTorqueWithSF.Text))) * Convert.ToDouble(txtSafetyFactor.Text));
+                    SYBTOReqTorqueWithSF = Convert.ToDouble(ConvertStemThrust("Nm", "lbs-in", txtBTOReqTorqueWithSF.Text)) * Convert.ToDouble(txtSafetyFactor.Text);
                 else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.ImperialUnit)
-                    SYBTOReqTorqueWithSF = Convert.ToDouble(Convert.ToDouble(txtBTOReqTorqueWithSF.Text) * Convert.ToDouble(txtSafetyFactor.Text));
+                    SYBTOReqTorqueWithSF = Convert.ToDouble(txtBTOReqTorqueWithSF.Text) * Convert.ToDouble(txtSafetyFactor.Text);
             }
 
             if (!string.IsNullOrEmpty(txtETOReqTorqueWithSF.Text))
             {
-                SYETOReqTorqueWithSF = Convert.ToDouble(Convert.ToDouble(txtETOReqTorqueWithSF.Text) * Convert.ToDouble(txtSafetyFactor.Text));
+                SYETOReqTorqueWithSF = Convert.ToDouble(txtETOReqTorqueWithSF.Text) * Convert.ToDouble(txtSafetyFactor.Text);
 
                 if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)
-                    SYETOReqTorqueWithSF = Convert.ToDouble(Convert.ToDouble(ConvertStemThrust("Nm", "lbs-in", Convert.ToString(txtETOReqTorqueWithSF.Text))) * Convert.ToDouble(txtSafetyFactor.Text));
+                    SYETOReqTorqueWithSF = Convert.ToDouble(ConvertStemThrust("Nm", "lbs-in", txtETOReqTorqueWithSF.Text)) * Convert.ToDouble(txtSafetyFactor.Text);
                 else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.ImperialUnit)
-                    SYETOReqTorqueWithSF = Convert.ToDouble(Convert.ToDouble(txtETOReqTorqueWithSF.Text) * Convert.ToDouble(txtSafetyFactor.Text));
+                    SYETOReqTorqueWithSF = Convert.ToDouble(txtETOReqTorqueWithSF.Text) * Convert.ToDouble(txtSafetyFactor.Text);
             }
 
             if (!string.IsNullOrEmpty(txtBTCReqTorqueWithSF.Text))
             {
-                SYBTCReqTorqueWithSF = Convert.ToDouble(Convert.ToDouble(txtBTCReqTorqueWithSF.Text) * Convert.ToDouble(txtSafetyFactor.Text));
+                SYBTCReqTorqueWithSF = Convert.ToDouble(txtBTCReqTorqueWithSF.Text) * Convert.ToDouble(txtSafetyFactor.Text);
                 if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)
-                    SYBTCReqTorqueWithSF = Convert.ToDouble(Convert.ToDouble(ConvertStemThrust("Nm", "lbs-in", Convert.ToString(txtBTCReqTorqueWithSF.Text))) * Convert.ToDouble(txtSafetyFactor.Text));
+                    SYBTCReqTorqueWithSF = Convert.ToDouble(ConvertStemThrust("Nm", "lbs-in", txtBTCReqTorqueWithSF.Text)) * Convert.ToDouble(txtSafetyFactor.Text);
                 else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.ImperialUnit)
-                    SYBTCReqTorqueWithSF = Convert.ToDouble(Convert.ToDouble(txtBTCReqTorqueWithSF.Text) * Convert.ToDouble(txtSafetyFactor.Text));
+                    SYBTCReqTorqueWithSF = Convert.ToDouble(txtBTCReqTorqueWithSF.Text) * Convert.ToDouble(txtSafetyFactor.Text);
             }
 
             if (!string.IsNullOrEmpty(txtETCReqTorqueWithSF.Text))
             {
-                SYETCReqTorqueWithSF = Convert.ToDouble(Convert.ToDouble(txtETCReqTorqueWithSF.Text) * Convert.ToDouble(txtSafetyFactor.Text));
+                SYETCReqTorqueWithSF = Convert.ToDouble(txtETCReqTorqueWithSF.Text) * Convert.ToDouble(txtSafetyFactor.Text);
                 if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)
-                    SYETCReqTorqueWithSF = Convert.ToDouble(Convert.ToDouble(ConvertStemThrust("Nm", "lbs-in", Convert.ToString(txtETCReqTorqueWithSF.Text))) * Convert.ToDouble(txtSafetyFactor.Text));
+                    SYETCReqTorqueWithSF = Convert.ToDouble(ConvertStemThrust("Nm", "lbs-in", txtETCReqTorqueWithSF.Text)) * Convert.ToDouble(txtSafetyFactor.Text);
                 else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.ImperialUnit)
-                    SYETCReqTorqueWithSF = Convert.ToDouble(Convert.ToDouble(txtETCReqTorqueWithSF.Text) * Convert.ToDouble(txtSafetyFactor.Text));
+                    SYETCReqTorqueWithSF = Convert.ToDouble(txtETCReqTorqueWithSF.Text) * Convert.ToDouble(txtSafetyFactor.Text);
             }
 
             if (!string.IsNullOrEmpty(txtRTOReqTorqueWithSF.Text))
             {
-                SYRTOReqTorqueWithSF = Convert.ToDouble(Convert.ToDouble(txtRTOReqTorqueWithSF.Text) * Convert.ToDouble(txtSafetyFactor.Text));
+                SYRTOReqTorqueWithSF = Convert.ToDouble(txtRTOReqTorqueWithSF.Text) * Convert.ToDouble(txtSafetyFactor.Text);
                 if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)
-                    SYRTOReqTorqueWithSF = Convert.ToDouble(Convert.ToDouble(ConvertStemThrust("Nm", "lbs-in", Convert.ToString(txtRTOReqTorqueWithSF.Text))) * Convert.ToDouble(txtSafetyFactor.Text));
+                    SYRTOReqTorqueWithSF = Convert.ToDouble(ConvertStemThrust("Nm", "lbs-in", txtRTOReqTorqueWithSF.Text)) * Convert.ToDouble(txtSafetyFactor.Text);
                 else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.ImperialUnit)
-                    SYRTOReqTorqueWithSF = Convert.ToDouble(Convert.ToDouble(txtRTOReqTorqueWithSF.Text) * Convert.ToDouble(txtSafetyFactor.Text));
+                    SYRTOReqTorqueWithSF = Convert.ToDouble(txtRTOReqTorqueWithSF.Text) * Convert.ToDouble(txtSafetyFactor.Text);
             }
 
             if (!string.IsNullOrEmpty(txtRTCReqTorqueWithSF.Text))
             {
-                SYRTCReqTorqueWithSF = Convert.ToDouble(Convert.ToDouble(txtRTCReqTorqueWithSF.Text) * Convert.ToDouble(txtSafetyFactor.Text));
+                SYRTCReqTorqueWithSF = Convert.ToDouble(txtRTCReqTorqueWithSF.Text) * Convert.ToDouble(txtSafetyFactor.Text);
                 if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)
-                    SYRTCReqTorqueWithSF = Convert.ToDouble(Convert.ToDouble(ConvertStemThrust("Nm", "lbs-in", Convert.ToString(txtRTCReqTorqueWithSF.Text))) * Convert.ToDouble(txtSafetyFactor.Text));
+                    SYRTCReqTorqueWithSF = Convert.ToDouble(ConvertStemThrust("Nm", "lbs-in", txtRTCReqTorqueWithSF.Text)) * Convert.ToDouble(txtSafetyFactor.Text);
                 else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.ImperialUnit)
-                    SYRTCReqTorqueWithSF = Convert.ToDouble(Convert.ToDouble(txtRTCReqTorqueWithSF.Text) * Convert.ToDouble(txtSafetyFactor.Text));
+                    SYRTCReqTorqueWithSF = Convert.ToDouble(txtRTCReqTorqueWithSF.Text) * Convert.ToDouble(txtSafetyFactor.Text);
             }               
         }
 
