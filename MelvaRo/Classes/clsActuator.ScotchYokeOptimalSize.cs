@@ -28,7 +28,7 @@ namespace MelvaRo.Classes
             {
                 /**************************************** SCOTCH YOKE - with Spring ACT YOKE TYPE - STANDARD ****************************************/
                 if (Convert.ToInt32(cmbActType.SelectedValue) == (int)clmelvoLinVeriables.ActuatorType.YOKE &&
-                    Convert.ToInt32(ival) == (int)clmelvoLinVeriables.ActuatorYokeType.STANDARD)
+                    ival == (int)clmelvoLinVeriables.ActuatorYokeType.STANDARD)
                 {
                     // Catalogue torque factors are scaled linearly by the supply. For example, a
                     // supply of 5 and a Start factor of 200 give a StartTorque of 1000.
@@ -55,7 +55,7 @@ namespace MelvaRo.Classes
                 }
                 /**************************************** SCOTCH YOKE - with Spring ACT YOKE TYPE - COMPACT ****************************************/
                 else if (Convert.ToInt32(cmbActType.SelectedValue) == (int)clmelvoLinVeriables.ActuatorType.YOKE &&
-                    Convert.ToInt32(ival) == (int)clmelvoLinVeriables.ActuatorYokeType.COMPACT)
+                    ival == (int)clmelvoLinVeriables.ActuatorYokeType.COMPACT)
                 {
                     // The compact yoke also returns a second set of torques (the 2CW columns),
                     // scaled by the supply in the same way as the first set.
@@ -107,7 +107,7 @@ namespace MelvaRo.Classes
 
                 /**************************************** SCOTCH YOKE - with Spring ACT YOKE TYPE - STANDARD ****************************************/
                 if (Convert.ToInt32(cmbActType.SelectedValue) == (int)clmelvoLinVeriables.ActuatorType.YOKE &&
-                    Convert.ToInt32(ival) == (int)clmelvoLinVeriables.ActuatorYokeType.STANDARD)
+                    ival == (int)clmelvoLinVeriables.ActuatorYokeType.STANDARD)
                 {
                     foreach (DataRow drRow in dtTemp.Rows)
                     {
@@ -163,7 +163,7 @@ namespace MelvaRo.Classes
                 }
                 /**************************************** SCOTCH YOKE - with Spring ACT YOKE TYPE - COMPACT ****************************************/
                 if (Convert.ToInt32(cmbActType.SelectedValue) == (int)clmelvoLinVeriables.ActuatorType.YOKE &&
-                    Convert.ToInt32(ival) == (int)clmelvoLinVeriables.ActuatorYokeType.COMPACT)
+                    ival == (int)clmelvoLinVeriables.ActuatorYokeType.COMPACT)
                 {
                     foreach (DataRow drRow in dtTemp.Rows)
                     {
@@ -350,7 +350,7 @@ namespace MelvaRo.Classes
                 /**************************************** END (SET RANK 14,15 FOR LARGER ACT SIZE NOT IN MANUFACTURING) ****************************************/
 
                 /**************************************** SHOW COMPACT TYPE(-C) ****************************************/
-                if (dtRetData.Rows.Count > 0 && Convert.ToInt32(ival) != 0 && Convert.ToInt32(ival) == (int)clmelvoLinVeriables.ActuatorYokeType.COMPACT &&
+                if (dtRetData.Rows.Count > 0 && ival != 0 && ival == (int)clmelvoLinVeriables.ActuatorYokeType.COMPACT &&
                     Convert.ToInt32(cmbActType.SelectedValue) == (int)clmelvoLinVeriables.ActuatorType.SPRINGRETURN)
                 {
                     // This reads row 0, so it runs only when a size was chosen.
@@ -376,11 +376,11 @@ namespace MelvaRo.Classes
                             // A double-acting yoke gets the -DA suffix, and compact adds -C after
                             // it. For example, size "X" becomes "X-DA-C".
                             drActSizeList["ActSize"] = dtRetData.Rows[0]["ActSize"]?.ToString() + "-DA";
-                            if (Convert.ToInt32(ival) == (int)clmelvoLinVeriables.ActuatorYokeType.COMPACT)
+                            if (ival == (int)clmelvoLinVeriables.ActuatorYokeType.COMPACT)
                                 drActSizeList["ActSize"] = drActSizeList["ActSize"]?.ToString() + "-C";
 
                             drAvailableSizeWithYokeType["ActSize"] = dtRetData.Rows[0]["ActSize"]?.ToString() + "-DA";
-                            if (Convert.ToInt32(ival) == (int)clmelvoLinVeriables.ActuatorYokeType.COMPACT)
+                            if (ival == (int)clmelvoLinVeriables.ActuatorYokeType.COMPACT)
                                 drAvailableSizeWithYokeType["ActSize"] = drAvailableSizeWithYokeType["ActSize"]?.ToString() + "-C";
                         }
                         else if (Convert.ToInt32(cmbActNoOfCylinders.SelectedValue) == (int)clmelvoLinVeriables.ActuatorCylinderCode.QUAD)//Quad Acting
@@ -388,11 +388,11 @@ namespace MelvaRo.Classes
                             // A quad-acting yoke gets the -DD suffix in the same way, for example
                             // "X-DD" or "X-DD-C".
                             drActSizeList["ActSize"] = dtRetData.Rows[0]["ActSize"]?.ToString() + "-DD";
-                            if (Convert.ToInt32(ival) == (int)clmelvoLinVeriables.ActuatorYokeType.COMPACT)
+                            if (ival == (int)clmelvoLinVeriables.ActuatorYokeType.COMPACT)
                                 drActSizeList["ActSize"] = drActSizeList["ActSize"]?.ToString() + "-C";
 
                             drAvailableSizeWithYokeType["ActSize"] = dtRetData.Rows[0]["ActSize"]?.ToString() + "-DD"; ;
-                            if (Convert.ToInt32(ival) == (int)clmelvoLinVeriables.ActuatorYokeType.COMPACT)
+                            if (ival == (int)clmelvoLinVeriables.ActuatorYokeType.COMPACT)
                                 drAvailableSizeWithYokeType["ActSize"] = drAvailableSizeWithYokeType["ActSize"]?.ToString() + "-C";
                         }
                     }
@@ -418,7 +418,7 @@ namespace MelvaRo.Classes
                 DataTable dtLowerActs = new DataTable();
                 /**************************************** SCOTCH YOKE - with Spring ACT YOKE TYPE - STANDARD ****************************************/
                 if (Convert.ToInt32(cmbActType.SelectedValue) == (int)clmelvoLinVeriables.ActuatorType.YOKE &&
-                    Convert.ToInt32(ival) == (int)clmelvoLinVeriables.ActuatorYokeType.STANDARD)
+                    ival == (int)clmelvoLinVeriables.ActuatorYokeType.STANDARD)
                 {
                     // This second query looks for smaller sizes at supplies the current supply
                     // already reaches. It returns the catalogue maximum values and the upper
@@ -496,7 +496,7 @@ namespace MelvaRo.Classes
                 }
                 /**************************************** SCOTCH YOKE - with Spring ACT YOKE TYPE - COMPACT ****************************************/
                 if (Convert.ToInt32(cmbActType.SelectedValue) == (int)clmelvoLinVeriables.ActuatorType.YOKE &&
-                    Convert.ToInt32(ival) == (int)clmelvoLinVeriables.ActuatorYokeType.COMPACT)
+                    ival == (int)clmelvoLinVeriables.ActuatorYokeType.COMPACT)
                 {
                     // Same as the standard lower-size search, but with the second-direction maxima
                     // included.

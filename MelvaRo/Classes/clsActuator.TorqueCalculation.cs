@@ -706,23 +706,23 @@ namespace MelvaRo.Classes
                     // The pressure drop is converted to bar a and then to psig, rounded to 2
                     // places. Index 0 is never filled, because service conditions use indices 1 to
                     // 4.
-                    PressureDiffSC[1] = Convert.ToDouble(Math.Round(objUnitconversion.convertPressureFromBarA_Actuator(objUnitconversion.convertPressureToBarA_Actuator(Convert.ToDouble(clsObjectClass.objfrmSizingSelection.txtPressureDrop1.Text == "" ? "0" : clsObjectClass.objfrmSizingSelection.txtPressureDrop1.Text), Convert.ToString(clsObjectClass.objfrmSizingSelection.cboInletPressureUnit.SelectedValue)), "psig"), 2));
+                    PressureDiffSC[1] = Math.Round(objUnitconversion.convertPressureFromBarA_Actuator(objUnitconversion.convertPressureToBarA_Actuator(Convert.ToDouble(clsObjectClass.objfrmSizingSelection.txtPressureDrop1.Text == "" ? "0" : clsObjectClass.objfrmSizingSelection.txtPressureDrop1.Text), Convert.ToString(clsObjectClass.objfrmSizingSelection.cboInletPressureUnit.SelectedValue)), "psig"), 2);
 
                 }
 
                 if (clsObjectClass.objfrmSizingSelection.txtPressureDrop2.Text != string.Empty)
                 {
-                    PressureDiffSC[2] = Convert.ToDouble(Math.Round(objUnitconversion.convertPressureFromBarA_Actuator(objUnitconversion.convertPressureToBarA_Actuator(Convert.ToDouble(clsObjectClass.objfrmSizingSelection.txtPressureDrop2.Text == "" ? "0" : clsObjectClass.objfrmSizingSelection.txtPressureDrop2.Text), Convert.ToString(clsObjectClass.objfrmSizingSelection.cboInletPressureUnit.SelectedValue)), "psig"), 2));
+                    PressureDiffSC[2] = Math.Round(objUnitconversion.convertPressureFromBarA_Actuator(objUnitconversion.convertPressureToBarA_Actuator(Convert.ToDouble(clsObjectClass.objfrmSizingSelection.txtPressureDrop2.Text == "" ? "0" : clsObjectClass.objfrmSizingSelection.txtPressureDrop2.Text), Convert.ToString(clsObjectClass.objfrmSizingSelection.cboInletPressureUnit.SelectedValue)), "psig"), 2);
                 }
 
                 if (clsObjectClass.objfrmSizingSelection.txtPressureDrop3.Text != string.Empty)
                 {
-                    PressureDiffSC[3] = Convert.ToDouble(Math.Round(objUnitconversion.convertPressureFromBarA_Actuator(objUnitconversion.convertPressureToBarA_Actuator(Convert.ToDouble(clsObjectClass.objfrmSizingSelection.txtPressureDrop3.Text == "" ? "0" : clsObjectClass.objfrmSizingSelection.txtPressureDrop3.Text), Convert.ToString(clsObjectClass.objfrmSizingSelection.cboInletPressureUnit.SelectedValue)), "psig"), 2));
+                    PressureDiffSC[3] = Math.Round(objUnitconversion.convertPressureFromBarA_Actuator(objUnitconversion.convertPressureToBarA_Actuator(Convert.ToDouble(clsObjectClass.objfrmSizingSelection.txtPressureDrop3.Text == "" ? "0" : clsObjectClass.objfrmSizingSelection.txtPressureDrop3.Text), Convert.ToString(clsObjectClass.objfrmSizingSelection.cboInletPressureUnit.SelectedValue)), "psig"), 2);
                 }
 
                 if (clsObjectClass.objfrmSizingSelection.txtPressureDrop4.Text != string.Empty)
                 {
-                    PressureDiffSC[4] = Convert.ToDouble(Math.Round(objUnitconversion.convertPressureFromBarA_Actuator(objUnitconversion.convertPressureToBarA_Actuator(Convert.ToDouble(clsObjectClass.objfrmSizingSelection.txtPressureDrop4.Text == "" ? "0" : clsObjectClass.objfrmSizingSelection.txtPressureDrop4.Text), Convert.ToString(clsObjectClass.objfrmSizingSelection.cboInletPressureUnit.SelectedValue)), "psig"), 2));
+                    PressureDiffSC[4] = Math.Round(objUnitconversion.convertPressureFromBarA_Actuator(objUnitconversion.convertPressureToBarA_Actuator(Convert.ToDouble(clsObjectClass.objfrmSizingSelection.txtPressureDrop4.Text == "" ? "0" : clsObjectClass.objfrmSizingSelection.txtPressureDrop4.Text), Convert.ToString(clsObjectClass.objfrmSizingSelection.cboInletPressureUnit.SelectedValue)), "psig"), 2);
                 }
 
                 #endregion
@@ -744,7 +744,7 @@ namespace MelvaRo.Classes
                     // Picks the first tabulated opening at or above the service opening. If no row
                     // qualifies, that condition keeps a torque of 0.
                     sQuery = "SELECT OpeningPercentage, DynamicTorqueFactor,ControlDp FROM ActDynamicTorqueSegmented " +
-                             " WHERE ValveSizeId = " + ValveSize + " AND OpeningPercentage >= " + Convert.ToDouble(OpeningSC[sc]) + " Order BY OpeningPercentage Asc";
+                             " WHERE ValveSizeId = " + ValveSize + " AND OpeningPercentage >= " + OpeningSC[sc] + " Order BY OpeningPercentage Asc";
 
                     DTDynamicTorqueFactor = clsObjectClass.objclsCommon.FillDataTable(sQuery, clsObjectClass.objclmelvoLinVeriables.sInputConnString);
                     if (DTDynamicTorqueFactor.Rows.Count > 0)
@@ -755,22 +755,22 @@ namespace MelvaRo.Classes
 
                         // Dynamic torque is stem-packing torque plus the dynamic factor times the
                         // pressure drop. A packing value that is not found counts as 0.
-                        dbTorque = Convert.ToDouble((sSteamPackingTorque == string.Empty? "0" : sSteamPackingTorque))+ (dbDynamicTorqueFactor * Convert.ToDouble(PressureDiffSC[sc]));
+                        dbTorque = Convert.ToDouble((sSteamPackingTorque == string.Empty? "0" : sSteamPackingTorque))+ (dbDynamicTorqueFactor * PressureDiffSC[sc]);
                         ActDynamicTorque[sc] = dbTorque;
                     }
                 }
 
                 // Store slots are offset by one: slot 2 receives condition 1, and slot 1 receives
                 // index 0, which is always 0.
-                if (Convert.ToDouble(PressureDiffSC[0]) != 0)
+                if (PressureDiffSC[0] != 0)
                     melvoLin.ValveConfigStore.Instance().ActDynamicTorque1 = ActDynamicTorque[0];
-                if (Convert.ToDouble(PressureDiffSC[1]) != 0)
+                if (PressureDiffSC[1] != 0)
                     melvoLin.ValveConfigStore.Instance().ActDynamicTorque2 = ActDynamicTorque[1];
-                if (Convert.ToDouble(PressureDiffSC[2]) != 0)
+                if (PressureDiffSC[2] != 0)
                     melvoLin.ValveConfigStore.Instance().ActDynamicTorque3 = ActDynamicTorque[2];
-                if (Convert.ToDouble(PressureDiffSC[3]) != 0)
+                if (PressureDiffSC[3] != 0)
                     melvoLin.ValveConfigStore.Instance().ActDynamicTorque4 = ActDynamicTorque[3];
-                if (Convert.ToDouble(PressureDiffSC[4]) != 0)
+                if (PressureDiffSC[4] != 0)
                     melvoLin.ValveConfigStore.Instance().ActDynamicTorque5 = ActDynamicTorque[4];
 
 

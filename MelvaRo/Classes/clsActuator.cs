@@ -49,7 +49,7 @@ namespace MelvaRo.Classes
                 {
                     // Brand 101 valves with a size value below 111 are limited to the listed type
                     // IDs. Larger sizes get every type for the brand and service.
-                    if (Convert.ToInt32(ValveConfigStore.Instance().ValveSize) < 111)
+                    if (ValveConfigStore.Instance().ValveSize < 111)
                     {
                         sQuery += " (ActTypeID = 100 OR ActTypeID = 101 OR ActTypeID = 104 OR ActTypeID = 105 OR ActTypeID = 106 OR ActTypeID = 109 OR ActTypeID = 110 OR ActTypeID = 113 OR ActTypeID = 114) AND ";
                     }
@@ -398,7 +398,7 @@ namespace MelvaRo.Classes
                 if (ValveConfigStore.Instance().ValveSeriesID == 205 || ValveConfigStore.Instance().ValveSeriesID == 207
                     || ValveConfigStore.Instance().ValveSeriesID == 212 || ValveConfigStore.Instance().ValveSeriesID == 206 || ValveConfigStore.Instance().ValveSeriesID == 215) /* CR896 ACTUATOR For THIS SERIES */
                     {
-                    if (Convert.ToInt32(ValveConfigStore.Instance().ValveSize) >= 139)
+                    if (ValveConfigStore.Instance().ValveSize >= 139)
                     {
                         // The loop runs from the last row back so that removing a row does not
                         // shift the rows still to be checked.
@@ -606,7 +606,7 @@ namespace MelvaRo.Classes
                     {
                         // Single quotes are doubled so the size text stays inside the SQL string
                         // literal. A null size is treated as an empty string.
-                        sQuery = "SELECT DISTINCT R.ActSize,R.ActSizeID,Rank FROM ActSize_Ref R WHERE R.ActSize = '" + Convert.ToString(sActSizeForRP ?? "").Replace("'", "''") + "'";
+                        sQuery = "SELECT DISTINCT R.ActSize,R.ActSizeID,Rank FROM ActSize_Ref R WHERE R.ActSize = '" + (sActSizeForRP ?? "").Replace("'", "''") + "'";
                         sQuery += " ORDER BY RANK";
                     }
                 }
