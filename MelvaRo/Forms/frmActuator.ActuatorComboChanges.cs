@@ -277,7 +277,7 @@ namespace MelvaRo.Forms
 				// The message names TextChanged even though this is the SelectedIndexChanged
 				// handler. Keep this text unchanged so the source of an error can still be found
 				// by searching for it.
-				frmMsgBox.Show("frmActuator :cboActTorqueUnit_TextChanged  -" + ex.Message.ToString(), frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
+				frmMsgBox.Show("frmActuator :cboActTorqueUnit_TextChanged  -" + ex.Message, frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
 			}
 		}
 
@@ -331,7 +331,7 @@ namespace MelvaRo.Forms
 			}
 			catch (Exception ex)
 			{
-				frmMsgBox.Show("frmActuator : cboActuatorModel_TextChanged -" + ex.Message.ToString(), frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
+				frmMsgBox.Show("frmActuator : cboActuatorModel_TextChanged -" + ex.Message, frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
 			}
 		}
 
@@ -500,7 +500,7 @@ namespace MelvaRo.Forms
 			}
 			catch (Exception ex)
 			{
-				frmMsgBox.Show("frmActuator : cboActuatorSize_TextChanged -" + ex.Message.ToString(), frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
+				frmMsgBox.Show("frmActuator : cboActuatorSize_TextChanged -" + ex.Message, frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
 			}
 		}
 
@@ -576,7 +576,7 @@ namespace MelvaRo.Forms
 			}
 			catch (Exception ex)
 			{
-				frmMsgBox.Show("frmActuator : cboNoOfSpring_TextChanged -" + ex.Message.ToString(), frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
+				frmMsgBox.Show("frmActuator : cboNoOfSpring_TextChanged -" + ex.Message, frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
 			}
 		}
 
@@ -622,7 +622,7 @@ namespace MelvaRo.Forms
 			}
 			catch (Exception ex)
 			{
-				frmMsgBox.Show("frmActuator : cboSupplyVoltage_TextChanged -" + ex.Message.ToString(), frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
+				frmMsgBox.Show("frmActuator : cboSupplyVoltage_TextChanged -" + ex.Message, frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
 			}
 		}
 

@@ -111,7 +111,7 @@ namespace MelvaRo.Forms
                             // The fire-safe query has no SeatTypeID filter, because the FS table
                             // is chosen only by the fire-safe option. If more than one row
                             // matches, only the first row is used.
-                            strQ = "SELECT [" + strColumn + "] FROM " + strS40_41 + " WHERE  ValveSize = " + ValveSizein.ToString();
+                            strQ = "SELECT [" + strColumn + "] FROM " + strS40_41 + " WHERE  ValveSize = " + ValveSizein;
                             dt = clsObjectClass.objclsCommon.FillDataTable(strQ, clsObjectClass.objclmelvoLinVeriables.sInputConnString);
                             if (dt.Rows.Count > 0)
                             {
@@ -124,7 +124,7 @@ namespace MelvaRo.Forms
                             // table value is used as it is, with no Cs_Cb term.
                             if (iShutOfPressure >= -14.695 && iShutOfPressure <= 150.0)
                             {
-                                strQ = "SELECT [" + strColumn + "] , [Cs_Cb] FROM " + strS40_41 + " WHERE  ValveSize = " + ValveSizein.ToString() + " AND SeatTypeID=101";
+                                strQ = "SELECT [" + strColumn + "] , [Cs_Cb] FROM " + strS40_41 + " WHERE  ValveSize = " + ValveSizein + " AND SeatTypeID=101";
                                 dt = clsObjectClass.objclsCommon.FillDataTable(strQ, clsObjectClass.objclmelvoLinVeriables.sInputConnString);
                                 if (dt.Rows.Count > 0)
                                 {
@@ -142,7 +142,7 @@ namespace MelvaRo.Forms
                             }
                             else
                             {
-                                strQ = "SELECT [" + strColumn + "] FROM " + strS40_41 + " WHERE  ValveSize = " + ValveSizein.ToString() + " AND SeatTypeID=101";
+                                strQ = "SELECT [" + strColumn + "] FROM " + strS40_41 + " WHERE  ValveSize = " + ValveSizein + " AND SeatTypeID=101";
                                 dt = clsObjectClass.objclsCommon.FillDataTable(strQ, clsObjectClass.objclmelvoLinVeriables.sInputConnString);
                                 if (dt.Rows.Count > 0)
                                 {
@@ -155,7 +155,7 @@ namespace MelvaRo.Forms
                     {
                         if (ValveConfigStore.Instance().FireSafeValveID == 101)
                         {
-                            strQ = "SELECT [" + strColumn + "] FROM " + strS40_41 + " WHERE  ValveSize = " + ValveSizein.ToString();
+                            strQ = "SELECT [" + strColumn + "] FROM " + strS40_41 + " WHERE  ValveSize = " + ValveSizein;
                             dt = clsObjectClass.objclsCommon.FillDataTable(strQ, clsObjectClass.objclmelvoLinVeriables.sInputConnString);
                             if (dt.Rows.Count > 0)
                             {
@@ -166,7 +166,7 @@ namespace MelvaRo.Forms
                         {
                             if (iShutOfPressure >= -14.695 && iShutOfPressure <= 150.0)
                             {
-                                strQ = "SELECT [" + strColumn + "]  FROM " + strS40_41 + " WHERE  ValveSize = " + ValveSizein.ToString() + " AND SeatTypeID=102";
+                                strQ = "SELECT [" + strColumn + "]  FROM " + strS40_41 + " WHERE  ValveSize = " + ValveSizein + " AND SeatTypeID=102";
                                 dt = clsObjectClass.objclsCommon.FillDataTable(strQ, clsObjectClass.objclmelvoLinVeriables.sInputConnString);
                                 if (dt.Rows.Count > 0)
                                 {
@@ -176,7 +176,7 @@ namespace MelvaRo.Forms
                             }
                             else
                             {
-                                strQ = "SELECT [" + strColumn + "] FROM " + strS40_41 + " WHERE  ValveSize = " + ValveSizein.ToString() + " AND SeatTypeID=102";
+                                strQ = "SELECT [" + strColumn + "] FROM " + strS40_41 + " WHERE  ValveSize = " + ValveSizein + " AND SeatTypeID=102";
                                 dt = clsObjectClass.objclsCommon.FillDataTable(strQ, clsObjectClass.objclmelvoLinVeriables.sInputConnString);
                                 if (dt.Rows.Count > 0)
                                 {
@@ -273,7 +273,7 @@ namespace MelvaRo.Forms
                     {
                         if (ValveConfigStore.Instance().FireSafeValveID == 101)
                         {
-                            strQ = "SELECT [" + strColumn + "] FROM " + strS42_43 + " WHERE  ValveSize = " + ValveSizein.ToString();
+                            strQ = "SELECT [" + strColumn + "] FROM " + strS42_43 + " WHERE  ValveSize = " + ValveSizein;
                             dt = clsObjectClass.objclsCommon.FillDataTable(strQ, clsObjectClass.objclmelvoLinVeriables.sInputConnString);
                             if (dt.Rows.Count > 0)
                             {
@@ -284,7 +284,7 @@ namespace MelvaRo.Forms
                         {
                             if (iShutOfPressure >= -14.695 && iShutOfPressure <= 150.0)
                             {
-                                strQ = "SELECT [" + strColumn + "] , [Cs_Cb] FROM " + strS42_43 + " WHERE  ValveSize = " + ValveSizein.ToString() + " AND SeatTypeID=101";
+                                strQ = "SELECT [" + strColumn + "] , [Cs_Cb] FROM " + strS42_43 + " WHERE  ValveSize = " + ValveSizein + " AND SeatTypeID=101";
                                 dt = clsObjectClass.objclsCommon.FillDataTable(strQ, clsObjectClass.objclmelvoLinVeriables.sInputConnString);
                                 if (dt.Rows.Count > 0)
                                 {
@@ -295,7 +295,7 @@ namespace MelvaRo.Forms
                             }
                             else
                             {
-                                strQ = "SELECT [" + strColumn + "] FROM " + strS42_43 + " WHERE  ValveSize = " + ValveSizein.ToString() + " AND SeatTypeID=101";
+                                strQ = "SELECT [" + strColumn + "] FROM " + strS42_43 + " WHERE  ValveSize = " + ValveSizein + " AND SeatTypeID=101";
                                 dt = clsObjectClass.objclsCommon.FillDataTable(strQ, clsObjectClass.objclmelvoLinVeriables.sInputConnString);
                                 if (dt.Rows.Count > 0)
                                 {
@@ -308,7 +308,7 @@ namespace MelvaRo.Forms
                     {
                         if (ValveConfigStore.Instance().FireSafeValveID == 101)
                         {
-                            strQ = "SELECT [" + strColumn + "] FROM " + strS42_43 + " WHERE  ValveSize = " + ValveSizein.ToString();
+                            strQ = "SELECT [" + strColumn + "] FROM " + strS42_43 + " WHERE  ValveSize = " + ValveSizein;
                             dt = clsObjectClass.objclsCommon.FillDataTable(strQ, clsObjectClass.objclmelvoLinVeriables.sInputConnString);
                             if (dt.Rows.Count > 0)
                             {
@@ -319,7 +319,7 @@ namespace MelvaRo.Forms
                         {
                             if (iShutOfPressure >= -14.695 && iShutOfPressure <= 150.0)
                             {
-                                strQ = "SELECT [" + strColumn + "]  FROM " + strS42_43 + " WHERE  ValveSize = " + ValveSizein.ToString() + " AND SeatTypeID=102";
+                                strQ = "SELECT [" + strColumn + "]  FROM " + strS42_43 + " WHERE  ValveSize = " + ValveSizein + " AND SeatTypeID=102";
                                 dt = clsObjectClass.objclsCommon.FillDataTable(strQ, clsObjectClass.objclmelvoLinVeriables.sInputConnString);
                                 if (dt.Rows.Count > 0)
                                 {
@@ -329,7 +329,7 @@ namespace MelvaRo.Forms
                             }
                             else
                             {
-                                strQ = "SELECT [" + strColumn + "] FROM " + strS42_43 + " WHERE  ValveSize = " + ValveSizein.ToString() + " AND SeatTypeID=102";
+                                strQ = "SELECT [" + strColumn + "] FROM " + strS42_43 + " WHERE  ValveSize = " + ValveSizein + " AND SeatTypeID=102";
                                 dt = clsObjectClass.objclsCommon.FillDataTable(strQ, clsObjectClass.objclmelvoLinVeriables.sInputConnString);
                                 if (dt.Rows.Count > 0)
                                 {
@@ -423,7 +423,7 @@ namespace MelvaRo.Forms
                     {
                         if (iShutOfPressure >= -14.695 && iShutOfPressure <= 150.0)
                         {
-                            strQ = "SELECT [" + strColumn + "] , [Cs_Cb] FROM " + strS44_45 + " WHERE  ValveSize = " + ValveSizein.ToString() + " AND SeatTypeID=101";
+                            strQ = "SELECT [" + strColumn + "] , [Cs_Cb] FROM " + strS44_45 + " WHERE  ValveSize = " + ValveSizein + " AND SeatTypeID=101";
                             dt = clsObjectClass.objclsCommon.FillDataTable(strQ, clsObjectClass.objclmelvoLinVeriables.sInputConnString);
                             if (dt.Rows.Count > 0)
                             {
@@ -436,7 +436,7 @@ namespace MelvaRo.Forms
                         }
                         else
                         {
-                            strQ = "SELECT [" + strColumn + "] FROM " + strS44_45 + " WHERE  ValveSize = " + ValveSizein.ToString() + " AND SeatTypeID=101";
+                            strQ = "SELECT [" + strColumn + "] FROM " + strS44_45 + " WHERE  ValveSize = " + ValveSizein + " AND SeatTypeID=101";
                             dt = clsObjectClass.objclsCommon.FillDataTable(strQ, clsObjectClass.objclmelvoLinVeriables.sInputConnString);
                             if (dt.Rows.Count > 0)
                             {
@@ -448,7 +448,7 @@ namespace MelvaRo.Forms
                     {
                         if (iShutOfPressure >= -14.695 && iShutOfPressure <= 150.0)
                         {
-                            strQ = "SELECT [" + strColumn + "]  FROM " + strS44_45 + " WHERE  ValveSize = " + ValveSizein.ToString() + " AND SeatTypeID=102";
+                            strQ = "SELECT [" + strColumn + "]  FROM " + strS44_45 + " WHERE  ValveSize = " + ValveSizein + " AND SeatTypeID=102";
                             dt = clsObjectClass.objclsCommon.FillDataTable(strQ, clsObjectClass.objclmelvoLinVeriables.sInputConnString);
                             if (dt.Rows.Count > 0)
                             {
@@ -458,7 +458,7 @@ namespace MelvaRo.Forms
                         }
                         else
                         {
-                            strQ = "SELECT [" + strColumn + "] FROM " + strS44_45 + " WHERE  ValveSize = " + ValveSizein.ToString() + " AND SeatTypeID=102";
+                            strQ = "SELECT [" + strColumn + "] FROM " + strS44_45 + " WHERE  ValveSize = " + ValveSizein + " AND SeatTypeID=102";
                             dt = clsObjectClass.objclsCommon.FillDataTable(strQ, clsObjectClass.objclmelvoLinVeriables.sInputConnString);
                             if (dt.Rows.Count > 0)
                             {

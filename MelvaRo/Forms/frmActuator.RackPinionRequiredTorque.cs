@@ -42,7 +42,7 @@ namespace MelvaRo.Forms
                             }
                             else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
                             {
-                                txtRPBTOReqTorqueWithSF.Text = Torque_OT.ToString();
+                                txtRPBTOReqTorqueWithSF.Text = Torque_OT;
                             }
 
                             //RPRTO
@@ -52,7 +52,7 @@ namespace MelvaRo.Forms
                             }
                             else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
                             {
-                                txtRPRTOReqTorqueWithSF.Text = Torque_RT.ToString();
+                                txtRPRTOReqTorqueWithSF.Text = Torque_RT;
                             }
 
                             #region ::RPETO::
@@ -92,7 +92,7 @@ namespace MelvaRo.Forms
                             }
                             else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
                             {
-                                txtRPETCReqTorqueWithSF.Text = Torque_CT.ToString();
+                                txtRPETCReqTorqueWithSF.Text = Torque_CT;
                             }
 
                             //RPRTC
@@ -102,7 +102,7 @@ namespace MelvaRo.Forms
                             }
                             else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
                             {
-                                txtRPRTCReqTorqueWithSF.Text = Torque_RT.ToString();
+                                txtRPRTCReqTorqueWithSF.Text = Torque_RT;
                             }
 
                         }
@@ -127,7 +127,7 @@ namespace MelvaRo.Forms
                             }
                             else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
                             {
-                                txtRPBTOReqTorqueWithSF.Text = Torque_OT.ToString();
+                                txtRPBTOReqTorqueWithSF.Text = Torque_OT;
                             }
 
                             //RPRTO
@@ -137,7 +137,7 @@ namespace MelvaRo.Forms
                             }
                             else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
                             {
-                                txtRPRTOReqTorqueWithSF.Text = Torque_RT.ToString();
+                                txtRPRTOReqTorqueWithSF.Text = Torque_RT;
                             }
 
                             #region ::RPETO::
@@ -175,7 +175,7 @@ namespace MelvaRo.Forms
                             }
                             else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
                             {
-                                txtRPETCReqTorqueWithSF.Text = Torque_CT.ToString();
+                                txtRPETCReqTorqueWithSF.Text = Torque_CT;
                             }
 
                             //RPRTC
@@ -185,7 +185,7 @@ namespace MelvaRo.Forms
                             }
                             else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
                             {
-                                txtRPRTCReqTorqueWithSF.Text = Torque_RT.ToString();
+                                txtRPRTCReqTorqueWithSF.Text = Torque_RT;
                             }
                         }
                         #region   ::Store In Global Variable::

@@ -322,7 +322,7 @@ namespace MelvaRo.Forms
                             }
                             else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == Convert.ToInt32(clmelvoLinVeriables.e_Torque_Units.Nm))
                             {
-                                txtBTOReqTorqueWithSF.Text = Torque_OT.ToString();
+                                txtBTOReqTorqueWithSF.Text = Torque_OT;
                             }
 
                             if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == Convert.ToInt32(clmelvoLinVeriables.e_Torque_Units.lbfin))
@@ -331,7 +331,7 @@ namespace MelvaRo.Forms
                             }
                             else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == Convert.ToInt32(clmelvoLinVeriables.e_Torque_Units.Nm))
                             {
-                                txtRTOReqTorqueWithSF.Text = Torque_RT.ToString();
+                                txtRTOReqTorqueWithSF.Text = Torque_RT;
                             }
 
                             // Stays 0 when the breakaway open box or the running torque is empty,
@@ -362,7 +362,7 @@ namespace MelvaRo.Forms
                             }
                             else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == Convert.ToInt32(clmelvoLinVeriables.e_Torque_Units.Nm))
                             {
-                                txtBTCReqTorqueWithSF.Text = txtETOReqTorqueWithSF.Text.ToString();
+                                txtBTCReqTorqueWithSF.Text = txtETOReqTorqueWithSF.Text;
                             }
 
                             if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == Convert.ToInt32(clmelvoLinVeriables.e_Torque_Units.lbfin))
@@ -371,7 +371,7 @@ namespace MelvaRo.Forms
                             }
                             else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == Convert.ToInt32(clmelvoLinVeriables.e_Torque_Units.Nm))
                             {
-                                txtETCReqTorqueWithSF.Text = Torque_CT.ToString();
+                                txtETCReqTorqueWithSF.Text = Torque_CT;
                             }
 
                             if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == Convert.ToInt32(clmelvoLinVeriables.e_Torque_Units.lbfin))
@@ -380,7 +380,7 @@ namespace MelvaRo.Forms
                             }
                             else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == Convert.ToInt32(clmelvoLinVeriables.e_Torque_Units.Nm))
                             {
-                                txtRTCReqTorqueWithSF.Text = Torque_RT.ToString();
+                                txtRTCReqTorqueWithSF.Text = Torque_RT;
                             }
                         }
                         else
@@ -398,7 +398,7 @@ namespace MelvaRo.Forms
                             }
                             else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == Convert.ToInt32(clmelvoLinVeriables.e_Torque_Units.Nm))
                             {
-                                txtBTOReqTorqueWithSF.Text = Torque_OT.ToString();
+                                txtBTOReqTorqueWithSF.Text = Torque_OT;
                             }
 
                             if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == Convert.ToInt32(clmelvoLinVeriables.e_Torque_Units.lbfin))
@@ -407,7 +407,7 @@ namespace MelvaRo.Forms
                             }
                             else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == Convert.ToInt32(clmelvoLinVeriables.e_Torque_Units.Nm))
                             {
-                                txtRTOReqTorqueWithSF.Text = Torque_RT.ToString();
+                                txtRTOReqTorqueWithSF.Text = Torque_RT;
                             }
 
                             double TorquettoLB = 0;
@@ -431,7 +431,7 @@ namespace MelvaRo.Forms
                             }
                             else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == Convert.ToInt32(clmelvoLinVeriables.e_Torque_Units.Nm))
                             {
-                                txtBTCReqTorqueWithSF.Text = txtETOReqTorqueWithSF.Text.ToString();
+                                txtBTCReqTorqueWithSF.Text = txtETOReqTorqueWithSF.Text;
                             }
 
                             if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == Convert.ToInt32(clmelvoLinVeriables.e_Torque_Units.lbfin))
@@ -440,7 +440,7 @@ namespace MelvaRo.Forms
                             }
                             else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == Convert.ToInt32(clmelvoLinVeriables.e_Torque_Units.Nm))
                             {
-                                txtETCReqTorqueWithSF.Text = Torque_CT.ToString();
+                                txtETCReqTorqueWithSF.Text = Torque_CT;
                             }
 
                             if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == Convert.ToInt32(clmelvoLinVeriables.e_Torque_Units.lbfin))
@@ -449,7 +449,7 @@ namespace MelvaRo.Forms
                             }
                             else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == Convert.ToInt32(clmelvoLinVeriables.e_Torque_Units.Nm))
                             {
-                                txtRTCReqTorqueWithSF.Text = Torque_RT.ToString();
+                                txtRTCReqTorqueWithSF.Text = Torque_RT;
                             }
                         }
                     }

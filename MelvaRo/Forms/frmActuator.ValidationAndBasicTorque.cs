@@ -541,7 +541,7 @@ namespace MelvaRo.Forms
                 if (dtValveSize.Rows.Count > 0)
                 {
                     string valSize = dtValveSize.Rows[0]["ValveSizein"].ToString();
-                    string strCharacter = "SELECT [" + strActBPressure + "] FROM " + strActBEntry.ToString() + " WHERE  ValveSize = " + valSize;
+                    string strCharacter = "SELECT [" + strActBPressure + "] FROM " + strActBEntry + " WHERE  ValveSize = " + valSize;
 
                     DataTable dtCharacter = clsObjectClass.objclsCommon.FillDataTable(strCharacter, clsObjectClass.objclmelvoLinVeriables.sInputConnString);
                     if (dtCharacter.Rows.Count > 0)

@@ -41,17 +41,17 @@ namespace MelvaRo.Forms
                 if (this.cboActuatorModel.SelectedIndex > -1 && this.cboActuatorModel.Visible == true)
                 {
                     ValveConfigStore.Instance().ActModelID = Int32.Parse((this.cboActuatorModel.SelectedValue == null) ? "0" : Convert.ToString(this.cboActuatorModel.SelectedValue));
-                    ValveConfigStore.Instance().CustumActModel = this.txtCustumActModel.Text.ToString();
+                    ValveConfigStore.Instance().CustumActModel = this.txtCustumActModel.Text;
                 }
                 else if (this.cboActuatorModel.SelectedIndex == -1 && this.txtCustumActModel.Visible == true)
                 {
                     ValveConfigStore.Instance().ActModelID = Int32.Parse((this.cboActuatorModel.SelectedValue == null) ? "0" : Convert.ToString(this.cboActuatorModel.SelectedValue));
-                    ValveConfigStore.Instance().CustumActModel = this.txtCustumActModel.Text.ToString();
+                    ValveConfigStore.Instance().CustumActModel = this.txtCustumActModel.Text;
                 }
                 else
                 {
                     ValveConfigStore.Instance().ActModelID = Int32.Parse((this.cboActuatorModel.SelectedValue == null) ? "0" : Convert.ToString(this.cboActuatorModel.SelectedValue));
-                    ValveConfigStore.Instance().CustumActModel = this.txtCustumActModel.Text.ToString();
+                    ValveConfigStore.Instance().CustumActModel = this.txtCustumActModel.Text;
                 }
                 // Hidden or unselected fail-position combos still overwrite the stored ID. With no
                 // SelectedValue they write 0, so an earlier value is not kept.
@@ -86,7 +86,7 @@ namespace MelvaRo.Forms
                 else if (this.cboApplicationFactor.SelectedIndex == -1 && this.txtCustumActApplicationFactor.Visible == true)
                 {
                     ValveConfigStore.Instance().ActApplicationFactorID = Int32.Parse((this.cboApplicationFactor.SelectedValue == null) ? "0" : Convert.ToString(this.cboApplicationFactor.SelectedValue));
-                    ValveConfigStore.Instance().CustumActApplicationFactor = this.txtCustumActApplicationFactor.Text.ToString();
+                    ValveConfigStore.Instance().CustumActApplicationFactor = this.txtCustumActApplicationFactor.Text;
                 }
                 else
                 {
@@ -111,12 +111,12 @@ namespace MelvaRo.Forms
                 if (this.cboSupplyVoltage.SelectedIndex > -1 && this.cboSupplyVoltage.Visible == true)
                 {
                     ValveConfigStore.Instance().ActSupplyVoltage = Int32.Parse((this.cboSupplyVoltage.SelectedValue == null) ? "0" : Convert.ToString(this.cboSupplyVoltage.SelectedValue));
-                    ValveConfigStore.Instance().CustumSupplyVoltage = this.txtCustumSupplyVoltage.Text.ToString();
+                    ValveConfigStore.Instance().CustumSupplyVoltage = this.txtCustumSupplyVoltage.Text;
                 }
                 else if (this.cboSupplyVoltage.SelectedIndex == -1 && this.txtCustumSupplyVoltage.Visible == true)
                 {
                     ValveConfigStore.Instance().ActSupplyVoltage = Int32.Parse((this.cboSupplyVoltage.SelectedValue == null) ? "0" : Convert.ToString(this.cboSupplyVoltage.SelectedValue));
-                    ValveConfigStore.Instance().CustumSupplyVoltage = this.txtCustumSupplyVoltage.Text.ToString();
+                    ValveConfigStore.Instance().CustumSupplyVoltage = this.txtCustumSupplyVoltage.Text;
                 }
                 else
                 {
@@ -144,7 +144,7 @@ namespace MelvaRo.Forms
                         ValveConfigStore.Instance().ActSizeID = Convert.ToInt32(this.cboActuatorSize.SelectedValue);
                     // The custom size text is stored only in this branch, when no size is selected
                     // and the custom box is visible.
-                    ValveConfigStore.Instance().CustumActSize = this.txtCustumActSize.Text.ToString();
+                    ValveConfigStore.Instance().CustumActSize = this.txtCustumActSize.Text;
                 }
                 else
                 {
@@ -160,7 +160,7 @@ namespace MelvaRo.Forms
                 else if (this.cboNoOfSpring.SelectedIndex == -1 && this.txtCustumSpringNo.Visible == true)
                 {
                     ValveConfigStore.Instance().ActSpringNoID = Int32.Parse((this.cboNoOfSpring.SelectedValue == null) ? "0" : Convert.ToString(this.cboNoOfSpring.SelectedValue));
-                    ValveConfigStore.Instance().CustumSpringNo = this.txtCustumSpringNo.Text.ToString();
+                    ValveConfigStore.Instance().CustumSpringNo = this.txtCustumSpringNo.Text;
                 }
                 else
                 {
@@ -185,14 +185,14 @@ namespace MelvaRo.Forms
                 // custom fields below.
                 if (Convert.ToInt32(cboActuatorType.SelectedValue) == 100)
                 {
-                    ValveConfigStore.Instance().CustomFailPosition = txt_CustomFailPosition.Text.ToString();
-                    ValveConfigStore.Instance().CustomActOri = txt_CustomActOrientation.Text.ToString();
-                    ValveConfigStore.Instance().CustomManOverRide = txt_CustomManOverRide.Text.ToString();
+                    ValveConfigStore.Instance().CustomFailPosition = txt_CustomFailPosition.Text;
+                    ValveConfigStore.Instance().CustomActOri = txt_CustomActOrientation.Text;
+                    ValveConfigStore.Instance().CustomManOverRide = txt_CustomManOverRide.Text;
                     // This overwrites the custom model text already stored above with the same
                     // text box value.
-                    ValveConfigStore.Instance().CustumActModel = txtCustumActModel.Text.ToString();
-                    ValveConfigStore.Instance().CustomMaxAllowPressure = txt_MaxAllowPressure.Text.ToString();
-                    ValveConfigStore.Instance().CustomMinReqPressure = txt_MinReqPressure.Text.ToString();
+                    ValveConfigStore.Instance().CustumActModel = txtCustumActModel.Text;
+                    ValveConfigStore.Instance().CustomMaxAllowPressure = txt_MaxAllowPressure.Text;
+                    ValveConfigStore.Instance().CustomMinReqPressure = txt_MinReqPressure.Text;
                 }
                 // These torque and air-supply entries are stored as strings, so blanks become "0"
                 // and other text passes through unchecked.
