@@ -168,17 +168,17 @@ namespace MelvaRo.Classes
                 sQuery = "";
                 // Types 106 and 105 are interpolated against air supply; only 104 is filtered
                 // straight from the table.
-                if (Convert.ToInt32(cmbActType.SelectedValue) == 106)
+                if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Rack_Pinion_Pnuematic_Spring_Return)
                 {
                     // Passes four arguments, but the overloads shown take two or three.
                     dt = InterploateTorque(dAvailableAirSupply, cmbActType, cmbActSize, cmbActSpringNo);
                 }
-                else if (Convert.ToInt32(cmbActType.SelectedValue) == 104)
+                else if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Electric)
                 {
                     sQuery = " Select Torque  from  ActFilterActuaterSize_L L  where "; //Availabel Actuator size query
                     sQuery = sQuery + " L.Torque >=" + dTorque.ToString() + " AND ";
 
-                    if (Convert.ToInt32(cmbActType.SelectedValue) == 104)
+                    if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Electric)
                     {
                         sQuery = sQuery + " L.ServiceID = " + ValveConfigStore.Instance().ServiceID + " AND ";
                         sQuery = sQuery + " L.ActModelID = " + cmbActModel.SelectedValue.ToString() + " AND ";
@@ -200,7 +200,7 @@ namespace MelvaRo.Classes
 
                     dt = clsObjectClass.objclsCommon.FillDataTable(sQuery, clsObjectClass.objclmelvoLinVeriables.sInputConnString);
                 }
-                else if (Convert.ToInt32(cmbActType.SelectedValue) == 105)
+                else if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Rack_Pinion_Pnuematic_Double_Acting)
                 {
                     dt = InterploateTorque(dAvailableAirSupply, cmbActType, cmbActSize, cmbActSpringNo);
                 }
@@ -285,7 +285,7 @@ namespace MelvaRo.Classes
                     dAirSupply_H = Convert.ToDouble(dt_H.Rows[0][0].ToString());
                 }
 
-                if (Convert.ToInt32(cmbActType.SelectedValue) == 105)
+                if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Rack_Pinion_Pnuematic_Double_Acting)
                 {
 
                     // For type 105 each size is read at both bracketing air supplies to
@@ -315,7 +315,7 @@ namespace MelvaRo.Classes
                     }
                 }
 
-                else if (Convert.ToInt32(cmbActType.SelectedValue) == 106)
+                else if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Rack_Pinion_Pnuematic_Spring_Return)
                 { 
                     // DISTINCT is used on the low bracket only; if duplicate rows exist, the row
                     // counts of the low and high results can differ and break the pairing by
@@ -417,7 +417,7 @@ namespace MelvaRo.Classes
                     dAirSupply_H = Convert.ToDouble(dt_H.Rows[0][0].ToString());
                 }
 
-                if (Convert.ToInt32(cmbActType.SelectedValue) == 106)
+                if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Rack_Pinion_Pnuematic_Spring_Return)
                 {
                     sQuery = " SELECT  ActSpringNo, PneumaticStart , PneumaticEnd , ActSpringStrokeStart , ActSpringStrokeEnd FROM  ActFilterActuaterSize_L  WHERE AvailableAirSupply = " + dAirSupply_L.ToString() + " AND ActTypeID = " + cmbActType.SelectedValue.ToString() + " AND ActSizeID = " + cmbActSize.SelectedValue.ToString() +  " ORDER BY ActSpringNo ASC ";
                     dt_HA_R = clsObjectClass.objclsCommon.FillDataTable(sQuery, clsObjectClass.objclmelvoLinVeriables.sInputConnString);

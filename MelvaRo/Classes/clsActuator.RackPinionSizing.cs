@@ -147,7 +147,7 @@ namespace MelvaRo.Classes
 
 			// 106 filters the S93 rows by the required closing-side torque. 105 takes all S92
 			// rows. Any other value adds no Where clause.
-			if(Convert.ToInt32(cmbActType.SelectedValue) == 106)
+			if(Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Rack_Pinion_Pnuematic_Spring_Return)
 			{
 				sSeries = "S93";
 				if(clmelvoLinVeriables.ActTorqueUnit == "lbs-in")
@@ -177,7 +177,7 @@ namespace MelvaRo.Classes
 					}
 				}
 			}
-			else if(Convert.ToInt32(cmbActType.SelectedValue) == 105)
+			else if(Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Rack_Pinion_Pnuematic_Double_Acting)
 			{
 				sSeries = "S92";
 				sQuery = sQuery + " Where ActSeries = 'S92'";
@@ -283,7 +283,7 @@ namespace MelvaRo.Classes
 						double dAvgPneum = (dTempPsigStrt + dTempPsigEnd) / 2;
 						double dAvgSpr = (dSpSPRPsigStrt + dSpSPRPsigEnd) / 2;
 
-						if(Convert.ToInt32(cmbActType.SelectedValue) == 106)
+						if(Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Rack_Pinion_Pnuematic_Spring_Return)
 						{
 							// With 102, the pneumatic stroke must cover the opening torques and
 							// the spring stroke must cover breakout, run 2 and seating. With 101
@@ -303,7 +303,7 @@ namespace MelvaRo.Classes
 								}
 							}
 						}
-						else if(Convert.ToInt32(cmbActType.SelectedValue) == 105)
+						else if(Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Rack_Pinion_Pnuematic_Double_Acting)
 						{
 							// A 105 actuator has no spring ratings. All six torques are checked
 							// against the pneumatic stroke alone.
@@ -317,7 +317,7 @@ namespace MelvaRo.Classes
 						// value.
 						if(bFailFlag)
 						{
-							if(Convert.ToInt32(cmbActType.SelectedValue) == 106)
+							if(Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Rack_Pinion_Pnuematic_Spring_Return)
 							{
 								dtTemp.Columns.Add("PneumaticStart");
 								dtTemp.Columns.Add("PneumaticEnd");
@@ -330,7 +330,7 @@ namespace MelvaRo.Classes
 								dtTemp.Rows[0]["ActSpringStrokeStart"] = dSpSPRPsigStrt;
 								dtTemp.Rows[0]["ActSpringStrokeEnd"] = dSpSPRPsigEnd;
 							}
-							else if(Convert.ToInt32(cmbActType.SelectedValue) == 105)
+							else if(Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Rack_Pinion_Pnuematic_Double_Acting)
 							{
 								dtTemp.Columns.Add("Torque");
 								DataRow dr = dtTemp.NewRow();
@@ -362,7 +362,7 @@ namespace MelvaRo.Classes
 						double dAvgSpr = (dSpSPRPsigStrt + dSpSPRPsigEnd) / 2;
 
 
-						if(Convert.ToInt32(cmbActType.SelectedValue) == 106)
+						if(Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Rack_Pinion_Pnuematic_Spring_Return)
 						{
 							if(clmelvoLinVeriables.ActfailPosition == 102)
 							{
@@ -379,7 +379,7 @@ namespace MelvaRo.Classes
 								}
 							}
 						}
-						else if(Convert.ToInt32(cmbActType.SelectedValue) == 105)
+						else if(Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Rack_Pinion_Pnuematic_Double_Acting)
 						{
 							if(dValveTorquOpen <= dTempPsigStrt && dRun1 <= dAvgPneum && dvalveEndOpen <= dTempPsigEnd && dBreakOut <= dTempPsigStrt && dRun2 <= dAvgPneum && dSeatingActuator <= dTempPsigEnd)
 							{
@@ -389,7 +389,7 @@ namespace MelvaRo.Classes
 
 						if(bFailFlag)
 						{
-							if(Convert.ToInt32(cmbActType.SelectedValue) == 106)
+							if(Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Rack_Pinion_Pnuematic_Spring_Return)
 							{
 								dtTemp.Columns.Add("PneumaticStart");
 								dtTemp.Columns.Add("PneumaticEnd");
@@ -402,7 +402,7 @@ namespace MelvaRo.Classes
 								dtTemp.Rows[0]["ActSpringStrokeStart"] = dSpSPRPsigStrt;
 								dtTemp.Rows[0]["ActSpringStrokeEnd"] = dSpSPRPsigEnd;
 							}
-							else if(Convert.ToInt32(cmbActType.SelectedValue) == 105)
+							else if(Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Rack_Pinion_Pnuematic_Double_Acting)
 							{
 								dtTemp.Columns.Add("Torque");
 								DataRow dr = dtTemp.NewRow();
@@ -544,7 +544,7 @@ namespace MelvaRo.Classes
 
 			sQuery = sQuery + " from S92_93ActTorque";
 
-			if(Convert.ToInt32(cmbActType.SelectedValue) == 106)
+			if(Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Rack_Pinion_Pnuematic_Spring_Return)
 			{
 				sSeries = "S93";
 				if(clmelvoLinVeriables.ActTorqueUnit == "lbs-in")
@@ -574,7 +574,7 @@ namespace MelvaRo.Classes
 					}
 				}
 			}
-			else if(Convert.ToInt32(cmbActType.SelectedValue) == 105)
+			else if(Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Rack_Pinion_Pnuematic_Double_Acting)
 			{
 				sSeries = "S92";
 				sQuery = sQuery + " Where ActSeries = 'S92'";
@@ -671,7 +671,7 @@ namespace MelvaRo.Classes
 						double dAvgPneum = (dTempPsigStrt + dTempPsigEnd) / 2;
 						double dAvgSpr = (dSpSPRPsigStrt + dSpSPRPsigEnd) / 2;
 
-						if(Convert.ToInt32(cmbActType.SelectedValue) == 106)
+						if(Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Rack_Pinion_Pnuematic_Spring_Return)
 						{
 							// With 102, the pneumatic stroke covers the opening torques and the
 							// springs cover closing. With 101 the roles are reversed.
@@ -690,7 +690,7 @@ namespace MelvaRo.Classes
 								}
 							}
 						}
-						else if(Convert.ToInt32(cmbActType.SelectedValue) == 105)
+						else if(Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Rack_Pinion_Pnuematic_Double_Acting)
 						{
 							// For 105, every torque is checked against the pneumatic stroke alone.
 							if(dValveTorquOpen <= dTempPsigStrt && dRun1 <= dAvgPneum && dvalveEndOpen <= dTempPsigEnd && dBreakOut <= dTempPsigStrt && dRun2 <= dAvgPneum && dSeatingActuator <= dTempPsigEnd)
@@ -702,7 +702,7 @@ namespace MelvaRo.Classes
 						// The break keeps the passing row's size in packedSize.
 						if(bFailFlag)
 						{
-							if(Convert.ToInt32(cmbActType.SelectedValue) == 106)
+							if(Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Rack_Pinion_Pnuematic_Spring_Return)
 							{
 								dtTemp.Columns.Add("PneumaticStart");
 								dtTemp.Columns.Add("PneumaticEnd");
@@ -715,7 +715,7 @@ namespace MelvaRo.Classes
 								dtTemp.Rows[0]["ActSpringStrokeStart"] = dSpSPRPsigStrt;
 								dtTemp.Rows[0]["ActSpringStrokeEnd"] = dSpSPRPsigEnd;
 							}
-							else if(Convert.ToInt32(cmbActType.SelectedValue) == 105)
+							else if(Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Rack_Pinion_Pnuematic_Double_Acting)
 							{
 								dtTemp.Columns.Add("Torque");
 								DataRow dr = dtTemp.NewRow();
@@ -746,7 +746,7 @@ namespace MelvaRo.Classes
 						double dAvgSpr = (dSpSPRPsigStrt + dSpSPRPsigEnd) / 2;
 
 
-						if(Convert.ToInt32(cmbActType.SelectedValue) == 106)
+						if(Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Rack_Pinion_Pnuematic_Spring_Return)
 						{
 							if(clmelvoLinVeriables.ActfailPosition == 102)
 							{
@@ -763,7 +763,7 @@ namespace MelvaRo.Classes
 								}
 							}
 						}
-						else if(Convert.ToInt32(cmbActType.SelectedValue) == 105)
+						else if(Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Rack_Pinion_Pnuematic_Double_Acting)
 						{
 							if(dValveTorquOpen <= dTempPsigStrt && dRun1 <= dAvgPneum && dvalveEndOpen <= dTempPsigEnd && dBreakOut <= dTempPsigStrt && dRun2 <= dAvgPneum && dSeatingActuator <= dTempPsigEnd)
 							{
@@ -773,7 +773,7 @@ namespace MelvaRo.Classes
 
 						if(bFailFlag)
 						{
-							if(Convert.ToInt32(cmbActType.SelectedValue) == 106)
+							if(Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Rack_Pinion_Pnuematic_Spring_Return)
 							{
 								dtTemp.Columns.Add("PneumaticStart");
 								dtTemp.Columns.Add("PneumaticEnd");
@@ -786,7 +786,7 @@ namespace MelvaRo.Classes
 								dtTemp.Rows[0]["ActSpringStrokeStart"] = dSpSPRPsigStrt;
 								dtTemp.Rows[0]["ActSpringStrokeEnd"] = dSpSPRPsigEnd;
 							}
-							else if(Convert.ToInt32(cmbActType.SelectedValue) == 105)
+							else if(Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Rack_Pinion_Pnuematic_Double_Acting)
 							{
 								dtTemp.Columns.Add("Torque");
 								DataRow dr = dtTemp.NewRow();

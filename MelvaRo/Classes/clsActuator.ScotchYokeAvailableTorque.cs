@@ -44,7 +44,7 @@ namespace MelvaRo.Classes
             db_Master = clsObjectClass.objfrmActuator.dMast;
             // Type 107 with yoke 101 returns only one set of start/mid/end torques, each scaled
             // linearly by the air supply.
-            if (Convert.ToInt32(cmbActType.SelectedValue) == 107 && Convert.ToInt32(cmbActYokeType.SelectedValue) == 101)
+            if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting && Convert.ToInt32(cmbActYokeType.SelectedValue) == 101)
             {
                 SQL = "SELECT  R.ActSize,R.ActSizeID, (" + dAvailableAirSupply + " * [Start])  as StartTorque, (" + dAvailableAirSupply + " * [End] ) as EndTorque ,( " + dAvailableAirSupply + " * [Mid]) as MidTorque,PistonDia,RodDia,MomentArm ";
                 SQL += " FROM ActSize_L as L,ActSize_Ref as R ";
@@ -53,7 +53,7 @@ namespace MelvaRo.Classes
                 SQL = SQL + " ActYokeTypeID=" + Convert.ToInt32(cmbActYokeType.SelectedValue) + "  AND ";
                 SQL = SQL + dAvailableAirSupply + ">=AvailableAirSupplyLowLimit AND " + dAvailableAirSupply + "<=AvailableAirSupplyUpperLimit Order by R.Rank";
             }
-            else if (Convert.ToInt32(cmbActType.SelectedValue) == 107 && Convert.ToInt32(cmbActYokeType.SelectedValue) == 102)
+            else if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting && Convert.ToInt32(cmbActYokeType.SelectedValue) == 102)
             {
                 SQL = "SELECT  R.ActSize,R.ActSizeID, (" + dAvailableAirSupply + " * [Start])  as StartTorque, (" + dAvailableAirSupply + " * [End] ) as EndTorque ,( " + dAvailableAirSupply + " * [Mid]) as MidTorque , (" + dAvailableAirSupply + " * [Start2CW])  as StartTorque2, (" + dAvailableAirSupply + " * [End2CW] ) as EndTorque2 ,( " + dAvailableAirSupply + " * [Mid2CW]) as MidTorque2,PistonDia,RodDia,MomentArm ";
                 SQL += " FROM ActSize_L as L,ActSize_Ref as R ";
@@ -62,7 +62,7 @@ namespace MelvaRo.Classes
                 SQL = SQL + " ActYokeTypeID=" + Convert.ToInt32(cmbActYokeType.SelectedValue) + " AND ";
                 SQL = SQL + dAvailableAirSupply + ">=AvailableAirSupplyLowLimit AND " + dAvailableAirSupply + "<=AvailableAirSupplyUpperLimit Order by R.Rank";
             }
-            else if (Convert.ToInt32(cmbActType.SelectedValue) == 108)
+            else if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
             {
                 SQL = "SELECT  R.ActSize,R.ActSizeID,SpringTorqueStart,SpringTorqueMid,SpringTorqueEnd ,(" + dAvailableAirSupply + " * [F1StartMidEnd]-Ls)*F2Start  as StartTorque,( " + dAvailableAirSupply + " * [F1StartMidEnd]-(Ls+Le)/2)*F2Mid as MidTorque, (" + dAvailableAirSupply + " * [F1StartMidEnd]-Le)*F2End as EndTorque ,PistonDia,RodDia,MomentArm ,Ls,Le";
                 SQL += " FROM ActSize_L as L,ActSize_Ref as R ";
@@ -77,7 +77,7 @@ namespace MelvaRo.Classes
             // Clone copies only the schema, so dtAvailable starts empty with the same columns and
             // can accept ImportRow from dtScothSize.
             dtAvailable = dtScothSize.Clone();
-            if (Convert.ToInt32(cmbActType.SelectedValue) == 107 && Convert.ToInt32(cmbActYokeType.SelectedValue) == 101)
+            if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting && Convert.ToInt32(cmbActYokeType.SelectedValue) == 101)
             {
             foreach (DataRow dr in dtScothSize.Rows)
             {
@@ -101,7 +101,7 @@ namespace MelvaRo.Classes
                 }
             }
             }
-            else if (Convert.ToInt32(cmbActType.SelectedValue) == 107 && Convert.ToInt32(cmbActYokeType.SelectedValue) == 102 )
+            else if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting && Convert.ToInt32(cmbActYokeType.SelectedValue) == 102 )
             {
                 foreach (DataRow dr in dtScothSize.Rows)
                 {
@@ -125,7 +125,7 @@ namespace MelvaRo.Classes
                 }
                 }
             }
-            else if (Convert.ToInt32(cmbActType.SelectedValue) == 108)
+            else if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
             {
                 foreach (DataRow dr in dtScothSize.Rows)
                 {
@@ -172,7 +172,7 @@ namespace MelvaRo.Classes
 
             // Each layout below must hold every column that its matching block later writes.
             // Assigning a value to a column that is not listed throws.
-            if (Convert.ToInt32(cmbActType.SelectedValue) == 107 && Convert.ToInt32(cmbActYokeType.SelectedValue) == 101)
+            if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting && Convert.ToInt32(cmbActYokeType.SelectedValue) == 101)
             {
 
                 dtShowData.Columns.Add("ActSize");
@@ -183,7 +183,7 @@ namespace MelvaRo.Classes
                 dtShowData.Columns.Add("MinRun");
                 dtShowData.Columns.Add("EndTorque");
             }
-            else if (Convert.ToInt32(cmbActType.SelectedValue) == 107 && Convert.ToInt32(cmbActYokeType.SelectedValue) == 102 )
+            else if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting && Convert.ToInt32(cmbActYokeType.SelectedValue) == 102 )
             {
                 dtShowData.Columns.Add("ActSize");
                 dtShowData.Columns.Add("ActSizeID");
@@ -195,7 +195,7 @@ namespace MelvaRo.Classes
                 dtShowData.Columns.Add("EndTorque");
                 dtShowData.Columns.Add("MinRun");
             }
-            else if (Convert.ToInt32(cmbActType.SelectedValue) == 108)
+            else if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
             {
 
                 dtShowData.Columns.Add("ActSize");
@@ -278,17 +278,17 @@ namespace MelvaRo.Classes
                 // efficiency and column 1 is the spring efficiency.
                 SQL = "Select EfficiencyFactor , SpringEfficiency From ActEfficiencyFactorForScothYoke Where ActSizeId =" + tp_id + " Order By Rank ";
                 dtScothFirdFactor = clsObjectClass.objclsCommon.FillDataTable(SQL, clsObjectClass.objclmelvoLinVeriables.sInputConnString);
-                if (Convert.ToInt32(cmbActType.SelectedValue) == 107 && Convert.ToInt32(cmbActYokeType.SelectedValue) == 101)
+                if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting && Convert.ToInt32(cmbActYokeType.SelectedValue) == 101)
                 {
                     TatlSafetyFactor = 0;
                 }
-                else if (Convert.ToInt32(cmbActType.SelectedValue) == 107 && Convert.ToInt32(cmbActYokeType.SelectedValue) == 102)
+                else if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting && Convert.ToInt32(cmbActYokeType.SelectedValue) == 102)
                 {
                     // A double yoke shifts the geometry by -10 degrees in Factor below. A single
                     // yoke leaves it at 0.
                     TatlSafetyFactor = -10;
                 }
-                else if (Convert.ToInt32(cmbActType.SelectedValue) == 108)
+                else if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
                 {
 
                     if (Convert.ToInt32(cmbActYokeType.SelectedValue) == 101)
@@ -328,21 +328,21 @@ namespace MelvaRo.Classes
                     // With one cylinder, the first supply acts on the annulus (bore minus rod) and
                     // the second supply on the full bore. With two cylinders, both supplies act on
                     // two bores minus one rod.
-                    if (Convert.ToInt32(cmbActNoOfCylinders.SelectedValue) == 101 && Convert.ToInt32(cmbActType.SelectedValue) == 107)
+                    if (Convert.ToInt32(cmbActNoOfCylinders.SelectedValue) == 101 && Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting)
                     {
                         PneumaticStartMaxTorque = dAvailableAirSupply * (ActArea - RodArea);
                         PneumaticStartMaxTorque2 = dAvailableAirSupply2 * ActArea;
                     }
-                    else if (Convert.ToInt32(cmbActNoOfCylinders.SelectedValue) == 102 && Convert.ToInt32(cmbActType.SelectedValue) == 107)
+                    else if (Convert.ToInt32(cmbActNoOfCylinders.SelectedValue) == 102 && Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting)
                     {
                         PneumaticStartMaxTorque = dAvailableAirSupply * ((2 * ActArea) - RodArea);
                         PneumaticStartMaxTorque2 = dAvailableAirSupply2 * ((2 * ActArea) - RodArea);
                     }
-                    else if (Convert.ToInt32(cmbActFailPosition.SelectedValue) == 101 && Convert.ToInt32(cmbActType.SelectedValue) == 108)
+                    else if (Convert.ToInt32(cmbActFailPosition.SelectedValue) == 101 && Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
                     {
                         PneumaticStartMaxTorque = dAvailableAirSupply * (ActArea - RodArea);
                     }
-                    else if ((Convert.ToInt32(cmbActFailPosition.SelectedValue) == 102 || Convert.ToInt32(cmbActFailPosition.SelectedValue) == 103) && Convert.ToInt32(cmbActType.SelectedValue) == 108)
+                    else if ((Convert.ToInt32(cmbActFailPosition.SelectedValue) == 102 || Convert.ToInt32(cmbActFailPosition.SelectedValue) == 103) && Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
                     {
                         PneumaticStartMaxTorque = dAvailableAirSupply * (ActArea - RodArea);
                     }
@@ -352,7 +352,7 @@ namespace MelvaRo.Classes
                     // = 90.
                     double Factor = Math.Cos(TatlSafetyFactor * 0.017453292519943295) / Math.Cos((j - 45 - TatlSafetyFactor) * 0.017453292519943295) / Math.Cos((j - 45) * 0.017453292519943295);
                     double SpringEnd2 = 0;
-                    if (Convert.ToInt32(cmbActType.SelectedValue) == 107)
+                    if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting)
                     {
                         SpringEnd2 = 0;
                         // Efficiency row (j / 5) + 1 runs from 1 at j = 0 to 19 at j = 90.
@@ -401,7 +401,7 @@ namespace MelvaRo.Classes
                     // curve.
                     if (melvoLin.ValveConfigStore.Instance().ValveSeriesID == 230)
                     {
-                        if (Convert.ToInt32(cmbActType.SelectedValue) == 107)
+                        if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting)
                         {
                             SpringArray[i] = PneumaticStart2;
                         }
@@ -438,7 +438,7 @@ namespace MelvaRo.Classes
                 double dStringMin = Math.Round(melvoLin.clmelvoLinVeriables.SYSpringMin);
                 // Fail positions 102 and 103 check the spring against the close torques and the pneumatic
                 // output against the open torques. Fail position 101, below, swaps these pairs.
-                if (Convert.ToInt32(cmbActType.SelectedValue) == 108 && (Convert.ToInt32(cmbActFailPosition.SelectedValue) == 102 || Convert.ToInt32(cmbActFailPosition.SelectedValue) == 103))
+                if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Spring_Return && (Convert.ToInt32(cmbActFailPosition.SelectedValue) == 102 || Convert.ToInt32(cmbActFailPosition.SelectedValue) == 103))
                 {
 
                     if (dStringStart >= BTCReqTorqueWithSF && dStringMin >= RTCReqTorqueWithSF && dStringEnd >= ETCReqTorqueWithSF && dPneumaticStartStart >= BTOReqTorqueWithSF && dPneumaticMin >= RTOReqTorqueWithSF && dPneumaticStartEnd >= ETOReqTorqueWithSF)
@@ -466,7 +466,7 @@ namespace MelvaRo.Classes
                             {
                                 DataRow dr = dtShowData.NewRow();
 
-                                if (Convert.ToInt32(cmbActType.SelectedValue) == 107 && Convert.ToInt32(cmbActYokeType.SelectedValue) == 101)
+                                if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting && Convert.ToInt32(cmbActYokeType.SelectedValue) == 101)
                                 {
                                     dr["ActSize"] = dtAvailable.Rows[iScothSize]["ActSize"];
                                     dr["ActSizeID"] = dtAvailable.Rows[iScothSize]["ActSizeID"];
@@ -490,7 +490,7 @@ namespace MelvaRo.Classes
                                     }
 
                                 }
-                                if (Convert.ToInt32(cmbActType.SelectedValue) == 107 && Convert.ToInt32(cmbActYokeType.SelectedValue) == 102)
+                                if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting && Convert.ToInt32(cmbActYokeType.SelectedValue) == 102)
                                 {
                                     dr["ActSize"] = dtAvailable.Rows[iScothSize]["ActSize"];
                                     dr["ActSizeID"] = dtAvailable.Rows[iScothSize]["ActSizeID"];
@@ -505,11 +505,11 @@ namespace MelvaRo.Classes
                                         dr["EndTorque"] = dtAvailable.Rows[iScothSize]["EndTorque"];
                                     dr["MinRun"] = minRun;
                                 }
-                                if (Convert.ToInt32(cmbActType.SelectedValue) == 108)
+                                if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
                                 {
                                     // A double yoke is reported with a "-C" suffix added to the
                                     // size name.
-                                    if (Convert.ToInt32(cmbActYokeType.SelectedValue) == 102 && Convert.ToInt32(cmbActType.SelectedValue) == 108)
+                                    if (Convert.ToInt32(cmbActYokeType.SelectedValue) == 102 && Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
                                     {
                                         dr["ActSize"] = dtAvailable.Rows[iScothSize]["ActSize"] + "-C";
                                     }
@@ -534,7 +534,7 @@ namespace MelvaRo.Classes
                         {
                             DataRow dr = dtShowData.NewRow();
 
-                            if (Convert.ToInt32(cmbActType.SelectedValue) == 107 && Convert.ToInt32(cmbActYokeType.SelectedValue) == 101)
+                            if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting && Convert.ToInt32(cmbActYokeType.SelectedValue) == 101)
                             {
                                 dr["ActSize"] = dtAvailable.Rows[iScothSize]["ActSize"];
                                 dr["ActSizeID"] = dtAvailable.Rows[iScothSize]["ActSizeID"];
@@ -558,7 +558,7 @@ namespace MelvaRo.Classes
                                 }
 
                             }
-                            if (Convert.ToInt32(cmbActType.SelectedValue) == 107 && Convert.ToInt32(cmbActYokeType.SelectedValue) == 102)
+                            if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting && Convert.ToInt32(cmbActYokeType.SelectedValue) == 102)
                             {
                                 dr["ActSize"] = dtAvailable.Rows[iScothSize]["ActSize"];
                                 dr["ActSizeID"] = dtAvailable.Rows[iScothSize]["ActSizeID"];
@@ -573,9 +573,9 @@ namespace MelvaRo.Classes
                                     dr["EndTorque"] = dtAvailable.Rows[iScothSize]["EndTorque"];
                                 dr["MinRun"] = minRun;
                             }
-                            if (Convert.ToInt32(cmbActType.SelectedValue) == 108)
+                            if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
                             {
-                                if (Convert.ToInt32(cmbActYokeType.SelectedValue) == 102 && Convert.ToInt32(cmbActType.SelectedValue) == 108)
+                                if (Convert.ToInt32(cmbActYokeType.SelectedValue) == 102 && Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
                                 {
                                     dr["ActSize"] = dtAvailable.Rows[iScothSize]["ActSize"] + "-C";
                                 }
@@ -595,7 +595,7 @@ namespace MelvaRo.Classes
                         }
                     }
                 }
-                else if (Convert.ToInt32(cmbActType.SelectedValue) == 108 && Convert.ToInt32(cmbActFailPosition.SelectedValue) == 101)
+                else if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Spring_Return && Convert.ToInt32(cmbActFailPosition.SelectedValue) == 101)
                 {
                     // Spring return with fail position 101: the spring must cover the open torques
                     // and the air must cover the close torques.
@@ -603,7 +603,7 @@ namespace MelvaRo.Classes
                     {
                         DataRow dr = dtShowData.NewRow();
 
-                        if (Convert.ToInt32(cmbActType.SelectedValue) == 107 && Convert.ToInt32(cmbActYokeType.SelectedValue) == 101)
+                        if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting && Convert.ToInt32(cmbActYokeType.SelectedValue) == 101)
                         {
                             dr["ActSize"] = dtAvailable.Rows[iScothSize]["ActSize"];
                             dr["ActSizeID"] = dtAvailable.Rows[iScothSize]["ActSizeID"];
@@ -628,7 +628,7 @@ namespace MelvaRo.Classes
 
                         }
 
-                        if (Convert.ToInt32(cmbActType.SelectedValue) == 107 && Convert.ToInt32(cmbActYokeType.SelectedValue) == 102)
+                        if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting && Convert.ToInt32(cmbActYokeType.SelectedValue) == 102)
                         {
                             dr["ActSize"] = dtAvailable.Rows[iScothSize]["ActSize"];
                             dr["ActSizeID"] = dtAvailable.Rows[iScothSize]["ActSizeID"];
@@ -643,9 +643,9 @@ namespace MelvaRo.Classes
                                 dr["EndTorque"] = dtAvailable.Rows[iScothSize]["EndTorque"];
                             dr["MinRun"] = minRun;
                         }
-                        if (Convert.ToInt32(cmbActType.SelectedValue) == 108)
+                        if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
                         {
-                            if (Convert.ToInt32(cmbActYokeType.SelectedValue) == 102 && Convert.ToInt32(cmbActType.SelectedValue) == 108)
+                            if (Convert.ToInt32(cmbActYokeType.SelectedValue) == 102 && Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
                             {
                                 dr["ActSize"] = dtAvailable.Rows[iScothSize]["ActSize"] + "-C";
                             }
@@ -664,7 +664,7 @@ namespace MelvaRo.Classes
                         break;
                     }
                 }
-                else if (Convert.ToInt32(cmbActType.SelectedValue) == 107)
+                else if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting)
                 {
                     // Double acting: only the open torques are checked, against the pneumatic
                     // curve.
@@ -672,7 +672,7 @@ namespace MelvaRo.Classes
                     {
                         DataRow dr = dtShowData.NewRow();
 
-                        if (Convert.ToInt32(cmbActType.SelectedValue) == 107 && Convert.ToInt32(cmbActYokeType.SelectedValue) == 101)
+                        if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting && Convert.ToInt32(cmbActYokeType.SelectedValue) == 101)
                         {
                             dr["ActSize"] = dtAvailable.Rows[iScothSize]["ActSize"];
                             dr["ActSizeID"] = dtAvailable.Rows[iScothSize]["ActSizeID"];
@@ -697,7 +697,7 @@ namespace MelvaRo.Classes
 
                         }
 
-                        if (Convert.ToInt32(cmbActType.SelectedValue) == 107 && Convert.ToInt32(cmbActYokeType.SelectedValue) == 102)
+                        if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting && Convert.ToInt32(cmbActYokeType.SelectedValue) == 102)
                         {
                             dr["ActSize"] = dtAvailable.Rows[iScothSize]["ActSize"];
                             dr["ActSizeID"] = dtAvailable.Rows[iScothSize]["ActSizeID"];

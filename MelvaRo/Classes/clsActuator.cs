@@ -133,7 +133,7 @@ namespace MelvaRo.Classes
                 sQuery = "SELECT ActFailPosition,ActFailPositionID,Rank FROM ActFailPosition_Ref Order BY Rank";
                 // Type 104 lists fail positions in reverse rank order, so the first entry differs
                 // from the other types.
-                if (Convert.ToInt32(cmbActType.SelectedValue) == 104)
+                if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Electric)
                     sQuery += " DESC ";
                 else
                     sQuery += " ASC ";
@@ -459,7 +459,7 @@ namespace MelvaRo.Classes
             {
                 // Types 107 and 108 exclude overrides 102 and 103. All other types exclude 104 and
                 // 105, so the two groups never appear together.
-                if (Convert.ToInt32(cmbActType.SelectedValue) == 107 || Convert.ToInt32(cmbActType.SelectedValue) == 108)
+                if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting || Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
                 {
                     sQuery = "SELECT ActManualOverride,ActManualOverrideID,Rank FROM ActManualOverride_Ref Where ActManualOverrideID <> 102 AND ActManualOverrideID <> 103 ";
                 }
@@ -596,7 +596,7 @@ namespace MelvaRo.Classes
                 int iTempServiceID = ValveConfigStore.Instance().ServiceID;
                 
                 String sActSizeForRP = String.Empty;
-                if (Convert.ToInt32(cmbActType.SelectedValue) == 106)
+                if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Rack_Pinion_Pnuematic_Spring_Return)
                 {
                     // The interpolated table is used only as a gate: the size query is built only
                     // when it has rows, so an empty result leaves sQuery empty.
@@ -610,7 +610,7 @@ namespace MelvaRo.Classes
                         sQuery += " ORDER BY RANK";
                     }
                 }
-                else if (Convert.ToInt32(cmbActType.SelectedValue) == 105)
+                else if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Rack_Pinion_Pnuematic_Double_Acting)
                 {
                     dtFilter = InterploateTorque(dAvailableAirSupply, cmbActType);
                     sActSizeForRP = PopActSizeForRP(dAvailableAirSupply, cmbActType);
@@ -621,13 +621,13 @@ namespace MelvaRo.Classes
                         sQuery += " ORDER BY RANK";
                     }
                 }
-                else if (Convert.ToInt32(cmbActType.SelectedValue) == 104)
+                else if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Electric)
                 {
 
                     sQuery = "SELECT DISTINCT R.ActSize,R.ActSizeID,Rank FROM ActSize_Ref R , ActFilterActuaterSize_L L WHERE R.ActSizeID = L.ActSizeID AND ";
                     sQuery = sQuery + " L.ActTypeID = " + cmbActType.SelectedValue.ToString() + "";
 
-                    if (Convert.ToInt32(cmbActType.SelectedValue) == 104)
+                    if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Electric)
                     {
                         sQuery = sQuery + " AND L.ServiceID = " + iTempServiceID + " AND ";
                         sQuery = sQuery + " L.ActModelID = " + cmbActModel.SelectedValue.ToString() + " AND ";

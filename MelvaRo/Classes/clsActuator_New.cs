@@ -38,7 +38,7 @@ namespace MelvaRo.Classes
             double[] PneuEnd2CWArr = new double[] { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16, 17, 18, 19 };
             try
             {
-                if (Convert.ToInt32(cmbActType.SelectedValue) == 107 && Convert.ToInt32(cmbActYokeType.SelectedValue) == 101)
+                if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting && Convert.ToInt32(cmbActYokeType.SelectedValue) == 101)
                 {
                     // Catalogue torques scale linearly with supply. With a supply of 5.5 and Start
                     // = 100, StartTorque is 550. The supply goes into the SQL text through
@@ -63,7 +63,7 @@ namespace MelvaRo.Classes
                     // smallest suitable size.
                     strsql += " Order by R.Rank ";
                 }
-                else if (Convert.ToInt32(cmbActType.SelectedValue) == 107 && Convert.ToInt32(cmbActYokeType.SelectedValue) == 102)
+                else if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting && Convert.ToInt32(cmbActYokeType.SelectedValue) == 102)
                 {
                     strsql = "SELECT  R.ActSize,R.ActSizeID, (" + dAvailableAirSupply.ToString() + " * [Start])  as StartTorque, (" + dAvailableAirSupply.ToString() + " * [End] ) as EndTorque ,( " + dAvailableAirSupply.ToString() + " * [Mid]) as MidTorque , (" + dAvailableAirSupply.ToString() + " * [Start2CW])  as StartTorque2, (" + dAvailableAirSupply.ToString() + " * [End2CW] ) as EndTorque2 ,( " + dAvailableAirSupply.ToString() + " * [Mid2CW]) as MidTorque2 ,MaxStartValue ,MaxMIdValue,MaxEndValue,MaxStart2CW,MaxMid2CW,MaxEnd2CW, ActSizeIdRank,PistonDia,RodDia,MomentArm ";
                     strsql += " FROM ActSize_L as L,ActSize_Ref as R ";
@@ -80,7 +80,7 @@ namespace MelvaRo.Classes
                     }
                     strsql += " Order by R.Rank ";
                 }
-                else if (Convert.ToInt32(cmbActType.SelectedValue) == 108)
+                else if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
                 {
                     // Air torque net of spring load: (supply × F1 − spring load) × F2 at each
                     // point, with the mid point using the mean of Ls and Le. With supply 6, F1 =
@@ -105,7 +105,7 @@ namespace MelvaRo.Classes
                 dt2 = dt.Clone();
                 double zdMast = 0; zdMast = clsObjectClass.objfrmActuator.dMast;
                
-                if (Convert.ToInt32(cmbActType.SelectedValue) == 107 && Convert.ToInt32(cmbActYokeType.SelectedValue) == 101)
+                if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting && Convert.ToInt32(cmbActYokeType.SelectedValue) == 101)
                 {
                     foreach (DataRow zRow in dt.Rows)
                     {
@@ -130,7 +130,7 @@ namespace MelvaRo.Classes
                         }
                     }
                 }
-                else if (Convert.ToInt32(cmbActType.SelectedValue) == 107 && Convert.ToInt32(cmbActYokeType.SelectedValue) == 102)
+                else if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting && Convert.ToInt32(cmbActYokeType.SelectedValue) == 102)
                 {
                     foreach (DataRow zRow in dt.Rows)
                     {
@@ -152,7 +152,7 @@ namespace MelvaRo.Classes
                         }
                     }
                 }
-                else if (Convert.ToInt32(cmbActType.SelectedValue) == 108)
+                else if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
                 {
                     foreach (DataRow zRow in dt.Rows)
                     {
@@ -201,7 +201,7 @@ namespace MelvaRo.Classes
                 ////Code Added for  Lower ActSize Scotch Yoke Actuators
                 DataTable dt44Btemp = new DataTable();
                 DataTable dt2Btemp = new DataTable();
-                if (Convert.ToInt32(cmbActType.SelectedValue) == 107 && Convert.ToInt32(cmbActYokeType.SelectedValue) == 101)
+                if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting && Convert.ToInt32(cmbActYokeType.SelectedValue) == 101)
                 {
                     // Second lookup for a smaller size. Only sizes whose upper supply limit is at
                     // or below the available supply are fetched, and they are tested against their
@@ -237,7 +237,7 @@ namespace MelvaRo.Classes
                     // upper-limit filter does not carry it into the next.
                     clsObjectClass.objclmelvoLinVeriables.bIsLowerActSizeforScotchYoke = false;
                 }
-                else if (Convert.ToInt32(cmbActType.SelectedValue) == 107 && Convert.ToInt32(cmbActYokeType.SelectedValue) == 102)
+                else if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting && Convert.ToInt32(cmbActYokeType.SelectedValue) == 102)
                 {
                     strsql = "SELECT  R.ActSize,R.ActSizeID, (" + dAvailableAirSupply.ToString() + " * [Start])  as StartTorque, (" + dAvailableAirSupply.ToString() + " * [End] ) as EndTorque ,( " + dAvailableAirSupply.ToString() + " * [Mid]) as MidTorque , (" + dAvailableAirSupply.ToString() + " * [Start2CW])  as StartTorque2, (" + dAvailableAirSupply.ToString() + " * [End2CW] ) as EndTorque2 ,( " + dAvailableAirSupply.ToString() + " * [Mid2CW]) as MidTorque2 ,MaxStartValue ,AvailableAirSupplyLowLimit,AvailableAirSupplyUpperLimit,MaxMIdValue ,MaxEndValue,MaxStart2CW,MaxMid2CW,MaxEnd2CW , ActSizeIdRank ,PistonDia,RodDia,MomentArm ";
                     strsql += " FROM ActSize_L as L,ActSize_Ref as R ";
@@ -271,7 +271,7 @@ namespace MelvaRo.Classes
 
                     clsObjectClass.objclmelvoLinVeriables.bIsLowerActSizeforScotchYoke = false;
                 }
-                else if (Convert.ToInt32(cmbActType.SelectedValue) == 108)
+                else if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
                 {
                     strsql = "SELECT  R.ActSize,R.ActSizeID,SpringTorqueStart,SpringTorqueMid,SpringTorqueEnd ,(" + dAvailableAirSupply.ToString() + " * [F1StartMidEnd]-Ls)*F2Start  as StartTorque,( " + dAvailableAirSupply.ToString() + " * [F1StartMidEnd]-(Ls+Le)/2)*F2Mid as MidTorque, (" + dAvailableAirSupply.ToString() + " * [F1StartMidEnd]-Le)*F2End as EndTorque ,MaxStartValue ,MaxMIdValue ,MaxEndValue,ActSizeIdRank,PistonDia,RodDia,MomentArm ,Ls,Le ";
                     strsql += " FROM ActSize_L as L,ActSize_Ref as R ";
@@ -411,15 +411,15 @@ namespace MelvaRo.Classes
 
                     // C is the yoke offset angle in degrees used in kkoeff. Yoke 101 uses 0 and
                     // yoke 102 uses −10, for both actuator types.
-                    if (Convert.ToInt32(cmbActType.SelectedValue) == 107 && Convert.ToInt32(cmbActYokeType.SelectedValue) == 101)
+                    if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting && Convert.ToInt32(cmbActYokeType.SelectedValue) == 101)
                     {
                         C = 0;
                     }
-                    else if (Convert.ToInt32(cmbActType.SelectedValue) == 107 && Convert.ToInt32(cmbActYokeType.SelectedValue) == 102)
+                    else if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting && Convert.ToInt32(cmbActYokeType.SelectedValue) == 102)
                     {
                         C = -10;
                     }
-                    else if (Convert.ToInt32(cmbActType.SelectedValue) == 108)
+                    else if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
                     {
                         if (Convert.ToInt32(cmbActYokeType.SelectedValue) == 101)
                         {
@@ -461,21 +461,21 @@ namespace MelvaRo.Classes
                         // the start stroke only. Two cylinders give twice the piston area less one
                         // rod on both strokes. Type 108 sets only the start force, and for fail
                         // position 103 it stays 0.
-                        if (Convert.ToInt32(cmbActNoOfCylinders.SelectedValue) == 101 && Convert.ToInt32(cmbActType.SelectedValue) == 107)
+                        if (Convert.ToInt32(cmbActNoOfCylinders.SelectedValue) == 101 && Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting)
                         {
                             dLoadTorqueStart = dAvailableAirSupply * (A - ASmallPiston);
                             dLoadTorqueMid = dAvailableAirSupply * A;
                         }
-                        else if (Convert.ToInt32(cmbActNoOfCylinders.SelectedValue) == 102 && Convert.ToInt32(cmbActType.SelectedValue) == 107)
+                        else if (Convert.ToInt32(cmbActNoOfCylinders.SelectedValue) == 102 && Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting)
                         {
                             dLoadTorqueStart = dAvailableAirSupply * (2 * A - ASmallPiston);
                             dLoadTorqueMid = dAvailableAirSupply * (2 * A - ASmallPiston);
                         }
-                        else if (Convert.ToInt32(cmbActFailPosition.SelectedValue) == 101 && Convert.ToInt32(cmbActType.SelectedValue) == 108)
+                        else if (Convert.ToInt32(cmbActFailPosition.SelectedValue) == 101 && Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
                         {
                             dLoadTorqueStart = dAvailableAirSupply * (A - ASmallPiston);
                         }
-                        else if (Convert.ToInt32(cmbActFailPosition.SelectedValue) == 102 && Convert.ToInt32(cmbActType.SelectedValue) == 108)
+                        else if (Convert.ToInt32(cmbActFailPosition.SelectedValue) == 102 && Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
                         {
                             dLoadTorqueStart = dAvailableAirSupply * (A - ASmallPiston);
                         }
@@ -488,7 +488,7 @@ namespace MelvaRo.Classes
                         kkoeff = System.Math.Cos(C * (System.Math.PI / 180)) / System.Math.Cos((I1 - 45 - C) * (System.Math.PI / 180)) / System.Math.Cos((I1 - 45) * (System.Math.PI / 180));
                         LX2 = 0;
 
-                        if (Convert.ToInt32(cmbActType.SelectedValue) == 107)
+                        if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting)
                         {
                             LX2 = 0;
                             // Type 107 fills the two pneumatic series: the first from the start
@@ -544,7 +544,7 @@ namespace MelvaRo.Classes
                         PneuEnd2CWArr[I] = dLoadTorqueStartVar2CW2;
                         if (melvoLin.ValveConfigStore.Instance().ValveSeriesID == 230)
                         {
-                            if (Convert.ToInt32(cmbActType.SelectedValue) == 107)
+                            if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting)
                             {
                                 // For valve series 230 with type 107, the spring slot is
                                 // overwritten with the second pneumatic series. SYSpringStart,
@@ -586,7 +586,7 @@ namespace MelvaRo.Classes
                     // Type 108 with fail position 102: spring torque must cover the closing
                     // requirements and air torque the opening ones. Every start, minimum and end
                     // value must meet its factored requirement.
-                    if (Convert.ToInt32(cmbActType.SelectedValue) == 108 && (Convert.ToInt32(cmbActFailPosition.SelectedValue) == 102))
+                    if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Spring_Return && (Convert.ToInt32(cmbActFailPosition.SelectedValue) == 102))
                     {
                         if (SpringStart >= BTCReqTorqueWithSF && SySpringMin >= RTCReqTorqueWithSF && SpringEnd >= ETCReqTorqueWithSF && PneuStart >= BTOReqTorqueWithSF && SypneuMin >= RTOReqTorqueWithSF && PneuEnd >= ETOReqTorqueWithSF)
                         {
@@ -622,7 +622,7 @@ namespace MelvaRo.Classes
                                     DataRow zRow = dt3.NewRow();
                                     if (dt2.Rows.Count > 0)
                                     {
-                                        if (Convert.ToInt32(cmbActType.SelectedValue) == 107)
+                                        if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting)
                                         {
                                             if (Convert.ToInt32(cmbActNoOfCylinders.SelectedValue) == 101)
                                             {
@@ -655,7 +655,7 @@ namespace MelvaRo.Classes
                                         // The second-curve maximums exist only in the yoke 102
                                         // query for type 107. For other cases those columns stay
                                         // empty.
-                                        if (Convert.ToInt32(cmbActType.SelectedValue) == 107)
+                                        if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting)
                                         {
                                             if (Convert.ToInt32(cmbActYokeType.SelectedValue) == 102)
                                             {
@@ -679,7 +679,7 @@ namespace MelvaRo.Classes
                                 DataRow zRow = dt3.NewRow();
                                 if (dt2.Rows.Count > 0)
                                 {
-                                    if (Convert.ToInt32(cmbActType.SelectedValue) == 107)
+                                    if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting)
                                     {
                                         if (Convert.ToInt32(cmbActNoOfCylinders.SelectedValue) == 101)
                                         {
@@ -709,7 +709,7 @@ namespace MelvaRo.Classes
                                     zRow["MaxStartValue"] = dt2.Rows[iCount]["MaxStartValue"];
                                     zRow["MaxMIdValue"] = dt2.Rows[iCount]["MaxMIdValue"];
 
-                                    if (Convert.ToInt32(cmbActType.SelectedValue) == 107)
+                                    if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting)
                                     {
                                         if (Convert.ToInt32(cmbActYokeType.SelectedValue) == 102)
                                         {
@@ -725,7 +725,7 @@ namespace MelvaRo.Classes
                             }
                         }
                     }
-                    else if (Convert.ToInt32(cmbActType.SelectedValue) == 108 && Convert.ToInt32(cmbActFailPosition.SelectedValue) == 101)
+                    else if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Spring_Return && Convert.ToInt32(cmbActFailPosition.SelectedValue) == 101)
                     {
                         // Fail position 101 is the mirror case of the one above. Spring torque
                         // must cover the opening requirements and air torque the closing ones.
@@ -734,7 +734,7 @@ namespace MelvaRo.Classes
                             DataRow zRow = dt3.NewRow();
                             if (dt2.Rows.Count > 0)
                             {
-                                if (Convert.ToInt32(cmbActType.SelectedValue) == 107)
+                                if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting)
                                 {
                                     if (Convert.ToInt32(cmbActNoOfCylinders.SelectedValue) == 101)
                                     {
@@ -764,7 +764,7 @@ namespace MelvaRo.Classes
                                 zRow["MaxStartValue"] = dt2.Rows[iCount]["MaxStartValue"];
                                 zRow["MaxMIdValue"] = dt2.Rows[iCount]["MaxMIdValue"];
 
-                                if (Convert.ToInt32(cmbActType.SelectedValue) == 107)
+                                if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting)
                                 {
                                     if (Convert.ToInt32(cmbActYokeType.SelectedValue) == 102)
                                     {
@@ -790,7 +790,7 @@ namespace MelvaRo.Classes
                             DataRow zRow = dt3.NewRow();
                             if (dt2.Rows.Count > 0)
                             {
-                                if (Convert.ToInt32(cmbActType.SelectedValue) == 107)
+                                if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting)
                                 {
                                     if (Convert.ToInt32(cmbActNoOfCylinders.SelectedValue) == 101)
                                     {
@@ -820,7 +820,7 @@ namespace MelvaRo.Classes
                                 zRow["MaxStartValue"] = dt2.Rows[iCount]["MaxStartValue"];
                                 zRow["MaxMIdValue"] = dt2.Rows[iCount]["MaxMIdValue"];
 
-                                if (Convert.ToInt32(cmbActType.SelectedValue) == 107)
+                                if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting)
                                 {
                                     if (Convert.ToInt32(cmbActYokeType.SelectedValue) == 102)
                                     {

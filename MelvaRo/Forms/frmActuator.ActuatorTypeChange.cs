@@ -1,4 +1,5 @@
 using System;
+using MelvaRo.Classes;
 
 namespace MelvaRo.Forms
 {
@@ -38,13 +39,13 @@ namespace MelvaRo.Forms
 				// The display and value selectors restart at their first entry, and the type's own
 				// result panel is shown, whenever one of these types is picked. Every other type
 				// disables both selectors.
-				if (Convert.ToInt32(cboActuatorType.SelectedValue) == 105 || Convert.ToInt32(cboActuatorType.SelectedValue) == 106)
+				if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Rack_Pinion_Pnuematic_Double_Acting || Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Rack_Pinion_Pnuematic_Spring_Return)
 				{
 					cboRPDisplay.SelectedIndex = 0;
 					cboRPDisplay.Enabled = true;
 					pnlRPActuator.Visible = true;
 					pnlScotchYoke.Visible = false;
-				} else if (Convert.ToInt32(cboActuatorType.SelectedValue) == 107 || Convert.ToInt32(cboActuatorType.SelectedValue) == 108)
+				} else if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Double_Acting || Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
 				{
 					cmbValues.SelectedIndex = 0;
 					cmbValues.Enabled = true;
@@ -75,7 +76,7 @@ namespace MelvaRo.Forms
 				{
 					// Type 100 takes its type, model, size, orientation and override from
 					// free-text entry and opens the air supply fields for editing.
-					if (Convert.ToInt32(cboActuatorType.SelectedValue) == 100)
+					if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Custom)
 					{
 						Classes.clsObjectClass.objfrmSizingSelection.SetOtherValue(ref cboActuatorType, ref txtCustumActType);
 						SetOtherValueForCustom(ref cboFailPosition, ref txt_CustomFailPosition);
@@ -154,7 +155,7 @@ namespace MelvaRo.Forms
 					lblYokeType.Visible = false;
 					cboActNoOfCylinders.Visible = false;
 					cboActYokeType.Visible = false;
-					if (Convert.ToInt32(cboActuatorType.SelectedValue) == 106 || Convert.ToInt32(cboActuatorType.SelectedValue) == 105)
+					if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Rack_Pinion_Pnuematic_Spring_Return || Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Rack_Pinion_Pnuematic_Double_Acting)
 					{
 						cboActYokeType.DataSource = null;
 					}
@@ -162,12 +163,12 @@ namespace MelvaRo.Forms
 					lbl_MOP.Visible = false;
 					lblMOPlable.Visible = false;
 					label12.Visible = false;
-					if (Convert.ToInt32(cboActuatorType.SelectedValue) == 105 || Convert.ToInt32(cboActuatorType.SelectedValue) == 106)
+					if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Rack_Pinion_Pnuematic_Double_Acting || Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Rack_Pinion_Pnuematic_Spring_Return)
 					{
 						lbl_MOP.Visible = false;
 						lblMOPlable.Visible = false;
 						label12.Visible = false;
-						if (Convert.ToInt32(cboActuatorType.SelectedValue) == 100)
+						if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Custom)
 						{
 							txtAvailableActTorque.Enabled = true;
 						} else
@@ -178,7 +179,7 @@ namespace MelvaRo.Forms
 						txtAvailableAirSupply.BackColor = System.Drawing.Color.White;
 						txtMaxAirSupply.BackColor = System.Drawing.Color.White;
 						txtMaxAirSupply.Enabled = true;
-						if (Convert.ToInt32(cboActuatorType.SelectedValue) == 105 || Convert.ToInt32(cboActuatorType.SelectedValue) == 106)
+						if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Rack_Pinion_Pnuematic_Double_Acting || Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Rack_Pinion_Pnuematic_Spring_Return)
 						{
 							SetTextValueToCombo(ref cboActuatorSize, ref txtCustumActSize);
 							SetTextValueToCombo(ref cboActuatorModel, ref txtCustumActModel);
@@ -226,7 +227,7 @@ namespace MelvaRo.Forms
 							// handled by one path.
 							txtMaxAirSupply.Text = Convert.ToString(System.Math.Round(objUnitconversion.convertPressureFromBarA(objUnitconversion.convertPressureToBarA(120, "psig"), Convert.ToString(cboMinAirSupplyUom.SelectedValue)), 3));
 							txtAvailableAirSupply.Text = Convert.ToString(System.Math.Round(objUnitconversion.convertPressureFromBarA(objUnitconversion.convertPressureToBarA(80, "psig"), Convert.ToString(cboMinAirSupplyUom.SelectedValue)), 3));
-							if (Convert.ToInt32(cboActuatorType.SelectedValue) == 100)
+							if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Custom)
 							{
 								if (System.Text.RegularExpressions.Regex.IsMatch(txtMaxAirSupply.Text, "[0-9]"))
 								{
@@ -270,7 +271,7 @@ namespace MelvaRo.Forms
 							// Types 107 and 108 default to a 150 psig maximum supply, and the
 							// other types here default to 120 psig. Available supply is 80 in both
 							// cases.
-							if (Convert.ToInt32(cboActuatorType.SelectedValue) == 107 || Convert.ToInt32(cboActuatorType.SelectedValue) == 108)
+							if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Double_Acting || Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
 							{
 								txtMaxAirSupply.Text = "150";
 								txtAvailableAirSupply.Text = "80";
@@ -284,7 +285,7 @@ namespace MelvaRo.Forms
 								dAviAirSup = Convert.ToDouble(txtAvailableAirSupply.Text == string.Empty ? "80" : txtAvailableAirSupply.Text);
 							}
 						}
-					} else if (Convert.ToInt32(cboActuatorType.SelectedValue) == 104)
+					} else if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Electric)
 					{
 						SetTextValueToCombo(ref cboActuatorSize, ref txtCustumActSize);
 						SetTextValueToCombo(ref cboActuatorModel, ref txtCustumActModel);
@@ -358,7 +359,7 @@ namespace MelvaRo.Forms
 						lbl_MOP.Visible = false;
 						lblMOPlable.Visible = false;
 						label12.Visible = false;
-					} else if (Convert.ToInt32(cboActuatorType.SelectedValue) == 100)
+					} else if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Custom)
 					{
 						lblSupplyVoltage.Visible = false;
 						cboSupplyVoltage.Visible = false;
@@ -384,7 +385,7 @@ namespace MelvaRo.Forms
 						lbl_MOP.Visible = false;
 						lblMOPlable.Visible = false;
 						label12.Visible = false;
-					} else if (Convert.ToInt32(cboActuatorType.SelectedValue) == 107 || Convert.ToInt32(cboActuatorType.SelectedValue) == 108)
+					} else if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Double_Acting || Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
 					{
 						SetTextValueToCombo(ref cboActuatorSize, ref txtCustumActSize);
 						SetTextValueToCombo(ref cboActuatorModel, ref txtCustumActModel);
@@ -420,11 +421,11 @@ namespace MelvaRo.Forms
 						lbl_MOP.Visible = true;
 						lblMOPlable.Visible = true;
 						label12.Visible = true;
-						if (Convert.ToInt32(cboActuatorType.SelectedValue) == 107)
+						if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Double_Acting)
 						{
 							Classes.clsObjectClass.objclsActuator.PopActCylinders(ref cboActNoOfCylinders);
 							Classes.clsObjectClass.objclsActuator.PopActYokeType(ref cboActYokeType, cboActuatorType, cboFailPosition);
-						} else if (Convert.ToInt32(cboActuatorType.SelectedValue) == 108)
+						} else if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
 						{
 							Classes.clsObjectClass.objclsCommon.DisableCombo(ref cboActNoOfCylinders);
 							Classes.clsObjectClass.objclsActuator.PopActYokeType(ref cboActYokeType, cboActuatorType, cboFailPosition);
@@ -438,7 +439,7 @@ namespace MelvaRo.Forms
 							txtAvailableAirSupply.Text = Convert.ToString(System.Math.Round(objUnitconversion.convertPressureFromBarA(objUnitconversion.convertPressureToBarA(80, "psig"), Convert.ToString(cboMinAirSupplyUom.SelectedValue)), 3));
 							dAviAirSup = System.Math.Round(objUnitconversion.convertPressureFromBarA(objUnitconversion.convertPressureToBarA(Convert.ToDouble(txtAvailableAirSupply.Text), Convert.ToString(cboMinAirSupplyUom.SelectedValue)), "psig"));
 							dMaxAirSup = System.Math.Round(objUnitconversion.convertPressureFromBarA(objUnitconversion.convertPressureToBarA(Convert.ToDouble(txtMaxAirSupply.Text), Convert.ToString(cboMinAirSupplyUom.SelectedValue)), "psig"));
-						} else if (Convert.ToInt32(cboActuatorType.SelectedValue) == 107 || Convert.ToInt32(cboActuatorType.SelectedValue) == 108)
+						} else if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Double_Acting || Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
 						{
 							txtMaxAirSupply.Text = "150";
 							txtAvailableAirSupply.Text = "80";
@@ -451,7 +452,7 @@ namespace MelvaRo.Forms
 							dMaxAirSup = Convert.ToDouble(txtMaxAirSupply.Text == string.Empty ? "120" : txtMaxAirSupply.Text);
 							dAviAirSup = Convert.ToDouble(txtAvailableAirSupply.Text == string.Empty ? "80" : txtAvailableAirSupply.Text);
 						}
-						if (Convert.ToInt32(cboActuatorType.SelectedValue) == 107 || Convert.ToInt32(cboActuatorType.SelectedValue) == 108)
+						if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Double_Acting || Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
 						{
 							// The required torques with safety factor must be computed before the
 							// size lookup, because setSYSpringReturnValue and PopActSizeScotchYoke
@@ -495,11 +496,11 @@ namespace MelvaRo.Forms
 						// The model list must be filled before the electric torque and size
 						// lookups, because both read cboActuatorModel.
 						Classes.clsObjectClass.objclsActuator.PopActModel(ref cboActuatorModel, cboActuatorType);
-						if (Convert.ToInt32(cboActuatorType.SelectedValue) == 104)
+						if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Electric)
 						{
 							Classes.clsObjectClass.objclsActuator.PopActAvlTorqueForElec(ref cboActBAvlTorqueElec, cboActuatorType, cboActuatorModel, x, cboActTorqueUnit);
 						}
-						if (Convert.ToInt32(cboActuatorType.SelectedValue) == 107 || Convert.ToInt32(cboActuatorType.SelectedValue) == 108)
+						if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Double_Acting || Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
 						{
 							// The lower-size flag is cleared before each scotch yoke lookup so
 							// that an earlier result doesn't leak in.
@@ -509,7 +510,7 @@ namespace MelvaRo.Forms
 							bIsUnitChanged = false;
 							if (Classes.clsObjectClass.objclsActuator.IsNotInManufacturing && !melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_IsSavedDataLoading)
 							{
-								if (Convert.ToInt32(cboActuatorType.SelectedValue) == 108 || Convert.ToInt32(cboActuatorType.SelectedValue) == 107)
+								if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return || Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Double_Acting)
 								{
 									// The flag is reset after the message so that the
 									// not-in-manufacturing notice appears once per lookup.
@@ -603,7 +604,7 @@ namespace MelvaRo.Forms
 				// An empty, unbound size list for a type that should have sizes means no size can
 				// deliver the governing torque. The status is set to 0, and the message names
 				// whichever torque sFor recorded. The types excluded here never load a size list.
-				if (cboActuatorSize.DataSource == null && cboActuatorSize.Items.Count == 0 && cboActuatorType.SelectedValue != null && Convert.ToInt32(cboActuatorType.SelectedValue) != 101 && Convert.ToInt32(cboActuatorType.SelectedValue) != 100 && Convert.ToInt32(cboActuatorType.SelectedValue) != 112 && Convert.ToInt32(cboActuatorType.SelectedValue) != 111 && Convert.ToInt32(cboActuatorType.SelectedValue) != 110 && Convert.ToInt32(cboActuatorType.SelectedValue) != 109 && Convert.ToInt32(cboActuatorType.SelectedValue) != 113 && (Convert.ToInt32(cboActuatorType.SelectedValue) != 114))
+				if (cboActuatorSize.DataSource == null && cboActuatorSize.Items.Count == 0 && cboActuatorType.SelectedValue != null && Convert.ToInt32(cboActuatorType.SelectedValue) != 101 && Convert.ToInt32(cboActuatorType.SelectedValue) != (int)clsActuator.e_ActType.Custom && Convert.ToInt32(cboActuatorType.SelectedValue) != 112 && Convert.ToInt32(cboActuatorType.SelectedValue) != 111 && Convert.ToInt32(cboActuatorType.SelectedValue) != 110 && Convert.ToInt32(cboActuatorType.SelectedValue) != 109 && Convert.ToInt32(cboActuatorType.SelectedValue) != 113 && (Convert.ToInt32(cboActuatorType.SelectedValue) != 114))
 				{
 					objMain.SetImageStatus(MDIMain.EnumSetImageFor.Actuator, 0);
 					lblMsgforsize.Visible = true;
@@ -622,7 +623,7 @@ namespace MelvaRo.Forms
 					// The MAST shortfall message is shown once, then IsMastLessAvailable is
 					// cleared, and the size-exceeded label is hidden so that only one explanation
 					// is shown.
-					if (Classes.clsObjectClass.objclsActuator.IsMastLessAvailable && cboActuatorSize.DataSource == null && Convert.ToInt32(cboActuatorType.SelectedValue) != 101 && Convert.ToInt32(cboActuatorType.SelectedValue) != 100 && !(cboActuatorType.DataSource == null))
+					if (Classes.clsObjectClass.objclsActuator.IsMastLessAvailable && cboActuatorSize.DataSource == null && Convert.ToInt32(cboActuatorType.SelectedValue) != 101 && Convert.ToInt32(cboActuatorType.SelectedValue) != (int)clsActuator.e_ActType.Custom && !(cboActuatorType.DataSource == null))
 					{
 						if ((txtMast.Text != "0" && txtMast.Text != "") && !(dMast == 0))
 						{
@@ -634,7 +635,7 @@ namespace MelvaRo.Forms
 					//This is for checking if user has choosen 3-Values or 6-Values and if seating torques of Scotch Yoke < 250 then back to Rack & Pinion
 					if (!(bFlagForPickSetting == true) && !melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_IsSavedDataLoading)
 					{
-						if (Convert.ToInt32(cboActuatorType.SelectedValue) == 107 || Convert.ToInt32(cboActuatorType.SelectedValue) == 108)
+						if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Double_Acting || Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
 						{
 							if (cmbValues.SelectedItem.ToString() == "3 Values")
 							{
@@ -661,7 +662,7 @@ namespace MelvaRo.Forms
 				}
 				// Custom pressure and custom text fields keep their contents only for type 100.
 				// Every other type starts them empty.
-				if (!(Convert.ToInt32(cboActuatorType.SelectedValue) == 100))
+				if (!(Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Custom))
 				{
 					txt_MaxAllowPressure.Text = "";
 					txt_MinReqPressure.Text = "";
@@ -676,7 +677,7 @@ namespace MelvaRo.Forms
 					lblMsgforsize.Visible = false;
 				}
 				// The spring count can be chosen for every type except 106.
-				if (Convert.ToInt32(cboActuatorType.SelectedValue) == 106)
+				if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Rack_Pinion_Pnuematic_Spring_Return)
 				{
 					cboNoOfSpring.Enabled = false;
 				} else
@@ -688,7 +689,7 @@ namespace MelvaRo.Forms
 				// scotch yoke never reaches that check.
 				if (!bFlagForPickSetting && !melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_IsSavedDataLoading)
 				{
-					if (Convert.ToInt32(cboActuatorType.SelectedValue) == 107 || Convert.ToInt32(cboActuatorType.SelectedValue) == 108)
+					if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Double_Acting || Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
 					{
 						if (cmbValues.SelectedItem.ToString() == "3 Values")
 						{

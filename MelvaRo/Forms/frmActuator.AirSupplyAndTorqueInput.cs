@@ -68,7 +68,7 @@ namespace MelvaRo
 					MDIMain objfrm = (MDIMain)this.ParentForm;
 					// Actuator types 107 and 108 allow 40 to 150 psig. Types 105 and 106 further
 					// down allow 40 to 120 psig. Any other type is not range checked here.
-					if (Convert.ToInt32(this.cboActuatorType.SelectedValue) == 107 || Convert.ToInt32(this.cboActuatorType.SelectedValue) == 108)
+					if (Convert.ToInt32(this.cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Double_Acting || Convert.ToInt32(this.cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
 					{
 						if (aviairsup < 40 || aviairsup > 150)
 						{
@@ -149,7 +149,7 @@ namespace MelvaRo
 						}
 					}
 
-					else if (Convert.ToInt32(this.cboActuatorType.SelectedValue) == 105 || Convert.ToInt32(this.cboActuatorType.SelectedValue) == 106)
+					else if (Convert.ToInt32(this.cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Rack_Pinion_Pnuematic_Double_Acting || Convert.ToInt32(this.cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Rack_Pinion_Pnuematic_Spring_Return)
 					{
 						if (aviairsup < 40 || aviairsup > 120)
 						{
@@ -252,7 +252,7 @@ namespace MelvaRo
 						// Types 100 and 101 are excluded from the MAST warning. An empty size list
 						// together with IsMastLessAvailable means no size passed the stem MAST
 						// check. The flag is cleared after the message so it is shown once.
-						if (MelvaRo.Classes.clsObjectClass.objclsActuator.IsMastLessAvailable && this.cboActuatorSize.DataSource == null && Convert.ToInt32(this.cboActuatorType.SelectedValue) != 101 && Convert.ToInt32(this.cboActuatorType.SelectedValue) != 100)
+						if (MelvaRo.Classes.clsObjectClass.objclsActuator.IsMastLessAvailable && this.cboActuatorSize.DataSource == null && Convert.ToInt32(this.cboActuatorType.SelectedValue) != 101 && Convert.ToInt32(this.cboActuatorType.SelectedValue) != (int)clsActuator.e_ActType.Custom)
 						{
 							frmMsgBox.Show("MAST value is less for the selected stem. Please select alternate stem material to select actuator .", frmMsgBox.Buttons.OK, frmMsgBox.Icons.Info);
 							MelvaRo.Classes.clsObjectClass.objclsActuator.IsMastLessAvailable = false;
@@ -262,7 +262,7 @@ namespace MelvaRo
 						// and applies only to types 107 and 108.
 						if (MelvaRo.Classes.clsObjectClass.objclsActuator.IsNotInManufacturing && !melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_IsSavedDataLoading)
 						{
-							if (Convert.ToInt32(this.cboActuatorType.SelectedValue) == 108 || Convert.ToInt32(this.cboActuatorType.SelectedValue) == 107)
+							if (Convert.ToInt32(this.cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return || Convert.ToInt32(this.cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Double_Acting)
 							{
 								frmMsgBox.Show("Selected model is not in manufacturing range-Consult Factory .", frmMsgBox.Buttons.OK, frmMsgBox.Icons.Info);
 								MelvaRo.Classes.clsObjectClass.objclsActuator.IsNotInManufacturing = false;
@@ -301,7 +301,7 @@ namespace MelvaRo
 					// turns it into 40, which passes.
 					double aviairsup = System.Math.Round(dMaxAirSup);
 					MDIMain objfrm = (MDIMain)this.ParentForm;
-					if (Convert.ToInt32(this.cboActuatorType.SelectedValue) == 107 || Convert.ToInt32(this.cboActuatorType.SelectedValue) == 108)
+					if (Convert.ToInt32(this.cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Double_Acting || Convert.ToInt32(this.cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
 					{
 						if (aviairsup < 40 || aviairsup > 150)
 						{
@@ -364,7 +364,7 @@ namespace MelvaRo
 						}
 
 					}
-					else if (Convert.ToInt32(this.cboActuatorType.SelectedValue) == 105 || Convert.ToInt32(this.cboActuatorType.SelectedValue) == 106)
+					else if (Convert.ToInt32(this.cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Rack_Pinion_Pnuematic_Double_Acting || Convert.ToInt32(this.cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Rack_Pinion_Pnuematic_Spring_Return)
 					{
 						if (aviairsup < 40 || aviairsup > 120)
 						{
@@ -425,7 +425,7 @@ namespace MelvaRo
 
 					// Same MAST warning as in the minimum-supply handler. There is no re-entrancy
 					// guard here, so it always runs.
-					if (MelvaRo.Classes.clsObjectClass.objclsActuator.IsMastLessAvailable && this.cboActuatorSize.DataSource == null && Convert.ToInt32(this.cboActuatorType.SelectedValue) != 101 && Convert.ToInt32(this.cboActuatorType.SelectedValue) != 100)
+					if (MelvaRo.Classes.clsObjectClass.objclsActuator.IsMastLessAvailable && this.cboActuatorSize.DataSource == null && Convert.ToInt32(this.cboActuatorType.SelectedValue) != 101 && Convert.ToInt32(this.cboActuatorType.SelectedValue) != (int)clsActuator.e_ActType.Custom)
 					{
 						frmMsgBox.Show("MAST value is less for the selected stem. Please select alternate stem material to select actuator .", frmMsgBox.Buttons.OK, frmMsgBox.Icons.Info);
 						MelvaRo.Classes.clsObjectClass.objclsActuator.IsMastLessAvailable = false;
@@ -851,7 +851,7 @@ namespace MelvaRo
 					// An empty size list for any type other than 100, 101 and 109 to 114 means no
 					// size reaches the required torque. The status is set to 0 and the label names
 					// whichever torque was governing.
-					if ((cboActuatorSize.DataSource == null && cboActuatorSize.Items.Count == 0 && cboActuatorType.SelectedValue != null && Convert.ToInt32(cboActuatorType.SelectedValue) != 101 && Convert.ToInt32(this.cboActuatorType.SelectedValue) != 100 && Convert.ToInt32(this.cboActuatorType.SelectedValue) != 112 && Convert.ToInt32(this.cboActuatorType.SelectedValue) != 111 && Convert.ToInt32(this.cboActuatorType.SelectedValue) != 110 && Convert.ToInt32(this.cboActuatorType.SelectedValue) != 109 && Convert.ToInt32(this.cboActuatorType.SelectedValue) != 113 && Convert.ToInt32(this.cboActuatorType.SelectedValue) != 114))
+					if ((cboActuatorSize.DataSource == null && cboActuatorSize.Items.Count == 0 && cboActuatorType.SelectedValue != null && Convert.ToInt32(cboActuatorType.SelectedValue) != 101 && Convert.ToInt32(this.cboActuatorType.SelectedValue) != (int)clsActuator.e_ActType.Custom && Convert.ToInt32(this.cboActuatorType.SelectedValue) != 112 && Convert.ToInt32(this.cboActuatorType.SelectedValue) != 111 && Convert.ToInt32(this.cboActuatorType.SelectedValue) != 110 && Convert.ToInt32(this.cboActuatorType.SelectedValue) != 109 && Convert.ToInt32(this.cboActuatorType.SelectedValue) != 113 && Convert.ToInt32(this.cboActuatorType.SelectedValue) != 114))
 					{
 						objfrm.SetImageStatus(MDIMain.EnumSetImageFor.Actuator, 0);
 						this.lblMsgforsize.Visible = true;

@@ -22,7 +22,7 @@ namespace MelvaRo.Forms
             lbl_UOMmaxallowPress.Text = cboMinAirSupplyUom.Text;
             lbl_UOMminreqPress.Text = cboMinAirSupplyUom.Text;
             label12.Text = cboMinAirSupplyUom.Text;
-            if (!string.IsNullOrEmpty(txtMaxAirSupply.Text) && !string.IsNullOrEmpty(txtAvailableAirSupply.Text) && Convert.ToInt32(this.cboActuatorType.SelectedValue) != 100)
+            if (!string.IsNullOrEmpty(txtMaxAirSupply.Text) && !string.IsNullOrEmpty(txtAvailableAirSupply.Text) && Convert.ToInt32(this.cboActuatorType.SelectedValue) != (int)clsActuator.e_ActType.Custom)
             {
                 if (cboMinAirSupplyUom.Text != "psig")
                 {
@@ -52,7 +52,7 @@ namespace MelvaRo.Forms
                     this.txtAvailableAirSupply.Text = Convert.ToString(dAviAirSup);
                     CalculateSYActPressure();
                     bPopAvailAirSupply = false; //this flag updated when dropdown value change    
-                    if (Convert.ToInt32(this.cboActuatorType.SelectedValue) == 107 || Convert.ToInt32(this.cboActuatorType.SelectedValue) == 108)
+                    if (Convert.ToInt32(this.cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Double_Acting || Convert.ToInt32(this.cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
                     {
                         // An empty box falls back to 150 psig for types 107/108 and 120 for the
                         // others. These are the same upper limits used in the range checks in
@@ -69,7 +69,7 @@ namespace MelvaRo.Forms
             }
             // Type 100 keeps its own psig fields (dMaxAllowPressure, dMinReqPressure, dMAirSupply,
             // dAvailableAirSupply) instead of dMaxAirSup/dAviAirSup.
-            if (Convert.ToInt32(this.cboActuatorType.SelectedValue) == 100)
+            if (Convert.ToInt32(this.cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Custom)
             {
                 if (cboMinAirSupplyUom.Text != "psig")
                 {
@@ -201,7 +201,7 @@ namespace MelvaRo.Forms
 
         private void txt_MaxAllowPressure_TextChanged_1(object sender, EventArgs e)
         {
-            if (Convert.ToInt32(this.cboActuatorType.SelectedValue) == 100)
+            if (Convert.ToInt32(this.cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Custom)
             {
                 if (cboMinAirSupplyUom.Text != "psig" && txt_MaxAllowPressure.Text != "")
                 {
@@ -243,7 +243,7 @@ namespace MelvaRo.Forms
 
         private void txt_MinReqPressure_TextChanged_1(object sender, EventArgs e)
         {
-            if (Convert.ToInt32(this.cboActuatorType.SelectedValue) == 100)
+            if (Convert.ToInt32(this.cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Custom)
             {
                 if (cboMinAirSupplyUom.Text != "psig" && txt_MinReqPressure.Text != "")
                 {
@@ -276,7 +276,7 @@ namespace MelvaRo.Forms
         private void txtMast_Leave(object sender, EventArgs e)
         {
             //****** Condition added for Mast-Less actuator type selection prompting
-            if (clsObjectClass.objclsActuator.IsMastLessAvailable == true && cboActuatorSize.DataSource == null && txtMast.Text != "" && Convert.ToInt32(cboActuatorType.SelectedValue) != 101 && Convert.ToInt32(cboActuatorType.SelectedValue) != 100)
+            if (clsObjectClass.objclsActuator.IsMastLessAvailable == true && cboActuatorSize.DataSource == null && txtMast.Text != "" && Convert.ToInt32(cboActuatorType.SelectedValue) != 101 && Convert.ToInt32(cboActuatorType.SelectedValue) != (int)clsActuator.e_ActType.Custom)
             {
                 // The message is shown once. The flag is then cleared so that leaving other fields
                 // does not repeat it until the flag is set again.
@@ -290,7 +290,7 @@ namespace MelvaRo.Forms
                 // warning appears on the next user edit instead.
                 if (!clmelvoLinVeriables.objclmelvoLinVariables.G_IsSavedDataLoading)
                 {
-                    if (System.Convert.ToInt32(this.cboActuatorType.SelectedValue) == 108 || System.Convert.ToInt32(this.cboActuatorType.SelectedValue) == 107)
+                    if (System.Convert.ToInt32(this.cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return || System.Convert.ToInt32(this.cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Double_Acting)
                     {
                         frmMsgBox.Show("Selected model is not in manufacturing range-Consult Factory .", frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
                         // The flag is cleared after the message so it shows only once.
@@ -307,7 +307,7 @@ namespace MelvaRo.Forms
             if (cboActuatorType.Enabled)
             {
                 //****** Condition added for Mast-Less actuator type selection prompting
-                if (clsObjectClass.objclsActuator.IsMastLessAvailable == true && cboActuatorSize.DataSource == null && Convert.ToInt32(cboActuatorType.SelectedValue) != 101 && Convert.ToInt32(cboActuatorType.SelectedValue) != 100)
+                if (clsObjectClass.objclsActuator.IsMastLessAvailable == true && cboActuatorSize.DataSource == null && Convert.ToInt32(cboActuatorType.SelectedValue) != 101 && Convert.ToInt32(cboActuatorType.SelectedValue) != (int)clsActuator.e_ActType.Custom)
                 {
                     frmMsgBox.Show("MAST value is less for the selected stem. Please select alternate stem material to select actuator .", frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
                     clsObjectClass.objclsActuator.IsMastLessAvailable = false;
@@ -317,7 +317,7 @@ namespace MelvaRo.Forms
                 {
                     if (!clmelvoLinVeriables.objclmelvoLinVariables.G_IsSavedDataLoading)
                     {
-                        if (System.Convert.ToInt32(this.cboActuatorType.SelectedValue) == 108 || System.Convert.ToInt32(this.cboActuatorType.SelectedValue) == 107)
+                        if (System.Convert.ToInt32(this.cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return || System.Convert.ToInt32(this.cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Double_Acting)
                         {
                             frmMsgBox.Show("Selected model is not in manufacturing range-Consult Factory .", frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
                             clsObjectClass.objclsActuator.IsNotInManufacturing = false;
@@ -347,7 +347,7 @@ namespace MelvaRo.Forms
             {
                 if (!clmelvoLinVeriables.objclmelvoLinVariables.G_IsSavedDataLoading)
                 {
-                    if (System.Convert.ToInt32(this.cboActuatorType.SelectedValue) == 108 || System.Convert.ToInt32(this.cboActuatorType.SelectedValue) == 107)
+                    if (System.Convert.ToInt32(this.cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return || System.Convert.ToInt32(this.cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Double_Acting)
                     {
                         frmMsgBox.Show("Selected model is not in manufacturing range-Consult Factory .", frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
                         clsObjectClass.objclsActuator.IsNotInManufacturing = false;
@@ -355,7 +355,7 @@ namespace MelvaRo.Forms
                 }
             }
             //****** Condition added for Mast-Less actuator type selection prompting
-            if (clsObjectClass.objclsActuator.IsMastLessAvailable == true && cboActuatorSize.DataSource == null && txtMast.Text != "" && Convert.ToInt32(cboActuatorType.SelectedValue) != 101 && Convert.ToInt32(cboActuatorType.SelectedValue) != 100)
+            if (clsObjectClass.objclsActuator.IsMastLessAvailable == true && cboActuatorSize.DataSource == null && txtMast.Text != "" && Convert.ToInt32(cboActuatorType.SelectedValue) != 101 && Convert.ToInt32(cboActuatorType.SelectedValue) != (int)clsActuator.e_ActType.Custom)
             {
                 frmMsgBox.Show("MAST value is less for the selected stem. Please select alternate stem material to select actuator .", frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
                 clsObjectClass.objclsActuator.IsMastLessAvailable = false;
@@ -386,7 +386,7 @@ namespace MelvaRo.Forms
                     txtAvailableAirSupply.Text = "0.";
                     txtAvailableAirSupply.SelectionStart = 2;
                 }
-                if ((Convert.ToInt32(cboActuatorType.SelectedValue) != 100))
+                if ((Convert.ToInt32(cboActuatorType.SelectedValue) != (int)clsActuator.e_ActType.Custom))
                 {
 
                     if (cboMinAirSupplyUom.Text != "psig" && txtAvailableAirSupply.Text != string.Empty)
@@ -409,7 +409,7 @@ namespace MelvaRo.Forms
                         {
                             dAviAirSup = 40;
                         }
-                        if (Convert.ToInt32(this.cboActuatorType.SelectedValue) == 107 || Convert.ToInt32(this.cboActuatorType.SelectedValue) == 108)
+                        if (Convert.ToInt32(this.cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Double_Acting || Convert.ToInt32(this.cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
                         {
                             if (dAviAirSup >= 150 && dAviAirSup <= 150.5)
                             {
@@ -431,7 +431,7 @@ namespace MelvaRo.Forms
                         {
                             dAviAirSup = 40;
                         }
-                        if (Convert.ToInt32(this.cboActuatorType.SelectedValue) == 107 || Convert.ToInt32(this.cboActuatorType.SelectedValue) == 108)
+                        if (Convert.ToInt32(this.cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Double_Acting || Convert.ToInt32(this.cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
                         {
                             if (dAviAirSup >= 150 && dAviAirSup <= 150.5)
                             {
@@ -447,7 +447,7 @@ namespace MelvaRo.Forms
                         }
                     }
 
-                    if (Convert.ToInt32(this.cboActuatorType.SelectedValue) == 107 || Convert.ToInt32(this.cboActuatorType.SelectedValue) == 108)
+                    if (Convert.ToInt32(this.cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Double_Acting || Convert.ToInt32(this.cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
                     {
                         // Types 107/108 size only within 40–150 psig, all others within 40–120.
                         // Outside that range the size list and message are left as they were.
@@ -489,7 +489,7 @@ namespace MelvaRo.Forms
                                 // An empty, unbound size list means no size gives enough torque,
                                 // so the status image is set to 0 and the message is shown. The
                                 // listed types never get this message.
-                                if (cboActuatorSize.DataSource == null && cboActuatorSize.Items.Count == 0 && cboActuatorType.SelectedValue != null && Convert.ToInt32(cboActuatorType.SelectedValue) != 101 && Convert.ToInt32(cboActuatorType.SelectedValue) != 100 && Convert.ToInt32(cboActuatorType.SelectedValue) != 112 && Convert.ToInt32(cboActuatorType.SelectedValue) != 111 && Convert.ToInt32(cboActuatorType.SelectedValue) != 110 && Convert.ToInt32(cboActuatorType.SelectedValue) != 109 && Convert.ToInt32(cboActuatorType.SelectedValue) != 113 && Convert.ToInt32(cboActuatorType.SelectedValue) != 114)
+                                if (cboActuatorSize.DataSource == null && cboActuatorSize.Items.Count == 0 && cboActuatorType.SelectedValue != null && Convert.ToInt32(cboActuatorType.SelectedValue) != 101 && Convert.ToInt32(cboActuatorType.SelectedValue) != (int)clsActuator.e_ActType.Custom && Convert.ToInt32(cboActuatorType.SelectedValue) != 112 && Convert.ToInt32(cboActuatorType.SelectedValue) != 111 && Convert.ToInt32(cboActuatorType.SelectedValue) != 110 && Convert.ToInt32(cboActuatorType.SelectedValue) != 109 && Convert.ToInt32(cboActuatorType.SelectedValue) != 113 && Convert.ToInt32(cboActuatorType.SelectedValue) != 114)
                                 {
                                     objMDI.SetImageStatus(MDIMain.EnumSetImageFor.Actuator, 0);
                                     lblMsgforsize.Visible = true;
@@ -592,7 +592,7 @@ namespace MelvaRo.Forms
                                 clsObjectClass.objclsActuator.PopActSize(ref this.cboActuatorSize, dSelectedTorque, this.dAviAirSup, this.cboActuatorType, this.cboActuatorModel, this.cboFailPosition, this.cboActBAvlTorqueElec);
                                 MDIMain objMDI = (MDIMain)ParentForm;
 
-                                if (cboActuatorSize.DataSource == null && cboActuatorSize.Items.Count == 0 && cboActuatorType.SelectedValue != null && Convert.ToInt32(cboActuatorType.SelectedValue) != 101 && Convert.ToInt32(cboActuatorType.SelectedValue) != 100 && Convert.ToInt32(cboActuatorType.SelectedValue) != 112 && Convert.ToInt32(cboActuatorType.SelectedValue) != 111 && Convert.ToInt32(cboActuatorType.SelectedValue) != 110 && Convert.ToInt32(cboActuatorType.SelectedValue) != 109 && Convert.ToInt32(cboActuatorType.SelectedValue) != 113 && Convert.ToInt32(cboActuatorType.SelectedValue) != 114)
+                                if (cboActuatorSize.DataSource == null && cboActuatorSize.Items.Count == 0 && cboActuatorType.SelectedValue != null && Convert.ToInt32(cboActuatorType.SelectedValue) != 101 && Convert.ToInt32(cboActuatorType.SelectedValue) != (int)clsActuator.e_ActType.Custom && Convert.ToInt32(cboActuatorType.SelectedValue) != 112 && Convert.ToInt32(cboActuatorType.SelectedValue) != 111 && Convert.ToInt32(cboActuatorType.SelectedValue) != 110 && Convert.ToInt32(cboActuatorType.SelectedValue) != 109 && Convert.ToInt32(cboActuatorType.SelectedValue) != 113 && Convert.ToInt32(cboActuatorType.SelectedValue) != 114)
                                 {
                                     objMDI.SetImageStatus(MDIMain.EnumSetImageFor.Actuator, 0);
                                     lblMsgforsize.Text = "* The " + sTorqueCaption + " exceeds  Available " + cboActuatorType.Text + " Actuator Torque. Please consult factory";
@@ -608,7 +608,7 @@ namespace MelvaRo.Forms
                     }
                 }
                 // Type 100 only stores the value in psig. No size list is rebuilt for it.
-                if (Convert.ToInt32(this.cboActuatorType.SelectedValue) == 100)
+                if (Convert.ToInt32(this.cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Custom)
                 {
                     Str = txtAvailableAirSupply.Text.Trim();
 

@@ -345,14 +345,14 @@ namespace MelvaRo.Forms
                 double m = System.Math.Round(dMaxAirSup);
                 int Actid = melvoLin.ValveConfigStore.Instance().ActTypeID;
                 bool bOnlyOneAirSupplyEmpty = (txtAvailableAirSupply.Text == string.Empty) != (txtMaxAirSupply.Text == string.Empty);
-                if (((c > 120.0 || c < 40.0 || m > 120.0 || m < 40.0 || c > m) && c != 0.0 && m != 0.0 && Actid != 107 && Actid != 108 && Actid != 100) || bOnlyOneAirSupplyEmpty)
+                if (((c > 120.0 || c < 40.0 || m > 120.0 || m < 40.0 || c > m) && c != 0.0 && m != 0.0 && Actid != (int)MelvaRo.Classes.clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Double_Acting && Actid != (int)MelvaRo.Classes.clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return && Actid != (int)MelvaRo.Classes.clsActuator.e_ActType.Custom) || bOnlyOneAirSupplyEmpty)
                 {
                     MelvaRo.Classes.clsObjectClass.objclmelvoLinVeriables.bIsLowerActSizeforScotchYoke = false;
                     txtAvailableAirSupply_Leave(this, null);
                     txtMaxAirSupply_Leave(this, null);
                     ((System.Windows.Forms.Control)docTabActPage).Focus();
                 }
-                else if ((c > 150 || c < 40 || m > 150 || m < 40 || c > m) && c != 0.0 && m != 0 && (Actid == 107 || Actid == 108 || Actid == 100))
+                else if ((c > 150 || c < 40 || m > 150 || m < 40 || c > m) && c != 0.0 && m != 0 && (Actid == (int)MelvaRo.Classes.clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Double_Acting || Actid == (int)MelvaRo.Classes.clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return || Actid == (int)MelvaRo.Classes.clsActuator.e_ActType.Custom))
                 {
                     MelvaRo.Classes.clsObjectClass.objclmelvoLinVeriables.bIsLowerActSizeforScotchYoke = false;
                     txtAvailableAirSupply_Leave(this, null);
@@ -392,14 +392,14 @@ namespace MelvaRo.Forms
                double m = System.Math.Round(dMaxAirSup);
                int Actid = melvoLin.ValveConfigStore.Instance().ActTypeID;
                bool bOnlyOneAirSupplyEmpty = (txtAvailableAirSupply.Text == string.Empty) != (txtMaxAirSupply.Text == string.Empty);
-               if (((c > 120.0 || c < 40.0 || m > 120.0 || m < 40.0 || c > m) && c != 0.0 && m != 0.0 && Actid != 107 && Actid != 108 && Actid != 100) || bOnlyOneAirSupplyEmpty)
+               if (((c > 120.0 || c < 40.0 || m > 120.0 || m < 40.0 || c > m) && c != 0.0 && m != 0.0 && Actid != (int)MelvaRo.Classes.clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Double_Acting && Actid != (int)MelvaRo.Classes.clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return && Actid != (int)MelvaRo.Classes.clsActuator.e_ActType.Custom) || bOnlyOneAirSupplyEmpty)
                {
                    MelvaRo.Classes.clsObjectClass.objclmelvoLinVeriables.bIsLowerActSizeforScotchYoke = false;
                    txtAvailableAirSupply_Leave(this, null);
                    txtMaxAirSupply_Leave(this, null);
                    ((System.Windows.Forms.Control)docTabActPage).Focus();
                }
-               else if ((c > 150 || c < 40 || m > 150 || m < 40 || c > m) && c != 0.0 && m != 0 && (Actid == 107 || Actid == 108 || Actid == 100))
+               else if ((c > 150 || c < 40 || m > 150 || m < 40 || c > m) && c != 0.0 && m != 0 && (Actid == (int)MelvaRo.Classes.clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Double_Acting || Actid == (int)MelvaRo.Classes.clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return || Actid == (int)MelvaRo.Classes.clsActuator.e_ActType.Custom))
                {
                    MelvaRo.Classes.clsObjectClass.objclmelvoLinVeriables.bIsLowerActSizeforScotchYoke = false;
                    txtAvailableAirSupply_Leave(this, null);

@@ -172,7 +172,7 @@ namespace MelvaRo.Forms
 
                                             if (clsObjectClass.objclsActuator.IsNotInManufacturing & melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_IsSavedDataLoading == false)
                                             {
-                                                if (Convert.ToInt32(cboActuatorType.SelectedValue) == 108 || Convert.ToInt32(cboActuatorType.SelectedValue) == 107)
+                                                if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return || Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Double_Acting)
                                                 {
                                                     frmMsgBox.Show("Selected model is not in manufacturing range-Consult Factory .", frmMsgBox.Buttons.OK, frmMsgBox.Icons.Info);
                                                     clsObjectClass.objclsActuator.IsNotInManufacturing = false;
@@ -314,14 +314,14 @@ namespace MelvaRo.Forms
                                                 }
                                             }
 
-                                            if (Convert.ToInt32(cboActuatorType.SelectedValue) == 104)
+                                            if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Electric)
                                             {
                                                 clsObjectClass.objclsActuator.PopActModel(ref this.cboActuatorModel, this.cboActuatorType);
                                                 clsObjectClass.objclsActuator.PopActAvlTorqueForElec(ref this.cboActBAvlTorqueElec, this.cboActuatorType, this.cboActuatorModel, dTorqueCondition, this.cboActTorqueUnit);
                                                 cboActuatorModel.SelectedIndex = FindInCombo1(cboActuatorModel, TempActModel, true);
                                                 cboActBAvlTorqueElec.SelectedIndex = FindInCombo1(cboActBAvlTorqueElec, TempActTorqueForElec, true);
                                             }
-                                            if (Convert.ToInt32(cboActuatorType.SelectedValue) == 107 || Convert.ToInt32(cboActuatorType.SelectedValue) == 108)
+                                            if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Double_Acting || Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
                                             {
                                                 RequiredTorqueWithSafetyFactorScotchYoke();
                                                 RequiredTorqueWithSafetyFactorScotchYokeUOMChange();
@@ -330,7 +330,7 @@ namespace MelvaRo.Forms
                                             {
                                                 dAviAirSup = 40;
                                             }
-                                            if (Convert.ToInt32(cboActuatorType.SelectedValue) == 107 || Convert.ToInt32(cboActuatorType.SelectedValue) == 108)
+                                            if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Double_Acting || Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
                                             {
                                                 if (dAviAirSup >= 150 && dAviAirSup <= 150.5)
                                                 {
@@ -344,7 +344,7 @@ namespace MelvaRo.Forms
                                                     dAviAirSup = 120;
                                                 }
                                             }
-                                            if (Convert.ToInt32(cboActuatorType.SelectedValue) == 107 || Convert.ToInt32(cboActuatorType.SelectedValue) == 108)
+                                            if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Double_Acting || Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
                                             {
                                                 clsObjectClass.objclmelvoLinVeriables.bIsLowerActSizeforScotchYoke = false;
                                                 setSYSpringReturnValue();
@@ -686,19 +686,19 @@ namespace MelvaRo.Forms
                                                     strTorqueStatus = "Required Valve Torque";
                                                 }
                                             }
-                                            if (Convert.ToInt32(cboActuatorType.SelectedValue) == 104)
+                                            if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Electric)
                                             {
                                                 clsObjectClass.objclsActuator.PopActModel(ref this.cboActuatorModel, this.cboActuatorType);
                                                 clsObjectClass.objclsActuator.PopActAvlTorqueForElec(ref this.cboActBAvlTorqueElec, this.cboActuatorType, this.cboActuatorModel, dTorqueCondition, this.cboActTorqueUnit);
                                                 cboActuatorModel.SelectedIndex = FindInCombo1(cboActuatorModel, TempActModel, true);
                                                 cboActBAvlTorqueElec.SelectedIndex = FindInCombo1(cboActBAvlTorqueElec, TempActTorqueForElec, true);
                                             }
-                                            if (Convert.ToInt32(cboActuatorType.SelectedValue) == 107 || Convert.ToInt32(cboActuatorType.SelectedValue) == 108)
+                                            if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Double_Acting || Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
                                             {
                                                 RequiredTorqueWithSafetyFactorScotchYoke();
                                                 RequiredTorqueWithSafetyFactorScotchYokeUOMChange();
                                             }
-                                            if (Convert.ToInt32(cboActuatorType.SelectedValue) == 105 || Convert.ToInt32(cboActuatorType.SelectedValue) == 106)
+                                            if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Rack_Pinion_Pnuematic_Double_Acting || Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Rack_Pinion_Pnuematic_Spring_Return)
                                             {
                                                 RequiredTorqueWithSafetyFactorRP();
                                                 RequiredTorqueWithSafetyFactorRPUOMChange();
@@ -707,7 +707,7 @@ namespace MelvaRo.Forms
                                             {
                                                 dAviAirSup = 40;
                                             }
-                                            if (Convert.ToInt32(cboActuatorType.SelectedValue) == 107 || Convert.ToInt32(cboActuatorType.SelectedValue) == 108)
+                                            if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Double_Acting || Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
                                             {
                                                 if (dAviAirSup >= 150 && dAviAirSup <= 150.5)
                                                 {
@@ -721,7 +721,7 @@ namespace MelvaRo.Forms
                                                     dAviAirSup = 120;
                                                 }
                                             }
-                                            if (Convert.ToInt32(cboActuatorType.SelectedValue) == 107 || Convert.ToInt32(cboActuatorType.SelectedValue) == 108)
+                                            if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Double_Acting || Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
                                             {
                                                 clsObjectClass.objclmelvoLinVeriables.bIsLowerActSizeforScotchYoke = false;
                                                 setSYSpringReturnValue();
@@ -923,14 +923,14 @@ namespace MelvaRo.Forms
                                                         strTorqueStatus = "Required Valve Torque";
                                                     }
                                                 }
-                                                if (Convert.ToInt32(cboActuatorType.SelectedValue) == 104)
+                                                if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Electric)
                                                 {
                                                     clsObjectClass.objclsActuator.PopActModel(ref this.cboActuatorModel, this.cboActuatorType);
                                                     clsObjectClass.objclsActuator.PopActAvlTorqueForElec(ref this.cboActBAvlTorqueElec, this.cboActuatorType, this.cboActuatorModel, dTorqueCondition, this.cboActTorqueUnit);
                                                     cboActuatorModel.SelectedIndex = FindInCombo1(cboActuatorModel, TempActModel, true);
                                                     cboActBAvlTorqueElec.SelectedIndex = FindInCombo1(cboActBAvlTorqueElec, TempActTorqueForElec, true);
                                                 }
-                                                if (Convert.ToInt32(cboActuatorType.SelectedValue) == 107 || Convert.ToInt32(cboActuatorType.SelectedValue) == 108)
+                                                if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Double_Acting || Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
                                                 {
                                                     RequiredTorqueWithSafetyFactorScotchYoke();
                                                     RequiredTorqueWithSafetyFactorScotchYokeUOMChange();
@@ -939,7 +939,7 @@ namespace MelvaRo.Forms
                                                 {
                                                     dAviAirSup = 40;
                                                 }
-                                                if (Convert.ToInt32(cboActuatorType.SelectedValue) == 107 || Convert.ToInt32(cboActuatorType.SelectedValue) == 108)
+                                                if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Double_Acting || Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
                                                 {
                                                     if (dAviAirSup >= 150 && dAviAirSup <= 150.5)
                                                     {
@@ -953,7 +953,7 @@ namespace MelvaRo.Forms
                                                         dAviAirSup = 120;
                                                     }
                                                 }
-                                                if (Convert.ToInt32(cboActuatorType.SelectedValue) == 107 || Convert.ToInt32(cboActuatorType.SelectedValue) == 108)
+                                                if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Double_Acting || Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
                                                 {
                                                     clsObjectClass.objclmelvoLinVeriables.bIsLowerActSizeforScotchYoke = false;
                                                     setSYSpringReturnValue();

@@ -483,9 +483,9 @@ namespace MelvaRo.Forms
                 // The checks below run only when some selection is still the custom value 100, the
                 // valve torque is blank, or the dynamic torque is blank. Otherwise control falls
                 // through to the final return true.
-                if (!(melvoLin.ValveConfigStore.Instance().ActTypeID != 100 && melvoLin.ValveConfigStore.Instance().ActActuatorManufacturerID != 100 && melvoLin.ValveConfigStore.Instance().ActSupplyVoltage != 100 && !(txtValveTorque.Text == string.Empty)) || txtDynamicTorque.Text == string.Empty)
+                if (!(melvoLin.ValveConfigStore.Instance().ActTypeID != (int)clsActuator.e_ActType.Custom && melvoLin.ValveConfigStore.Instance().ActActuatorManufacturerID != 100 && melvoLin.ValveConfigStore.Instance().ActSupplyVoltage != 100 && !(txtValveTorque.Text == string.Empty)) || txtDynamicTorque.Text == string.Empty)
                 {
-                    if (melvoLin.ValveConfigStore.Instance().ActTypeID == 100 && txtCustumActType.Text.Trim() == string.Empty)
+                    if (melvoLin.ValveConfigStore.Instance().ActTypeID == (int)clsActuator.e_ActType.Custom && txtCustumActType.Text.Trim() == string.Empty)
                     {
                         return false;
                     }
@@ -508,7 +508,7 @@ namespace MelvaRo.Forms
                         // Type 100 is the custom actuator. Its free-text pressure, fail-position,
                         // model, size, orientation and override boxes become required whenever
                         // they are enabled.
-                        if (melvoLin.ValveConfigStore.Instance().ActTypeID == 100)
+                        if (melvoLin.ValveConfigStore.Instance().ActTypeID == (int)clsActuator.e_ActType.Custom)
                         {
                             if (txtAvailableAirSupply.Text.Trim() == string.Empty && txtAvailableAirSupply.Enabled)
                             {

@@ -449,7 +449,7 @@ namespace MelvaRo.Forms
                 {
                     if (cboActuatorType.SelectedValue != null)
                     {
-                        if (Convert.ToInt32(cboActuatorType.SelectedValue) == 105 || Convert.ToInt32(cboActuatorType.SelectedValue) == 106)
+                        if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Rack_Pinion_Pnuematic_Double_Acting || Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Rack_Pinion_Pnuematic_Spring_Return)
                         {
                             if (!string.IsNullOrEmpty(txtRPBTOReqTorqueWithSF.Text) && !string.IsNullOrEmpty(txtRPBTOAvailActTorque.Text))
                             {
@@ -486,7 +486,7 @@ namespace MelvaRo.Forms
                     }
                     if (cboActuatorType.SelectedValue != null)
                     {
-                        if (Convert.ToInt32(cboActuatorType.SelectedValue) == 107 || Convert.ToInt32(cboActuatorType.SelectedValue) == 108)
+                        if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Double_Acting || Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
                         {
                             if (!string.IsNullOrEmpty(txtBTOReqTorqueWithSF.Text) && !string.IsNullOrEmpty(txtBTOAvailActTorque.Text))
                             {
@@ -549,7 +549,7 @@ namespace MelvaRo.Forms
                     // merged into the opening-side box. The lower available running torque is
                     // shown, along with its safety factor, and the closing-side boxes are hidden.
                     // cboRPDisplay must have a selection, or SelectedItem.ToString() throws.
-                    if (cboRPDisplay.SelectedItem.ToString() == "3 Values" && Convert.ToInt32(cboActuatorType.SelectedValue) == 106)
+                    if (cboRPDisplay.SelectedItem.ToString() == "3 Values" && Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Rack_Pinion_Pnuematic_Spring_Return)
                     {
                         // Example: RTO 300 and RTC 260 leave 260 and the RTC safety factor in the
                         // RTO boxes.
@@ -580,7 +580,7 @@ namespace MelvaRo.Forms
                 }
                 // Type 106 disables the spring-count choice. This runs even when the safety-factor
                 // boxes were skipped above.
-                if (Convert.ToInt32(cboActuatorType.SelectedValue) == 106)
+                if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Rack_Pinion_Pnuematic_Spring_Return)
                 {
                     cboNoOfSpring.Enabled = false;
                 }

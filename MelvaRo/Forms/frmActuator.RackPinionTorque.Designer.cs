@@ -1,4 +1,5 @@
 using System;
+using MelvaRo.Classes;
 
 namespace MelvaRo.Forms
 {
@@ -19,7 +20,7 @@ namespace MelvaRo.Forms
                 if (dtAvilableTorqueSY.Rows.Count > 0)
                 {
                     #region "DOUBLE - ACTING - RACK AND PINION"
-                    if (System.Convert.ToInt32(cboActuatorType.SelectedValue) == 106 && System.Convert.ToInt32(cboFailPosition.SelectedValue) == 102)
+                    if (System.Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Rack_Pinion_Pnuematic_Spring_Return && System.Convert.ToInt32(cboFailPosition.SelectedValue) == 102)
                     {
                         dBTOAvailActTorque = System.Convert.ToDouble(System.Convert.ToDouble(dtAvilableTorqueSY.Rows[(dtAvilableTorqueSY.Rows.Count - 1)][0]).ToString());
                         dETOAvailActTorque = System.Convert.ToDouble(System.Convert.ToDouble(dtAvilableTorqueSY.Rows[(dtAvilableTorqueSY.Rows.Count - 1)][1]).ToString());
@@ -30,7 +31,7 @@ namespace MelvaRo.Forms
                         dRTCAvailActTorque = (dBTCAvailActTorque + dETCAvailActTorque) / 2.0d;
                         dRTOAvailActTorque = (dBTOAvailActTorque + dETOAvailActTorque) / 2.0d;
                     }
-                    else if (System.Convert.ToInt32(cboActuatorType.SelectedValue) == 106 && System.Convert.ToInt32(cboFailPosition.SelectedValue) == 101)
+                    else if (System.Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Rack_Pinion_Pnuematic_Spring_Return && System.Convert.ToInt32(cboFailPosition.SelectedValue) == 101)
                     {
                         dBTOAvailActTorque = System.Convert.ToDouble(System.Convert.ToDouble(dtAvilableTorqueSY.Rows[(dtAvilableTorqueSY.Rows.Count - 1)][2]).ToString());
                         dETOAvailActTorque = System.Convert.ToDouble(System.Convert.ToDouble(dtAvilableTorqueSY.Rows[(dtAvilableTorqueSY.Rows.Count - 1)][3]).ToString());
@@ -43,7 +44,7 @@ namespace MelvaRo.Forms
                     }
                     #endregion
                     #region "SINGLE - ACTING - RACK AND PINION"
-                    else if (System.Convert.ToInt32(cboActuatorType.SelectedValue) == 105)
+                    else if (System.Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Rack_Pinion_Pnuematic_Double_Acting)
                     {
                         dBTOAvailActTorque = System.Convert.ToDouble(dtAvilableTorqueSY.Rows[0]["Torque"]);
                         dRTOAvailActTorque = System.Convert.ToDouble(dtAvilableTorqueSY.Rows[0]["Torque"]);
@@ -58,7 +59,7 @@ namespace MelvaRo.Forms
                 }
 
                 #region "Pneumatic"
-                if (System.Convert.ToInt32(cboActuatorType.SelectedValue) == 105)
+                if (System.Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Rack_Pinion_Pnuematic_Double_Acting)
                 {
                     lblRPBTOAvlTqr.Text = "Pneumatic Start";
                     lblRPETOAvlTrq.Text = "Pneumatic End";
@@ -84,7 +85,7 @@ namespace MelvaRo.Forms
                 }
                 #endregion
 
-                if (System.Convert.ToInt32(cboActuatorType.SelectedValue) == 106 && System.Convert.ToInt32(cboFailPosition.SelectedValue) == 102)
+                if (System.Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Rack_Pinion_Pnuematic_Spring_Return && System.Convert.ToInt32(cboFailPosition.SelectedValue) == 102)
                 {
                     lblRPBTOAvlTqr.Text = "Pneumatic Start";
                     if (cboRPDisplay.SelectedItem.ToString() == "3 Values")
@@ -99,7 +100,7 @@ namespace MelvaRo.Forms
                         lblRPRTCAvlTrq.Text = "Spring Min";
                     lblRPETCAvlTrq.Text = "Spring End";
                 }
-                else if (System.Convert.ToInt32(cboActuatorType.SelectedValue) == 106 && System.Convert.ToInt32(cboFailPosition.SelectedValue) == 101)
+                else if (System.Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Rack_Pinion_Pnuematic_Spring_Return && System.Convert.ToInt32(cboFailPosition.SelectedValue) == 101)
                 {
                     lblRPBTOAvlTqr.Text = "Spring Start";
                     if (cboRPDisplay.SelectedItem.ToString() == "3 Values")
@@ -128,7 +129,7 @@ namespace MelvaRo.Forms
                 #region "RAKC AND PINION - DOUBLE ACTING"
 
                 //Type 106					
-                if (System.Convert.ToInt32(cboActuatorType.SelectedValue) == 106)
+                if (System.Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Rack_Pinion_Pnuematic_Spring_Return)
                 {
                     if (System.Convert.ToInt32(cboFailPosition.SelectedValue) == 102 || System.Convert.ToInt32(cboFailPosition.SelectedValue) == 101)
                     {

@@ -65,7 +65,7 @@ namespace MelvaRo.Forms
                 if ((clsObjectClass.objclsActuator.IsMastLessAvailable == true) && (cboActuatorSize.DataSource == null))
                 {
                     // Types 100 and 101 are left out of the mast-less warning.
-                    if (Convert.ToInt32(cboActuatorType.SelectedValue) != 101 && Convert.ToInt32(cboActuatorType.SelectedValue) != 100)
+                    if (Convert.ToInt32(cboActuatorType.SelectedValue) != 101 && Convert.ToInt32(cboActuatorType.SelectedValue) != (int)clsActuator.e_ActType.Custom)
                     {
                         if ((txtMast.Text != "0") && (txtMast.Text != ""))
                         {
@@ -126,7 +126,7 @@ namespace MelvaRo.Forms
         {
             try
             {
-                if (melvoLin.ValveConfigStore.Instance().ActTypeID == 100)
+                if (melvoLin.ValveConfigStore.Instance().ActTypeID == (int)clsActuator.e_ActType.Custom)
                 {
                     // For torque unit 102, the entry is converted through ConvertStemThrust before
                     // it is stored. An empty box counts as 0 in the plain branch.
@@ -418,19 +418,19 @@ namespace MelvaRo.Forms
                 }
 
                 // Type 104 fills its available-torque list first, from the chosen torque.
-                if (Convert.ToInt32(cboActuatorType.SelectedValue) == 104)
+                if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Electric)
                 {
                     clsObjectClass.objclsActuator.PopActAvlTorqueForElec(ref cboActBAvlTorqueElec, cboActuatorType, cboActuatorModel, dTorque, cboActTorqueUnit);
                 }
                 // Types 107 and 108 are sized from the six stage torques rather than one torque.
                 // Those stage values and their unit conversion must be rebuilt before
                 // PopActSizeScotchYoke reads the SY... values.
-                if (Convert.ToInt32(cboActuatorType.SelectedValue) == 107 || Convert.ToInt32(cboActuatorType.SelectedValue) == 108)
+                if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Double_Acting || Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
                 {
                     RequiredTorqueWithSafetyFactorScotchYoke();
                     RequiredTorqueWithSafetyFactorScotchYokeUOMChange();
                 }
-                if (Convert.ToInt32(cboActuatorType.SelectedValue) == 107 || Convert.ToInt32(cboActuatorType.SelectedValue) == 108)
+                if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Double_Acting || Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
                 {
                     clsObjectClass.objclmelvoLinVeriables.bIsLowerActSizeforScotchYoke = false;
                     setSYSpringReturnValue();
@@ -455,7 +455,7 @@ namespace MelvaRo.Forms
                 // An empty size list means no actuator meets the torque. The warning is shown only
                 // for types outside 100, 101 and 109 to 114, and a null type never gets the
                 // warning.
-                if (cboActuatorSize.DataSource == null && cboActuatorSize.Items.Count == 0   &&  cboActuatorType.SelectedValue != null && Convert.ToInt32(cboActuatorType.SelectedValue) != 101 && Convert.ToInt32(cboActuatorType.SelectedValue) != 100 && 
+                if (cboActuatorSize.DataSource == null && cboActuatorSize.Items.Count == 0   &&  cboActuatorType.SelectedValue != null && Convert.ToInt32(cboActuatorType.SelectedValue) != 101 && Convert.ToInt32(cboActuatorType.SelectedValue) != (int)clsActuator.e_ActType.Custom && 
                     Convert.ToInt32(cboActuatorType.SelectedValue) != 112 && Convert.ToInt32(cboActuatorType.SelectedValue) != 111 && Convert.ToInt32(cboActuatorType.SelectedValue) != 110 && Convert.ToInt32(cboActuatorType.SelectedValue) != 109 && Convert.ToInt32(cboActuatorType.SelectedValue) != 113 && Convert.ToInt32(cboActuatorType.SelectedValue) != 114)
                 {
                     objMDIMain.SetImageStatus(MDIMain.EnumSetImageFor.Actuator, 0);

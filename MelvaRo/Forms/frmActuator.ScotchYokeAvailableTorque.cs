@@ -5,6 +5,7 @@ using C1.Win.C1FlexGrid;
 using melvoLin;
 using System.Data.SqlClient;
 using C1.Win.C1TrueDBGrid;
+using MelvaRo.Classes;
 
 namespace MelvaRo.Forms
 {
@@ -35,7 +36,7 @@ namespace MelvaRo.Forms
                     // RTO box ends up holding the smaller of the two run torques, and its safety
                     // factor is taken from the RTC side when RTC is smaller. Any exception from
                     // SelectedItem being null is caught below.
-                    if (cmbValues.SelectedItem.ToString() == "3 Values" && Convert.ToInt32(cboActuatorType.SelectedValue) == 108)
+                    if (cmbValues.SelectedItem.ToString() == "3 Values" && Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
                     {
                         // This compares the displayed text values, not the d* fields. It therefore
                         // depends on the torque boxes having been filled in the current unit
@@ -92,7 +93,7 @@ namespace MelvaRo.Forms
                 {
                     // The 101 and 102 cylinder counts load the same first and second pneumatic
                     // values.
-                    if (Convert.ToInt32(cboActuatorType.SelectedValue) == 107 && Convert.ToInt32(cboActNoOfCylinders.SelectedValue) == 101)
+                    if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Double_Acting && Convert.ToInt32(cboActNoOfCylinders.SelectedValue) == 101)
                     {
                         dBTOAvailActTorque = Math.Round(clmelvoLinVeriables.SYPneuStart);
                         dRTOAvailActTorque = Math.Round(clmelvoLinVeriables.SYPneuMin);
@@ -102,7 +103,7 @@ namespace MelvaRo.Forms
                         dRTCAvailActTorque = Math.Round(clmelvoLinVeriables.SYPneuMin2);
                         dETCAvailActTorque = Math.Round(clmelvoLinVeriables.SYPneuEnd2);
                     }
-                    else if (Convert.ToInt32(cboActuatorType.SelectedValue) == 107 && Convert.ToInt32(cboActNoOfCylinders.SelectedValue) == 102)
+                    else if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Double_Acting && Convert.ToInt32(cboActNoOfCylinders.SelectedValue) == 102)
                     {
                         dBTOAvailActTorque = Math.Round(clmelvoLinVeriables.SYPneuStart);
                         dRTOAvailActTorque = Math.Round(clmelvoLinVeriables.SYPneuMin);
@@ -112,7 +113,7 @@ namespace MelvaRo.Forms
                         dRTCAvailActTorque = Math.Round(clmelvoLinVeriables.SYPneuMin2);
                         dETCAvailActTorque = Math.Round(clmelvoLinVeriables.SYPneuEnd2);
                     }
-                    else if (Convert.ToInt32(cboActuatorType.SelectedValue) == 108 && Convert.ToInt32(cboFailPosition.SelectedValue) == 102)
+                    else if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return && Convert.ToInt32(cboFailPosition.SelectedValue) == 102)
                     {
                         dBTOAvailActTorque = Math.Round(clmelvoLinVeriables.SYPneuStart);
                         dRTOAvailActTorque = Math.Round(clmelvoLinVeriables.SYPneuMin);
@@ -122,7 +123,7 @@ namespace MelvaRo.Forms
                         dRTCAvailActTorque = Math.Round(clmelvoLinVeriables.SYSpringMin);
                         dETCAvailActTorque = Math.Round(clmelvoLinVeriables.SYSpringEnd);
                     }
-                    else if (Convert.ToInt32(cboActuatorType.SelectedValue) == 108 && Convert.ToInt32(cboFailPosition.SelectedValue) == 101)
+                    else if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return && Convert.ToInt32(cboFailPosition.SelectedValue) == 101)
                     {
                         dBTOAvailActTorque = Math.Round(clmelvoLinVeriables.SYSpringStart);
                         dRTOAvailActTorque = Math.Round(clmelvoLinVeriables.SYSpringMin);
@@ -136,7 +137,7 @@ namespace MelvaRo.Forms
                 #endregion
                 // The labels depend only on the combo selections, not on whether the table had
                 // rows.
-                if (Convert.ToInt32(cboActuatorType.SelectedValue) == 107)
+                if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Double_Acting)
                 {
                     lblBTOAvlTqr.Text = "Pneumatic Start";
                     lblETOAvlTrq.Text = "Pneumatic End";
@@ -158,7 +159,7 @@ namespace MelvaRo.Forms
                     lblBTCAvlTrq.Text = "Pneumatic Start2";
                     lblRTCAvlTrq.Text = "Pneumatic Min2";
                 }
-                else if (Convert.ToInt32(cboActuatorType.SelectedValue) == 108 && Convert.ToInt32(cboFailPosition.SelectedValue) == 102)
+                else if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return && Convert.ToInt32(cboFailPosition.SelectedValue) == 102)
                 {
                     lblBTOAvlTqr.Text = "Pneumatic Start";
                     if (cmbValues.SelectedItem.ToString() == "3 Values")
@@ -173,7 +174,7 @@ namespace MelvaRo.Forms
                         lblRTCAvlTrq.Text = "Spring Min";
                     lblETCAvlTrq.Text = "Spring End";
                 }
-                else if (Convert.ToInt32(cboActuatorType.SelectedValue) == 108 && Convert.ToInt32(cboFailPosition.SelectedValue) == 101)
+                else if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return && Convert.ToInt32(cboFailPosition.SelectedValue) == 101)
                 {
                     lblBTOAvlTqr.Text = "Spring Start";
                     if (cmbValues.SelectedItem.ToString() == "3 Values")
@@ -203,7 +204,7 @@ namespace MelvaRo.Forms
             {
                 // For type 108, the torques are only shown when the fail position is 101 or 102.
                 // Any other fail position leaves the boxes unchanged.
-                if (Convert.ToInt32(cboActuatorType.SelectedValue) == 108)
+                if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
                 {
                     if (Convert.ToInt32(cboFailPosition.SelectedValue) == 102 || Convert.ToInt32(cboFailPosition.SelectedValue) == 101)
                     {

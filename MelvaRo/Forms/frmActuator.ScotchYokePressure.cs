@@ -43,7 +43,7 @@ namespace MelvaRo.Forms
                 {
                     if (!String.IsNullOrEmpty(cboActuatorSize.Text))
                     {
-                        if (Convert.ToInt32(cboActuatorType.SelectedValue) == 107) // Spring Return
+                        if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Double_Acting) // Spring Return
                         {
                             double dActAvailableAirSupply = 0;
                             // Ratio of entered supply to MOP, scaled by 1.05. The test below is
@@ -153,7 +153,7 @@ namespace MelvaRo.Forms
                                 }
                             }
                         }
-                        else if (Convert.ToInt32(cboActuatorType.SelectedValue) == 108 && Convert.ToInt32(cboFailPosition.SelectedValue) == 101) // Double Acting
+                        else if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return && Convert.ToInt32(cboFailPosition.SelectedValue) == 101) // Double Acting
                         {
                             // Double acting uses the BTO available to BTO required ratio as the
                             // dynamic factor. Both bounds are computed at position 0, not 90.
@@ -359,7 +359,7 @@ namespace MelvaRo.Forms
 
             // 107 is spring return and 108 is double acting. Only these two rebuild the size list
             // and torques for the new cylinder count.
-            if (Convert.ToInt32(cboActuatorType.SelectedValue) == 107 || Convert.ToInt32(cboActuatorType.SelectedValue) == 108)
+            if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Double_Acting || Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
             {
                 clsObjectClass.objclmelvoLinVeriables.bIsLowerActSizeforScotchYoke = false;
                 setSYSpringReturnValue();
@@ -397,7 +397,7 @@ namespace MelvaRo.Forms
                 MDIMain mdi = (MDIMain)ParentForm;
                 // An empty size list for types other than those listed means no actuator can
                 // supply the torque. The status image is then set to 0.
-                if (cboActuatorSize.DataSource == null && cboActuatorSize.Items.Count == 0 && cboActuatorType.SelectedValue != null && Convert.ToInt32(cboActuatorType.SelectedValue) != 101 && Convert.ToInt32(cboActuatorType.SelectedValue) != 100 && Convert.ToInt32(cboActuatorType.SelectedValue) != 112 && Convert.ToInt32(cboActuatorType.SelectedValue) != 111 && Convert.ToInt32(cboActuatorType.SelectedValue) != 110 && Convert.ToInt32(cboActuatorType.SelectedValue) != 109 && Convert.ToInt32(cboActuatorType.SelectedValue) != 113 && Convert.ToInt32(cboActuatorType.SelectedValue) != 114)
+                if (cboActuatorSize.DataSource == null && cboActuatorSize.Items.Count == 0 && cboActuatorType.SelectedValue != null && Convert.ToInt32(cboActuatorType.SelectedValue) != 101 && Convert.ToInt32(cboActuatorType.SelectedValue) != (int)clsActuator.e_ActType.Custom && Convert.ToInt32(cboActuatorType.SelectedValue) != 112 && Convert.ToInt32(cboActuatorType.SelectedValue) != 111 && Convert.ToInt32(cboActuatorType.SelectedValue) != 110 && Convert.ToInt32(cboActuatorType.SelectedValue) != 109 && Convert.ToInt32(cboActuatorType.SelectedValue) != 113 && Convert.ToInt32(cboActuatorType.SelectedValue) != 114)
                 {
                     mdi.SetImageStatus(MDIMain.EnumSetImageFor.Actuator, 0);
                     lblMsgforsize.Visible = true;
@@ -418,7 +418,7 @@ namespace MelvaRo.Forms
                 // configuration, so reloading the saved choice stays quiet.
                 if (!(melvoLin.ValveConfigStore.Instance().ActNoOfCylindersID == Convert.ToInt32(cboActNoOfCylinders.SelectedValue)))
                 {
-                    if (clsObjectClass.objclsActuator.IsMastLessAvailable && cboActuatorSize.DataSource == null && Convert.ToInt32(cboActuatorType.SelectedValue) != 101 && Convert.ToInt32(cboActuatorType.SelectedValue) != 100)
+                    if (clsObjectClass.objclsActuator.IsMastLessAvailable && cboActuatorSize.DataSource == null && Convert.ToInt32(cboActuatorType.SelectedValue) != 101 && Convert.ToInt32(cboActuatorType.SelectedValue) != (int)clsActuator.e_ActType.Custom)
                     {
                         frmMsgBox.Show("MAST value is less for the selected stem. Please select alternate stem material to select actuator .", frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
                         clsObjectClass.objclsActuator.IsMastLessAvailable = false;
@@ -427,7 +427,7 @@ namespace MelvaRo.Forms
                 }
                 if (clsObjectClass.objclsActuator.IsNotInManufacturing && !melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_IsSavedDataLoading)
                 {
-                    if (Convert.ToInt32(cboActuatorType.SelectedValue) == 108 || Convert.ToInt32(cboActuatorType.SelectedValue) == 107)
+                    if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return || Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Double_Acting)
                     {
                         frmMsgBox.Show("Selected model is not in manufacturing range-Consult Factory .", frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
                         clsObjectClass.objclsActuator.IsNotInManufacturing = false;
@@ -465,7 +465,7 @@ namespace MelvaRo.Forms
 
 
 
-            if (Convert.ToInt32(cboActuatorType.SelectedValue) == 107 || Convert.ToInt32(cboActuatorType.SelectedValue) == 108)
+            if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Double_Acting || Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
             {
                 // A yoke change also changes the required torques, so these are recomputed before
                 // the sizes are repopulated.
@@ -528,7 +528,7 @@ namespace MelvaRo.Forms
                 }
 
                 MDIMain mdi = (MDIMain)ParentForm;
-                if (cboActuatorSize.DataSource == null && cboActuatorSize.Items.Count == 0 && cboActuatorType.SelectedValue != null && Convert.ToInt32(cboActuatorType.SelectedValue) != 101 && Convert.ToInt32(cboActuatorType.SelectedValue) != 100 && Convert.ToInt32(cboActuatorType.SelectedValue) != 112 && Convert.ToInt32(cboActuatorType.SelectedValue) != 111 && Convert.ToInt32(cboActuatorType.SelectedValue) != 110 && Convert.ToInt32(cboActuatorType.SelectedValue) != 109 && Convert.ToInt32(cboActuatorType.SelectedValue) != 113 && Convert.ToInt32(cboActuatorType.SelectedValue) != 114)
+                if (cboActuatorSize.DataSource == null && cboActuatorSize.Items.Count == 0 && cboActuatorType.SelectedValue != null && Convert.ToInt32(cboActuatorType.SelectedValue) != 101 && Convert.ToInt32(cboActuatorType.SelectedValue) != (int)clsActuator.e_ActType.Custom && Convert.ToInt32(cboActuatorType.SelectedValue) != 112 && Convert.ToInt32(cboActuatorType.SelectedValue) != 111 && Convert.ToInt32(cboActuatorType.SelectedValue) != 110 && Convert.ToInt32(cboActuatorType.SelectedValue) != 109 && Convert.ToInt32(cboActuatorType.SelectedValue) != 113 && Convert.ToInt32(cboActuatorType.SelectedValue) != 114)
                 {
                     mdi.SetImageStatus(MDIMain.EnumSetImageFor.Actuator, 0);
                     lblMsgforsize.Visible = true;
@@ -560,7 +560,7 @@ namespace MelvaRo.Forms
                 }
                 if (clsObjectClass.objclsActuator.IsNotInManufacturing && !melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_IsSavedDataLoading)
                 {
-                    if (Convert.ToInt32(cboActuatorType.SelectedValue) == 108 || Convert.ToInt32(cboActuatorType.SelectedValue) == 107)
+                    if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return || Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Double_Acting)
                     {
                         frmMsgBox.Show("Selected model is not in manufacturing range-Consult Factory .", frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
                         clsObjectClass.objclsActuator.IsNotInManufacturing = false;

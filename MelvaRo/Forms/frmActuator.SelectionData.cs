@@ -291,7 +291,7 @@ namespace MelvaRo.Forms
         /// </summary>
         public void SetTextValueToCombo(ref System.Windows.Forms.ComboBox cmbBox, ref System.Windows.Forms.TextBox txtBox)
         {
-            if (Convert.ToInt32(cboActuatorType.SelectedValue) == 100)
+            if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Custom)
             {
                 txtBox.BackColor = Color.FromArgb(255, 215, 150);
                 txtBox.Text = "";

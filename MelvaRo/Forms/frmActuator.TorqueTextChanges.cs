@@ -94,7 +94,7 @@ namespace MelvaRo.Forms
                         }
                     }
 
-                    if (Convert.ToInt32(cboActuatorType.SelectedValue) == 104)
+                    if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Electric)
                     {
                         clsObjectClass.objclsActuator.PopActAvlTorqueForElec(ref cboActBAvlTorqueElec, cboActuatorType, cboActuatorModel, dTrqSF, cboActTorqueUnit);
                     }
@@ -102,7 +102,7 @@ namespace MelvaRo.Forms
                     // For types 107 and 108, the required torques are rebuilt and converted to the
                     // chosen unit before sizes are filled, because the size list and available
                     // torques are read from those values.
-                    if (Convert.ToInt32(cboActuatorType.SelectedValue) == 107 || Convert.ToInt32(cboActuatorType.SelectedValue) == 108)
+                    if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Double_Acting || Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
                     {
                         RequiredTorqueWithSafetyFactorScotchYoke();
                         RequiredTorqueWithSafetyFactorScotchYokeUOMChange();
@@ -252,14 +252,14 @@ namespace MelvaRo.Forms
                     if (txtSafetyFactor.Text.EndsWith(".")) { }
                     else dSafetyFactor = Convert.ToDouble(txtSafetyFactor.Text);
 
-                    if (Convert.ToInt32(cboActuatorType.SelectedValue) == 107 || Convert.ToInt32(cboActuatorType.SelectedValue) == 108)
+                    if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Double_Acting || Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
                     {
                         RequiredTorqueWithSafetyFactorScotchYoke();
                         RequiredTorqueWithSafetyFactorScotchYokeUOMChange();
                     }
                     if (ValveConfigStore.Instance().ValveSeriesID == 230)
                     {
-                        if (Convert.ToInt32(cboActuatorType.SelectedValue) == 105 || Convert.ToInt32(cboActuatorType.SelectedValue) == 106)
+                        if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Rack_Pinion_Pnuematic_Double_Acting || Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Rack_Pinion_Pnuematic_Spring_Return)
                         {
                             RequiredTorqueWithSafetyFactorRP();
                             RequiredTorqueWithSafetyFactorRPUOMChange();
@@ -350,7 +350,7 @@ namespace MelvaRo.Forms
 
                     // Types 107 and 108 refill sizes and available torques here, then recalculate
                     // actuator pressure, so all of them follow the new factor.
-                    if (Convert.ToInt32(cboActuatorType.SelectedValue) == 107 || Convert.ToInt32(cboActuatorType.SelectedValue) == 108)
+                    if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Double_Acting || Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
                     {
                         clsObjectClass.objclmelvoLinVeriables.bIsLowerActSizeforScotchYoke = false;
                         setSYSpringReturnValue();
@@ -501,7 +501,7 @@ namespace MelvaRo.Forms
                     {
                         // An empty box falls back to 150 psig for types 107 and 108, and to 120
                         // psig for the other types.
-                        if (Convert.ToInt32(cboActuatorType.SelectedValue) == 107 || Convert.ToInt32(cboActuatorType.SelectedValue) == 108)
+                        if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Double_Acting || Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
                         {
                             dMaxAirSup = Convert.ToDouble(txtMaxAirSupply.Text == string.Empty ? "150" : txtMaxAirSupply.Text);
                         }

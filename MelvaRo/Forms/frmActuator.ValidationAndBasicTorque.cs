@@ -187,7 +187,7 @@ namespace MelvaRo.Forms
         /// </summary>
         public string ValidateActuator()
         {
-            if (ValveConfigStore.Instance().ActTypeID != 100 && ValveConfigStore.Instance().ActSupplyVoltage != 100)
+            if (ValveConfigStore.Instance().ActTypeID != (int)clsActuator.e_ActType.Custom && ValveConfigStore.Instance().ActSupplyVoltage != 100)
             {
                 return "1";
             }
@@ -209,7 +209,7 @@ namespace MelvaRo.Forms
             {
                 MDIMain objMainForm = (MDIMain)this.ParentForm;
 
-                if (Convert.ToInt32(cboActuatorType.SelectedValue) != 100 && cboActuatorType.SelectedValue != null)
+                if (Convert.ToInt32(cboActuatorType.SelectedValue) != (int)clsActuator.e_ActType.Custom && cboActuatorType.SelectedValue != null)
                 {
                     if (Convert.ToDouble(txtAvailableAirSupply.Text == "" ? "0" : txtAvailableAirSupply.Text) > Convert.ToDouble(txtMaxAirSupply.Text == "" ? "0" : txtMaxAirSupply.Text))
                     {
@@ -224,7 +224,7 @@ namespace MelvaRo.Forms
                         // text contains a digit.
                         if (cboMinAirSupplyUom.Text != "psig" && txtAvailableAirSupply.Text != string.Empty && txtMaxAirSupply.Text != string.Empty)
                         {
-                            if (Convert.ToInt32(cboActuatorType.SelectedValue) == 107 || Convert.ToInt32(cboActuatorType.SelectedValue) == 108)
+                            if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Double_Acting || Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
                             {
                                 if (Regex.IsMatch(txtMaxAirSupply.Text, "[0-9]"))
                                 {
@@ -253,7 +253,7 @@ namespace MelvaRo.Forms
                             // Reached when the unit is psig or either box is empty. The defaults
                             // are then written as plain psig numbers, even if the unit is not
                             // psig.
-                            if (Convert.ToInt32(cboActuatorType.SelectedValue) == 107 || Convert.ToInt32(cboActuatorType.SelectedValue) == 108)
+                            if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Double_Acting || Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
                             {
                                 txtMaxAirSupply.Text = "150";
                             }

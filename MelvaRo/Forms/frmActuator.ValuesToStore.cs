@@ -1,6 +1,7 @@
 using melvoLin;
 using System;
 using System.Windows.Forms;
+using MelvaRo.Classes;
 
 namespace MelvaRo.Forms
 {
@@ -183,7 +184,7 @@ namespace MelvaRo.Forms
                 // Convert.ToInt32(null) is 0, so having no actuator type selected skips this block
                 // instead of throwing. Only a type value of exactly 100 copies the free-text
                 // custom fields below.
-                if (Convert.ToInt32(cboActuatorType.SelectedValue) == 100)
+                if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Custom)
                 {
                     ValveConfigStore.Instance().CustomFailPosition = txt_CustomFailPosition.Text;
                     ValveConfigStore.Instance().CustomActOri = txt_CustomActOrientation.Text;
