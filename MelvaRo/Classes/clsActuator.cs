@@ -303,7 +303,7 @@ namespace MelvaRo.Classes
               
                 // Unit 102 switches both the displayed column and the sort order to TorqueNm.
                 // Otherwise Torque is used for both.
-                if(Convert.ToInt32(cmbActTorqueUnit.SelectedValue) == 102)
+                if(Convert.ToInt32(cmbActTorqueUnit.SelectedValue) == (int)ActuatorTorqueUnit.MetricUnit)
                  {
                      strTorque = "TorqueNm";/* Code Added for UOM. */
                  }

@@ -210,7 +210,7 @@ namespace MelvaRo.Forms
 
                         // Unit 102 displays Nm. The internal values stay in lbs-in and only the
                         // text boxes are converted.
-                        if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102 && sActuatorLoad != "CF")
+                        if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit && sActuatorLoad != "CF")
                         {
 
                             bPopActSizeCondition = false;
@@ -299,7 +299,7 @@ namespace MelvaRo.Forms
                         double dPopFactors = 0;
                         sActuatorLoad = string.Empty;
                         sActuatorLoad = Convert.ToString(clsObjectClass.objclsActuator.PopActMCUTorque(iMCUId, dTorqur));
-                        if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
+                        if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)
                         {
                             // A "0" MCU load skips the conversion. The empty check then falls back
                             // to 0.
@@ -336,7 +336,7 @@ namespace MelvaRo.Forms
                             sdynamictorque = Convert.ToString(Convert.ToDouble((txtDynamicTorque.Text == string.Empty ? "0" : txtDynamicTorque.Text)));
                         }
 
-                        if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
+                        if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)
                         {
                             // The total is stored in lbs-in so the safety factor below is applied
                             // in the internal unit.
@@ -381,7 +381,7 @@ namespace MelvaRo.Forms
                         dTBasic = CalcBasicTorue();
                         dBasicTorque = dTBasic;
                         txtValveTorque.Enabled = false;
-                        if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
+                        if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.ImperialUnit)
                         {
                             // Unit 101 shows lbs-in unchanged. The Nm display is rounded to a
                             // whole number.
@@ -422,7 +422,7 @@ namespace MelvaRo.Forms
                     {
                         //Dynamic Torque
                         double dTDynamic = CalcDynamicTorque();
-                        if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
+                        if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)
                         {
                             if (dTDynamic > 0)
                             {
@@ -486,7 +486,7 @@ namespace MelvaRo.Forms
                         // torque calculation. Gas and steam get 0 in the next branch.
                         double dTDynamic = CalcDynamicTorqueForResilient();
 
-                        if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
+                        if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)
                         {
                             if (dTDynamic > 0)
                             {

@@ -194,7 +194,7 @@ namespace MelvaRo.Forms
                                             if (dActMastBeforCalc > 0)
                                             {
                                                 this.bPopActSizeCondition = false;
-                                                if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
+                                                if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.ImperialUnit)
                                                 {
                                                     if (melvoLin.ValveConfigStore.Instance().ValveSeriesID == melvoLin.clmelvoLinVeriables.e_ValveModelUS.FourWayPlug|melvoLin.ValveConfigStore.Instance().ValveSeriesID == melvoLin.clmelvoLinVeriables.e_ValveModelUS.FourWayBallValve)
                                                     {
@@ -565,7 +565,7 @@ namespace MelvaRo.Forms
                                             if (dActMastBeforCalc > 0)
                                             {
                                                 this.bPopActSizeCondition = false;
-                                                if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
+                                                if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.ImperialUnit)
                                                 {
                                                     if (melvoLin.ValveConfigStore.Instance().ValveSeriesID == melvoLin.clmelvoLinVeriables.e_ValveModelUS.FourWayPlug | melvoLin.ValveConfigStore.Instance().ValveSeriesID == melvoLin.clmelvoLinVeriables.e_ValveModelUS.FourWayBallValve)
                                                     {
@@ -806,7 +806,7 @@ namespace MelvaRo.Forms
                                                 if (dActMastBeforCalc > 0)
                                                 {
                                                     this.bPopActSizeCondition = false;
-                                                    if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
+                                                    if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.ImperialUnit)
                                                     {
                                                         if (melvoLin.ValveConfigStore.Instance().ValveSeriesID == melvoLin.clmelvoLinVeriables.e_ValveModelUS.FourWayPlug | melvoLin.ValveConfigStore.Instance().ValveSeriesID == melvoLin.clmelvoLinVeriables.e_ValveModelUS.FourWayBallValve)
                                                         {

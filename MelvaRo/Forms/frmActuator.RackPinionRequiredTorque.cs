@@ -36,21 +36,21 @@ namespace MelvaRo.Forms
                         if (!string.IsNullOrEmpty(Torque_OT) && !string.IsNullOrEmpty(Torque_RT) && !string.IsNullOrEmpty(Torque_CT) && txtValveTorque.Enabled == false && Torque_OT == Math.Round(dBasicTorque).ToString())
                         {
                             //OT & RT
-                            if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
+                            if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)
                             {
                                 txtRPBTOReqTorqueWithSF.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Torque_OT))).ToString();
                             }
-                            else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
+                            else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.ImperialUnit)
                             {
                                 txtRPBTOReqTorqueWithSF.Text = Torque_OT;
                             }
 
                             //RPRTO
-                            if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
+                            if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)
                             {
                                 txtRPRTOReqTorqueWithSF.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Torque_RT))).ToString();
                             }
-                            else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
+                            else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.ImperialUnit)
                             {
                                 txtRPRTOReqTorqueWithSF.Text = Torque_RT;
                             }
@@ -61,23 +61,23 @@ namespace MelvaRo.Forms
                             // number. Example: OT 400 and RT 240 give 640 / 8 = 80. This assumes
                             // both strings parse; the guard above only ensures they are non-empty.
                             double dsum = Math.Round(((Convert.ToDouble(Torque_OT)) + (Convert.ToDouble(Torque_RT))) / 8);
-                            if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
+                            if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)
                             {
                                 txtRPETOReqTorqueWithSF.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Convert.ToString(dsum)))).ToString();
                             }
-                            else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
+                            else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.ImperialUnit)
                             {
                                 txtRPETOReqTorqueWithSF.Text = Convert.ToString(dsum);
                             }
                             #endregion
 
                             //RPBTC
-                            if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
+                            if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)
                             {
                                 // Break-to-close equals end-to-open, converted from its lbs-in value.
                                 txtRPBTCReqTorqueWithSF.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Convert.ToString(dsum)))).ToString();
                             }
-                            else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
+                            else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.ImperialUnit)
                             {
                                 // Break-to-close is set equal to the end-to-open figure just
                                 // computed, so end-to-open must be filled in before this line
@@ -86,21 +86,21 @@ namespace MelvaRo.Forms
                             }
 
                             //RPETC
-                            if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
+                            if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)
                             {
                                 txtRPETCReqTorqueWithSF.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Torque_CT))).ToString();
                             }
-                            else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
+                            else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.ImperialUnit)
                             {
                                 txtRPETCReqTorqueWithSF.Text = Torque_CT;
                             }
 
                             //RPRTC
-                            if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
+                            if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)
                             {
                                 txtRPRTCReqTorqueWithSF.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Torque_RT))).ToString();
                             }
-                            else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
+                            else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.ImperialUnit)
                             {
                                 txtRPRTCReqTorqueWithSF.Text = Torque_RT;
                             }
@@ -121,21 +121,21 @@ namespace MelvaRo.Forms
                             if (!string.IsNullOrEmpty(txtValveTorque.Text) && txtValveTorque.Text != "0")
                                 GetBasicTorqueFor_CustomBelrinix();
                             //OT & RT
-                            if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
+                            if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)
                             {
                                 txtRPBTOReqTorqueWithSF.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Torque_OT))).ToString();
                             }
-                            else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
+                            else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.ImperialUnit)
                             {
                                 txtRPBTOReqTorqueWithSF.Text = Torque_OT;
                             }
 
                             //RPRTO
-                            if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
+                            if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)
                             {
                                 txtRPRTOReqTorqueWithSF.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Torque_RT))).ToString();
                             }
-                            else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
+                            else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.ImperialUnit)
                             {
                                 txtRPRTOReqTorqueWithSF.Text = Torque_RT;
                             }
@@ -146,44 +146,44 @@ namespace MelvaRo.Forms
                             {
                                 Dsum = Math.Round(((Convert.ToDouble(Torque_OT)) + (Convert.ToDouble(Torque_RT))) / 8);
                             }
-                            if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
+                            if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)
                             {
                                 txtRPETOReqTorqueWithSF.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Convert.ToString(Dsum)))).ToString();
                             }
-                            else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
+                            else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.ImperialUnit)
                             {
                                 txtRPETOReqTorqueWithSF.Text = Dsum.ToString();
                             }
                             #endregion
 
                             //RPBTC
-                            if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
+                            if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)
                             {
                                 // As in the branch above, break-to-close equals end-to-open,
                                 // converted from its lbs-in value.
                                 txtRPBTCReqTorqueWithSF.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Convert.ToString(Dsum)))).ToString();
                             }
-                            else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
+                            else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.ImperialUnit)
                             {
                                 txtRPBTCReqTorqueWithSF.Text = txtRPETOReqTorqueWithSF.Text;
                             }
 
                             //RPETC
-                            if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
+                            if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)
                             {
                                 txtRPETCReqTorqueWithSF.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Torque_CT))).ToString();
                             }
-                            else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
+                            else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.ImperialUnit)
                             {
                                 txtRPETCReqTorqueWithSF.Text = Torque_CT;
                             }
 
                             //RPRTC
-                            if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
+                            if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)
                             {
                                 txtRPRTCReqTorqueWithSF.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Torque_RT))).ToString();
                             }
-                            else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
+                            else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.ImperialUnit)
                             {
                                 txtRPRTCReqTorqueWithSF.Text = Torque_RT;
                             }
@@ -224,21 +224,21 @@ namespace MelvaRo.Forms
                         // For ZENRIRO series other than 230, each torque is a fixed fraction of
                         // dBasicTorque: break-to-open and end-to-close at 1.0, and the other four
                         // at 0.3. Example: a basic torque of 500 gives 500 and 150.
-                        if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
+                        if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)
                         {
                             txtRPBTOReqTorqueWithSF.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Convert.ToString((dBasicTorque * 1))))).ToString();
                         }
-                        else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
+                        else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.ImperialUnit)
                         {
                             txtRPBTOReqTorqueWithSF.Text = Math.Round(dBasicTorque * 1).ToString();
                         }
 
 
-                        if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
+                        if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)
                         {
                             txtRPETOReqTorqueWithSF.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Convert.ToString((dBasicTorque * 0.3))))).ToString();
                         }
-                        else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
+                        else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.ImperialUnit)
                         {
                             txtRPETOReqTorqueWithSF.Text = Math.Round(dBasicTorque * 0.3).ToString();
                         }
@@ -248,50 +248,50 @@ namespace MelvaRo.Forms
                         // series.
                         if (ValveConfigStore.Instance().ValveSeriesID == 230 || ValveConfigStore.Instance().ValveSeriesID == 248)
                         {
-                            if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
+                            if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)
                             {
                                 txtRPRTOReqTorqueWithSF.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Convert.ToString((dBasicTorque * 0.3))))).ToString();
                             }
-                            else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
+                            else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.ImperialUnit)
                             {
                                 txtRPRTOReqTorqueWithSF.Text = Math.Round(dBasicTorque * 0.3).ToString();
                             }
                         }
                         else
                         {
-                            if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
+                            if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)
                             {
                                 txtRPRTOReqTorqueWithSF.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Convert.ToString(dBasicTorque * 0.3)))).ToString();
                             }
-                            else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
+                            else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.ImperialUnit)
                             {
                                 txtRPRTOReqTorqueWithSF.Text = Math.Round(dBasicTorque * 0.3).ToString();
                             }
                         }
 
-                        if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
+                        if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)
                         {
                             txtRPBTCReqTorqueWithSF.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Convert.ToString((dBasicTorque * 0.3))))).ToString();
                         }
-                        else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
+                        else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.ImperialUnit)
                         {
                             txtRPBTCReqTorqueWithSF.Text = Math.Round(dBasicTorque * 0.3).ToString();
                         }
 
-                        if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
+                        if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)
                         {
                             txtRPETCReqTorqueWithSF.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Convert.ToString((dBasicTorque * 1))))).ToString();
                         }
-                        else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
+                        else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.ImperialUnit)
                         {
                             txtRPETCReqTorqueWithSF.Text = Math.Round(dBasicTorque * 1).ToString();
                         }
 
-                        if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
+                        if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)
                         {
                             txtRPRTCReqTorqueWithSF.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Convert.ToString(dBasicTorque * 0.3)))).ToString();
                         }
-                        else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
+                        else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.ImperialUnit)
                         {
                             txtRPRTCReqTorqueWithSF.Text = Math.Round(dBasicTorque * 0.3).ToString();
                         }
@@ -304,71 +304,71 @@ namespace MelvaRo.Forms
                     // end-to-open and end-to-close at 0.9, and running at 0.75. Example: a basic
                     // torque of 400 gives 400, 360 and 300. Unlike ZENRIRO, the unit-101 path
                     // here does not round.
-                    if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
+                    if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)
                     {
                         txtRPBTOReqTorqueWithSF.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Convert.ToString((dBasicTorque * 1))))).ToString();
                     }
-                    else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
+                    else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.ImperialUnit)
                     {
                         txtRPBTOReqTorqueWithSF.Text = (dBasicTorque * 1).ToString();
                     }
 
 
-                    if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
+                    if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)
                     {
                         txtRPETOReqTorqueWithSF.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Convert.ToString((dBasicTorque * 0.9))))).ToString();
                     }
-                    else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
+                    else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.ImperialUnit)
                     {
                         txtRPETOReqTorqueWithSF.Text = (dBasicTorque * 0.9).ToString();
                     }
 
                     if (ValveConfigStore.Instance().ValveSeriesID == 230 || ValveConfigStore.Instance().ValveSeriesID == 248)
                     {
-                        if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
+                        if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)
                         {
                             txtRPRTOReqTorqueWithSF.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Convert.ToString((dBasicTorque * 0.75))))).ToString();
                         }
-                        else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
+                        else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.ImperialUnit)
                         {
                             txtRPRTOReqTorqueWithSF.Text = (dBasicTorque * 0.75).ToString();
                         }
                     }
                     else
                     {
-                        if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
+                        if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)
                         {
                             txtRPRTOReqTorqueWithSF.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Convert.ToString((dBasicTorque * 0.75))))).ToString();
                         }
-                        else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
+                        else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.ImperialUnit)
                         {
                             txtRPRTOReqTorqueWithSF.Text = (dBasicTorque * 0.75).ToString();
                         }
                     }
 
-                    if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
+                    if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)
                     {
                         txtRPBTCReqTorqueWithSF.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Convert.ToString((dBasicTorque * 1))))).ToString();
                     }
-                    else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
+                    else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.ImperialUnit)
                     {
                         txtRPBTCReqTorqueWithSF.Text = (dBasicTorque * 1).ToString();
                     }
 
-                    if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
+                    if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)
                     {
                         txtRPETCReqTorqueWithSF.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Convert.ToString((dBasicTorque * 0.9))))).ToString();
                     }
-                    else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
+                    else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.ImperialUnit)
                     {
                         txtRPETCReqTorqueWithSF.Text = (dBasicTorque * 0.9).ToString();
                     }
 
-                    if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
+                    if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)
                     {
                         txtRPRTCReqTorqueWithSF.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Convert.ToString((dBasicTorque * 0.75))))).ToString();
                     }
-                    else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
+                    else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.ImperialUnit)
                     {
                         txtRPRTCReqTorqueWithSF.Text = (dBasicTorque * 0.75).ToString();
                     }

@@ -134,11 +134,11 @@ namespace MelvaRo.Forms
                     if (System.Convert.ToInt32(cboFailPosition.SelectedValue) == 102 || System.Convert.ToInt32(cboFailPosition.SelectedValue) == 101)
                     {
                         #region "BTO"
-                        if (System.Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
+                        if (System.Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)
                         {
                             txtRPBTOAvailActTorque.Text = System.Convert.ToString(Math.Round(System.Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", System.Convert.ToString(dBTOAvailActTorque)))));
                         }
-                        else if (System.Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
+                        else if (System.Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.ImperialUnit)
                         {
                             txtRPBTOAvailActTorque.Text = System.Convert.ToString(Math.Round(dBTOAvailActTorque));
                         }
@@ -146,11 +146,11 @@ namespace MelvaRo.Forms
                         #endregion "BTO"
                         #region "RTO"
 
-                        if (System.Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
+                        if (System.Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)
                         {
                             txtRPRTOAvailActTorque.Text = System.Convert.ToString(Math.Round(System.Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", System.Convert.ToString(dRTOAvailActTorque)))));
                         }
-                        else if (System.Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
+                        else if (System.Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.ImperialUnit)
                         {
                             txtRPRTOAvailActTorque.Text = System.Convert.ToString(Math.Round(dRTOAvailActTorque));
                         }
@@ -158,11 +158,11 @@ namespace MelvaRo.Forms
 
                         #region "ETO"
 
-                        if (System.Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
+                        if (System.Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)
                         {
                             txtRPETOAvailActTorque.Text = System.Convert.ToString(Math.Round(System.Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", System.Convert.ToString(dETOAvailActTorque)))));
                         }
-                        else if (System.Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
+                        else if (System.Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.ImperialUnit)
                         {
                             txtRPETOAvailActTorque.Text = System.Convert.ToString(Math.Round(dETOAvailActTorque));
                         }
@@ -170,11 +170,11 @@ namespace MelvaRo.Forms
 
                         #region "BTC"
 
-                        if (System.Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
+                        if (System.Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)
                         {
                             txtRPBTCAvailActTorque.Text = System.Convert.ToString(Math.Round(System.Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", System.Convert.ToString(dBTCAvailActTorque)))));
                         }
-                        else if (System.Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
+                        else if (System.Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.ImperialUnit)
                         {
                             txtRPBTCAvailActTorque.Text = System.Convert.ToString(Math.Round(dBTCAvailActTorque));
                         }
@@ -182,11 +182,11 @@ namespace MelvaRo.Forms
 
                         #region "RTC"
 
-                        if (System.Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
+                        if (System.Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)
                         {
                             txtRPRTCAvailActTorque.Text = System.Convert.ToString(Math.Round(System.Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", System.Convert.ToString(dRTCAvailActTorque)))));
                         }
-                        else if (System.Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
+                        else if (System.Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.ImperialUnit)
                         {
                             txtRPRTCAvailActTorque.Text = System.Convert.ToString(Math.Round(dRTCAvailActTorque));
                         }
@@ -194,11 +194,11 @@ namespace MelvaRo.Forms
 
                         #region "ETC"
 
-                        if (System.Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
+                        if (System.Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)
                         {
                             txtRPETCAvailActTorque.Text = System.Convert.ToString(Math.Round(System.Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", System.Convert.ToString(dETCAvailActTorque)))));
                         }
-                        else if (System.Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
+                        else if (System.Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.ImperialUnit)
                         {
                             txtRPETCAvailActTorque.Text = System.Convert.ToString(Math.Round(dETCAvailActTorque));
                         }
@@ -211,11 +211,11 @@ namespace MelvaRo.Forms
                 else
                 {
                     #region "BTO"
-                    if (System.Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
+                    if (System.Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)
                     {
                         txtRPBTOAvailActTorque.Text = System.Convert.ToString(Math.Round(System.Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", System.Convert.ToString(dBTOAvailActTorque)))));
                     }
-                    else if (System.Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
+                    else if (System.Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.ImperialUnit)
                     {
                         txtRPBTOAvailActTorque.Text = System.Convert.ToString(Math.Round(dBTOAvailActTorque));
                     }
@@ -223,11 +223,11 @@ namespace MelvaRo.Forms
                     #endregion "BTO"
 
                     #region "ETO"
-                    if (System.Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
+                    if (System.Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)
                     {
                         txtRPETOAvailActTorque.Text = System.Convert.ToString(Math.Round(System.Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", System.Convert.ToString(dETOAvailActTorque)))));
                     }
-                    else if (System.Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
+                    else if (System.Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.ImperialUnit)
                     {
                         txtRPETOAvailActTorque.Text = System.Convert.ToString(Math.Round(dETOAvailActTorque));
                     }
@@ -235,11 +235,11 @@ namespace MelvaRo.Forms
                     #endregion "ETO"
 
                     #region "BTC"
-                    if (System.Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
+                    if (System.Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)
                     {
                         txtRPBTCAvailActTorque.Text = System.Convert.ToString(Math.Round(System.Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", System.Convert.ToString(dBTCAvailActTorque)))));
                     }
-                    else if (System.Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
+                    else if (System.Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.ImperialUnit)
                     {
                         txtRPBTCAvailActTorque.Text = System.Convert.ToString(Math.Round(dBTCAvailActTorque));
                     }
@@ -247,11 +247,11 @@ namespace MelvaRo.Forms
                     #endregion "BTC"
 
                     #region "ETC"
-                    if (System.Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
+                    if (System.Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)
                     {
                         txtRPETCAvailActTorque.Text = System.Convert.ToString(Math.Round(System.Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", System.Convert.ToString(dETCAvailActTorque)))));
                     }
-                    else if (System.Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
+                    else if (System.Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.ImperialUnit)
                     {
                         txtRPETCAvailActTorque.Text = System.Convert.ToString(Math.Round(dETCAvailActTorque));
                     }
@@ -259,11 +259,11 @@ namespace MelvaRo.Forms
                     #endregion "ETC"
 
                     #region "RTC"
-                    if (System.Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
+                    if (System.Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)
                     {
                         txtRPRTCAvailActTorque.Text = System.Convert.ToString(Math.Round(System.Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", System.Convert.ToString(dRTCAvailActTorque)))));
                     }
-                    else if (System.Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
+                    else if (System.Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.ImperialUnit)
                     {
                         txtRPRTCAvailActTorque.Text = System.Convert.ToString(Math.Round(dRTCAvailActTorque));
                     }
@@ -271,11 +271,11 @@ namespace MelvaRo.Forms
                     #endregion "RTC"
 
                     #region "RTO"
-                    if (System.Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
+                    if (System.Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)
                     {
                         txtRPRTOAvailActTorque.Text = System.Convert.ToString(Math.Round(System.Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", System.Convert.ToString(dRTOAvailActTorque)))));
                     }
-                    else if (System.Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
+                    else if (System.Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.ImperialUnit)
                     {
                         txtRPRTOAvailActTorque.Text = System.Convert.ToString(Math.Round(dRTOAvailActTorque));
                     }

@@ -130,7 +130,7 @@ namespace MelvaRo.Forms
                 {
                     // For torque unit 102, the entry is converted through ConvertStemThrust before
                     // it is stored. An empty box counts as 0 in the plain branch.
-                    if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102 && txtAvailableActTorque.Text != string.Empty)
+                    if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit && txtAvailableActTorque.Text != string.Empty)
                     {
                         dAvailTorque = Convert.ToDouble(ConvertStemThrust("Nm", "lbs-in", txtAvailableActTorque.Text));
                     }
@@ -344,7 +344,7 @@ namespace MelvaRo.Forms
                     // conversion right after the rewrite uses the rounded text in this pass.
                     if (txtMast.Text.Contains("."))
                     {
-                        if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
+                        if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)
                         {
                             if (dDynamicTorque.ToString().Contains("."))
                             {
@@ -355,7 +355,7 @@ namespace MelvaRo.Forms
                         string[] sSplitValue = txtMast.Text.Split('.');
                         if (txtMast.Enabled == true)
                             txtMast.Text = Convert.ToString(Convert.ToInt32(sSplitValue[0]) + 1);
-                        if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
+                        if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)
                         {
                             if (bDotcontains == true)
                             {
@@ -370,7 +370,7 @@ namespace MelvaRo.Forms
                     }
                     else
                     {
-                        if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
+                        if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)
                         {
                             if (bDotcontains == false)
                             {

@@ -212,56 +212,56 @@ namespace MelvaRo.Forms
                         // Unit 102 converts the stored value from lbs-in to Nm and rounds it to a
                         // whole number. Unit 101 shows the stored value as it is, so the d* fields
                         // are taken to be in lbs-in. Any other unit leaves the box unchanged.
-                        if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
+                        if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)
                         {
                             txtBTOAvailActTorque.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Convert.ToString(dBTOAvailActTorque)))).ToString();
                         }
-                        else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
+                        else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.ImperialUnit)
                         {
                             txtBTOAvailActTorque.Text = dBTOAvailActTorque.ToString();
                         }
 
-                        if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
+                        if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)
                         {
                             txtRTOAvailActTorque.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Convert.ToString(dRTOAvailActTorque)))).ToString();
                         }
-                        else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
+                        else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.ImperialUnit)
                         {
                             txtRTOAvailActTorque.Text = dRTOAvailActTorque.ToString();
                         }
 
-                        if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
+                        if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)
                         {
                             txtETOAvailActTorque.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Convert.ToString(dETOAvailActTorque)))).ToString();
                         }
-                        else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
+                        else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.ImperialUnit)
                         {
                             txtETOAvailActTorque.Text = dETOAvailActTorque.ToString();
                         }
 
-                        if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
+                        if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)
                         {
                             txtBTCAvailActTorque.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Convert.ToString(dBTCAvailActTorque)))).ToString();
                         }
-                        else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
+                        else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.ImperialUnit)
                         {
                             txtBTCAvailActTorque.Text = dBTCAvailActTorque.ToString();
                         }
 
-                        if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
+                        if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)
                         {
                             txtRTCAvailActTorque.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Convert.ToString(dRTCAvailActTorque)))).ToString();
                         }
-                        else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
+                        else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.ImperialUnit)
                         {
                             txtRTCAvailActTorque.Text = dRTCAvailActTorque.ToString();
                         }
 
-                        if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
+                        if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)
                         {
                             txtETCAvailActTorque.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Convert.ToString(dETCAvailActTorque)))).ToString();
                         }
-                        else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
+                        else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.ImperialUnit)
                         {
                             txtETCAvailActTorque.Text = dETCAvailActTorque.ToString();
                         }
@@ -273,56 +273,56 @@ namespace MelvaRo.Forms
                     #region Available Torques
                     // Same conversion for every type other than 108, with no fail-position check.
                     // Only the order of the boxes differs from the branch above.
-                    if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
+                    if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)
                     {
                         txtBTOAvailActTorque.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Convert.ToString(dBTOAvailActTorque)))).ToString();
                     }
-                    else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
+                    else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.ImperialUnit)
                     {
                         txtBTOAvailActTorque.Text = dBTOAvailActTorque.ToString();
                     }
 
-                    if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
+                    if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)
                     {
                         txtETOAvailActTorque.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Convert.ToString(dETOAvailActTorque)))).ToString();
                     }
-                    else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
+                    else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.ImperialUnit)
                     {
                         txtETOAvailActTorque.Text = dETOAvailActTorque.ToString();
                     }
 
-                    if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
+                    if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)
                     {
                         txtBTCAvailActTorque.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Convert.ToString(dBTCAvailActTorque)))).ToString();
                     }
-                    else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
+                    else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.ImperialUnit)
                     {
                         txtBTCAvailActTorque.Text = dBTCAvailActTorque.ToString();
                     }
 
-                    if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
+                    if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)
                     {
                         txtETCAvailActTorque.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Convert.ToString(dETCAvailActTorque)))).ToString();
                     }
-                    else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
+                    else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.ImperialUnit)
                     {
                         txtETCAvailActTorque.Text = dETCAvailActTorque.ToString();
                     }
 
-                    if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
+                    if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)
                     {
                         txtRTCAvailActTorque.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Convert.ToString(dRTCAvailActTorque)))).ToString();
                     }
-                    else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
+                    else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.ImperialUnit)
                     {
                         txtRTCAvailActTorque.Text = dRTCAvailActTorque.ToString();
                     }
 
-                    if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
+                    if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)
                     {
                         txtRTOAvailActTorque.Text = Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Convert.ToString(dRTOAvailActTorque)))).ToString();
                     }
-                    else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
+                    else if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.ImperialUnit)
                     {
                         txtRTOAvailActTorque.Text = dRTOAvailActTorque.ToString();
                     }

@@ -338,7 +338,7 @@ namespace MelvaRo.Forms
                         // dTorqur, so it matches what the user typed in txtTorque; in Nm it is
                         // converted from the lbs-in value. Setting it raises
                         // txtTorqueWithSafetyFactor_TextChanged, which re-sizes the actuator.
-                        txtTorqueWithSafetyFactor.Text = Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102 ? Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", dTorqueWithSafetyFactor.ToString()))).ToString() :
+                        txtTorqueWithSafetyFactor.Text = Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit ? Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", dTorqueWithSafetyFactor.ToString()))).ToString() :
                         clsObjectClass.objclsActuator.CalcTorqueWithSafetyFactor(Convert.ToDouble(txtTorque.Text == string.Empty ? "0" : txtTorque.Text), dSafetyFactor).ToString();
                     }
                     else if (ValveConfigStore.Instance().BrandID == (int)clmelvoLinVeriables.e_Brand.OtherBrand)

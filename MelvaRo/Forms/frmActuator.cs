@@ -109,7 +109,7 @@ namespace MelvaRo.Forms
                     // Unit 101 shows the value as it comes, except for series 230 and 248. For
                     // those two series a "lbs-in" unit text multiplies the value by 8.85075, so 10
                     // becomes 88.5075. dMast then holds the converted figure.
-                    if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
+                    if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.ImperialUnit)
                     {
                         if (ValveConfigStore.Instance().ValveSeriesID == 230 || ValveConfigStore.Instance().ValveSeriesID == 248)
                         {
@@ -346,7 +346,7 @@ namespace MelvaRo.Forms
                         // the display unit is 102 (Nm).
                         dTorqueWithSafetyFactor = MelvaRo.Classes.clsObjectClass.objclsActuator.CalcTorqueWithSafetyFactor(dTorqur, dSafetyFactor);
 
-                        if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102 && Str != "CF")
+                        if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit && Str != "CF")
                         {
                             txtValveTorque.Text = Convert.ToString(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", SBasic)));
 
@@ -406,7 +406,7 @@ namespace MelvaRo.Forms
                     if (dBasicTorque > 0)
                     {
                         txtValveTorque.Enabled = false;
-                        if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 101)
+                        if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.ImperialUnit)
                         {
                             txtValveTorque.Text = dBasicTorque.ToString();
                         }
@@ -446,7 +446,7 @@ namespace MelvaRo.Forms
                     {
                         dDynamicTorque = CalcDynamicTorque();
 
-                        if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
+                        if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)
                         {
                             txtDynamicTorque.Text = Convert.ToString(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", dDynamicTorque.ToString())));
                         }
@@ -475,7 +475,7 @@ namespace MelvaRo.Forms
                     {
                         dDynamicTorque = CalcDynamicTorqueForResilient();
 
-                        if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == 102)
+                        if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)
                         {
                             txtDynamicTorque.Text = Convert.ToString(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", dDynamicTorque.ToString())));
                         }
