@@ -152,25 +152,25 @@ namespace MelvaRo.Classes
 				sSeries = "S93";
 				if(clmelvoLinVeriables.ActTorqueUnit == "lbs-in")
 				{
-					if(clmelvoLinVeriables.ActfailPosition == 101)
+					if(clmelvoLinVeriables.ActfailPosition == (int)e_FailPosition.Open)
 					{
 						sQuery = sQuery + " Where ActSeries = 'S93' and SPR_Start_Psig >= " + clmelvoLinVeriables.dValveTorquOpen;
 					}
-					else if(clmelvoLinVeriables.ActfailPosition == 102)
+					else if(clmelvoLinVeriables.ActfailPosition == (int)e_FailPosition.Closed)
 					{
 						sQuery = sQuery + " Where ActSeries = 'S93' and SPR_End_Psig >=" + clmelvoLinVeriables.dSeatingActuator;
 					}
 				}
 				else if(clmelvoLinVeriables.ActTorqueUnit == "Nm")
 				{
-					if(clmelvoLinVeriables.ActfailPosition == 101)
+					if(clmelvoLinVeriables.ActfailPosition == (int)e_FailPosition.Open)
 					{
 						// The required torque is rounded to a whole number, scaled to the table's
 						// scale, and rounded again before it goes into the SQL text.
 						double dNmConvertionValue = Math.Round(Math.Round(dValveTorquOpen) * dPsigtoBarConvrs);
 						sQuery = sQuery + " Where ActSeries = 'S93' and  SPR_Start_Psig >= " + dNmConvertionValue;
 					}
-					else if(clmelvoLinVeriables.ActfailPosition == 102)
+					else if(clmelvoLinVeriables.ActfailPosition == (int)e_FailPosition.Closed)
 					{
 						double dNmConvertionValue = Math.Round(Math.Round(dSeatingActuator) * dPsigtoBarConvrs);
 						sQuery = sQuery + " Where ActSeries = 'S93' and SPR_End_Psig >= " + dNmConvertionValue;
@@ -288,14 +288,14 @@ namespace MelvaRo.Classes
 							// With 102, the pneumatic stroke must cover the opening torques and
 							// the spring stroke must cover breakout, run 2 and seating. With 101
 							// the roles are swapped. Each of the six torques must be met.
-							if(clmelvoLinVeriables.ActfailPosition == 102)
+							if(clmelvoLinVeriables.ActfailPosition == (int)e_FailPosition.Closed)
 							{
 								if(dValveTorquOpen <= dTempPsigStrt && dRun1 <= dAvgPneum && dvalveEndOpen <= dTempPsigEnd && dBreakOut <= dSpSPRPsigStrt && dRun2 <= dAvgSpr && dSeatingActuator <= dSpSPRPsigEnd)
 								{
 									bFailFlag = true;
 								}
 							}
-							else if(clmelvoLinVeriables.ActfailPosition == 101)
+							else if(clmelvoLinVeriables.ActfailPosition == (int)e_FailPosition.Open)
 							{
 								if(dValveTorquOpen <= dSpSPRPsigStrt && dRun1 <= dAvgSpr && dvalveEndOpen <= dSpSPRPsigEnd && dBreakOut <= dTempPsigStrt && dRun2 <= dAvgPneum && dSeatingActuator <= dTempPsigEnd)
 								{
@@ -364,14 +364,14 @@ namespace MelvaRo.Classes
 
 						if(Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Rack_Pinion_Pnuematic_Spring_Return)
 						{
-							if(clmelvoLinVeriables.ActfailPosition == 102)
+							if(clmelvoLinVeriables.ActfailPosition == (int)e_FailPosition.Closed)
 							{
 								if(dValveTorquOpen <= dTempPsigStrt && dRun1 <= dAvgPneum && dvalveEndOpen <= dTempPsigEnd && dBreakOut <= dSpSPRPsigStrt && dRun2 <= dAvgSpr && dSeatingActuator <= dSpSPRPsigEnd)
 								{
 									bFailFlag = true;
 								}
 							}
-							else if(clmelvoLinVeriables.ActfailPosition == 101)
+							else if(clmelvoLinVeriables.ActfailPosition == (int)e_FailPosition.Open)
 							{
 								if(dValveTorquOpen <= dSpSPRPsigStrt && dRun1 <= dAvgSpr && dvalveEndOpen <= dSpSPRPsigEnd && dBreakOut <= dTempPsigStrt && dRun2 <= dAvgPneum && dSeatingActuator <= dTempPsigEnd)
 								{
@@ -549,25 +549,25 @@ namespace MelvaRo.Classes
 				sSeries = "S93";
 				if(clmelvoLinVeriables.ActTorqueUnit == "lbs-in")
 				{
-					if(clmelvoLinVeriables.ActfailPosition == 101)
+					if(clmelvoLinVeriables.ActfailPosition == (int)e_FailPosition.Open)
 					{
 						sQuery = sQuery + " Where ActSeries = 'S93' and SPR_Start_Psig >= " + clmelvoLinVeriables.dValveTorquOpen;
 					}
-					else if(clmelvoLinVeriables.ActfailPosition == 102)
+					else if(clmelvoLinVeriables.ActfailPosition == (int)e_FailPosition.Closed)
 					{
 						sQuery = sQuery + " Where ActSeries = 'S93' and SPR_End_Psig >=" + clmelvoLinVeriables.dSeatingActuator;
 					}
 				}
 				else if(clmelvoLinVeriables.ActTorqueUnit == "Nm")
 				{
-					if(clmelvoLinVeriables.ActfailPosition == 101)
+					if(clmelvoLinVeriables.ActfailPosition == (int)e_FailPosition.Open)
 					{
 					    // The required torque is rounded, scaled to the table's scale, and rounded
 					    // again for the SQL text.
 					    double dNmConvertionValue =Math.Round(Math.Round(dValveTorquOpen) * dPsigtoBarConvrs);
 						sQuery = sQuery + " Where ActSeries = 'S93' and  SPR_Start_Psig >= " + dNmConvertionValue;
 					}
-					else if(clmelvoLinVeriables.ActfailPosition == 102)
+					else if(clmelvoLinVeriables.ActfailPosition == (int)e_FailPosition.Closed)
 					{
                         double dNmConvertionValue = Math.Round(Math.Round(dSeatingActuator) * dPsigtoBarConvrs);
 						sQuery = sQuery + " Where ActSeries = 'S93' and SPR_End_Psig >= " + dNmConvertionValue;
@@ -675,14 +675,14 @@ namespace MelvaRo.Classes
 						{
 							// With 102, the pneumatic stroke covers the opening torques and the
 							// springs cover closing. With 101 the roles are reversed.
-							if(clmelvoLinVeriables.ActfailPosition == 102)
+							if(clmelvoLinVeriables.ActfailPosition == (int)e_FailPosition.Closed)
 							{
 								if(dValveTorquOpen <= dTempPsigStrt && dRun1 <= dAvgPneum && dvalveEndOpen <= dTempPsigEnd && dBreakOut <= dSpSPRPsigStrt && dRun2 <= dAvgSpr && dSeatingActuator <= dSpSPRPsigEnd)
 								{
 									bFailFlag = true;
 								}
 							}
-							else if(clmelvoLinVeriables.ActfailPosition == 101)
+							else if(clmelvoLinVeriables.ActfailPosition == (int)e_FailPosition.Open)
 							{
 								if(dValveTorquOpen <= dSpSPRPsigStrt && dRun1 <= dAvgSpr && dvalveEndOpen <= dSpSPRPsigEnd && dBreakOut <= dTempPsigStrt && dRun2 <= dAvgPneum && dSeatingActuator <= dTempPsigEnd)
 								{
@@ -748,14 +748,14 @@ namespace MelvaRo.Classes
 
 						if(Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Rack_Pinion_Pnuematic_Spring_Return)
 						{
-							if(clmelvoLinVeriables.ActfailPosition == 102)
+							if(clmelvoLinVeriables.ActfailPosition == (int)e_FailPosition.Closed)
 							{
 								if(dValveTorquOpen <= dTempPsigStrt && dRun1 <= dAvgPneum && dvalveEndOpen <= dTempPsigEnd && dBreakOut <= dSpSPRPsigStrt && dRun2 <= dAvgSpr && dSeatingActuator <= dSpSPRPsigEnd)
 								{
 									bFailFlag = true;
 								}
 							}
-							else if(clmelvoLinVeriables.ActfailPosition == 101)
+							else if(clmelvoLinVeriables.ActfailPosition == (int)e_FailPosition.Open)
 							{
 								if(dValveTorquOpen <= dSpSPRPsigStrt && dRun1 <= dAvgSpr && dvalveEndOpen <= dSpSPRPsigEnd && dBreakOut <= dTempPsigStrt && dRun2 <= dAvgPneum && dSeatingActuator <= dTempPsigEnd)
 								{

@@ -133,7 +133,7 @@ namespace MelvaRo.Classes
                    // Fail positions 102 and 103 pair the pneumatic start torque with the spring
                    // end torque. Fail position 101 pairs the spring start torque with the
                    // pneumatic end torque. Rows with any other fail position are dropped here.
-                   if (Convert.ToInt32(cmbActFailPosition.SelectedValue) == 102 || Convert.ToInt32(cmbActFailPosition.SelectedValue) == 103)
+                   if (Convert.ToInt32(cmbActFailPosition.SelectedValue) == (int)e_FailPosition.Closed || Convert.ToInt32(cmbActFailPosition.SelectedValue) == (int)e_FailPosition.LockinLastPosition)
                         {  
                             if (db_Master > 0)
                             {
@@ -150,7 +150,7 @@ namespace MelvaRo.Classes
                                 }
                             }
                         }   
-                        else if (Convert.ToInt32(cmbActFailPosition.SelectedValue) == 101)
+                        else if (Convert.ToInt32(cmbActFailPosition.SelectedValue) == (int)e_FailPosition.Open)
                         {
                             if (db_Master > 0)
                             {
@@ -338,11 +338,11 @@ namespace MelvaRo.Classes
                         PneumaticStartMaxTorque = dAvailableAirSupply * ((2 * ActArea) - RodArea);
                         PneumaticStartMaxTorque2 = dAvailableAirSupply2 * ((2 * ActArea) - RodArea);
                     }
-                    else if (Convert.ToInt32(cmbActFailPosition.SelectedValue) == 101 && Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
+                    else if (Convert.ToInt32(cmbActFailPosition.SelectedValue) == (int)e_FailPosition.Open && Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
                     {
                         PneumaticStartMaxTorque = dAvailableAirSupply * (ActArea - RodArea);
                     }
-                    else if ((Convert.ToInt32(cmbActFailPosition.SelectedValue) == 102 || Convert.ToInt32(cmbActFailPosition.SelectedValue) == 103) && Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
+                    else if ((Convert.ToInt32(cmbActFailPosition.SelectedValue) == (int)e_FailPosition.Closed || Convert.ToInt32(cmbActFailPosition.SelectedValue) == (int)e_FailPosition.LockinLastPosition) && Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
                     {
                         PneumaticStartMaxTorque = dAvailableAirSupply * (ActArea - RodArea);
                     }
@@ -438,7 +438,7 @@ namespace MelvaRo.Classes
                 double dStringMin = Math.Round(melvoLin.clmelvoLinVeriables.SYSpringMin);
                 // Fail positions 102 and 103 check the spring against the close torques and the pneumatic
                 // output against the open torques. Fail position 101, below, swaps these pairs.
-                if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Spring_Return && (Convert.ToInt32(cmbActFailPosition.SelectedValue) == 102 || Convert.ToInt32(cmbActFailPosition.SelectedValue) == 103))
+                if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Spring_Return && (Convert.ToInt32(cmbActFailPosition.SelectedValue) == (int)e_FailPosition.Closed || Convert.ToInt32(cmbActFailPosition.SelectedValue) == (int)e_FailPosition.LockinLastPosition))
                 {
 
                     if (dStringStart >= BTCReqTorqueWithSF && dStringMin >= RTCReqTorqueWithSF && dStringEnd >= ETCReqTorqueWithSF && dPneumaticStartStart >= BTOReqTorqueWithSF && dPneumaticMin >= RTOReqTorqueWithSF && dPneumaticStartEnd >= ETOReqTorqueWithSF)
@@ -595,7 +595,7 @@ namespace MelvaRo.Classes
                         }
                     }
                 }
-                else if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Spring_Return && Convert.ToInt32(cmbActFailPosition.SelectedValue) == 101)
+                else if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Spring_Return && Convert.ToInt32(cmbActFailPosition.SelectedValue) == (int)e_FailPosition.Open)
                 {
                     // Spring return with fail position 101: the spring must cover the open torques
                     // and the air must cover the close torques.

@@ -160,7 +160,7 @@ namespace MelvaRo.Classes
                         // checked against spring end torque. Fail position 101 opens on the
                         // spring, so break-to-open is checked against spring start torque instead.
                         // Any other fail position keeps no rows.
-                        if (Convert.ToInt32(cmbActFailPosition.SelectedValue) == 102 || Convert.ToInt32(cmbActFailPosition.SelectedValue) == 103)
+                        if (Convert.ToInt32(cmbActFailPosition.SelectedValue) == (int)e_FailPosition.Closed || Convert.ToInt32(cmbActFailPosition.SelectedValue) == (int)e_FailPosition.LockinLastPosition)
                         {
                             if (zdMast > 0)
                             {
@@ -177,7 +177,7 @@ namespace MelvaRo.Classes
                                 }
                             }
                         }
-                        else if (Convert.ToInt32(cmbActFailPosition.SelectedValue) == 101)
+                        else if (Convert.ToInt32(cmbActFailPosition.SelectedValue) == (int)e_FailPosition.Open)
                         {
                             if (zdMast > 0)
                             {
@@ -290,7 +290,7 @@ namespace MelvaRo.Classes
                     dt2Btemp = dt44Btemp.Clone();
                     foreach (DataRow zRow in dt44Btemp.Rows)
                     {
-                        if (Convert.ToInt32(cmbActFailPosition.SelectedValue) == 102 || Convert.ToInt32(cmbActFailPosition.SelectedValue) == 103)
+                        if (Convert.ToInt32(cmbActFailPosition.SelectedValue) == (int)e_FailPosition.Closed || Convert.ToInt32(cmbActFailPosition.SelectedValue) == (int)e_FailPosition.LockinLastPosition)
                         {
                             if (zdMast > 0)
                             {
@@ -312,7 +312,7 @@ namespace MelvaRo.Classes
                                 }
                             }
                         }
-                        else if (Convert.ToInt32(cmbActFailPosition.SelectedValue) == 101)
+                        else if (Convert.ToInt32(cmbActFailPosition.SelectedValue) == (int)e_FailPosition.Open)
                         {
                             if (zdMast > 0)
                             {
@@ -471,11 +471,11 @@ namespace MelvaRo.Classes
                             dLoadTorqueStart = dAvailableAirSupply * (2 * A - ASmallPiston);
                             dLoadTorqueMid = dAvailableAirSupply * (2 * A - ASmallPiston);
                         }
-                        else if (Convert.ToInt32(cmbActFailPosition.SelectedValue) == 101 && Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
+                        else if (Convert.ToInt32(cmbActFailPosition.SelectedValue) == (int)e_FailPosition.Open && Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
                         {
                             dLoadTorqueStart = dAvailableAirSupply * (A - ASmallPiston);
                         }
-                        else if (Convert.ToInt32(cmbActFailPosition.SelectedValue) == 102 && Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
+                        else if (Convert.ToInt32(cmbActFailPosition.SelectedValue) == (int)e_FailPosition.Closed && Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
                         {
                             dLoadTorqueStart = dAvailableAirSupply * (A - ASmallPiston);
                         }
@@ -586,7 +586,7 @@ namespace MelvaRo.Classes
                     // Type 108 with fail position 102: spring torque must cover the closing
                     // requirements and air torque the opening ones. Every start, minimum and end
                     // value must meet its factored requirement.
-                    if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Spring_Return && (Convert.ToInt32(cmbActFailPosition.SelectedValue) == 102))
+                    if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Spring_Return && (Convert.ToInt32(cmbActFailPosition.SelectedValue) == (int)e_FailPosition.Closed))
                     {
                         if (SpringStart >= BTCReqTorqueWithSF && SySpringMin >= RTCReqTorqueWithSF && SpringEnd >= ETCReqTorqueWithSF && PneuStart >= BTOReqTorqueWithSF && SypneuMin >= RTOReqTorqueWithSF && PneuEnd >= ETOReqTorqueWithSF)
                         {
@@ -725,7 +725,7 @@ namespace MelvaRo.Classes
                             }
                         }
                     }
-                    else if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Spring_Return && Convert.ToInt32(cmbActFailPosition.SelectedValue) == 101)
+                    else if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Spring_Return && Convert.ToInt32(cmbActFailPosition.SelectedValue) == (int)e_FailPosition.Open)
                     {
                         // Fail position 101 is the mirror case of the one above. Spring torque
                         // must cover the opening requirements and air torque the closing ones.

@@ -20,7 +20,7 @@ namespace MelvaRo.Forms
                 if (dtAvilableTorqueSY.Rows.Count > 0)
                 {
                     #region "DOUBLE - ACTING - RACK AND PINION"
-                    if (System.Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Rack_Pinion_Pnuematic_Spring_Return && System.Convert.ToInt32(cboFailPosition.SelectedValue) == 102)
+                    if (System.Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Rack_Pinion_Pnuematic_Spring_Return && System.Convert.ToInt32(cboFailPosition.SelectedValue) == (int)clsActuator.e_FailPosition.Closed)
                     {
                         dBTOAvailActTorque = System.Convert.ToDouble(System.Convert.ToDouble(dtAvilableTorqueSY.Rows[(dtAvilableTorqueSY.Rows.Count - 1)][0]).ToString());
                         dETOAvailActTorque = System.Convert.ToDouble(System.Convert.ToDouble(dtAvilableTorqueSY.Rows[(dtAvilableTorqueSY.Rows.Count - 1)][1]).ToString());
@@ -31,7 +31,7 @@ namespace MelvaRo.Forms
                         dRTCAvailActTorque = (dBTCAvailActTorque + dETCAvailActTorque) / 2.0d;
                         dRTOAvailActTorque = (dBTOAvailActTorque + dETOAvailActTorque) / 2.0d;
                     }
-                    else if (System.Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Rack_Pinion_Pnuematic_Spring_Return && System.Convert.ToInt32(cboFailPosition.SelectedValue) == 101)
+                    else if (System.Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Rack_Pinion_Pnuematic_Spring_Return && System.Convert.ToInt32(cboFailPosition.SelectedValue) == (int)clsActuator.e_FailPosition.Open)
                     {
                         dBTOAvailActTorque = System.Convert.ToDouble(System.Convert.ToDouble(dtAvilableTorqueSY.Rows[(dtAvilableTorqueSY.Rows.Count - 1)][2]).ToString());
                         dETOAvailActTorque = System.Convert.ToDouble(System.Convert.ToDouble(dtAvilableTorqueSY.Rows[(dtAvilableTorqueSY.Rows.Count - 1)][3]).ToString());
@@ -85,7 +85,7 @@ namespace MelvaRo.Forms
                 }
                 #endregion
 
-                if (System.Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Rack_Pinion_Pnuematic_Spring_Return && System.Convert.ToInt32(cboFailPosition.SelectedValue) == 102)
+                if (System.Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Rack_Pinion_Pnuematic_Spring_Return && System.Convert.ToInt32(cboFailPosition.SelectedValue) == (int)clsActuator.e_FailPosition.Closed)
                 {
                     lblRPBTOAvlTqr.Text = "Pneumatic Start";
                     if (cboRPDisplay.SelectedItem.ToString() == "3 Values")
@@ -100,7 +100,7 @@ namespace MelvaRo.Forms
                         lblRPRTCAvlTrq.Text = "Spring Min";
                     lblRPETCAvlTrq.Text = "Spring End";
                 }
-                else if (System.Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Rack_Pinion_Pnuematic_Spring_Return && System.Convert.ToInt32(cboFailPosition.SelectedValue) == 101)
+                else if (System.Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Rack_Pinion_Pnuematic_Spring_Return && System.Convert.ToInt32(cboFailPosition.SelectedValue) == (int)clsActuator.e_FailPosition.Open)
                 {
                     lblRPBTOAvlTqr.Text = "Spring Start";
                     if (cboRPDisplay.SelectedItem.ToString() == "3 Values")
@@ -131,7 +131,7 @@ namespace MelvaRo.Forms
                 //Type 106					
                 if (System.Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Rack_Pinion_Pnuematic_Spring_Return)
                 {
-                    if (System.Convert.ToInt32(cboFailPosition.SelectedValue) == 102 || System.Convert.ToInt32(cboFailPosition.SelectedValue) == 101)
+                    if (System.Convert.ToInt32(cboFailPosition.SelectedValue) == (int)clsActuator.e_FailPosition.Closed || System.Convert.ToInt32(cboFailPosition.SelectedValue) == (int)clsActuator.e_FailPosition.Open)
                     {
                         #region "BTO"
                         if (System.Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit)

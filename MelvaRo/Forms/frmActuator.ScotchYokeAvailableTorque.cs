@@ -113,7 +113,7 @@ namespace MelvaRo.Forms
                         dRTCAvailActTorque = Math.Round(clmelvoLinVeriables.SYPneuMin2);
                         dETCAvailActTorque = Math.Round(clmelvoLinVeriables.SYPneuEnd2);
                     }
-                    else if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return && Convert.ToInt32(cboFailPosition.SelectedValue) == 102)
+                    else if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return && Convert.ToInt32(cboFailPosition.SelectedValue) == (int)clsActuator.e_FailPosition.Closed)
                     {
                         dBTOAvailActTorque = Math.Round(clmelvoLinVeriables.SYPneuStart);
                         dRTOAvailActTorque = Math.Round(clmelvoLinVeriables.SYPneuMin);
@@ -123,7 +123,7 @@ namespace MelvaRo.Forms
                         dRTCAvailActTorque = Math.Round(clmelvoLinVeriables.SYSpringMin);
                         dETCAvailActTorque = Math.Round(clmelvoLinVeriables.SYSpringEnd);
                     }
-                    else if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return && Convert.ToInt32(cboFailPosition.SelectedValue) == 101)
+                    else if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return && Convert.ToInt32(cboFailPosition.SelectedValue) == (int)clsActuator.e_FailPosition.Open)
                     {
                         dBTOAvailActTorque = Math.Round(clmelvoLinVeriables.SYSpringStart);
                         dRTOAvailActTorque = Math.Round(clmelvoLinVeriables.SYSpringMin);
@@ -159,7 +159,7 @@ namespace MelvaRo.Forms
                     lblBTCAvlTrq.Text = "Pneumatic Start2";
                     lblRTCAvlTrq.Text = "Pneumatic Min2";
                 }
-                else if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return && Convert.ToInt32(cboFailPosition.SelectedValue) == 102)
+                else if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return && Convert.ToInt32(cboFailPosition.SelectedValue) == (int)clsActuator.e_FailPosition.Closed)
                 {
                     lblBTOAvlTqr.Text = "Pneumatic Start";
                     if (cmbValues.SelectedItem.ToString() == "3 Values")
@@ -174,7 +174,7 @@ namespace MelvaRo.Forms
                         lblRTCAvlTrq.Text = "Spring Min";
                     lblETCAvlTrq.Text = "Spring End";
                 }
-                else if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return && Convert.ToInt32(cboFailPosition.SelectedValue) == 101)
+                else if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return && Convert.ToInt32(cboFailPosition.SelectedValue) == (int)clsActuator.e_FailPosition.Open)
                 {
                     lblBTOAvlTqr.Text = "Spring Start";
                     if (cmbValues.SelectedItem.ToString() == "3 Values")
@@ -206,7 +206,7 @@ namespace MelvaRo.Forms
                 // Any other fail position leaves the boxes unchanged.
                 if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
                 {
-                    if (Convert.ToInt32(cboFailPosition.SelectedValue) == 102 || Convert.ToInt32(cboFailPosition.SelectedValue) == 101)
+                    if (Convert.ToInt32(cboFailPosition.SelectedValue) == (int)clsActuator.e_FailPosition.Closed || Convert.ToInt32(cboFailPosition.SelectedValue) == (int)clsActuator.e_FailPosition.Open)
                     {
                         #region Available Torques
                         // Unit 102 converts the stored value from lbs-in to Nm and rounds it to a

@@ -153,7 +153,7 @@ namespace MelvaRo.Forms
                                 }
                             }
                         }
-                        else if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return && Convert.ToInt32(cboFailPosition.SelectedValue) == 101) // Double Acting
+                        else if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return && Convert.ToInt32(cboFailPosition.SelectedValue) == (int)clsActuator.e_FailPosition.Open) // Double Acting
                         {
                             // Double acting uses the BTO available to BTO required ratio as the
                             // dynamic factor. Both bounds are computed at position 0, not 90.
