@@ -45,7 +45,7 @@ namespace MelvaRo.Classes
                 {
                     sQuery += " (ActTypeID = 101 OR ActTypeID = 104 OR ActTypeID = 100 ) AND ";
                 }
-                if (ValveConfigStore.Instance().BrandID == 101)
+                if (ValveConfigStore.Instance().BrandID == (int)enumBrand.Control_Components)
                 {
                     // Brand 101 valves with a size value below 111 are limited to the listed type
                     // IDs. Larger sizes get every type for the brand and service.

@@ -514,7 +514,7 @@ namespace MelvaRo.Forms
                                 sTorqueCaption = "Required Valve Torque";
                                 // For this brand/series/size combination, dTorqur replaces the
                                 // safety-factor torque.
-                                if (melvoLin.ValveConfigStore.Instance().BrandID == 101 && melvoLin.ValveConfigStore.Instance().ValveSeriesID == 110 && melvoLin.ValveConfigStore.Instance().ValveSize == melvoLin.clmelvoLinVeriables.OtherValveSize)
+                                if (melvoLin.ValveConfigStore.Instance().BrandID == (int)enumBrand.Control_Components && melvoLin.ValveConfigStore.Instance().ValveSeriesID == 110 && melvoLin.ValveConfigStore.Instance().ValveSize == melvoLin.clmelvoLinVeriables.OtherValveSize)
                                 {
                                     if (this.dDynamicTorque > this.dTorqur)
                                     {
