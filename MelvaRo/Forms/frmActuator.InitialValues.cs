@@ -57,7 +57,7 @@ namespace MelvaRo.Forms
 
                 // The shutoff pressure is copied from the sizing form and locked, except for
                 // product type 103, where the user types it directly.
-                if (clsObjectClass.objfrmSizingSelection.cboInletPressureUnit.SelectedValue != null && clmelvoLinVeriables.objclmelvoLinVariables.G_iProductType != 103)
+                if (clsObjectClass.objfrmSizingSelection.cboInletPressureUnit.SelectedValue != null && clmelvoLinVeriables.objclmelvoLinVariables.G_iProductType != (int)clmelvoLinVeriables.EnumProductType.Actuator)
                 {
                     txtShutOfPressure.Text = clsObjectClass.objfrmSizingSelection.txtShutOffPress.Text;
                     txtShutOfPressure.Enabled = false;
