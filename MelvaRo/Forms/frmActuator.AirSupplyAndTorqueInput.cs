@@ -49,8 +49,8 @@ namespace MelvaRo
 					{
 						loaded = true;
 					}
-					int int_min = 0;
-					string detmin = string.Empty;
+					int limitPsig = 0;
+					string lessOrGreater = string.Empty;
 					double aviairsup = 0;
 					// Math.Round uses banker's rounding, so Math.Round(39.5) gives 40. That would
 					// let 39.5 psig pass the 40 psig minimum. Mapping it to 39 keeps it below the
@@ -74,19 +74,19 @@ namespace MelvaRo
 						{
 							if (aviairsup < 40)
 							{
-								int_min = 40;
-                                detmin = "less";
+								limitPsig = 40;
+                                lessOrGreater = "less";
 							}
 							else if (aviairsup > 150)
 							{
-								int_min = 150;
-                                detmin = "greater";
+								limitPsig = 150;
+                                lessOrGreater = "greater";
 							}
 
                             // The limit is held in psig and converted through bar(a) into the
                             // selected unit, rounded to 2 decimals. The message shows both values,
                             // for example "... than 2.76 bar (40 psig)" when bar is selected.
-                            frmMsgBox.Show("Min. " + "Available Air supply should not be " + detmin + " than " + Convert.ToString(System.Math.Round(objUnitconversion.convertPressureFromBarA(objUnitconversion.convertPressureToBarA(Convert.ToDouble(int_min), "psig"), Convert.ToString(cboMinAirSupplyUom.SelectedValue)), 2)) + " " + this.cboMinAirSupplyUom.Text + " (" + int_min.ToString() + " psig)", frmMsgBox.Buttons.OK, frmMsgBox.Icons.Info);
+                            frmMsgBox.Show("Min. " + "Available Air supply should not be " + lessOrGreater + " than " + Convert.ToString(System.Math.Round(objUnitconversion.convertPressureFromBarA(objUnitconversion.convertPressureToBarA(Convert.ToDouble(limitPsig), "psig"), Convert.ToString(cboMinAirSupplyUom.SelectedValue)), 2)) + " " + this.cboMinAirSupplyUom.Text + " (" + limitPsig.ToString() + " psig)", frmMsgBox.Buttons.OK, frmMsgBox.Icons.Info);
 
 							// Str, isNum and Num are form fields, so this parse also overwrites
 							// them for any other code that reads them.
@@ -155,17 +155,17 @@ namespace MelvaRo
 						{
 							if (aviairsup < 40)
 							{
-								int_min = 40;
-                                detmin = "less";
+								limitPsig = 40;
+                                lessOrGreater = "less";
 							}
 							else if (aviairsup > 120)
 							{
-								int_min = 120;
-                                detmin = "greater";
+								limitPsig = 120;
+                                lessOrGreater = "greater";
 							}
                             // Same message as for types 107/108, but the upper limit here is 120
                             // psig.
-                            frmMsgBox.Show("Min. " + "Available Air supply should not be " + detmin + " than " + Convert.ToString(System.Math.Round(objUnitconversion.convertPressureFromBarA(objUnitconversion.convertPressureToBarA(Convert.ToDouble(int_min), "psig"), Convert.ToString(cboMinAirSupplyUom.SelectedValue)), 2)) + " " + this.cboMinAirSupplyUom.Text + " (" + int_min.ToString() + " psig)", frmMsgBox.Buttons.OK, frmMsgBox.Icons.Info);
+                            frmMsgBox.Show("Min. " + "Available Air supply should not be " + lessOrGreater + " than " + Convert.ToString(System.Math.Round(objUnitconversion.convertPressureFromBarA(objUnitconversion.convertPressureToBarA(Convert.ToDouble(limitPsig), "psig"), Convert.ToString(cboMinAirSupplyUom.SelectedValue)), 2)) + " " + this.cboMinAirSupplyUom.Text + " (" + limitPsig.ToString() + " psig)", frmMsgBox.Buttons.OK, frmMsgBox.Icons.Info);
 
 							if (this.cboMinAirSupplyUom.Text != "psig" && this.txtAvailableAirSupply.Text != string.Empty)
 							{
@@ -216,9 +216,9 @@ namespace MelvaRo
 					// so the question can come up again on the next leave.
 					if (MelvaRo.Classes.clsObjectClass.objclmelvoLinVeriables.bIsLowerActSizeforScotchYoke)
 					{
-						DialogResult flag = DialogResult.No;
-                        flag = frmMsgBox.Show("At " + this.txtAvailableAirSupply.Text + " " + this.cboMinAirSupplyUom.Text + " The current Actuator Size " + this.cboActuatorSize.Text + " meets the required Torque." + "\r\n" + "An reduced size actuator is available at reduced Air Supply." + "Do you want to reduce" + "\r\n" + "Min. Available Air Supply to move to" + "\r\n" + "a lower size (economical) Actuator? ", frmMsgBox.Buttons.YesNo, frmMsgBox.Icons.Info);
-						if (flag == DialogResult.Yes)
+						DialogResult answer = DialogResult.No;
+                        answer = frmMsgBox.Show("At " + this.txtAvailableAirSupply.Text + " " + this.cboMinAirSupplyUom.Text + " The current Actuator Size " + this.cboActuatorSize.Text + " meets the required Torque." + "\r\n" + "An reduced size actuator is available at reduced Air Supply." + "Do you want to reduce" + "\r\n" + "Min. Available Air Supply to move to" + "\r\n" + "a lower size (economical) Actuator? ", frmMsgBox.Buttons.YesNo, frmMsgBox.Icons.Info);
+						if (answer == DialogResult.Yes)
 						{
 							this.dAviAirSup = dMinAirSupplyForClass;
 							if (this.txtAvailableAirSupply.Text != string.Empty && this.cboMinAirSupplyUom.Text != "psig")
@@ -239,7 +239,7 @@ namespace MelvaRo
 							}
 							MelvaRo.Classes.clsObjectClass.objclmelvoLinVeriables.bIsLowerActSizeforScotchYoke = false;
 						}
-						else if (flag == DialogResult.No)
+						else if (answer == DialogResult.No)
 						{
 							MelvaRo.Classes.clsObjectClass.objclmelvoLinVeriables.bIsLowerActSizeforScotchYoke = true;
 						}
@@ -295,8 +295,8 @@ namespace MelvaRo
 			{
 				try
 				{
-					int int_min = 0;
-					string detmin = string.Empty;
+					int limitPsig = 0;
+					string lessOrGreater = string.Empty;
 					// Unlike the minimum supply, 39.5 is not special-cased here. Banker's rounding
 					// turns it into 40, which passes.
 					double aviairsup = System.Math.Round(dMaxAirSup);
@@ -307,18 +307,18 @@ namespace MelvaRo
 						{
 							if (aviairsup < 40)
 							{
-								int_min = 40;
-                                detmin = "less";
+								limitPsig = 40;
+                                lessOrGreater = "less";
 							}
 							else if (aviairsup > 150)
 							{
-								int_min = 150;
-                                detmin = "greater";
+								limitPsig = 150;
+                                lessOrGreater = "greater";
 							}
 
                             // The maximum supply is shown and converted using the minimum supply's
                             // unit combo. Both boxes share cboMinAirSupplyUom.
-                            frmMsgBox.Show("Max. " + "Available Air supply should not be " + detmin + " than " + Convert.ToString(System.Math.Round(objUnitconversion.convertPressureFromBarA(objUnitconversion.convertPressureToBarA(Convert.ToDouble(int_min), "psig"), Convert.ToString(cboMinAirSupplyUom.SelectedValue)), 2)) + " " + this.cboMinAirSupplyUom.Text + " (" + int_min.ToString() + " psig) ", frmMsgBox.Buttons.OK, frmMsgBox.Icons.Info);
+                            frmMsgBox.Show("Max. " + "Available Air supply should not be " + lessOrGreater + " than " + Convert.ToString(System.Math.Round(objUnitconversion.convertPressureFromBarA(objUnitconversion.convertPressureToBarA(Convert.ToDouble(limitPsig), "psig"), Convert.ToString(cboMinAirSupplyUom.SelectedValue)), 2)) + " " + this.cboMinAirSupplyUom.Text + " (" + limitPsig.ToString() + " psig) ", frmMsgBox.Buttons.OK, frmMsgBox.Icons.Info);
 
 							if (this.cboMinAirSupplyUom.Text != "psig" && this.txtMaxAirSupply.Text != string.Empty)
 							{
@@ -370,15 +370,15 @@ namespace MelvaRo
 						{
 							if (aviairsup < 40)
 							{
-								int_min = 40;
-                                detmin = "less";
+								limitPsig = 40;
+                                lessOrGreater = "less";
 							}
 							else if (aviairsup > 120)
 							{
-								int_min = 120;
-                                detmin = "greater";
+								limitPsig = 120;
+                                lessOrGreater = "greater";
 							}
-                            frmMsgBox.Show("Max. " + "Available Air supply should not be " + detmin + " than " + Convert.ToString(System.Math.Round(objUnitconversion.convertPressureFromBarA(objUnitconversion.convertPressureToBarA(Convert.ToDouble(int_min), "psig"), Convert.ToString(cboMinAirSupplyUom.SelectedValue)), 2)) + " " + this.cboMinAirSupplyUom.Text + " (" + int_min.ToString() + " psig) ", frmMsgBox.Buttons.OK, frmMsgBox.Icons.Info);
+                            frmMsgBox.Show("Max. " + "Available Air supply should not be " + lessOrGreater + " than " + Convert.ToString(System.Math.Round(objUnitconversion.convertPressureFromBarA(objUnitconversion.convertPressureToBarA(Convert.ToDouble(limitPsig), "psig"), Convert.ToString(cboMinAirSupplyUom.SelectedValue)), 2)) + " " + this.cboMinAirSupplyUom.Text + " (" + limitPsig.ToString() + " psig) ", frmMsgBox.Buttons.OK, frmMsgBox.Icons.Info);
 
 							if (this.cboMinAirSupplyUom.Text != "psig" && this.txtMaxAirSupply.Text != string.Empty)
 							{
@@ -449,18 +449,18 @@ namespace MelvaRo
 				try
 				{
 					int ascii_number = System.Convert.ToInt32(e.KeyChar);
-					string mytext = null;
+					string textAfterKey = null;
 
 					if (this.txtSafetyFactor.SelectionLength > 0)
 					{
-						mytext = this.txtSafetyFactor.Text.Remove(this.txtSafetyFactor.SelectionStart, this.txtSafetyFactor.SelectionLength).Insert(this.txtSafetyFactor.SelectionStart, e.KeyChar.ToString());
+						textAfterKey = this.txtSafetyFactor.Text.Remove(this.txtSafetyFactor.SelectionStart, this.txtSafetyFactor.SelectionLength).Insert(this.txtSafetyFactor.SelectionStart, e.KeyChar.ToString());
 					}
 					else
 					{
-						mytext = this.txtSafetyFactor.Text.Insert(this.txtSafetyFactor.SelectionStart, e.KeyChar.ToString());
+						textAfterKey = this.txtSafetyFactor.Text.Insert(this.txtSafetyFactor.SelectionStart, e.KeyChar.ToString());
 					}
 
-					e.Handled = clsObjectClass.objclsCommon.validateDecimal(mytext, txtSafetyFactor.Text, txtSafetyFactor.SelectionStart, 5, 2, (int)e.KeyChar, false);
+					e.Handled = clsObjectClass.objclsCommon.validateDecimal(textAfterKey, txtSafetyFactor.Text, txtSafetyFactor.SelectionStart, 5, 2, (int)e.KeyChar, false);
 					// Character 46 is '.', which is refused in an empty box or at the first
 					// position, so the value never starts with a point.
 					if ((ascii_number == 46))
@@ -529,11 +529,11 @@ namespace MelvaRo
 								this.dBasicTorque = Convert.ToDouble(ConvertStemThrust("Nm", "lbs-in", this.txtValveTorque.Text == string.Empty ? "0" : this.txtValveTorque.Text));
 							}
 							bDotcontains = true;
-							string[] def = this.txtValveTorque.Text.Split('.');
+							string[] valveTorqueParts = this.txtValveTorque.Text.Split('.');
 								// A fractional torque is rounded up to the next whole number, so
 								// 12.3 becomes 13 and 12.0 becomes 13. Writing Text raises this
 								// handler again with the whole value.
-								this.txtValveTorque.Text = Convert.ToString(Convert.ToInt32(def[0]) + 1);
+								this.txtValveTorque.Text = Convert.ToString(Convert.ToInt32(valveTorqueParts[0]) + 1);
 						}
 						// The MCU torque is looked up with the torque from the previous
 						// calculation, because dTorqur is only updated below.
@@ -620,8 +620,8 @@ namespace MelvaRo
 								this.dBasicTorque = Convert.ToDouble(ConvertStemThrust("Nm", "lbs-in", this.txtValveTorque.Text == string.Empty ? "0" : this.txtValveTorque.Text));
 							}
 							bDotcontains = true;
-							string[] def = this.txtValveTorque.Text.Split('.');
-							this.txtValveTorque.Text = Convert.ToString(Convert.ToInt32(def[0]) + 1);
+							string[] valveTorqueParts = this.txtValveTorque.Text.Split('.');
+							this.txtValveTorque.Text = Convert.ToString(Convert.ToInt32(valveTorqueParts[0]) + 1);
 						}
 						// A disabled torque box keeps the previous dBasicTorque. For this brand,
 						// no application or frequency factors are applied.
@@ -672,18 +672,18 @@ namespace MelvaRo
 				try
 				{
 					int ascii_number = System.Convert.ToInt32(e.KeyChar);
-					string mytext = null;
+					string textAfterKey = null;
 					if (this.txtValveTorque.SelectionLength > 0)
 					{
-						mytext = this.txtValveTorque.Text.Remove(this.txtValveTorque.SelectionStart, this.txtValveTorque.SelectionLength).Insert(this.txtValveTorque.SelectionStart, e.KeyChar.ToString());
+						textAfterKey = this.txtValveTorque.Text.Remove(this.txtValveTorque.SelectionStart, this.txtValveTorque.SelectionLength).Insert(this.txtValveTorque.SelectionStart, e.KeyChar.ToString());
 					}
 					else
 					{
-						mytext = this.txtValveTorque.Text.Insert(this.txtValveTorque.SelectionStart, e.KeyChar.ToString());
+						textAfterKey = this.txtValveTorque.Text.Insert(this.txtValveTorque.SelectionStart, e.KeyChar.ToString());
 					}
 					// Allows the format accepted by validateDecimal with 6 and 2. A point is
 					// refused only in an empty box.
-					e.Handled = clsObjectClass.objclsCommon.validateDecimal(mytext, txtValveTorque.Text, txtValveTorque.SelectionStart, 6, 2, (int)e.KeyChar, false);
+					e.Handled = clsObjectClass.objclsCommon.validateDecimal(textAfterKey, txtValveTorque.Text, txtValveTorque.SelectionStart, 6, 2, (int)e.KeyChar, false);
 					if ((ascii_number == 46))
 					{
 						if (this.txtValveTorque.Text.Trim() == "")
@@ -739,10 +739,10 @@ namespace MelvaRo
 						this.dDynamicTorque = Convert.ToDouble(ConvertStemThrust("Nm", "lbs-in", this.txtDynamicTorque.Text == string.Empty ? "0" : this.txtDynamicTorque.Text));
 					}
 					bDotcontains = true;
-					string[] abc = this.txtDynamicTorque.Text.Split('.');
+					string[] dynamicTorqueParts = this.txtDynamicTorque.Text.Split('.');
 						// Rounds up to the next whole number as for valve torque. The re-entered
 						// call then takes the else branch, which resets bDotcontains.
-						this.txtDynamicTorque.Text = Convert.ToString(Convert.ToInt32(abc[0]) + 1);
+						this.txtDynamicTorque.Text = Convert.ToString(Convert.ToInt32(dynamicTorqueParts[0]) + 1);
 					if (Convert.ToInt32(this.cboActTorqueUnit.SelectedValue) == Convert.ToInt32(clmelvoLinVeriables.Torquemeasurement.Nm))
 					{
                         if (this.txtDynamicTorque.Text == string.Empty)
