@@ -588,18 +588,18 @@ namespace MelvaRo.Forms
 				// The custom voltage field is synced before the values are stored and validated.
 				clsObjectClass.objfrmSizingSelection.SetOtherValue(ref this.cboSupplyVoltage, ref this.txtCustumSupplyVoltage);
 				SetValuesToProperty();
-				double dTemp = 0;
+				double dGoverningTorque = 0;
 				// The message names whichever torque is larger. When the two are equal, the
 				// required valve torque is named.
 				string strTorqueType = "Required Valve Torque";
 				if (dDynamicTorque > dTorqueWithSafetyFactor)
 				{
-					dTemp = dDynamicTorque;
+					dGoverningTorque = dDynamicTorque;
 					strTorqueType = "Dynamic Torque";
 				}
 				else
 				{
-					dTemp = dTorqueWithSafetyFactor;
+					dGoverningTorque = dTorqueWithSafetyFactor;
 					strTorqueType = "Required Valve Torque";
 				}
 				MDIMain frmMain = (MDIMain) this.ParentForm;

@@ -465,31 +465,31 @@ namespace MelvaRo.Forms
 					// "CF".
 					if (txtTorque.Text != "CF" && bPopActSizeCondition == true)
 					{
-						double x = (double)0;
+						double dGoverningTorque = (double)0;
 						// For this brand, series and size combination, the larger of the dynamic
 						// torque and dTorqur governs. Everywhere else, the larger of the dynamic
 						// torque and the torque with safety factor governs. For example, dynamic
-						// 500 against 420 with safety factor gives x = 500, and sFor names
+						// 500 against 420 with safety factor gives dGoverningTorque = 500, and sFor names
 						// "Dynamic Torque".
 						if (melvoLin.ValveConfigStore.Instance().BrandID == System.Convert.ToInt32(melvoLin.clmelvoLinVeriables.e_Brand.CALRIVAN) && melvoLin.ValveConfigStore.Instance().ValveSeriesID == 110 && melvoLin.ValveConfigStore.Instance().ValveSize == melvoLin.clmelvoLinVeriables.OtherValveSize)
 						{
 							if (dDynamicTorque > dTorqur)
 							{
-								x = dDynamicTorque;
+								dGoverningTorque = dDynamicTorque;
 								sFor = "Dynamic Torque";
 							} else
 							{
-								x = dTorqur;
+								dGoverningTorque = dTorqur;
 							}
 						} else
 						{
 							if (dDynamicTorque > dTorqueWithSafetyFactor)
 							{
-								x = dDynamicTorque;
+								dGoverningTorque = dDynamicTorque;
 								sFor = "Dynamic Torque";
 							} else
 							{
-								x = dTorqueWithSafetyFactor;
+								dGoverningTorque = dTorqueWithSafetyFactor;
 								sFor = "Required Valve Torque";
 							}
 						}
@@ -498,7 +498,7 @@ namespace MelvaRo.Forms
 						Classes.clsObjectClass.objclsActuator.PopActModel(ref cboActuatorModel, cboActuatorType);
 						if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Electric)
 						{
-							Classes.clsObjectClass.objclsActuator.PopActAvlTorqueForElec(ref cboActBAvlTorqueElec, cboActuatorType, cboActuatorModel, x, cboActTorqueUnit);
+							Classes.clsObjectClass.objclsActuator.PopActAvlTorqueForElec(ref cboActBAvlTorqueElec, cboActuatorType, cboActuatorModel, dGoverningTorque, cboActTorqueUnit);
 						}
 						if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Double_Acting || Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
 						{
@@ -520,7 +520,7 @@ namespace MelvaRo.Forms
 							}
 						} else
 						{
-							Classes.clsObjectClass.objclsActuator.PopActSize(ref cboActuatorSize, x, dAviAirSup, cboActuatorType, cboActuatorModel, cboFailPosition, cboActBAvlTorqueElec);
+							Classes.clsObjectClass.objclsActuator.PopActSize(ref cboActuatorSize, dGoverningTorque, dAviAirSup, cboActuatorType, cboActuatorModel, cboFailPosition, cboActBAvlTorqueElec);
 						}
 					}
 					// The torques sized against are stored as the previous values, with empty text

@@ -481,7 +481,7 @@ namespace MelvaRo.Forms
         public double GetBasicTorqueFor4D4E4F4G(int ValveModel, int FlowDirection ,int CurrValveSize ,int Rating)
         {
             string Ratingcol = "";
-            double iretrquest4d = 0;
+            double dTorque4D = 0;
             string RatingID = "";
             try
             {
@@ -504,17 +504,17 @@ namespace MelvaRo.Forms
                 DataTable dt = clsObjectClass.objclsCommon.FillDataTable(strQ, clsObjectClass.objclmelvoLinVeriables.sInputConnString);
                 if (dt.Rows.Count > 0)
                 {
-                    iretrquest4d = Convert.ToDouble(dt.Rows[0][Ratingcol]);
+                    dTorque4D = Convert.ToDouble(dt.Rows[0][Ratingcol]);
                     // The table stores torque in Nm, and ConvertStemThrust changes it to lbs-in so
                     // that it matches the units of the size-based methods above.
-                    iretrquest4d = Convert.ToDouble (ConvertStemThrust("Nm", "lbs-in", iretrquest4d.ToString()));
+                    dTorque4D = Convert.ToDouble (ConvertStemThrust("Nm", "lbs-in", dTorque4D.ToString()));
                 }
             }
             catch (Exception exp)
             {
                 frmMsgBox.Show("frmSolleVel : GetTorqueFor4D4E4F4G -" + exp.Message, frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
             }
-            return iretrquest4d;
+            return dTorque4D;
         }
 
         /// <summary>
@@ -524,7 +524,7 @@ namespace MelvaRo.Forms
         {
             string Ratingcol = "0";
             string RatingID = "";
-            double iretrquest4h = 0;
+            double dTorque4H = 0;
             try
             {
                 // Here rating IDs 104 to 107 map to the 10, 16, 25 and 40 bar columns. Any other
@@ -554,17 +554,17 @@ namespace MelvaRo.Forms
                 DataTable dt = clsObjectClass.objclsCommon.FillDataTable(strQ, clsObjectClass.objclmelvoLinVeriables.sInputConnString);
                 if (dt.Rows.Count > 0)
                 {
-                    iretrquest4h = Convert.ToDouble(dt.Rows[0][Ratingcol]);
+                    dTorque4H = Convert.ToDouble(dt.Rows[0][Ratingcol]);
                     // This value is also converted from Nm to lbs-in, so callers receive the same
                     // unit from every basic-torque method.
-                    iretrquest4h = Convert.ToDouble(ConvertStemThrust("Nm", "lbs-in", iretrquest4h.ToString()));
+                    dTorque4H = Convert.ToDouble(ConvertStemThrust("Nm", "lbs-in", dTorque4H.ToString()));
                 }
             }
             catch (Exception exp)
             {
                 frmMsgBox.Show("frmSolleVel : GetBasicTorqueFor4H4J4K4L -" + exp.Message, frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
             }
-            return iretrquest4h;
+            return dTorque4H;
         }
     }
 }

@@ -52,8 +52,8 @@ namespace MelvaRo.Forms
                 // text has no ".", so the nested call this raises does not round again.
                 if (txtTorqueWithSafetyFactor.Text.Contains("."))
                 {
-                    string[] str = txtTorqueWithSafetyFactor.Text.Split('.');
-                    txtTorqueWithSafetyFactor.Text = Convert.ToString(Convert.ToInt32(str[0]) + 1);
+                    string[] torqueParts = txtTorqueWithSafetyFactor.Text.Split('.');
+                    txtTorqueWithSafetyFactor.Text = Convert.ToString(Convert.ToInt32(torqueParts[0]) + 1);
                 }
 
                 if (cboActuatorType.SelectedValue != null && txtTorqueWithSafetyFactor.Text != "CF" && txtTorqueWithSafetyFactor.Text != "" &&

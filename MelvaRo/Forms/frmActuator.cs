@@ -98,9 +98,9 @@ namespace MelvaRo.Forms
 
                 // A positive value locks the stem torque limit field to the computed figure. Zero
                 // or less clears it and leaves it editable for manual entry.
-                double ddd = MelvaRo.Classes.clsObjectClass.objclsActuator.PopMast();
+                double dMastValue = MelvaRo.Classes.clsObjectClass.objclsActuator.PopMast();
 
-                if (ddd > 0)
+                if (dMastValue > 0)
                 {
                     // bPopActSizeCondition is held false while txtMast and dMast are updated, then
                     // set back to true. Any handler that checks it therefore ignores this
@@ -115,30 +115,30 @@ namespace MelvaRo.Forms
                         {
                             if (cboActTorqueUnit.Text.Trim() == "lbs-in")
                             {
-                                txtMast.Text = Convert.ToString(ddd * 8.85075);
-                                ddd = Convert.ToDouble(txtMast.Text);
+                                txtMast.Text = Convert.ToString(dMastValue * 8.85075);
+                                dMastValue = Convert.ToDouble(txtMast.Text);
                             }
                             else if (cboActTorqueUnit.Text.Trim() == "Nm")
-                                txtMast.Text = Convert.ToString(ddd);
+                                txtMast.Text = Convert.ToString(dMastValue);
                         }
                         else
-                            txtMast.Text = Convert.ToString(ddd);
+                            txtMast.Text = Convert.ToString(dMastValue);
                     }
                     else if (ValveConfigStore.Instance().ValveSeriesID == 230 || ValveConfigStore.Instance().ValveSeriesID == 248)
                     {
                         // Series 230 and 248 store the value in Nm, so it is shown as it comes
                         // and dMast gets it in lbs-in, as for the other series.
-                        txtMast.Text = Convert.ToString(ddd);
-                        ddd = ddd * 8.85075;
+                        txtMast.Text = Convert.ToString(dMastValue);
+                        dMastValue = dMastValue * 8.85075;
                     }
                     else
                     {
                         // Any unit other than 101 shows the value converted from lbs-in to Nm,
                         // rounded to a whole number. dMast still keeps the unconverted value.
-                        txtMast.Text = Convert.ToString(Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", ddd.ToString()))));
+                        txtMast.Text = Convert.ToString(Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", dMastValue.ToString()))));
                     }
 
-                    dMast = ddd;
+                    dMast = dMastValue;
                     bPopActSizeCondition = true;
                     txtMast.Enabled = false;
                 }
@@ -192,9 +192,9 @@ namespace MelvaRo.Forms
                 // A non-numeric field is left as it is, and its d value is not updated.
                 if (cboMinAirSupplyUom.Text != "psig")
                 {
-                    string dMin = txtAvailableAirSupply.Text.Trim();
-                    double dtest;
-                    bool isNumeric = double.TryParse(dMin, out dtest);
+                    string sAirSupplyText = txtAvailableAirSupply.Text.Trim();
+                    double dParsed;
+                    bool isNumeric = double.TryParse(sAirSupplyText, out dParsed);
                     if (isNumeric)
                     {
                         txtAvailableAirSupply.Text = Convert.ToString(Math.Round(objUnitconversion.convertPressureFromBarA(objUnitconversion.convertPressureToBarA(80, "psig"), Convert.ToString(cboMinAirSupplyUom.SelectedValue)), 3));
@@ -206,8 +206,8 @@ namespace MelvaRo.Forms
                         dAviAirSup = Math.Round(objUnitconversion.convertPressureFromBarA(objUnitconversion.convertPressureToBarA(System.Convert.ToDouble(txtAvailableAirSupply.Text), Convert.ToString(cboMinAirSupplyUom.SelectedValue)), "psig"));
                     }
 
-                    dMin = txtMaxAirSupply.Text.Trim();
-                    isNumeric = double.TryParse(dMin, out dtest);
+                    sAirSupplyText = txtMaxAirSupply.Text.Trim();
+                    isNumeric = double.TryParse(sAirSupplyText, out dParsed);
                     if (isNumeric)
                     {
                         txtMaxAirSupply.Text = Convert.ToString(Math.Round(objUnitconversion.convertPressureFromBarA(objUnitconversion.convertPressureToBarA(120, "psig"), Convert.ToString(cboMinAirSupplyUom.SelectedValue)), 3));
