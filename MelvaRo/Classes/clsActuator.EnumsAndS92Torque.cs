@@ -192,7 +192,7 @@ namespace MelvaRo.Classes
             // conversion below.
             double psiSupply = dAirSupply, lowerAirSupply = 0, higherAirSupply = 0;
             int count = 0;
-            double tempnextair = 0;
+            double dNextAirSupply = 0;
             DataTable dt = new DataTable();
  
             if (melvoLin.clmelvoLinVeriables.ActTorqueUnit == "lbs-in")
@@ -206,15 +206,15 @@ namespace MelvaRo.Classes
                     {
                         if (count == (strAirSupply.Length - 1))
                         {
-                            tempnextair = Convert.ToDouble(strAirSupply[i]);
+                            dNextAirSupply = Convert.ToDouble(strAirSupply[i]);
                         }
                         else
                         {
-                            tempnextair = Convert.ToDouble(strAirSupply[i + 1]);
+                            dNextAirSupply = Convert.ToDouble(strAirSupply[i + 1]);
                         }
                         // Finds the first listed pressure at or above the supply. Example: 70 psi
                         // stops at i = 2 (80), giving lower 60, higher 80 and count 2.
-                        if (Convert.ToDouble(strAirSupply[i]) >= psiSupply && psiSupply <= tempnextair)
+                        if (Convert.ToDouble(strAirSupply[i]) >= psiSupply && psiSupply <= dNextAirSupply)
                         {
                             // When the supply equals the first entry, lower and higher are both 40
                             // and the air supply difference is 0.
@@ -252,13 +252,13 @@ namespace MelvaRo.Classes
                     {
                         if (count == (strAirSupply_bar.Length - 1))
                         {
-                            tempnextair = Convert.ToDouble(strAirSupply_bar[i]);
+                            dNextAirSupply = Convert.ToDouble(strAirSupply_bar[i]);
                         }
                         else
                         {
-                            tempnextair = Convert.ToDouble(strAirSupply_bar[i + 1]);
+                            dNextAirSupply = Convert.ToDouble(strAirSupply_bar[i + 1]);
                         }
-                        if (Convert.ToDouble(strAirSupply_bar[i]) >= psiSupply && psiSupply <= tempnextair)
+                        if (Convert.ToDouble(strAirSupply_bar[i]) >= psiSupply && psiSupply <= dNextAirSupply)
                         {
                             if (i == 0)
                                 lowerAirSupply = Convert.ToDouble(strAirSupply_bar[i]);

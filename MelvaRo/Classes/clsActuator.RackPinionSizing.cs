@@ -31,7 +31,7 @@ namespace MelvaRo.Classes
 			double dSupply = dAirSupply;
 			double dLowPressBound = 0, dHighPressBound = 0;
 			int i = 0;
-			double tempVar = 0;
+			double dNextPressColumn = 0;
 			DataTable dtTemp = new DataTable();
 
 			// If the supply is outside the table range, both bounds stay 0 and i stays 0.
@@ -47,16 +47,16 @@ namespace MelvaRo.Classes
 					{
 						if(i == pressColumns_Psig.Length - 1)
 						{
-							tempVar = Convert.ToDouble(pressColumns_Psig[j]);
+							dNextPressColumn = Convert.ToDouble(pressColumns_Psig[j]);
 						}
 						else
 						{
-							tempVar = Convert.ToDouble(pressColumns_Psig[j + 1]);
+							dNextPressColumn = Convert.ToDouble(pressColumns_Psig[j + 1]);
 						}
 
 						// A supply equal to a column value matches that column. At 40 psig, j = 0
 						// makes the low and high bounds both 40.
-						if(Convert.ToDouble(pressColumns_Psig[j]) >= dSupply && dSupply <= tempVar)
+						if(Convert.ToDouble(pressColumns_Psig[j]) >= dSupply && dSupply <= dNextPressColumn)
 						{
 							if(j == 0)
 								dLowPressBound = Convert.ToDouble(pressColumns_Psig[j]);
@@ -85,14 +85,14 @@ namespace MelvaRo.Classes
 					{
 						if(i == pressColumns_Bar.Length - 1)
 						{
-							tempVar = Convert.ToDouble(pressColumns_Bar[j]);
+							dNextPressColumn = Convert.ToDouble(pressColumns_Bar[j]);
 						}
 						else
 						{
-							tempVar = Convert.ToDouble(pressColumns_Bar[j + 1]);
+							dNextPressColumn = Convert.ToDouble(pressColumns_Bar[j + 1]);
 						}
 
-						if(Convert.ToDouble(pressColumns_Bar[j]) >= dSupply && dSupply <= tempVar)
+						if(Convert.ToDouble(pressColumns_Bar[j]) >= dSupply && dSupply <= dNextPressColumn)
 						{
 							if(j == 0)
 								dLowPressBound = Convert.ToDouble(pressColumns_Bar[j]);
@@ -440,7 +440,7 @@ namespace MelvaRo.Classes
 			double dSupply = dAirSupply;
 			double dLowPressBound = 0, dHighPressBound = 0;
 			int i = 0;
-			double tempVar = 0;
+			double dNextPressColumn = 0;
 			DataTable dtTemp = new DataTable();
 
 			if(clmelvoLinVeriables.ActTorqueUnit == "lbs-in")
@@ -455,14 +455,14 @@ namespace MelvaRo.Classes
 					{
 						if(i == pressColumns_Psig.Length - 1)
 						{
-							tempVar = Convert.ToDouble(pressColumns_Psig[j]);
+							dNextPressColumn = Convert.ToDouble(pressColumns_Psig[j]);
 						}
 						else
 						{
-							tempVar = Convert.ToDouble(pressColumns_Psig[j + 1]);
+							dNextPressColumn = Convert.ToDouble(pressColumns_Psig[j + 1]);
 						}
 
-						if(Convert.ToDouble(pressColumns_Psig[j]) >= dSupply && dSupply <= tempVar)
+						if(Convert.ToDouble(pressColumns_Psig[j]) >= dSupply && dSupply <= dNextPressColumn)
 						{
 							if(j == 0)
 								dLowPressBound = Convert.ToDouble(pressColumns_Psig[j]);
@@ -488,14 +488,14 @@ namespace MelvaRo.Classes
 					{
 						if(i == pressColumns_Bar.Length - 1)
 						{
-							tempVar = Convert.ToDouble(pressColumns_Bar[j]);
+							dNextPressColumn = Convert.ToDouble(pressColumns_Bar[j]);
 						}
 						else
 						{
-							tempVar = Convert.ToDouble(pressColumns_Bar[j + 1]);
+							dNextPressColumn = Convert.ToDouble(pressColumns_Bar[j + 1]);
 						}
 
-						if(Convert.ToDouble(pressColumns_Bar[j]) >= dSupply && dSupply <= tempVar)
+						if(Convert.ToDouble(pressColumns_Bar[j]) >= dSupply && dSupply <= dNextPressColumn)
 						{
 							if(j == 0)
 								dLowPressBound = Convert.ToDouble(pressColumns_Bar[j]);

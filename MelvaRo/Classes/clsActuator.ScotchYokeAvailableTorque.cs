@@ -233,7 +233,7 @@ namespace MelvaRo.Classes
                 double PneumaticStartEnd = 0;
                 double SpringStart1 = 0;
                 double SpringEnd1 = 0;
-                string tp_id;
+                string sActSizeId;
                 int TatlSafetyFactor = 0;
                 string[] stringSeparators = new string[] { "-" };
                 // Only the part before the first "-" selects the efficiency set. For example,
@@ -242,41 +242,41 @@ namespace MelvaRo.Classes
                 switch (ActSplit[0])
                 {
                     case "45E1":
-                        tp_id = "101";
+                        sActSizeId = "101";
                         break;
                     case "12E2":
-                        tp_id = "102";
+                        sActSizeId = "102";
                         break;
                     case "18E2":
-                        tp_id = "103";
+                        sActSizeId = "103";
                         break;
                     case "45E2":
-                        tp_id = "104";
+                        sActSizeId = "104";
                         break;
                     case "73E2":
-                        tp_id = "105";
+                        sActSizeId = "105";
                         break;
                     case "14E3":
-                        tp_id = "106";
+                        sActSizeId = "106";
                         break;
                     case "24E3":
-                        tp_id = "107";
+                        sActSizeId = "107";
                         break;
                     case "45E3":
-                        tp_id = "108";
+                        sActSizeId = "108";
                         break;
                     case "10E4":
-                        tp_id = "109";
+                        sActSizeId = "109";
                         break;
                     // An unrecognised prefix falls back to efficiency set 101 instead of failing.
                     default:
-                        tp_id = "101";
+                        sActSizeId = "101";
                         break;
                 }
                 // The stroke loop reads rows 1 to 19 of this result by index, so at least 20 rows
                 // are needed in rank order. Row 0 is never read. Column 0 is the pneumatic
                 // efficiency and column 1 is the spring efficiency.
-                SQL = "Select EfficiencyFactor , SpringEfficiency From ActEfficiencyFactorForScothYoke Where ActSizeId =" + tp_id + " Order By Rank ";
+                SQL = "Select EfficiencyFactor , SpringEfficiency From ActEfficiencyFactorForScothYoke Where ActSizeId =" + sActSizeId + " Order By Rank ";
                 dtScothFirdFactor = clsObjectClass.objclsCommon.FillDataTable(SQL, clsObjectClass.objclmelvoLinVeriables.sInputConnString);
                 if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting && Convert.ToInt32(cmbActYokeType.SelectedValue) == 101)
                 {

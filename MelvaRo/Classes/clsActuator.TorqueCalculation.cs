@@ -37,7 +37,7 @@ namespace MelvaRo.Classes
                 double dcrTemMomentArm = 0;
                 double dcrPistonArea;
                 double dcrRodArea;
-                double dcrTemp = 0, dcrMomentArm;
+                double dcrUnitFactor = 0, dcrMomentArm;
                 double dcrTempReqTorque;
                 double dcrReqPressure = 0;
                 double dcrInitialSpringLoad = 0;
@@ -52,7 +52,7 @@ namespace MelvaRo.Classes
 
                 string[] SegmentedTorqueFactor = { "0", "S981", "S982", "S983", "S984", "S985", "S986", "S987", "S988", "S989" };
                 const double PSIGtoBARG = 0.06894757;
-                int sQueryCheck = 0;
+                int iAngleIndex = 0;
 
                 // The size string is split on '-'. Part 0 is the model code, part 1 is the moment
                 // arm or pressure module, and part 2 is the spring can. With fewer than two parts,
@@ -197,7 +197,7 @@ namespace MelvaRo.Classes
                     // degrees gives 1 and 90 degrees gives 19. An angle above 94 gives 20, which
                     // is outside the tables; the resulting exception is swallowed below and the
                     // method returns 0.
-                    sQueryCheck = AngleDegree / 5  + 1;
+                    iAngleIndex = AngleDegree / 5  + 1;
                     
                     if (strSpringCan != "SR0")
                     {
@@ -409,7 +409,7 @@ namespace MelvaRo.Classes
 
                     if (cboActTorqueUnit.Text.Trim() == "lbs-in")
                     {
-                        dcrTemp = 1.0;
+                        dcrUnitFactor = 1.0;
                     }
                     else if (cboActTorqueUnit.Text.Trim() == "Nm")
                     {
@@ -417,7 +417,7 @@ namespace MelvaRo.Classes
                         // expressed in lb-in before it is divided by the force arm and the area.
                         // Any other unit text leaves the factor at 0, and the required pressure
                         // then comes out as 0.
-                        dcrTemp = 8.85075;
+                        dcrUnitFactor = 8.85075;
                     }
                     // Circle areas are taken from the diameters as pi * d^2 / 4. For example, a
                     // diameter of 10 gives about 78.54.
@@ -427,13 +427,13 @@ namespace MelvaRo.Classes
                     // Needs a model code from the known list. An unrecognised size prefix leaves
                     // index 0 and the model "0", the factor tables stay null, and the exception
                     // from this line is swallowed, so the result is 0.
-                    dcrSegmentedTorqueFactor = dSegTorqueFactor[sQueryCheck];
+                    dcrSegmentedTorqueFactor = dSegTorqueFactor[iAngleIndex];
                     if (strSpringCan == "SR0")
                     {
                         dcrCosine = 1;
                     }
                     else
-                        dcrCosine = dSegTorqueFactorCompact[sQueryCheck];
+                        dcrCosine = dSegTorqueFactorCompact[iAngleIndex];
 
                     // Tangent of the offset from mid-stroke: 0 at 45 degrees, -1 at 0 degrees and
                     // +1 at 90 degrees. It is the weight used in the spring-load interpolation
@@ -447,7 +447,7 @@ namespace MelvaRo.Classes
                     dcrCanted = (Math.Cos(Convert.ToDouble(sActYokeType) * (Math.PI / 180)) / Math.Cos((AngleDegree - 45 - Convert.ToDouble(sActYokeType)) * (Math.PI / 180))) / Math.Cos((AngleDegree - 45) * (Math.PI / 180));
 
                     if (strSpringCan == "SR0")
-                        dcrOutputTorqueAvailable = (Torque * dcrTemp) / (dFc * dcrCanted * dcrSegmentedTorqueFactor);
+                        dcrOutputTorqueAvailable = (Torque * dcrUnitFactor) / (dFc * dcrCanted * dcrSegmentedTorqueFactor);
                     else
                     {
 
@@ -457,7 +457,7 @@ namespace MelvaRo.Classes
                         // 1000 + 500 * 1 = 1500.
                         dcrInitialSpringLoad = dcrInitialSpringLoad + (dcrAvailableSpringLoad - dcrInitialSpringLoad) / 2 * (1 - dcrTemMomentArm);
 
-                        dcrTempReqTorque = (Torque * dcrTemp) / (dFc * dcrCanted * dcrSegmentedTorqueFactor);
+                        dcrTempReqTorque = (Torque * dcrUnitFactor) / (dFc * dcrCanted * dcrSegmentedTorqueFactor);
                         dcrOutputTorqueAvailable = dcrTempReqTorque + dcrInitialSpringLoad;
                     }
                     dcrReqPressure = 0.0;

@@ -16,20 +16,20 @@ namespace MelvaRo.Classes
             // not leave the previous list bound.
             cboActSize.DataSource = null;  
             DataTable dt = new DataTable();            
-            DataTable dt2 = new DataTable();
-            DataTable dt44 = new DataTable();
+            DataTable dtQualifyingSizes = new DataTable();
+            DataTable dtEfficiencyFactors = new DataTable();
             string strsql = "";
             double CompMin = 0;
-            DataTable dt3 = new DataTable();
-            dt3.Columns.Add("ActSize");
-            dt3.Columns.Add("ActSizeID");
-            dt3.Columns.Add("ActSizeIdRank");
-            dt3.Columns.Add("MaxStartValue");
-            dt3.Columns.Add("MaxMIdValue");
-            dt3.Columns.Add("MaxEndValue");
-            dt3.Columns.Add("MaxEnd2CW");
-            dt3.Columns.Add("MaxMid2CW");
-            dt3.Columns.Add("MaxStart2CW");
+            DataTable dtPickedSize = new DataTable();
+            dtPickedSize.Columns.Add("ActSize");
+            dtPickedSize.Columns.Add("ActSizeID");
+            dtPickedSize.Columns.Add("ActSizeIdRank");
+            dtPickedSize.Columns.Add("MaxStartValue");
+            dtPickedSize.Columns.Add("MaxMIdValue");
+            dtPickedSize.Columns.Add("MaxEndValue");
+            dtPickedSize.Columns.Add("MaxEnd2CW");
+            dtPickedSize.Columns.Add("MaxMid2CW");
+            dtPickedSize.Columns.Add("MaxStart2CW");
 
 
             // Twenty slots each: index 0 is unused and indices 1..19 hold the 19 stroke samples.
@@ -100,9 +100,9 @@ namespace MelvaRo.Classes
                     strsql += " Order by R.Rank ";
                 }
                 dt = clsObjectClass.objclsCommon.FillDataTable(strsql, clsObjectClass.objclmelvoLinVeriables.sInputConnString);
-                // Clone copies only the schema. dt2 starts empty with the same columns, and
+                // Clone copies only the schema. dtQualifyingSizes starts empty with the same columns, and
                 // ImportRow can fill it with qualifying rows.
-                dt2 = dt.Clone();
+                dtQualifyingSizes = dt.Clone();
                 double zdMast = 0; zdMast = clsObjectClass.objfrmActuator.dMast;
                
                 if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting && Convert.ToInt32(cmbActYokeType.SelectedValue) == 101)
@@ -118,14 +118,14 @@ namespace MelvaRo.Classes
                             // whole units before comparing, so 399.6 passes a requirement of 400.
                             if (BTOReqTorqueWithSF <= Math.Round(Convert.ToDouble(zRow["StartTorque"])) && ETCReqTorqueWithSF <= Math.Round(Convert.ToDouble(zRow["StartTorque"])))
                             {
-                                dt2.ImportRow(zRow);
+                                dtQualifyingSizes.ImportRow(zRow);
                             }
                         }
                         else
                         {
                             if (BTOReqTorqueWithSF <= Math.Round(Convert.ToDouble(zRow["StartTorque"])) && ETCReqTorqueWithSF <= Math.Round(Convert.ToDouble(zRow["StartTorque"])))
                             {
-                                dt2.ImportRow(zRow);
+                                dtQualifyingSizes.ImportRow(zRow);
                             }
                         }
                     }
@@ -140,14 +140,14 @@ namespace MelvaRo.Classes
                             // against its end value.
                             if (BTOReqTorqueWithSF <= Math.Round(Convert.ToDouble(zRow["StartTorque"])) && ETCReqTorqueWithSF <= Math.Round(Convert.ToDouble(zRow["EndTorque2"])))
                             {
-                                dt2.ImportRow(zRow);
+                                dtQualifyingSizes.ImportRow(zRow);
                             }
                         }
                         else
                         {
                             if (BTOReqTorqueWithSF <= Math.Round(Convert.ToDouble(zRow["StartTorque"])) && ETCReqTorqueWithSF <= Math.Round(Convert.ToDouble(zRow["EndTorque2"])))
                             {
-                                dt2.ImportRow(zRow);
+                                dtQualifyingSizes.ImportRow(zRow);
                             }
                         }
                     }
@@ -166,14 +166,14 @@ namespace MelvaRo.Classes
                             {
                                 if (BTOReqTorqueWithSF <= Math.Round(Convert.ToDouble(zRow["StartTorque"])) && ETCReqTorqueWithSF <= Math.Round(Convert.ToDouble(zRow["SpringTorqueEnd"])))
                                 {
-                                    dt2.ImportRow(zRow);
+                                    dtQualifyingSizes.ImportRow(zRow);
                                 }
                             }
                             else
                             {
                                 if (BTOReqTorqueWithSF <= Math.Round(Convert.ToDouble(zRow["StartTorque"])) && ETCReqTorqueWithSF <= Math.Round(Convert.ToDouble(zRow["SpringTorqueEnd"])))
                                 {
-                                    dt2.ImportRow(zRow);
+                                    dtQualifyingSizes.ImportRow(zRow);
                                 }
                             }
                         }
@@ -183,14 +183,14 @@ namespace MelvaRo.Classes
                             {
                                 if (BTOReqTorqueWithSF <= Math.Round(Convert.ToDouble(zRow["SpringTorqueStart"])) && ETCReqTorqueWithSF <= Math.Round(Convert.ToDouble(zRow["EndTorque"])))
                                 {
-                                    dt2.ImportRow(zRow);
+                                    dtQualifyingSizes.ImportRow(zRow);
                                 }
                             }
                             else
                             {
                                 if (BTOReqTorqueWithSF <= Math.Round(Convert.ToDouble(zRow["SpringTorqueStart"])) && ETCReqTorqueWithSF <= Math.Round(Convert.ToDouble(zRow["EndTorque"])))
                                 {
-                                    dt2.ImportRow(zRow);
+                                    dtQualifyingSizes.ImportRow(zRow);
                                 }
                             }
                         }
@@ -199,8 +199,8 @@ namespace MelvaRo.Classes
 
 
                 ////Code Added for  Lower ActSize Scotch Yoke Actuators
-                DataTable dt44Btemp = new DataTable();
-                DataTable dt2Btemp = new DataTable();
+                DataTable dtLowerSizes = new DataTable();
+                DataTable dtQualifyingLowerSizes = new DataTable();
                 if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting && Convert.ToInt32(cmbActYokeType.SelectedValue) == 101)
                 {
                     // Second lookup for a smaller size. Only sizes whose upper supply limit is at
@@ -213,22 +213,22 @@ namespace MelvaRo.Classes
                     strsql = strsql + " ActYokeTypeID=" + Convert.ToInt32(cmbActYokeType.SelectedValue).ToString();
                     strsql = strsql + " AND " + dAvailableAirSupply.ToString() + ">=AvailableAirSupplyUpperLimit ";
                     strsql += " Order by R.Rank ";
-                    dt44Btemp = clsObjectClass.objclsCommon.FillDataTable(strsql, clsObjectClass.objclmelvoLinVeriables.sInputConnString);
-                    dt2Btemp = dt44Btemp.Clone();
-                    foreach (DataRow zRow in dt44Btemp.Rows)
+                    dtLowerSizes = clsObjectClass.objclsCommon.FillDataTable(strsql, clsObjectClass.objclmelvoLinVeriables.sInputConnString);
+                    dtQualifyingLowerSizes = dtLowerSizes.Clone();
+                    foreach (DataRow zRow in dtLowerSizes.Rows)
                     {
                         if (zdMast > 0)
                         {
                             if (BTOReqTorqueWithSF <= Math.Round(Convert.ToDouble(zRow["MaxStartValue"])) && ETCReqTorqueWithSF <= Math.Round(Convert.ToDouble(zRow["MaxStartValue"])))
                             {
-                                dt2Btemp.ImportRow(zRow);
+                                dtQualifyingLowerSizes.ImportRow(zRow);
                             }
                         }
                         else
                         {
                             if (BTOReqTorqueWithSF <= Math.Round(Convert.ToDouble(zRow["MaxStartValue"])) && ETCReqTorqueWithSF <= Math.Round(Convert.ToDouble(zRow["MaxStartValue"])))
                             {
-                                dt2Btemp.ImportRow(zRow);
+                                dtQualifyingLowerSizes.ImportRow(zRow);
                             }
                         }
                     }
@@ -249,22 +249,22 @@ namespace MelvaRo.Classes
                     strsql = strsql + " AND " + dAvailableAirSupply.ToString() + "> AvailableAirSupplyUpperLimit ";
                     strsql += " Order by R.Rank ";
 
-                    dt44Btemp = clsObjectClass.objclsCommon.FillDataTable(strsql, clsObjectClass.objclmelvoLinVeriables.sInputConnString);
-                    dt2Btemp = dt44Btemp.Clone();
-                    foreach (DataRow zRow in dt44Btemp.Rows)
+                    dtLowerSizes = clsObjectClass.objclsCommon.FillDataTable(strsql, clsObjectClass.objclmelvoLinVeriables.sInputConnString);
+                    dtQualifyingLowerSizes = dtLowerSizes.Clone();
+                    foreach (DataRow zRow in dtLowerSizes.Rows)
                     {
                         if (zdMast > 0)
                         {
                             if (BTOReqTorqueWithSF <= Math.Round(Convert.ToDouble(zRow["MaxStartValue"])) && ETCReqTorqueWithSF <= Math.Round(Convert.ToDouble(zRow["MaxEnd2CW"])))
                             {
-                                dt2Btemp.ImportRow(zRow);
+                                dtQualifyingLowerSizes.ImportRow(zRow);
                             }
                         }
                         else
                         {
                             if (BTOReqTorqueWithSF <= Math.Round(Convert.ToDouble(zRow["MaxStartValue"])) && ETCReqTorqueWithSF <= Math.Round(Convert.ToDouble(zRow["MaxEnd2CW"])))
                             {
-                                dt2Btemp.ImportRow(zRow);
+                                dtQualifyingLowerSizes.ImportRow(zRow);
                             }
                         }
                     }
@@ -286,9 +286,9 @@ namespace MelvaRo.Classes
                         strsql = strsql + " AND " + dAvailableAirSupply.ToString() + ">=AvailableAirSupplyLowLimit AND " + dAvailableAirSupply.ToString() + "<=AvailableAirSupplyUpperLimit";
                     }
                     strsql += " Order by R.Rank ";
-                    dt44Btemp = clsObjectClass.objclsCommon.FillDataTable(strsql, clsObjectClass.objclmelvoLinVeriables.sInputConnString);
-                    dt2Btemp = dt44Btemp.Clone();
-                    foreach (DataRow zRow in dt44Btemp.Rows)
+                    dtLowerSizes = clsObjectClass.objclsCommon.FillDataTable(strsql, clsObjectClass.objclmelvoLinVeriables.sInputConnString);
+                    dtQualifyingLowerSizes = dtLowerSizes.Clone();
+                    foreach (DataRow zRow in dtLowerSizes.Rows)
                     {
                         if (Convert.ToInt32(cmbActFailPosition.SelectedValue) == (int)e_FailPosition.Closed || Convert.ToInt32(cmbActFailPosition.SelectedValue) == (int)e_FailPosition.LockinLastPosition)
                         {
@@ -296,10 +296,10 @@ namespace MelvaRo.Classes
                             {
                                 if (BTOReqTorqueWithSF <= Math.Round(Convert.ToDouble(zRow["MaxStartValue"])) && ETCReqTorqueWithSF <= Math.Round(Convert.ToDouble(zRow["SpringTorqueEnd"])))
                                 {
-                                    // For type 108 the lower-size matches go straight into dt2
-                                    // after the earlier candidates, not into dt2Btemp. For fail
+                                    // For type 108 the lower-size matches go straight into dtQualifyingSizes
+                                    // after the earlier candidates, not into dtQualifyingLowerSizes. For fail
                                     // positions 102 and 103 only the first such match is added.
-                                    dt2.ImportRow(zRow);
+                                    dtQualifyingSizes.ImportRow(zRow);
                                     break;
                                 }
                             }
@@ -307,7 +307,7 @@ namespace MelvaRo.Classes
                             {
                                 if (BTOReqTorqueWithSF <= Math.Round(Convert.ToDouble(zRow["MaxStartValue"])) && ETCReqTorqueWithSF <= Math.Round(Convert.ToDouble(zRow["SpringTorqueEnd"])))
                                 {
-                                    dt2.ImportRow(zRow);
+                                    dtQualifyingSizes.ImportRow(zRow);
                                     break;
                                 }
                             }
@@ -318,28 +318,28 @@ namespace MelvaRo.Classes
                             {
                                 if (BTOReqTorqueWithSF <= Math.Round(Convert.ToDouble(zRow["SpringTorqueStart"])) && ETCReqTorqueWithSF <= Math.Round(Convert.ToDouble(zRow["MaxEndValue"])))
                                 {
-                                    dt2.ImportRow(zRow);
+                                    dtQualifyingSizes.ImportRow(zRow);
                                 }
                             }
                             else
                             {
                                 if (BTOReqTorqueWithSF <= Math.Round(Convert.ToDouble(zRow["SpringTorqueStart"])) && ETCReqTorqueWithSF <= Math.Round(Convert.ToDouble(zRow["MaxEndValue"])))
                                 {
-                                    dt2.ImportRow(zRow);
+                                    dtQualifyingSizes.ImportRow(zRow);
                                 }
                             }
                         }
                     }
                     clsObjectClass.objclmelvoLinVeriables.bIsLowerActSizeforScotchYoke = false;
-                    for (int i = 0; i < dt2Btemp.Rows.Count; i++)
+                    for (int i = 0; i < dtQualifyingLowerSizes.Rows.Count; i++)
                     {
-                        // A smaller-ranked candidate replaces the first dt2 size only if it is
+                        // A smaller-ranked candidate replaces the first dtQualifyingSizes size only if it is
                         // strictly lower in rank and strictly lower on every max and spring torque
                         // listed. It then records its upper supply limit and sets the flag, so the
                         // next call queries with the upper-limit-only filter.
-                        if (Convert.ToDouble(dt2Btemp.Rows[i]["ActSizeIdRank"]) < Convert.ToDouble(dt2.Rows[0]["ActSizeIdRank"]) && Convert.ToDouble(dt2Btemp.Rows[i]["MaxStartValue"]) < Convert.ToDouble(dt2.Rows[0]["MaxStartValue"]) && Convert.ToDouble(dt2Btemp.Rows[i]["MaxMIdValue"]) < Convert.ToDouble(dt2.Rows[0]["MaxMIdValue"]) && Convert.ToDouble(dt2Btemp.Rows[i]["MaxEndValue"]) < Convert.ToDouble(dt2.Rows[0]["MaxEndValue"]) && Convert.ToDouble(dt2Btemp.Rows[i]["SpringTorqueStart"]) < Convert.ToDouble(dt2.Rows[0]["SpringTorqueStart"]) && Convert.ToDouble(dt2Btemp.Rows[i]["SpringTorqueMid"]) < Convert.ToDouble(dt2.Rows[0]["SpringTorqueMid"]) && Convert.ToDouble(dt2Btemp.Rows[i]["SpringTorqueEnd"]) < Convert.ToDouble(dt2.Rows[0]["SpringTorqueEnd"]))
+                        if (Convert.ToDouble(dtQualifyingLowerSizes.Rows[i]["ActSizeIdRank"]) < Convert.ToDouble(dtQualifyingSizes.Rows[0]["ActSizeIdRank"]) && Convert.ToDouble(dtQualifyingLowerSizes.Rows[i]["MaxStartValue"]) < Convert.ToDouble(dtQualifyingSizes.Rows[0]["MaxStartValue"]) && Convert.ToDouble(dtQualifyingLowerSizes.Rows[i]["MaxMIdValue"]) < Convert.ToDouble(dtQualifyingSizes.Rows[0]["MaxMIdValue"]) && Convert.ToDouble(dtQualifyingLowerSizes.Rows[i]["MaxEndValue"]) < Convert.ToDouble(dtQualifyingSizes.Rows[0]["MaxEndValue"]) && Convert.ToDouble(dtQualifyingLowerSizes.Rows[i]["SpringTorqueStart"]) < Convert.ToDouble(dtQualifyingSizes.Rows[0]["SpringTorqueStart"]) && Convert.ToDouble(dtQualifyingLowerSizes.Rows[i]["SpringTorqueMid"]) < Convert.ToDouble(dtQualifyingSizes.Rows[0]["SpringTorqueMid"]) && Convert.ToDouble(dtQualifyingLowerSizes.Rows[i]["SpringTorqueEnd"]) < Convert.ToDouble(dtQualifyingSizes.Rows[0]["SpringTorqueEnd"]))
                         {
-                            clsObjectClass.objfrmActuator.dMinAirSupplyForClass = Convert.ToDouble(dt2Btemp.Rows[i]["AvailableAirSupplyUpperLimit"]);
+                            clsObjectClass.objfrmActuator.dMinAirSupplyForClass = Convert.ToDouble(dtQualifyingLowerSizes.Rows[i]["AvailableAirSupplyUpperLimit"]);
                             // This flag is read by the queries at the top of this method on the
                             // next call. It therefore persists across calls until one of the reset
                             // lines below runs.
@@ -350,7 +350,7 @@ namespace MelvaRo.Classes
                 }
 
                 //// Eff factor For PTRACK
-                for (int iCount = 0; iCount < dt2.Rows.Count; iCount++)
+                for (int iCount = 0; iCount < dtQualifyingSizes.Rows.Count; iCount++)
                 {
                     double C = 0;
                     double LS = 0;
@@ -364,7 +364,7 @@ namespace MelvaRo.Classes
                     double SpringStartVar = 0;
                     int I = 1;
                     string strActSizeID = "101";
-                    string[] aActSize = Convert.ToString(dt2.Rows[iCount]["ActSize"]).Split('-');
+                    string[] aActSize = Convert.ToString(dtQualifyingSizes.Rows[iCount]["ActSize"]).Split('-');
 
                     // The prefix before the first '-' picks the efficiency table key. An unlisted
                     // prefix falls back to "101" rather than failing.
@@ -407,7 +407,7 @@ namespace MelvaRo.Classes
                     // size or the loop below throws. Column 0 is EfficiencyFactor and column 1 is
                     // SpringEfficiency.
                     strsql = "Select EfficiencyFactor , SpringEfficiency From ActEfficiencyFactorForScothYoke Where ActSizeId =" + strActSizeID + " Order By Rank ";
-                    dt44 = clsObjectClass.objclsCommon.FillDataTable(strsql, clsObjectClass.objclmelvoLinVeriables.sInputConnString);
+                    dtEfficiencyFactors = clsObjectClass.objclsCommon.FillDataTable(strsql, clsObjectClass.objclmelvoLinVeriables.sInputConnString);
 
                     // C is the yoke offset angle in degrees used in kkoeff. Yoke 101 uses 0 and
                     // yoke 102 uses −10, for both actuator types.
@@ -432,13 +432,13 @@ namespace MelvaRo.Classes
                     }
                     
                     double ls1 = 0; double le1 = 0;
-                    double pistonda = Convert.ToDouble(dt2.Rows[iCount]["PistonDia"]);
-                    double rodda = Convert.ToDouble(dt2.Rows[iCount]["RodDia"]);
-                    double d = Convert.ToDouble(dt2.Rows[iCount]["MomentArm"]);
+                    double pistonda = Convert.ToDouble(dtQualifyingSizes.Rows[iCount]["PistonDia"]);
+                    double rodda = Convert.ToDouble(dtQualifyingSizes.Rows[iCount]["RodDia"]);
+                    double d = Convert.ToDouble(dtQualifyingSizes.Rows[iCount]["MomentArm"]);
                     // Ls and Le come only from the type 108 query. For type 107 they stay 0 and
                     // are not used.
-                    if (dt2.Columns.Contains("Ls")) { LS = Convert.ToDouble(dt2.Rows[iCount]["Ls"]); }
-                    if (dt2.Columns.Contains("Le")) { LSE = Convert.ToDouble(dt2.Rows[iCount]["Le"]); }
+                    if (dtQualifyingSizes.Columns.Contains("Ls")) { LS = Convert.ToDouble(dtQualifyingSizes.Rows[iCount]["Ls"]); }
+                    if (dtQualifyingSizes.Columns.Contains("Le")) { LSE = Convert.ToDouble(dtQualifyingSizes.Rows[iCount]["Le"]); }
 
                     ls1 = LS;
                     le1 = LSE;
@@ -494,8 +494,8 @@ namespace MelvaRo.Classes
                             // Type 107 fills the two pneumatic series: the first from the start
                             // force and the second from the mid force. Both are scaled by the
                             // efficiency factor for this angle.
-                            dLoadTorqueEndVar2CW = dLoadTorqueStart * d * kkoeff * Convert.ToDouble(dt44.Rows[(I1 / 5) + 1][0]);
-                            dLoadTorqueStartVar2CW2 = dLoadTorqueMid * d * kkoeff * Convert.ToDouble(dt44.Rows[(I1 / 5) + 1][0]);
+                            dLoadTorqueEndVar2CW = dLoadTorqueStart * d * kkoeff * Convert.ToDouble(dtEfficiencyFactors.Rows[(I1 / 5) + 1][0]);
+                            dLoadTorqueStartVar2CW2 = dLoadTorqueMid * d * kkoeff * Convert.ToDouble(dtEfficiencyFactors.Rows[(I1 / 5) + 1][0]);
                         }
                         else
                         {
@@ -509,8 +509,8 @@ namespace MelvaRo.Classes
                             dLoadTorqueEnd = dLoadTorqueStart - LX2;
                             // Type 108 fills the spring series with the spring efficiency factor
                             // and the pneumatic series with the air efficiency factor.
-                            dLoadTorqueMidVar2CW = LX2 * d * kkoeff * Convert.ToDouble(dt44.Rows[(I1 / 5) + 1][1]);
-                            dLoadTorqueEndVar2CW = dLoadTorqueEnd * d * kkoeff * Convert.ToDouble(dt44.Rows[(I1 / 5) + 1][0]);
+                            dLoadTorqueMidVar2CW = LX2 * d * kkoeff * Convert.ToDouble(dtEfficiencyFactors.Rows[(I1 / 5) + 1][1]);
+                            dLoadTorqueEndVar2CW = dLoadTorqueEnd * d * kkoeff * Convert.ToDouble(dtEfficiencyFactors.Rows[(I1 / 5) + 1][0]);
                         }
 
 
@@ -607,50 +607,50 @@ namespace MelvaRo.Classes
                                 // 200. If the setting is empty it stays "0": both divisions by
                                 // zero give infinity, both ratios become 0, and the test on line
                                 // 511 passes. A non-numeric setting throws and is caught below.
-                                double strOpenTorqueRatio = (SpringEnd / (ETCReqTorqueWithSF / Convert.ToDouble(strActuatorSafetyfactorInput)));
-                                double strCloseTorquRatio = (PneuStart / (BTOReqTorqueWithSF / Convert.ToDouble(strActuatorSafetyfactorInput)));
+                                double dOpenTorqueRatio = (SpringEnd / (ETCReqTorqueWithSF / Convert.ToDouble(strActuatorSafetyfactorInput)));
+                                double dCloseTorqueRatio = (PneuStart / (BTOReqTorqueWithSF / Convert.ToDouble(strActuatorSafetyfactorInput)));
 
 
                                 // For series 230 a size is taken only when its closing margin is
                                 // at least its opening margin. Otherwise the loop moves on to the
                                 // next, larger-ranked candidate.
-                                if (strCloseTorquRatio >= strOpenTorqueRatio)
+                                if (dCloseTorqueRatio >= dOpenTorqueRatio)
                                 {
                                     // The displayed size gets a suffix from type, cylinders and
                                     // yoke: -DA or -DD for one or two cylinders, with -C added for
                                     // yoke 102. Type 108 adds only -C.
-                                    DataRow zRow = dt3.NewRow();
-                                    if (dt2.Rows.Count > 0)
+                                    DataRow zRow = dtPickedSize.NewRow();
+                                    if (dtQualifyingSizes.Rows.Count > 0)
                                     {
                                         if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting)
                                         {
                                             if (Convert.ToInt32(cmbActNoOfCylinders.SelectedValue) == 101)
                                             {
                                                 if (Convert.ToInt32(cmbActYokeType.SelectedValue) == 102)
-                                                    zRow["ActSize"] = dt2.Rows[iCount]["ActSize"] + "-DA-C";
+                                                    zRow["ActSize"] = dtQualifyingSizes.Rows[iCount]["ActSize"] + "-DA-C";
                                                 else
-                                                    zRow["ActSize"] = dt2.Rows[iCount]["ActSize"] + "-DA";
+                                                    zRow["ActSize"] = dtQualifyingSizes.Rows[iCount]["ActSize"] + "-DA";
                                             }
                                             else if (Convert.ToInt32(cmbActNoOfCylinders.SelectedValue) == 102)
                                             {
                                                 if (Convert.ToInt32(cmbActYokeType.SelectedValue) == 102)
-                                                    zRow["ActSize"] = dt2.Rows[iCount]["ActSize"] + "-DD-C";
+                                                    zRow["ActSize"] = dtQualifyingSizes.Rows[iCount]["ActSize"] + "-DD-C";
                                                 else
-                                                    zRow["ActSize"] = dt2.Rows[iCount]["ActSize"] + "-DD";
+                                                    zRow["ActSize"] = dtQualifyingSizes.Rows[iCount]["ActSize"] + "-DD";
                                             }
                                         }
                                         else
                                         {
                                             if (Convert.ToInt32(cmbActYokeType.SelectedValue) == 102)
-                                                zRow["ActSize"] = dt2.Rows[iCount]["ActSize"] + "-C";
+                                                zRow["ActSize"] = dtQualifyingSizes.Rows[iCount]["ActSize"] + "-C";
                                             else
-                                                zRow["ActSize"] = dt2.Rows[iCount]["ActSize"];
+                                                zRow["ActSize"] = dtQualifyingSizes.Rows[iCount]["ActSize"];
                                         }
 
-                                        zRow["ActSizeID"] = dt2.Rows[iCount]["ActSizeID"];
-                                        zRow["ActSizeIdRank"] = dt2.Rows[iCount]["ActSizeIdRank"];
-                                        zRow["MaxStartValue"] = dt2.Rows[iCount]["MaxStartValue"];
-                                        zRow["MaxMIdValue"] = dt2.Rows[iCount]["MaxMIdValue"];
+                                        zRow["ActSizeID"] = dtQualifyingSizes.Rows[iCount]["ActSizeID"];
+                                        zRow["ActSizeIdRank"] = dtQualifyingSizes.Rows[iCount]["ActSizeIdRank"];
+                                        zRow["MaxStartValue"] = dtQualifyingSizes.Rows[iCount]["MaxStartValue"];
+                                        zRow["MaxMIdValue"] = dtQualifyingSizes.Rows[iCount]["MaxMIdValue"];
 
                                         // The second-curve maximums exist only in the yoke 102
                                         // query for type 107. For other cases those columns stay
@@ -660,66 +660,66 @@ namespace MelvaRo.Classes
                                             if (Convert.ToInt32(cmbActYokeType.SelectedValue) == 102)
                                             {
 
-                                                zRow["MaxEndValue"] = dt2.Rows[iCount]["MaxEndValue"];
-                                                zRow["MaxEnd2CW"] = dt2.Rows[iCount]["MaxEnd2CW"];
-                                                zRow["MaxMid2CW"] = dt2.Rows[iCount]["MaxMid2CW"];
-                                                zRow["MaxStart2CW"] = dt2.Rows[iCount]["MaxStart2CW"];
+                                                zRow["MaxEndValue"] = dtQualifyingSizes.Rows[iCount]["MaxEndValue"];
+                                                zRow["MaxEnd2CW"] = dtQualifyingSizes.Rows[iCount]["MaxEnd2CW"];
+                                                zRow["MaxMid2CW"] = dtQualifyingSizes.Rows[iCount]["MaxMid2CW"];
+                                                zRow["MaxStart2CW"] = dtQualifyingSizes.Rows[iCount]["MaxStart2CW"];
                                             }
                                         }
-                                        dt3.Rows.Add(zRow);
+                                        dtPickedSize.Rows.Add(zRow);
                                     }
-                                    // The loop stops at the first accepted size. Because dt2 keeps
-                                    // the Rank order of the query, dt3 holds at most one row,
+                                    // The loop stops at the first accepted size. Because dtQualifyingSizes keeps
+                                    // the Rank order of the query, dtPickedSize holds at most one row,
                                     // which is the lowest-ranked size that passes.
                                     break;
                                 }
                             }
                             else
                             {
-                                DataRow zRow = dt3.NewRow();
-                                if (dt2.Rows.Count > 0)
+                                DataRow zRow = dtPickedSize.NewRow();
+                                if (dtQualifyingSizes.Rows.Count > 0)
                                 {
                                     if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting)
                                     {
                                         if (Convert.ToInt32(cmbActNoOfCylinders.SelectedValue) == 101)
                                         {
                                             if (Convert.ToInt32(cmbActYokeType.SelectedValue) == 102)
-                                                zRow["ActSize"] = dt2.Rows[iCount]["ActSize"] + "-DA-C";
+                                                zRow["ActSize"] = dtQualifyingSizes.Rows[iCount]["ActSize"] + "-DA-C";
                                             else
-                                                zRow["ActSize"] = dt2.Rows[iCount]["ActSize"] + "-DA";
+                                                zRow["ActSize"] = dtQualifyingSizes.Rows[iCount]["ActSize"] + "-DA";
                                         }
                                         else if (Convert.ToInt32(cmbActNoOfCylinders.SelectedValue) == 102)
                                         {
                                             if (Convert.ToInt32(cmbActYokeType.SelectedValue) == 102)
-                                                zRow["ActSize"] = dt2.Rows[iCount]["ActSize"] + "-DD-C";
+                                                zRow["ActSize"] = dtQualifyingSizes.Rows[iCount]["ActSize"] + "-DD-C";
                                             else
-                                                zRow["ActSize"] = dt2.Rows[iCount]["ActSize"] + "-DD";
+                                                zRow["ActSize"] = dtQualifyingSizes.Rows[iCount]["ActSize"] + "-DD";
                                         }
                                     }
                                     else
                                     {
                                         if (Convert.ToInt32(cmbActYokeType.SelectedValue) == 102)
-                                            zRow["ActSize"] = dt2.Rows[iCount]["ActSize"] + "-C";
+                                            zRow["ActSize"] = dtQualifyingSizes.Rows[iCount]["ActSize"] + "-C";
                                         else
-                                            zRow["ActSize"] = dt2.Rows[iCount]["ActSize"];
+                                            zRow["ActSize"] = dtQualifyingSizes.Rows[iCount]["ActSize"];
                                     }
 
-                                    zRow["ActSizeID"] = dt2.Rows[iCount]["ActSizeID"];
-                                    zRow["ActSizeIdRank"] = dt2.Rows[iCount]["ActSizeIdRank"];
-                                    zRow["MaxStartValue"] = dt2.Rows[iCount]["MaxStartValue"];
-                                    zRow["MaxMIdValue"] = dt2.Rows[iCount]["MaxMIdValue"];
+                                    zRow["ActSizeID"] = dtQualifyingSizes.Rows[iCount]["ActSizeID"];
+                                    zRow["ActSizeIdRank"] = dtQualifyingSizes.Rows[iCount]["ActSizeIdRank"];
+                                    zRow["MaxStartValue"] = dtQualifyingSizes.Rows[iCount]["MaxStartValue"];
+                                    zRow["MaxMIdValue"] = dtQualifyingSizes.Rows[iCount]["MaxMIdValue"];
 
                                     if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting)
                                     {
                                         if (Convert.ToInt32(cmbActYokeType.SelectedValue) == 102)
                                         {
-                                            zRow["MaxEndValue"] = dt2.Rows[iCount]["MaxEndValue"];
-                                            zRow["MaxEnd2CW"] = dt2.Rows[iCount]["MaxEnd2CW"];
-                                            zRow["MaxMid2CW"] = dt2.Rows[iCount]["MaxMid2CW"];
-                                            zRow["MaxStart2CW"] = dt2.Rows[iCount]["MaxStart2CW"];
+                                            zRow["MaxEndValue"] = dtQualifyingSizes.Rows[iCount]["MaxEndValue"];
+                                            zRow["MaxEnd2CW"] = dtQualifyingSizes.Rows[iCount]["MaxEnd2CW"];
+                                            zRow["MaxMid2CW"] = dtQualifyingSizes.Rows[iCount]["MaxMid2CW"];
+                                            zRow["MaxStart2CW"] = dtQualifyingSizes.Rows[iCount]["MaxStart2CW"];
                                         }
                                     }
-                                    dt3.Rows.Add(zRow);
+                                    dtPickedSize.Rows.Add(zRow);
                                 }
                                 break;
                             }
@@ -731,50 +731,50 @@ namespace MelvaRo.Classes
                         // must cover the opening requirements and air torque the closing ones.
                         if (SpringStart >= BTOReqTorqueWithSF && SySpringMin >= RTOReqTorqueWithSF && SpringEnd >= ETOReqTorqueWithSF && PneuStart >= BTCReqTorqueWithSF && SypneuMin >= RTCReqTorqueWithSF && PneuEnd >= ETCReqTorqueWithSF)
                         {
-                            DataRow zRow = dt3.NewRow();
-                            if (dt2.Rows.Count > 0)
+                            DataRow zRow = dtPickedSize.NewRow();
+                            if (dtQualifyingSizes.Rows.Count > 0)
                             {
                                 if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting)
                                 {
                                     if (Convert.ToInt32(cmbActNoOfCylinders.SelectedValue) == 101)
                                     {
                                         if (Convert.ToInt32(cmbActYokeType.SelectedValue) == 102)
-                                            zRow["ActSize"] = dt2.Rows[iCount]["ActSize"] + "-DA-C";
+                                            zRow["ActSize"] = dtQualifyingSizes.Rows[iCount]["ActSize"] + "-DA-C";
                                         else
-                                            zRow["ActSize"] = dt2.Rows[iCount]["ActSize"] + "-DA";
+                                            zRow["ActSize"] = dtQualifyingSizes.Rows[iCount]["ActSize"] + "-DA";
                                     }
                                     else if (Convert.ToInt32(cmbActNoOfCylinders.SelectedValue) == 102)
                                     {
                                         if (Convert.ToInt32(cmbActYokeType.SelectedValue) == 102)
-                                            zRow["ActSize"] = dt2.Rows[iCount]["ActSize"] + "-DD-C";
+                                            zRow["ActSize"] = dtQualifyingSizes.Rows[iCount]["ActSize"] + "-DD-C";
                                         else
-                                            zRow["ActSize"] = dt2.Rows[iCount]["ActSize"] + "-DD";
+                                            zRow["ActSize"] = dtQualifyingSizes.Rows[iCount]["ActSize"] + "-DD";
                                     }
                                 }
                                 else
                                 {
                                     if (Convert.ToInt32(cmbActYokeType.SelectedValue) == 102)
-                                        zRow["ActSize"] = dt2.Rows[iCount]["ActSize"] + "-C";
+                                        zRow["ActSize"] = dtQualifyingSizes.Rows[iCount]["ActSize"] + "-C";
                                     else
-                                        zRow["ActSize"] = dt2.Rows[iCount]["ActSize"];
+                                        zRow["ActSize"] = dtQualifyingSizes.Rows[iCount]["ActSize"];
                                 }
 
-                                zRow["ActSizeID"] = dt2.Rows[iCount]["ActSizeID"];
-                                zRow["ActSizeIdRank"] = dt2.Rows[iCount]["ActSizeIdRank"];
-                                zRow["MaxStartValue"] = dt2.Rows[iCount]["MaxStartValue"];
-                                zRow["MaxMIdValue"] = dt2.Rows[iCount]["MaxMIdValue"];
+                                zRow["ActSizeID"] = dtQualifyingSizes.Rows[iCount]["ActSizeID"];
+                                zRow["ActSizeIdRank"] = dtQualifyingSizes.Rows[iCount]["ActSizeIdRank"];
+                                zRow["MaxStartValue"] = dtQualifyingSizes.Rows[iCount]["MaxStartValue"];
+                                zRow["MaxMIdValue"] = dtQualifyingSizes.Rows[iCount]["MaxMIdValue"];
 
                                 if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting)
                                 {
                                     if (Convert.ToInt32(cmbActYokeType.SelectedValue) == 102)
                                     {
-                                        zRow["MaxEndValue"] = dt2.Rows[iCount]["MaxEndValue"];
-                                        zRow["MaxEnd2CW"] = dt2.Rows[iCount]["MaxEnd2CW"];
-                                        zRow["MaxMid2CW"] = dt2.Rows[iCount]["MaxMid2CW"];
-                                        zRow["MaxStart2CW"] = dt2.Rows[iCount]["MaxStart2CW"];
+                                        zRow["MaxEndValue"] = dtQualifyingSizes.Rows[iCount]["MaxEndValue"];
+                                        zRow["MaxEnd2CW"] = dtQualifyingSizes.Rows[iCount]["MaxEnd2CW"];
+                                        zRow["MaxMid2CW"] = dtQualifyingSizes.Rows[iCount]["MaxMid2CW"];
+                                        zRow["MaxStart2CW"] = dtQualifyingSizes.Rows[iCount]["MaxStart2CW"];
                                     }
                                 }
-                                dt3.Rows.Add(zRow);
+                                dtPickedSize.Rows.Add(zRow);
                             }
                             break;
                         }
@@ -787,50 +787,50 @@ namespace MelvaRo.Classes
                         // earlier.
                         if (RTOReqTorqueWithSF < CompMin)
                         {
-                            DataRow zRow = dt3.NewRow();
-                            if (dt2.Rows.Count > 0)
+                            DataRow zRow = dtPickedSize.NewRow();
+                            if (dtQualifyingSizes.Rows.Count > 0)
                             {
                                 if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting)
                                 {
                                     if (Convert.ToInt32(cmbActNoOfCylinders.SelectedValue) == 101)
                                     {
                                         if (Convert.ToInt32(cmbActYokeType.SelectedValue) == 102)
-                                            zRow["ActSize"] = dt2.Rows[iCount]["ActSize"] + "-DA-C";
+                                            zRow["ActSize"] = dtQualifyingSizes.Rows[iCount]["ActSize"] + "-DA-C";
                                         else
-                                            zRow["ActSize"] = dt2.Rows[iCount]["ActSize"] + "-DA";
+                                            zRow["ActSize"] = dtQualifyingSizes.Rows[iCount]["ActSize"] + "-DA";
                                     }
                                     else if (Convert.ToInt32(cmbActNoOfCylinders.SelectedValue) == 102)
                                     {
                                         if (Convert.ToInt32(cmbActYokeType.SelectedValue) == 102)
-                                            zRow["ActSize"] = dt2.Rows[iCount]["ActSize"] + "-DD-C";
+                                            zRow["ActSize"] = dtQualifyingSizes.Rows[iCount]["ActSize"] + "-DD-C";
                                         else
-                                            zRow["ActSize"] = dt2.Rows[iCount]["ActSize"] + "-DD";
+                                            zRow["ActSize"] = dtQualifyingSizes.Rows[iCount]["ActSize"] + "-DD";
                                     }
                                 }
                                 else
                                 {
                                     if (Convert.ToInt32(cmbActYokeType.SelectedValue) == 102)
-                                        zRow["ActSize"] = dt2.Rows[iCount]["ActSize"] + "-C";
+                                        zRow["ActSize"] = dtQualifyingSizes.Rows[iCount]["ActSize"] + "-C";
                                     else
-                                        zRow["ActSize"] = dt2.Rows[iCount]["ActSize"];
+                                        zRow["ActSize"] = dtQualifyingSizes.Rows[iCount]["ActSize"];
                                 }
 
-                                zRow["ActSizeID"] = dt2.Rows[iCount]["ActSizeID"];
-                                zRow["ActSizeIdRank"] = dt2.Rows[iCount]["ActSizeIdRank"];
-                                zRow["MaxStartValue"] = dt2.Rows[iCount]["MaxStartValue"];
-                                zRow["MaxMIdValue"] = dt2.Rows[iCount]["MaxMIdValue"];
+                                zRow["ActSizeID"] = dtQualifyingSizes.Rows[iCount]["ActSizeID"];
+                                zRow["ActSizeIdRank"] = dtQualifyingSizes.Rows[iCount]["ActSizeIdRank"];
+                                zRow["MaxStartValue"] = dtQualifyingSizes.Rows[iCount]["MaxStartValue"];
+                                zRow["MaxMIdValue"] = dtQualifyingSizes.Rows[iCount]["MaxMIdValue"];
 
                                 if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting)
                                 {
                                     if (Convert.ToInt32(cmbActYokeType.SelectedValue) == 102)
                                     {
-                                        zRow["MaxEndValue"] = dt2.Rows[iCount]["MaxEndValue"];
-                                        zRow["MaxEnd2CW"] = dt2.Rows[iCount]["MaxEnd2CW"];
-                                        zRow["MaxMid2CW"] = dt2.Rows[iCount]["MaxMid2CW"];
-                                        zRow["MaxStart2CW"] = dt2.Rows[iCount]["MaxStart2CW"];
+                                        zRow["MaxEndValue"] = dtQualifyingSizes.Rows[iCount]["MaxEndValue"];
+                                        zRow["MaxEnd2CW"] = dtQualifyingSizes.Rows[iCount]["MaxEnd2CW"];
+                                        zRow["MaxMid2CW"] = dtQualifyingSizes.Rows[iCount]["MaxMid2CW"];
+                                        zRow["MaxStart2CW"] = dtQualifyingSizes.Rows[iCount]["MaxStart2CW"];
                                     }
                                 }
-                                dt3.Rows.Add(zRow);
+                                dtPickedSize.Rows.Add(zRow);
                             }
                             break;
                         }
@@ -839,9 +839,9 @@ namespace MelvaRo.Classes
 
                 // With no qualifying size the combo is disabled rather than left showing an empty
                 // list.
-                if (dt3.Rows.Count > 0)
+                if (dtPickedSize.Rows.Count > 0)
                 {
-                    clsObjectClass.objclsCommon.BindComboBox(ref cboActSize, dt3);
+                    clsObjectClass.objclsCommon.BindComboBox(ref cboActSize, dtPickedSize);
                 }
                 else
                 {
@@ -857,10 +857,10 @@ namespace MelvaRo.Classes
             }
             finally
             {
-                // Only the working tables are disposed. dt3 stays alive because it is the bound
+                // Only the working tables are disposed. dtPickedSize stays alive because it is the bound
                 // data source.
                 dt.Dispose();
-                dt2.Dispose();
+                dtQualifyingSizes.Dispose();
 
             }
         }
