@@ -504,8 +504,7 @@ namespace MelvaRo.Classes
             {
 
             }
-            double iTotalOutput = Math.Round(iConvertOutput, 2);
-            return iTotalOutput.ToString();
+            return Math.Round(iConvertOutput, 2).ToString();
 
            
             
