@@ -328,12 +328,12 @@ namespace MelvaRo.Classes
                     // With one cylinder, the first supply acts on the annulus (bore minus rod) and
                     // the second supply on the full bore. With two cylinders, both supplies act on
                     // two bores minus one rod.
-                    if (Convert.ToInt32(cmbActNoOfCylinders.SelectedValue) == 101 && Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting)
+                    if (Convert.ToInt32(cmbActNoOfCylinders.SelectedValue) == (int)clmelvoLin.enum_NumberOfCylinders.Single_Cylinder && Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting)
                     {
                         PneumaticStartMaxTorque = dAvailableAirSupply * (ActArea - RodArea);
                         PneumaticStartMaxTorque2 = dAvailableAirSupply2 * ActArea;
                     }
-                    else if (Convert.ToInt32(cmbActNoOfCylinders.SelectedValue) == 102 && Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting)
+                    else if (Convert.ToInt32(cmbActNoOfCylinders.SelectedValue) == (int)clmelvoLin.enum_NumberOfCylinders.Double_Cylinder && Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting)
                     {
                         PneumaticStartMaxTorque = dAvailableAirSupply * ((2 * ActArea) - RodArea);
                         PneumaticStartMaxTorque2 = dAvailableAirSupply2 * ((2 * ActArea) - RodArea);

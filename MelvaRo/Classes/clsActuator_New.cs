@@ -461,12 +461,12 @@ namespace MelvaRo.Classes
                         // the start stroke only. Two cylinders give twice the piston area less one
                         // rod on both strokes. Type 108 sets only the start force, and for fail
                         // position 103 it stays 0.
-                        if (Convert.ToInt32(cmbActNoOfCylinders.SelectedValue) == 101 && Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting)
+                        if (Convert.ToInt32(cmbActNoOfCylinders.SelectedValue) == (int)clmelvoLin.enum_NumberOfCylinders.Single_Cylinder && Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting)
                         {
                             dLoadTorqueStart = dAvailableAirSupply * (A - ASmallPiston);
                             dLoadTorqueMid = dAvailableAirSupply * A;
                         }
-                        else if (Convert.ToInt32(cmbActNoOfCylinders.SelectedValue) == 102 && Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting)
+                        else if (Convert.ToInt32(cmbActNoOfCylinders.SelectedValue) == (int)clmelvoLin.enum_NumberOfCylinders.Double_Cylinder && Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting)
                         {
                             dLoadTorqueStart = dAvailableAirSupply * (2 * A - ASmallPiston);
                             dLoadTorqueMid = dAvailableAirSupply * (2 * A - ASmallPiston);
@@ -624,14 +624,14 @@ namespace MelvaRo.Classes
                                     {
                                         if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting)
                                         {
-                                            if (Convert.ToInt32(cmbActNoOfCylinders.SelectedValue) == 101)
+                                            if (Convert.ToInt32(cmbActNoOfCylinders.SelectedValue) == (int)clmelvoLin.enum_NumberOfCylinders.Single_Cylinder)
                                             {
                                                 if (Convert.ToInt32(cmbActYokeType.SelectedValue) == 102)
                                                     zRow["ActSize"] = dtQualifyingSizes.Rows[iCount]["ActSize"] + "-DA-C";
                                                 else
                                                     zRow["ActSize"] = dtQualifyingSizes.Rows[iCount]["ActSize"] + "-DA";
                                             }
-                                            else if (Convert.ToInt32(cmbActNoOfCylinders.SelectedValue) == 102)
+                                            else if (Convert.ToInt32(cmbActNoOfCylinders.SelectedValue) == (int)clmelvoLin.enum_NumberOfCylinders.Double_Cylinder)
                                             {
                                                 if (Convert.ToInt32(cmbActYokeType.SelectedValue) == 102)
                                                     zRow["ActSize"] = dtQualifyingSizes.Rows[iCount]["ActSize"] + "-DD-C";
@@ -681,14 +681,14 @@ namespace MelvaRo.Classes
                                 {
                                     if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting)
                                     {
-                                        if (Convert.ToInt32(cmbActNoOfCylinders.SelectedValue) == 101)
+                                        if (Convert.ToInt32(cmbActNoOfCylinders.SelectedValue) == (int)clmelvoLin.enum_NumberOfCylinders.Single_Cylinder)
                                         {
                                             if (Convert.ToInt32(cmbActYokeType.SelectedValue) == 102)
                                                 zRow["ActSize"] = dtQualifyingSizes.Rows[iCount]["ActSize"] + "-DA-C";
                                             else
                                                 zRow["ActSize"] = dtQualifyingSizes.Rows[iCount]["ActSize"] + "-DA";
                                         }
-                                        else if (Convert.ToInt32(cmbActNoOfCylinders.SelectedValue) == 102)
+                                        else if (Convert.ToInt32(cmbActNoOfCylinders.SelectedValue) == (int)clmelvoLin.enum_NumberOfCylinders.Double_Cylinder)
                                         {
                                             if (Convert.ToInt32(cmbActYokeType.SelectedValue) == 102)
                                                 zRow["ActSize"] = dtQualifyingSizes.Rows[iCount]["ActSize"] + "-DD-C";
@@ -736,14 +736,14 @@ namespace MelvaRo.Classes
                             {
                                 if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting)
                                 {
-                                    if (Convert.ToInt32(cmbActNoOfCylinders.SelectedValue) == 101)
+                                    if (Convert.ToInt32(cmbActNoOfCylinders.SelectedValue) == (int)clmelvoLin.enum_NumberOfCylinders.Single_Cylinder)
                                     {
                                         if (Convert.ToInt32(cmbActYokeType.SelectedValue) == 102)
                                             zRow["ActSize"] = dtQualifyingSizes.Rows[iCount]["ActSize"] + "-DA-C";
                                         else
                                             zRow["ActSize"] = dtQualifyingSizes.Rows[iCount]["ActSize"] + "-DA";
                                     }
-                                    else if (Convert.ToInt32(cmbActNoOfCylinders.SelectedValue) == 102)
+                                    else if (Convert.ToInt32(cmbActNoOfCylinders.SelectedValue) == (int)clmelvoLin.enum_NumberOfCylinders.Double_Cylinder)
                                     {
                                         if (Convert.ToInt32(cmbActYokeType.SelectedValue) == 102)
                                             zRow["ActSize"] = dtQualifyingSizes.Rows[iCount]["ActSize"] + "-DD-C";
@@ -792,14 +792,14 @@ namespace MelvaRo.Classes
                             {
                                 if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting)
                                 {
-                                    if (Convert.ToInt32(cmbActNoOfCylinders.SelectedValue) == 101)
+                                    if (Convert.ToInt32(cmbActNoOfCylinders.SelectedValue) == (int)clmelvoLin.enum_NumberOfCylinders.Single_Cylinder)
                                     {
                                         if (Convert.ToInt32(cmbActYokeType.SelectedValue) == 102)
                                             zRow["ActSize"] = dtQualifyingSizes.Rows[iCount]["ActSize"] + "-DA-C";
                                         else
                                             zRow["ActSize"] = dtQualifyingSizes.Rows[iCount]["ActSize"] + "-DA";
                                     }
-                                    else if (Convert.ToInt32(cmbActNoOfCylinders.SelectedValue) == 102)
+                                    else if (Convert.ToInt32(cmbActNoOfCylinders.SelectedValue) == (int)clmelvoLin.enum_NumberOfCylinders.Double_Cylinder)
                                     {
                                         if (Convert.ToInt32(cmbActYokeType.SelectedValue) == 102)
                                             zRow["ActSize"] = dtQualifyingSizes.Rows[iCount]["ActSize"] + "-DD-C";

@@ -93,7 +93,7 @@ namespace MelvaRo.Forms
                 {
                     // The 101 and 102 cylinder counts load the same first and second pneumatic
                     // values.
-                    if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Double_Acting && Convert.ToInt32(cboActNoOfCylinders.SelectedValue) == 101)
+                    if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Double_Acting && Convert.ToInt32(cboActNoOfCylinders.SelectedValue) == (int)clmelvoLin.enum_NumberOfCylinders.Single_Cylinder)
                     {
                         dBTOAvailActTorque = Math.Round(clmelvoLinVeriables.SYPneuStart);
                         dRTOAvailActTorque = Math.Round(clmelvoLinVeriables.SYPneuMin);
@@ -103,7 +103,7 @@ namespace MelvaRo.Forms
                         dRTCAvailActTorque = Math.Round(clmelvoLinVeriables.SYPneuMin2);
                         dETCAvailActTorque = Math.Round(clmelvoLinVeriables.SYPneuEnd2);
                     }
-                    else if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Double_Acting && Convert.ToInt32(cboActNoOfCylinders.SelectedValue) == 102)
+                    else if (Convert.ToInt32(cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Scotch_Yoke_Pnuematic_Double_Acting && Convert.ToInt32(cboActNoOfCylinders.SelectedValue) == (int)clmelvoLin.enum_NumberOfCylinders.Double_Cylinder)
                     {
                         dBTOAvailActTorque = Math.Round(clmelvoLinVeriables.SYPneuStart);
                         dRTOAvailActTorque = Math.Round(clmelvoLinVeriables.SYPneuMin);
