@@ -19,8 +19,8 @@ namespace MelvaRo.Forms
         {
             // The text box value is converted to bar A in its chosen unit and then to psig,
             // rounded to 2 places. An empty entry or "0" leaves 0, which falls in the lowest band.
-            double iShutOfPressure = 0;
-            double iRetorque = 0;
+            double dShutOfPressure = 0;
+            double dRetorque = 0;
             string strColumn = "0";
             string strS40_41 = "ActB40_41";
             try
@@ -30,12 +30,12 @@ namespace MelvaRo.Forms
                     // The empty check inside the Convert call can never be true, because the outer
                     // test already rules out an empty string. Text that is not a number throws,
                     // and the method returns 0.
-                    iShutOfPressure = Math.Round(objUnitconversion.convertPressureFromBarA(objUnitconversion.convertPressureToBarA(Convert.ToDouble(this.txtShutOfPressure.Text == String.Empty ? "0" : this.txtShutOfPressure.Text),
+                    dShutOfPressure = Math.Round(objUnitconversion.convertPressureFromBarA(objUnitconversion.convertPressureToBarA(Convert.ToDouble(this.txtShutOfPressure.Text == String.Empty ? "0" : this.txtShutOfPressure.Text),
                         Convert.ToString(this.cboActShutOfPressureUnit.SelectedValue)), "psig"), 2);
                 }
                 // The lowest band starts at -14.695 psig, which is close to full vacuum, so any
                 // gauge pressure down to vacuum uses the 150 psig column group.
-                if (iShutOfPressure >= -14.695 && iShutOfPressure <= 150.0)
+                if (dShutOfPressure >= -14.695 && dShutOfPressure <= 150.0)
                 {
                     if (ValveConfigStore.Instance().FireSafeValveID == 101)
                     {
@@ -56,15 +56,15 @@ namespace MelvaRo.Forms
                         }
                     }
                 }
-                else if (iShutOfPressure > 150.0 && iShutOfPressure <= 200.0)
+                else if (dShutOfPressure > 150.0 && dShutOfPressure <= 200.0)
                 {
                     strColumn = "200";
                 }
-                else if (iShutOfPressure > 200.0 && iShutOfPressure <= 250.0)
+                else if (dShutOfPressure > 200.0 && dShutOfPressure <= 250.0)
                 {
                     strColumn = "250";
                 }
-                else if (iShutOfPressure > 250.0 && iShutOfPressure <= 285.0)
+                else if (dShutOfPressure > 250.0 && dShutOfPressure <= 285.0)
                 {
                     // Pressures above 285 psig, or below -14.695, match no band, so strColumn
                     // keeps "0" and only a direction suffix may be added. The query then names a
@@ -115,14 +115,14 @@ namespace MelvaRo.Forms
                             dt = clsObjectClass.objclsCommon.FillDataTable(strQ, clsObjectClass.objclmelvoLinVeriables.sInputConnString);
                             if (dt.Rows.Count > 0)
                             {
-                                iRetorque = Convert.ToDouble(dt.Rows[0][strColumn]);
+                                dRetorque = Convert.ToDouble(dt.Rows[0][strColumn]);
                             }
                         }
                         else
                         {
                             // Above 150 psig the column already reflects the pressure band, so the
                             // table value is used as it is, with no Cs_Cb term.
-                            if (iShutOfPressure >= -14.695 && iShutOfPressure <= 150.0)
+                            if (dShutOfPressure >= -14.695 && dShutOfPressure <= 150.0)
                             {
                                 strQ = "SELECT [" + strColumn + "] , [Cs_Cb] FROM " + strS40_41 + " WHERE  ValveSize = " + ValveSizein + " AND SeatTypeID=101";
                                 dt = clsObjectClass.objclsCommon.FillDataTable(strQ, clsObjectClass.objclmelvoLinVeriables.sInputConnString);
@@ -133,11 +133,11 @@ namespace MelvaRo.Forms
                                     // product of Cs_Cb and the shutoff pressure. With a column
                                     // value of 120.4, Cs_Cb of 0.8 and 100 psig, that gives 120 +
                                     // 80 = 200.
-                                    double Iretorque = Math.Round (Convert.ToDouble ((Convert.ToString(dt.Rows[0][strColumn]) == "" ? "0" : dt.Rows[0][strColumn])));
+                                    double dColumnTorque = Math.Round (Convert.ToDouble ((Convert.ToString(dt.Rows[0][strColumn]) == "" ? "0" : dt.Rows[0][strColumn])));
                                     // An empty Cs_Cb value counts as 0, so the result then falls
                                     // back to the rounded column value alone.
-                                    double Ishutoffpressure = Math.Round(Convert.ToDouble(Convert.ToString(dt.Rows[0]["Cs_Cb"]) == "" ? "0" : dt.Rows[0]["Cs_Cb"]) * iShutOfPressure);
-                                    iRetorque = Iretorque + Ishutoffpressure;
+                                    double dPressureTorque = Math.Round(Convert.ToDouble(Convert.ToString(dt.Rows[0]["Cs_Cb"]) == "" ? "0" : dt.Rows[0]["Cs_Cb"]) * dShutOfPressure);
+                                    dRetorque = dColumnTorque + dPressureTorque;
                                 }
                             }
                             else
@@ -146,7 +146,7 @@ namespace MelvaRo.Forms
                                 dt = clsObjectClass.objclsCommon.FillDataTable(strQ, clsObjectClass.objclmelvoLinVeriables.sInputConnString);
                                 if (dt.Rows.Count > 0)
                                 {
-                                    iRetorque = Convert.ToDouble(dt.Rows[0][strColumn]);
+                                    dRetorque = Convert.ToDouble(dt.Rows[0][strColumn]);
                                 }
                             }
                         }
@@ -159,19 +159,19 @@ namespace MelvaRo.Forms
                             dt = clsObjectClass.objclsCommon.FillDataTable(strQ, clsObjectClass.objclmelvoLinVeriables.sInputConnString);
                             if (dt.Rows.Count > 0)
                             {
-                                iRetorque = Math.Round(Convert.ToDouble((Convert.ToString(dt.Rows[0][strColumn]) == "" ? "0" : dt.Rows[0][strColumn])));
+                                dRetorque = Math.Round(Convert.ToDouble((Convert.ToString(dt.Rows[0][strColumn]) == "" ? "0" : dt.Rows[0][strColumn])));
                             }
                         }
                         else
                         {
-                            if (iShutOfPressure >= -14.695 && iShutOfPressure <= 150.0)
+                            if (dShutOfPressure >= -14.695 && dShutOfPressure <= 150.0)
                             {
                                 strQ = "SELECT [" + strColumn + "]  FROM " + strS40_41 + " WHERE  ValveSize = " + ValveSizein + " AND SeatTypeID=102";
                                 dt = clsObjectClass.objclsCommon.FillDataTable(strQ, clsObjectClass.objclmelvoLinVeriables.sInputConnString);
                                 if (dt.Rows.Count > 0)
                                 {
-                                    double Iretorque = Math.Round(Convert.ToDouble((Convert.ToString(dt.Rows[0][strColumn]) == "" ? "0" : dt.Rows[0][strColumn])));
-                                    iRetorque = Iretorque;
+                                    double dColumnTorque = Math.Round(Convert.ToDouble((Convert.ToString(dt.Rows[0][strColumn]) == "" ? "0" : dt.Rows[0][strColumn])));
+                                    dRetorque = dColumnTorque;
                                 }
                             }
                             else
@@ -180,7 +180,7 @@ namespace MelvaRo.Forms
                                 dt = clsObjectClass.objclsCommon.FillDataTable(strQ, clsObjectClass.objclmelvoLinVeriables.sInputConnString);
                                 if (dt.Rows.Count > 0)
                                 {
-                                    iRetorque = Math.Round(Convert.ToDouble((Convert.ToString(dt.Rows[0][strColumn]) == "" ? "0" : dt.Rows[0][strColumn])));
+                                    dRetorque = Math.Round(Convert.ToDouble((Convert.ToString(dt.Rows[0][strColumn]) == "" ? "0" : dt.Rows[0][strColumn])));
                                 }
                             }
                         }
@@ -190,11 +190,11 @@ namespace MelvaRo.Forms
             catch (Exception exp)
             {
                 // Any failure, such as a bad number in the text box, a missing column or a
-                // database error, shows a message and returns whatever iRetorque held, which is 0
+                // database error, shows a message and returns whatever dRetorque held, which is 0
                 // unless the failure came after it was set.
                 frmMsgBox.Show("frmSolleVel : GetBasicTorqueForS40_41 -" + exp.Message, frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
             }
-            return iRetorque;
+            return dRetorque;
         }
 
         /// <summary>
@@ -202,20 +202,20 @@ namespace MelvaRo.Forms
         /// </summary>
         public double GetBasicTorqueForS42_43()
         {
-            double iShutOfPressure = 0;
-            double iRetorque = 0;
+            double dShutOfPressure = 0;
+            double dRetorque = 0;
             string strColumn = "0";
             string strS42_43 = "ActB42_43";
             try
             {
                 if ((this.txtShutOfPressure.Text != String.Empty) && (this.txtShutOfPressure.Text != "0"))
                 {
-                    iShutOfPressure = Math.Round(objUnitconversion.convertPressureFromBarA(objUnitconversion.convertPressureToBarA(Convert.ToDouble(this.txtShutOfPressure.Text == String.Empty ? "0" : this.txtShutOfPressure.Text),
+                    dShutOfPressure = Math.Round(objUnitconversion.convertPressureFromBarA(objUnitconversion.convertPressureToBarA(Convert.ToDouble(this.txtShutOfPressure.Text == String.Empty ? "0" : this.txtShutOfPressure.Text),
                         Convert.ToString(this.cboActShutOfPressureUnit.SelectedValue)), "psig"), 2);
                 }
                 // The bands for sizes 42 and 43 are 150, 350, 550 and 740 psig. Above 740 psig no
                 // band matches, and strColumn stays "0" plus any suffix.
-                if (iShutOfPressure >= -14.695 && iShutOfPressure <= 150.0)
+                if (dShutOfPressure >= -14.695 && dShutOfPressure <= 150.0)
                 {
                     if (ValveConfigStore.Instance().FireSafeValveID == 101)
                     {
@@ -233,15 +233,15 @@ namespace MelvaRo.Forms
                         }
                     }
                 }
-                else if (iShutOfPressure > 150.0 && iShutOfPressure <= 350.0)
+                else if (dShutOfPressure > 150.0 && dShutOfPressure <= 350.0)
                 {
                     strColumn = "350";
                 }
-                else if (iShutOfPressure > 350.0 && iShutOfPressure <= 550.0)
+                else if (dShutOfPressure > 350.0 && dShutOfPressure <= 550.0)
                 {
                     strColumn = "550";
                 }
-                else if (iShutOfPressure > 550.0 && iShutOfPressure <= 740.0)
+                else if (dShutOfPressure > 550.0 && dShutOfPressure <= 740.0)
                 {
                     strColumn = "740";
                 }
@@ -277,20 +277,20 @@ namespace MelvaRo.Forms
                             dt = clsObjectClass.objclsCommon.FillDataTable(strQ, clsObjectClass.objclmelvoLinVeriables.sInputConnString);
                             if (dt.Rows.Count > 0)
                             {
-                                iRetorque = Convert.ToDouble(dt.Rows[0][strColumn]);
+                                dRetorque = Convert.ToDouble(dt.Rows[0][strColumn]);
                             }
                         }
                         else
                         {
-                            if (iShutOfPressure >= -14.695 && iShutOfPressure <= 150.0)
+                            if (dShutOfPressure >= -14.695 && dShutOfPressure <= 150.0)
                             {
                                 strQ = "SELECT [" + strColumn + "] , [Cs_Cb] FROM " + strS42_43 + " WHERE  ValveSize = " + ValveSizein + " AND SeatTypeID=101";
                                 dt = clsObjectClass.objclsCommon.FillDataTable(strQ, clsObjectClass.objclmelvoLinVeriables.sInputConnString);
                                 if (dt.Rows.Count > 0)
                                 {
-                                    double Iretorque = Math.Round(Convert.ToDouble(dt.Rows[0][strColumn]));
-                                    double Ishutoffpressure = Math.Round(Convert.ToDouble(dt.Rows[0]["Cs_Cb"]) * iShutOfPressure);
-                                    iRetorque = Iretorque + Ishutoffpressure;
+                                    double dColumnTorque = Math.Round(Convert.ToDouble(dt.Rows[0][strColumn]));
+                                    double dPressureTorque = Math.Round(Convert.ToDouble(dt.Rows[0]["Cs_Cb"]) * dShutOfPressure);
+                                    dRetorque = dColumnTorque + dPressureTorque;
                                 }
                             }
                             else
@@ -299,7 +299,7 @@ namespace MelvaRo.Forms
                                 dt = clsObjectClass.objclsCommon.FillDataTable(strQ, clsObjectClass.objclmelvoLinVeriables.sInputConnString);
                                 if (dt.Rows.Count > 0)
                                 {
-                                    iRetorque = Convert.ToDouble(dt.Rows[0][strColumn]);
+                                    dRetorque = Convert.ToDouble(dt.Rows[0][strColumn]);
                                 }
                             }
                         }
@@ -312,19 +312,19 @@ namespace MelvaRo.Forms
                             dt = clsObjectClass.objclsCommon.FillDataTable(strQ, clsObjectClass.objclmelvoLinVeriables.sInputConnString);
                             if (dt.Rows.Count > 0)
                             {
-                                iRetorque = Convert.ToDouble(dt.Rows[0][strColumn]);
+                                dRetorque = Convert.ToDouble(dt.Rows[0][strColumn]);
                             }
                         }
                         else
                         {
-                            if (iShutOfPressure >= -14.695 && iShutOfPressure <= 150.0)
+                            if (dShutOfPressure >= -14.695 && dShutOfPressure <= 150.0)
                             {
                                 strQ = "SELECT [" + strColumn + "]  FROM " + strS42_43 + " WHERE  ValveSize = " + ValveSizein + " AND SeatTypeID=102";
                                 dt = clsObjectClass.objclsCommon.FillDataTable(strQ, clsObjectClass.objclmelvoLinVeriables.sInputConnString);
                                 if (dt.Rows.Count > 0)
                                 {
-                                    double Iretorque = Math.Round(Convert.ToDouble((Convert.ToString(dt.Rows[0][strColumn]) == "" ? "0" : dt.Rows[0][strColumn])));
-                                    iRetorque = Iretorque;
+                                    double dColumnTorque = Math.Round(Convert.ToDouble((Convert.ToString(dt.Rows[0][strColumn]) == "" ? "0" : dt.Rows[0][strColumn])));
+                                    dRetorque = dColumnTorque;
                                 }
                             }
                             else
@@ -333,7 +333,7 @@ namespace MelvaRo.Forms
                                 dt = clsObjectClass.objclsCommon.FillDataTable(strQ, clsObjectClass.objclmelvoLinVeriables.sInputConnString);
                                 if (dt.Rows.Count > 0)
                                 {
-                                    iRetorque = Convert.ToDouble(dt.Rows[0][strColumn]);
+                                    dRetorque = Convert.ToDouble(dt.Rows[0][strColumn]);
                                 }
                             }
                         }
@@ -344,7 +344,7 @@ namespace MelvaRo.Forms
             {
                 frmMsgBox.Show("frmSolleVel : GetBasicTorqueForS42_43 -" + exp.Message, frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
             }
-            return iRetorque;
+            return dRetorque;
         }
 
         /// <summary>
@@ -352,15 +352,15 @@ namespace MelvaRo.Forms
         /// </summary>
         public double GetBasicTorqueForS44_45()
         {
-            double iShutOfPressure = 0;
-            double iRetorque = 0;
+            double dShutOfPressure = 0;
+            double dRetorque = 0;
             string strColumn = "0";
             string strS44_45 = "ActB44_45";
             try
             {
                 if ((this.txtShutOfPressure.Text != String.Empty) && (this.txtShutOfPressure.Text != "0"))
                 {
-                    iShutOfPressure = Math.Round(objUnitconversion.convertPressureFromBarA(objUnitconversion.convertPressureToBarA(Convert.ToDouble(this.txtShutOfPressure.Text == "" ? "0" : this.txtShutOfPressure.Text),
+                    dShutOfPressure = Math.Round(objUnitconversion.convertPressureFromBarA(objUnitconversion.convertPressureToBarA(Convert.ToDouble(this.txtShutOfPressure.Text == "" ? "0" : this.txtShutOfPressure.Text),
                         Convert.ToString(this.cboActShutOfPressureUnit.SelectedValue)), "psig"), 2);
                 }
                 // These early returns come after the pressure is read, so a text box value that is
@@ -386,7 +386,7 @@ namespace MelvaRo.Forms
                 }
                 // At this point only the non-fire-safe combinations remain, so in this band seat
                 // 102 reads "150" and seat 101 reads "Tsb0". Any other seat type leaves "0".
-                if (iShutOfPressure >= -14.695 && iShutOfPressure <= 150.0)
+                if (dShutOfPressure >= -14.695 && dShutOfPressure <= 150.0)
                 {
                     if (ValveConfigStore.Instance().SeatTypeID == 102)
                     {
@@ -397,15 +397,15 @@ namespace MelvaRo.Forms
                         strColumn = "Tsb0";
                     }
                 }
-                else if (iShutOfPressure > 150.0 && iShutOfPressure <= 600.0)
+                else if (dShutOfPressure > 150.0 && dShutOfPressure <= 600.0)
                 {
                     strColumn = "600";
                 }
-                else if (iShutOfPressure > 600.0 && iShutOfPressure <= 1050.0)
+                else if (dShutOfPressure > 600.0 && dShutOfPressure <= 1050.0)
                 {
                     strColumn = "1050";
                 }
-                else if (iShutOfPressure > 1050.0 && iShutOfPressure <= 1480.0)
+                else if (dShutOfPressure > 1050.0 && dShutOfPressure <= 1480.0)
                 {
                     strColumn = "1480";
                 }
@@ -421,7 +421,7 @@ namespace MelvaRo.Forms
                     DataTable dt;
                     if (ValveConfigStore.Instance().SeatTypeID == 101)
                     {
-                        if (iShutOfPressure >= -14.695 && iShutOfPressure <= 150.0)
+                        if (dShutOfPressure >= -14.695 && dShutOfPressure <= 150.0)
                         {
                             strQ = "SELECT [" + strColumn + "] , [Cs_Cb] FROM " + strS44_45 + " WHERE  ValveSize = " + ValveSizein + " AND SeatTypeID=101";
                             dt = clsObjectClass.objclsCommon.FillDataTable(strQ, clsObjectClass.objclmelvoLinVeriables.sInputConnString);
@@ -429,9 +429,9 @@ namespace MelvaRo.Forms
                             {
                                 // A blank column or Cs_Cb cell throws here too, and the method
                                 // then returns 0 after the error box is shown.
-                                double Iretorque = Math.Round(Convert.ToDouble(dt.Rows[0][strColumn]));
-                                double Ishutoffpressure = Math.Round(Convert.ToDouble(dt.Rows[0]["Cs_Cb"]) * iShutOfPressure);
-                                iRetorque = Iretorque + Ishutoffpressure;
+                                double dColumnTorque = Math.Round(Convert.ToDouble(dt.Rows[0][strColumn]));
+                                double dPressureTorque = Math.Round(Convert.ToDouble(dt.Rows[0]["Cs_Cb"]) * dShutOfPressure);
+                                dRetorque = dColumnTorque + dPressureTorque;
                             }
                         }
                         else
@@ -440,20 +440,20 @@ namespace MelvaRo.Forms
                             dt = clsObjectClass.objclsCommon.FillDataTable(strQ, clsObjectClass.objclmelvoLinVeriables.sInputConnString);
                             if (dt.Rows.Count > 0)
                             {
-                                iRetorque = Convert.ToDouble(dt.Rows[0][strColumn]);
+                                dRetorque = Convert.ToDouble(dt.Rows[0][strColumn]);
                             }
                         }
                     }
                     else if (ValveConfigStore.Instance().SeatTypeID == 102)
                     {
-                        if (iShutOfPressure >= -14.695 && iShutOfPressure <= 150.0)
+                        if (dShutOfPressure >= -14.695 && dShutOfPressure <= 150.0)
                         {
                             strQ = "SELECT [" + strColumn + "]  FROM " + strS44_45 + " WHERE  ValveSize = " + ValveSizein + " AND SeatTypeID=102";
                             dt = clsObjectClass.objclsCommon.FillDataTable(strQ, clsObjectClass.objclmelvoLinVeriables.sInputConnString);
                             if (dt.Rows.Count > 0)
                             {
-                                double Iretorque = Math.Round(Convert.ToDouble((Convert.ToString(dt.Rows[0][strColumn]) == "" ? "0" : dt.Rows[0][strColumn])));
-                                iRetorque = Iretorque;
+                                double dColumnTorque = Math.Round(Convert.ToDouble((Convert.ToString(dt.Rows[0][strColumn]) == "" ? "0" : dt.Rows[0][strColumn])));
+                                dRetorque = dColumnTorque;
                             }
                         }
                         else
@@ -462,7 +462,7 @@ namespace MelvaRo.Forms
                             dt = clsObjectClass.objclsCommon.FillDataTable(strQ, clsObjectClass.objclmelvoLinVeriables.sInputConnString);
                             if (dt.Rows.Count > 0)
                             {
-                                iRetorque = Math.Round(Convert.ToDouble((Convert.ToString(dt.Rows[0][strColumn]) == "" ? "0" : dt.Rows[0][strColumn])));
+                                dRetorque = Math.Round(Convert.ToDouble((Convert.ToString(dt.Rows[0][strColumn]) == "" ? "0" : dt.Rows[0][strColumn])));
                             }
                         }
                     }
@@ -472,7 +472,7 @@ namespace MelvaRo.Forms
             {
                 frmMsgBox.Show("frmSolleVel : GetBasicTorqueForS44_45 -" + exp.Message, frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
             }
-            return iRetorque;
+            return dRetorque;
         }
 
         /// <summary>

@@ -352,9 +352,9 @@ namespace MelvaRo.Forms
 
             try
             {
-                int bActBCharOfAppID = Convert.ToInt32(cboActBCharOfApp.SelectedValue == null ? "0" : cboActBCharOfApp.SelectedValue);
+                int iActBCharOfAppID = Convert.ToInt32(cboActBCharOfApp.SelectedValue == null ? "0" : cboActBCharOfApp.SelectedValue);
                 string strActBEntry = "";
-                int srtPresuureRatingID = 0;
+                int iPressureRatingID = 0;
                 int pressureShut = 0;
                 string strActBPressure = "";
 
@@ -452,7 +452,7 @@ namespace MelvaRo.Forms
                 }
                 // The application character selects the table. Any value other than 102 or 103,
                 // including no selection, uses class A.
-                switch (bActBCharOfAppID)
+                switch (iActBCharOfAppID)
                 {
                     case 101:
                         strActBEntry = "ActBClassA";
@@ -471,8 +471,8 @@ namespace MelvaRo.Forms
 
                 // The pressure rating selects the column prefix. Any rating other than 102 uses
                 // "Full".
-                srtPresuureRatingID = ValveConfigStore.Instance().PressRatingID;
-                switch (srtPresuureRatingID)
+                iPressureRatingID = ValveConfigStore.Instance().PressRatingID;
+                switch (iPressureRatingID)
                 {
                     case 101:
                         strActBPressure = "Full";
