@@ -479,8 +479,8 @@ namespace MelvaRo.Classes
         public string ConvertStemThrust(string sPrivUOM,string sNewUOM,string sStemThrust)
         {
             // Conversion runs outside the try, so a non-numeric sStemThrust throws to the caller.
-            double iStemthrust = Convert.ToDouble(sStemThrust);
-            double iConvertOutput = iStemthrust;
+            double dStemThrust = Convert.ToDouble(sStemThrust);
+            double dConvertOutput = dStemThrust;
          
             
 
@@ -491,12 +491,12 @@ namespace MelvaRo.Classes
                 if (sPrivUOM == "lbs-in" && sNewUOM == "Nm")
                 {
                     // Example: 100 lbs-in gives 11.29848, returned as "11.3".
-                    iConvertOutput = iStemthrust * 0.1129848;
+                    dConvertOutput = dStemThrust * 0.1129848;
                 }
                 else if (sPrivUOM == "Nm" && sNewUOM == "lbs-in")
                 {
                     // Example: 10 Nm gives 88.5075, returned as "88.51".
-                    iConvertOutput = iStemthrust * 8.85075;
+                    dConvertOutput = dStemThrust * 8.85075;
                 }
                 
             }
@@ -504,7 +504,7 @@ namespace MelvaRo.Classes
             {
 
             }
-            return Math.Round(iConvertOutput, 2).ToString();
+            return Math.Round(dConvertOutput, 2).ToString();
 
            
             

@@ -234,7 +234,7 @@ namespace MelvaRo.Classes
                 double SpringStart1 = 0;
                 double SpringEnd1 = 0;
                 string sActSizeId;
-                int TatlSafetyFactor = 0;
+                int iYokeAngleOffset = 0;
                 string[] stringSeparators = new string[] { "-" };
                 // Only the part before the first "-" selects the efficiency set. For example,
                 // "24E3-S" maps to set 107.
@@ -280,22 +280,22 @@ namespace MelvaRo.Classes
                 dtScothFirdFactor = clsObjectClass.objclsCommon.FillDataTable(SQL, clsObjectClass.objclmelvoLinVeriables.sInputConnString);
                 if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting && Convert.ToInt32(cmbActYokeType.SelectedValue) == 101)
                 {
-                    TatlSafetyFactor = 0;
+                    iYokeAngleOffset = 0;
                 }
                 else if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting && Convert.ToInt32(cmbActYokeType.SelectedValue) == 102)
                 {
                     // A double yoke shifts the geometry by -10 degrees in Factor below. A single
                     // yoke leaves it at 0.
-                    TatlSafetyFactor = -10;
+                    iYokeAngleOffset = -10;
                 }
                 else if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
                 {
 
                     if (Convert.ToInt32(cmbActYokeType.SelectedValue) == 101)
-                        TatlSafetyFactor = 0;
+                        iYokeAngleOffset = 0;
                     else if (Convert.ToInt32(cmbActYokeType.SelectedValue) == 102)
 
-                        TatlSafetyFactor = -10;
+                        iYokeAngleOffset = -10;
                 }
                 double Force1 = 0;
                 double Force2 = 0;
@@ -350,7 +350,7 @@ namespace MelvaRo.Classes
                     // cos^2(j - 45), which gives 2 at both ends. With offset -10, it gives about
                     // 0.985 / 0.819 / 0.707 ≈ 1.70 at j = 0 and 0.985 / 0.574 / 0.707 ≈ 2.43 at j
                     // = 90.
-                    double Factor = Math.Cos(TatlSafetyFactor * 0.017453292519943295) / Math.Cos((j - 45 - TatlSafetyFactor) * 0.017453292519943295) / Math.Cos((j - 45) * 0.017453292519943295);
+                    double Factor = Math.Cos(iYokeAngleOffset * 0.017453292519943295) / Math.Cos((j - 45 - iYokeAngleOffset) * 0.017453292519943295) / Math.Cos((j - 45) * 0.017453292519943295);
                     double SpringEnd2 = 0;
                     if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting)
                     {
@@ -429,19 +429,19 @@ namespace MelvaRo.Classes
                 // round-half-to-even.
                 double dPneumaticStartStart = Math.Round(melvoLin.clmelvoLinVeriables.SYPneuStart);
                 double dPneumaticStartEnd = Math.Round(melvoLin.clmelvoLinVeriables.SYPneuEnd);
-                double dStringStart = Math.Round(melvoLin.clmelvoLinVeriables.SYSpringStart);
-                double dStringEnd = Math.Round(melvoLin.clmelvoLinVeriables.SYSpringEnd);
+                double dSYSpringStart = Math.Round(melvoLin.clmelvoLinVeriables.SYSpringStart);
+                double dSYSpringEnd = Math.Round(melvoLin.clmelvoLinVeriables.SYSpringEnd);
                 double dPneumaticStart2 = Math.Round(melvoLin.clmelvoLinVeriables.SYPneuStart2);
                 double dPneumaticEnd2 = Math.Round(melvoLin.clmelvoLinVeriables.SYPneuEnd2);
                 double dPneumaticMin = Math.Round(melvoLin.clmelvoLinVeriables.SYPneuMin);
                 double dPneumaticMin2 = Math.Round(melvoLin.clmelvoLinVeriables.SYPneuMin2);
-                double dStringMin = Math.Round(melvoLin.clmelvoLinVeriables.SYSpringMin);
+                double dSYSpringMin = Math.Round(melvoLin.clmelvoLinVeriables.SYSpringMin);
                 // Fail positions 102 and 103 check the spring against the close torques and the pneumatic
                 // output against the open torques. Fail position 101, below, swaps these pairs.
                 if (Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Spring_Return && (Convert.ToInt32(cmbActFailPosition.SelectedValue) == (int)e_FailPosition.Closed || Convert.ToInt32(cmbActFailPosition.SelectedValue) == (int)e_FailPosition.LockinLastPosition))
                 {
 
-                    if (dStringStart >= BTCReqTorqueWithSF && dStringMin >= RTCReqTorqueWithSF && dStringEnd >= ETCReqTorqueWithSF && dPneumaticStartStart >= BTOReqTorqueWithSF && dPneumaticMin >= RTOReqTorqueWithSF && dPneumaticStartEnd >= ETOReqTorqueWithSF)
+                    if (dSYSpringStart >= BTCReqTorqueWithSF && dSYSpringMin >= RTCReqTorqueWithSF && dSYSpringEnd >= ETCReqTorqueWithSF && dPneumaticStartStart >= BTOReqTorqueWithSF && dPneumaticMin >= RTOReqTorqueWithSF && dPneumaticStartEnd >= ETOReqTorqueWithSF)
                     {
 
                         if (melvoLin.ValveConfigStore.Instance().ValveSeriesID == 230)
@@ -457,7 +457,7 @@ namespace MelvaRo.Classes
                             // required 200 and a safety factor of 1.5, the ratio is 300 / 133.3 =
                             // 2.25. With an empty factor, "0" makes the divisor infinite, so both
                             // ratios become 0 and the test passes.
-                            double dbFinalTorque1 = dStringEnd / (ETCReqTorqueWithSF / Convert.ToDouble(strActSafetyFactor));
+                            double dbFinalTorque1 = dSYSpringEnd / (ETCReqTorqueWithSF / Convert.ToDouble(strActSafetyFactor));
                             double dbFinalTorque2 = dPneumaticStartStart / (BTOReqTorqueWithSF / Convert.ToDouble(strActSafetyFactor));
                             // For series 230 the size is also kept only if the pneumatic margin at
                             // start is at least the spring margin at end. Otherwise the search
@@ -599,7 +599,7 @@ namespace MelvaRo.Classes
                 {
                     // Spring return with fail position 101: the spring must cover the open torques
                     // and the air must cover the close torques.
-                    if (dStringStart >= BTOReqTorqueWithSF && dStringMin >= RTOReqTorqueWithSF && dStringEnd >= ETOReqTorqueWithSF && dPneumaticStartStart >= BTCReqTorqueWithSF && dPneumaticMin >= RTCReqTorqueWithSF && dPneumaticStartEnd >= ETCReqTorqueWithSF)
+                    if (dSYSpringStart >= BTOReqTorqueWithSF && dSYSpringMin >= RTOReqTorqueWithSF && dSYSpringEnd >= ETOReqTorqueWithSF && dPneumaticStartStart >= BTCReqTorqueWithSF && dPneumaticMin >= RTCReqTorqueWithSF && dPneumaticStartEnd >= ETCReqTorqueWithSF)
                     {
                         DataRow dr = dtShowData.NewRow();
 
