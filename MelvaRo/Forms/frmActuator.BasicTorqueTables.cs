@@ -170,8 +170,7 @@ namespace MelvaRo.Forms
                                 dt = clsObjectClass.objclsCommon.FillDataTable(strQ, clsObjectClass.objclmelvoLinVeriables.sInputConnString);
                                 if (dt.Rows.Count > 0)
                                 {
-                                    double dColumnTorque = Math.Round(Convert.ToDouble((Convert.ToString(dt.Rows[0][strColumn]) == "" ? "0" : dt.Rows[0][strColumn])));
-                                    dRetorque = dColumnTorque;
+                                    dRetorque = Math.Round(Convert.ToDouble((Convert.ToString(dt.Rows[0][strColumn]) == "" ? "0" : dt.Rows[0][strColumn])));
                                 }
                             }
                             else
@@ -323,8 +322,7 @@ namespace MelvaRo.Forms
                                 dt = clsObjectClass.objclsCommon.FillDataTable(strQ, clsObjectClass.objclmelvoLinVeriables.sInputConnString);
                                 if (dt.Rows.Count > 0)
                                 {
-                                    double dColumnTorque = Math.Round(Convert.ToDouble((Convert.ToString(dt.Rows[0][strColumn]) == "" ? "0" : dt.Rows[0][strColumn])));
-                                    dRetorque = dColumnTorque;
+                                    dRetorque = Math.Round(Convert.ToDouble((Convert.ToString(dt.Rows[0][strColumn]) == "" ? "0" : dt.Rows[0][strColumn])));
                                 }
                             }
                             else
@@ -452,8 +450,7 @@ namespace MelvaRo.Forms
                             dt = clsObjectClass.objclsCommon.FillDataTable(strQ, clsObjectClass.objclmelvoLinVeriables.sInputConnString);
                             if (dt.Rows.Count > 0)
                             {
-                                double dColumnTorque = Math.Round(Convert.ToDouble((Convert.ToString(dt.Rows[0][strColumn]) == "" ? "0" : dt.Rows[0][strColumn])));
-                                dRetorque = dColumnTorque;
+                                dRetorque = Math.Round(Convert.ToDouble((Convert.ToString(dt.Rows[0][strColumn]) == "" ? "0" : dt.Rows[0][strColumn])));
                             }
                         }
                         else
