@@ -88,10 +88,10 @@ namespace MelvaRo
                             // for example "... than 2.76 bar (40 psig)" when bar is selected.
                             frmMsgBox.Show("Min. " + "Available Air supply should not be " + lessOrGreater + " than " + Convert.ToString(System.Math.Round(objUnitconversion.convertPressureFromBarA(objUnitconversion.convertPressureToBarA(Convert.ToDouble(limitPsig), "psig"), Convert.ToString(cboMinAirSupplyUom.SelectedValue)), 2)) + " " + this.cboMinAirSupplyUom.Text + " (" + limitPsig.ToString() + " psig)", frmMsgBox.Buttons.OK, frmMsgBox.Icons.Info);
 
-							// Str, isNum and Num are form fields, so this parse also overwrites
+							// sPressureText, isNum and dPressureValue are form fields, so this parse also overwrites
 							// them for any other code that reads them.
-							Str = txtAvailableAirSupply.Text.Trim();
-							isNum = double.TryParse(Str, out Num);
+							sPressureText = txtAvailableAirSupply.Text.Trim();
+							isNum = double.TryParse(sPressureText, out dPressureValue);
 							if (isNum)
 							{
 								if (!string.IsNullOrEmpty(txtAvailableAirSupply.Text.Trim()))
@@ -126,8 +126,8 @@ namespace MelvaRo
 							// empty. Only the psig case gets the default of 80.
 							if (this.cboMinAirSupplyUom.Text != "psig")
 							{
-								Str = txtAvailableAirSupply.Text.Trim();
-								isNum = double.TryParse(Str, out Num);
+								sPressureText = txtAvailableAirSupply.Text.Trim();
+								isNum = double.TryParse(sPressureText, out dPressureValue);
 								if (isNum)
 								{
                                     this.txtAvailableAirSupply.Text = Convert.ToString(System.Math.Round(objUnitconversion.convertPressureFromBarA(objUnitconversion.convertPressureToBarA(80, "psig"), Convert.ToString(cboMinAirSupplyUom.SelectedValue)), 3));
@@ -169,8 +169,8 @@ namespace MelvaRo
 
 							if (this.cboMinAirSupplyUom.Text != "psig" && this.txtAvailableAirSupply.Text != string.Empty)
 							{
-								Str = txtAvailableAirSupply.Text.Trim();
-								isNum = double.TryParse(Str, out Num);
+								sPressureText = txtAvailableAirSupply.Text.Trim();
+								isNum = double.TryParse(sPressureText, out dPressureValue);
 								if (isNum)
 								{
                                     this.txtAvailableAirSupply.Text = Convert.ToString(System.Math.Round(objUnitconversion.convertPressureFromBarA(objUnitconversion.convertPressureToBarA(80, "psig"), Convert.ToString(cboMinAirSupplyUom.SelectedValue)), 3));
@@ -187,8 +187,8 @@ namespace MelvaRo
 						{
 							if (this.cboMinAirSupplyUom.Text != "psig")
 							{
-								Str = txtAvailableAirSupply.Text.Trim();
-								isNum = double.TryParse(Str, out Num);
+								sPressureText = txtAvailableAirSupply.Text.Trim();
+								isNum = double.TryParse(sPressureText, out dPressureValue);
 								if (isNum)
 								{
                                     this.txtAvailableAirSupply.Text = Convert.ToString(System.Math.Round(objUnitconversion.convertPressureFromBarA(objUnitconversion.convertPressureToBarA(80, "psig"), Convert.ToString(cboMinAirSupplyUom.SelectedValue)), 3));
@@ -223,8 +223,8 @@ namespace MelvaRo
 							this.dAviAirSup = dMinAirSupplyForClass;
 							if (this.txtAvailableAirSupply.Text != string.Empty && this.cboMinAirSupplyUom.Text != "psig")
 							{
-								Str = txtAvailableAirSupply.Text.Trim();
-								isNum = double.TryParse(Str, out Num);
+								sPressureText = txtAvailableAirSupply.Text.Trim();
+								isNum = double.TryParse(sPressureText, out dPressureValue);
 								if (isNum)
 								{
                                     // dAviAirSup is in psig, so it is converted into the selected
@@ -322,8 +322,8 @@ namespace MelvaRo
 
 							if (this.cboMinAirSupplyUom.Text != "psig" && this.txtMaxAirSupply.Text != string.Empty)
 							{
-								Str = txtMaxAirSupply.Text.Trim();
-								isNum = double.TryParse(Str, out Num);
+								sPressureText = txtMaxAirSupply.Text.Trim();
+								isNum = double.TryParse(sPressureText, out dPressureValue);
 								if (isNum)
 								{
                                     // Out-of-range maximums reset to the upper limit (150 psig
@@ -342,8 +342,8 @@ namespace MelvaRo
 						{
 							if (this.cboMinAirSupplyUom.Text != "psig")
 							{
-								Str = txtMaxAirSupply.Text.Trim();
-								isNum = double.TryParse(Str, out Num);
+								sPressureText = txtMaxAirSupply.Text.Trim();
+								isNum = double.TryParse(sPressureText, out dPressureValue);
 								if (isNum)
 								{
                                     this.txtMaxAirSupply.Text = Convert.ToString(System.Math.Round(objUnitconversion.convertPressureFromBarA(objUnitconversion.convertPressureToBarA(150, "psig"), Convert.ToString(cboMinAirSupplyUom.SelectedValue)), 3));
@@ -382,8 +382,8 @@ namespace MelvaRo
 
 							if (this.cboMinAirSupplyUom.Text != "psig" && this.txtMaxAirSupply.Text != string.Empty)
 							{
-								Str = txtMaxAirSupply.Text.Trim();
-								isNum = double.TryParse(Str, out Num);
+								sPressureText = txtMaxAirSupply.Text.Trim();
+								isNum = double.TryParse(sPressureText, out dPressureValue);
 								if (isNum)
 								{
                                     this.txtMaxAirSupply.Text = Convert.ToString(System.Math.Round(objUnitconversion.convertPressureFromBarA(objUnitconversion.convertPressureToBarA(120, "psig"), Convert.ToString(cboMinAirSupplyUom.SelectedValue)), 3));
@@ -399,8 +399,8 @@ namespace MelvaRo
 						{
 							if (this.cboMinAirSupplyUom.Text != "psig")
 							{
-								Str = txtMaxAirSupply.Text.Trim();
-								isNum = double.TryParse(Str, out Num);
+								sPressureText = txtMaxAirSupply.Text.Trim();
+								isNum = double.TryParse(sPressureText, out dPressureValue);
 								if (isNum)
 								{
                                     this.txtMaxAirSupply.Text = Convert.ToString(System.Math.Round(objUnitconversion.convertPressureFromBarA(objUnitconversion.convertPressureToBarA(120, "psig"), Convert.ToString(cboMinAirSupplyUom.SelectedValue)), 3));

@@ -77,9 +77,9 @@ namespace MelvaRo.Forms
                     // reformatted when its current text parses as a number.
                     if (dMaxAllowPressure != 0 && txt_MaxAllowPressure.Text != "0")
                     {
-                        Str = txt_MaxAllowPressure.Text.Trim();
+                        sPressureText = txt_MaxAllowPressure.Text.Trim();
 
-                        isNum = Double.TryParse(Str, out Num);
+                        isNum = Double.TryParse(sPressureText, out dPressureValue);
 
                         if (isNum)
                         {
@@ -88,9 +88,9 @@ namespace MelvaRo.Forms
                     }
                     if (dMinReqPressure != 0 && txt_MinReqPressure.Text != "0")
                     {
-                        Str = txt_MinReqPressure.Text.Trim();
+                        sPressureText = txt_MinReqPressure.Text.Trim();
 
-                        isNum = Double.TryParse(Str, out Num);
+                        isNum = Double.TryParse(sPressureText, out dPressureValue);
 
                         if (isNum)
                         {
@@ -100,9 +100,9 @@ namespace MelvaRo.Forms
 
                     if (dMAirSupply != 0 && txtMaxAirSupply.Text != "0")
                     {
-                        Str = txtMaxAirSupply.Text.Trim();
+                        sPressureText = txtMaxAirSupply.Text.Trim();
 
-                        isNum = Double.TryParse(Str, out Num);
+                        isNum = Double.TryParse(sPressureText, out dPressureValue);
 
                         if (isNum)
                         {
@@ -111,9 +111,9 @@ namespace MelvaRo.Forms
                     }
                     if (dAvailableAirSupply != 0 && txtAvailableAirSupply.Text != "0")
                     {
-                        Str = txtAvailableAirSupply.Text.Trim();
+                        sPressureText = txtAvailableAirSupply.Text.Trim();
 
-                        isNum = Double.TryParse(Str, out Num);
+                        isNum = Double.TryParse(sPressureText, out dPressureValue);
 
                         if (isNum)
                         {
@@ -127,9 +127,9 @@ namespace MelvaRo.Forms
                     // rounding.
                     if (dMAirSupply != 0 && txtMaxAirSupply.Text != "0")
                     {
-                        Str = txtMaxAirSupply.Text.Trim();
+                        sPressureText = txtMaxAirSupply.Text.Trim();
 
-                        isNum = Double.TryParse(Str, out Num);
+                        isNum = Double.TryParse(sPressureText, out dPressureValue);
 
                         if (isNum)
                         {
@@ -138,9 +138,9 @@ namespace MelvaRo.Forms
                     }
                     if (dAvailableAirSupply != 0 && txtAvailableAirSupply.Text != "0")
                     {
-                        Str = txtAvailableAirSupply.Text.Trim();
+                        sPressureText = txtAvailableAirSupply.Text.Trim();
 
-                        isNum = Double.TryParse(Str, out Num);
+                        isNum = Double.TryParse(sPressureText, out dPressureValue);
 
                         if (isNum)
                         {
@@ -149,9 +149,9 @@ namespace MelvaRo.Forms
                     }
                     if (dMaxAllowPressure != 0 && txt_MaxAllowPressure.Text != "0")
                     {
-                        Str = txt_MaxAllowPressure.Text.Trim();
+                        sPressureText = txt_MaxAllowPressure.Text.Trim();
 
-                        isNum = Double.TryParse(Str, out Num);
+                        isNum = Double.TryParse(sPressureText, out dPressureValue);
 
                         if (isNum)
                         {
@@ -160,9 +160,9 @@ namespace MelvaRo.Forms
                     }
                     if (dMinReqPressure != 0 && txt_MinReqPressure.Text != "0")
                     {
-                        Str = txt_MinReqPressure.Text.Trim();
+                        sPressureText = txt_MinReqPressure.Text.Trim();
 
-                        isNum = Double.TryParse(Str, out Num);
+                        isNum = Double.TryParse(sPressureText, out dPressureValue);
 
                         if (isNum)
                         {
@@ -206,9 +206,9 @@ namespace MelvaRo.Forms
                 if (cboMinAirSupplyUom.Text != "psig" && txt_MaxAllowPressure.Text != "")
                 {
 
-                    Str = txt_MaxAllowPressure.Text.Trim();
+                    sPressureText = txt_MaxAllowPressure.Text.Trim();
 
-                    isNum = Double.TryParse(Str, out Num);
+                    isNum = Double.TryParse(sPressureText, out dPressureValue);
 
                     if (isNum)
                     {
@@ -224,11 +224,11 @@ namespace MelvaRo.Forms
                 {
                     // In psig (or when empty) the text is taken as is. Non-numeric text leaves the
                     // previous value in place.
-                    string Str = txt_MaxAllowPressure.Text.Trim();
+                    string sPressureText = txt_MaxAllowPressure.Text.Trim();
 
-                    double Num = default(double);
+                    double dPressureValue = default(double);
 
-                    bool isNum = Double.TryParse(Str, out Num);
+                    bool isNum = Double.TryParse(sPressureText, out dPressureValue);
 
                     if (isNum)
                     {
@@ -247,11 +247,11 @@ namespace MelvaRo.Forms
             {
                 if (cboMinAirSupplyUom.Text != "psig" && txt_MinReqPressure.Text != "")
                 {
-                    string Str = txt_MinReqPressure.Text.Trim();
+                    string sPressureText = txt_MinReqPressure.Text.Trim();
 
-                    double Num = default(double);
+                    double dPressureValue = default(double);
 
-                    bool isNum = Double.TryParse(Str, out Num);
+                    bool isNum = Double.TryParse(sPressureText, out dPressureValue);
 
                     if (isNum)
                     {
@@ -261,9 +261,9 @@ namespace MelvaRo.Forms
                 }
                 else
                 {
-                    string Str = txt_MinReqPressure.Text.Trim();
-                    double Num = default(double);
-                    bool isNum = Double.TryParse(Str, out Num);
+                    string sPressureText = txt_MinReqPressure.Text.Trim();
+                    double dPressureValue = default(double);
+                    bool isNum = Double.TryParse(sPressureText, out dPressureValue);
                     if (isNum)
                     {
                         dMinReqPressure = Convert.ToDouble((string.IsNullOrEmpty(this.txt_MinReqPressure.Text) == true ? "0" : this.txt_MinReqPressure.Text));
@@ -392,9 +392,9 @@ namespace MelvaRo.Forms
                     if (cboMinAirSupplyUom.Text != "psig" && txtAvailableAirSupply.Text != string.Empty)
                     {
 
-                        Str = txtAvailableAirSupply.Text.Trim();
+                        sPressureText = txtAvailableAirSupply.Text.Trim();
 
-                        isNum = Double.TryParse(Str, out Num);
+                        isNum = Double.TryParse(sPressureText, out dPressureValue);
 
                         if (isNum)
                         {
@@ -610,9 +610,9 @@ namespace MelvaRo.Forms
                 // Type 100 only stores the value in psig. No size list is rebuilt for it.
                 if (Convert.ToInt32(this.cboActuatorType.SelectedValue) == (int)clsActuator.e_ActType.Custom)
                 {
-                    Str = txtAvailableAirSupply.Text.Trim();
+                    sPressureText = txtAvailableAirSupply.Text.Trim();
 
-                    isNum = Double.TryParse(Str, out Num);
+                    isNum = Double.TryParse(sPressureText, out dPressureValue);
 
                     if (isNum)
                     {

@@ -241,8 +241,8 @@ namespace MelvaRo.Forms
         public bool IsLessMastMsgPop = false;
         public double MOP_Value = 0;
         public bool bIsUnitChanged = false;
-        string Str = string.Empty;
-        public double Num = 0;
+        string sPressureText = string.Empty;
+        public double dPressureValue = 0;
         public bool isNum = false;        
         public  double dMaxAllowPressure = 0, dMinReqPressure = 0, dMAirSupply = 0,dAvailableAirSupply = 0;        
         public bool bIsMopUnitChanged = false;    

@@ -488,8 +488,8 @@ namespace MelvaRo.Forms
                     // last value in place.
                     if (cboMinAirSupplyUom.Text != "psig" && txtMaxAirSupply.Text != string.Empty)
                     {
-                        Str = txtMaxAirSupply.Text.Trim();
-                        isNum = double.TryParse(Str, out Num);
+                        sPressureText = txtMaxAirSupply.Text.Trim();
+                        isNum = double.TryParse(sPressureText, out dPressureValue);
 
                         if (isNum == true)
                         {
@@ -517,8 +517,8 @@ namespace MelvaRo.Forms
                 {
                     if (cboMinAirSupplyUom.Text != "psig" && txtMaxAirSupply.Text != "")
                     {
-                        Str = txtMaxAirSupply.Text.Trim();
-                        isNum = double.TryParse(Str, out Num);
+                        sPressureText = txtMaxAirSupply.Text.Trim();
+                        isNum = double.TryParse(sPressureText, out dPressureValue);
 
                         if (isNum == true)
                         {
@@ -530,8 +530,8 @@ namespace MelvaRo.Forms
                     {
                         // For Quaterturn in psig, text that cannot be parsed leaves dMAirSupply
                         // unchanged.
-                        Str = txtMaxAirSupply.Text.Trim();
-                        isNum = double.TryParse(Str, out Num);
+                        sPressureText = txtMaxAirSupply.Text.Trim();
+                        isNum = double.TryParse(sPressureText, out dPressureValue);
 
                         if (isNum == true)
                         {

@@ -306,7 +306,7 @@ namespace MelvaRo.Forms
 
                         txtValveTorque.Enabled = false;
                         #region Actuator Torque
-                        string Str = string.Empty;
+                        string sValveTorque = string.Empty;
                         #region TrimTypeID !=104
                         if (ValveConfigStore.Instance().TrimTypeID != 104)
                         {
@@ -314,7 +314,7 @@ namespace MelvaRo.Forms
                             // valve torque plus the MCU torque. The MCU call is given dTorqur as
                             // it stands before this calculation, and the dynamic torque is fixed
                             // at 0.
-                            Str = Convert.ToString(Convert.ToDouble(MelvaRo.Classes.clsObjectClass.objclsActuator.CalcValveTorque(iAppFactorID, iFreFactID, dShutOffPress)) + MelvaRo.Classes.clsObjectClass.objclsActuator.PopActMCUTorque(iMCUId, dTorqur));
+                            sValveTorque = Convert.ToString(Convert.ToDouble(MelvaRo.Classes.clsObjectClass.objclsActuator.CalcValveTorque(iAppFactorID, iFreFactID, dShutOffPress)) + MelvaRo.Classes.clsObjectClass.objclsActuator.PopActMCUTorque(iMCUId, dTorqur));
                             #region dy
                             sdynamictorque = "0";
                             #endregion
@@ -322,7 +322,7 @@ namespace MelvaRo.Forms
                         else
                         {
 
-                            Str = SBasic;
+                            sValveTorque = SBasic;
 
                             // Trim type 104 uses the adjusted basic torque directly. Dynamic
                             // torque is skipped (set to "0") for service 102, a checked service
@@ -338,7 +338,7 @@ namespace MelvaRo.Forms
                             }
                         }
                         #endregion
-                        dTorqur = Convert.ToDouble(Str);
+                        dTorqur = Convert.ToDouble(sValveTorque);
                         // The dynamic torque text is checked for empty here but not in the non-Nm
                         // display branch below.
                         dDynamicTorque = Convert.ToDouble(sdynamictorque == string.Empty ? "0" : sdynamictorque);
@@ -346,11 +346,11 @@ namespace MelvaRo.Forms
                         // the display unit is 102 (Nm).
                         dTorqueWithSafetyFactor = MelvaRo.Classes.clsObjectClass.objclsActuator.CalcTorqueWithSafetyFactor(dTorqur, dSafetyFactor);
 
-                        if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit && Str != "CF")
+                        if (Convert.ToInt32(cboActTorqueUnit.SelectedValue) == (int)clsActuator.ActuatorTorqueUnit.MetricUnit && sValveTorque != "CF")
                         {
                             txtValveTorque.Text = Convert.ToString(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", SBasic)));
 
-                            txtTorque.Text = Convert.ToString(Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", Str))));
+                            txtTorque.Text = Convert.ToString(Math.Round(Convert.ToDouble(ConvertStemThrust("lbs-in", "Nm", sValveTorque))));
 
                             if (ValveConfigStore.Instance().TrimTypeID == 104)
                             {
@@ -362,7 +362,7 @@ namespace MelvaRo.Forms
                         else
                         {
                             txtValveTorque.Text = SBasic;
-                            txtTorque.Text = Convert.ToString(Math.Round(Convert.ToDouble(Str)));
+                            txtTorque.Text = Convert.ToString(Math.Round(Convert.ToDouble(sValveTorque)));
                             txtDynamicTorque.Text = Convert.ToString(Math.Round(Convert.ToDouble(sdynamictorque), 2));
                         }
 
