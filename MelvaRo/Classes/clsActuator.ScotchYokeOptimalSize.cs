@@ -12,13 +12,13 @@ namespace MelvaRo.Classes
         /// valve torques, and stays within the maximum allowable stem torque (MAST) when one is
         /// set. The pick is added as a single row to the global available-sizes table. It also sets
         /// the global flag bIsLowerActSizeforScotchYoke and dMinAirSupplyForClass when a smaller
-        /// size with lower maxima exists at a supply upper limit the given supply reaches. The ival
+        /// size with lower maxima exists at a supply upper limit the given supply reaches. The iYokeTypeID
         /// argument selects the yoke type: standard or compact.
         /// </summary>
         public void PopActSizeScotchYokeOptimalSize(ref ComboBox cboActSize, Double dAvailableAirSupply, ComboBox cmbActType,
             ComboBox cmbActNoOfCylinders, ComboBox cmbActFailPosition, ComboBox cmbActYokeType,
             Double BTOReqTorqueWithSF, Double ETOReqTorqueWithSF, Double BTCReqTorqueWithSF, Double ETCReqTorqueWithSF,
-            Double RTOReqTorqueWithSF, Double RTCReqTorqueWithSF, Int32 ival)
+            Double RTOReqTorqueWithSF, Double RTCReqTorqueWithSF, Int32 iYokeTypeID)
         {
             cboActSize.DataSource = null;
             DataTable dtTemp = new DataTable();
@@ -28,7 +28,7 @@ namespace MelvaRo.Classes
             {
                 /**************************************** SCOTCH YOKE - with Spring ACT YOKE TYPE - STANDARD ****************************************/
                 if (Convert.ToInt32(cmbActType.SelectedValue) == (int)clmelvoLinVeriables.ActuatorType.YOKE &&
-                    ival == (int)clmelvoLinVeriables.ActuatorYokeType.STANDARD)
+                    iYokeTypeID == (int)clmelvoLinVeriables.ActuatorYokeType.STANDARD)
                 {
                     // Catalogue torque factors are scaled linearly by the supply. For example, a
                     // supply of 5 and a Start factor of 200 give a StartTorque of 1000.
@@ -36,7 +36,7 @@ namespace MelvaRo.Classes
                     strSQL += " FROM ActSize_L as L,ActSize_Ref as R ";
                     strSQL = strSQL + " WHERE R.ActSizeID=L.ActSizeID AND ActTypeID = " + Convert.ToString(cmbActType.SelectedValue) + " AND ";
                     strSQL = strSQL + " ActCylinderID=" + Convert.ToString(cmbActNoOfCylinders.SelectedValue) + "  AND ";
-                    strSQL = strSQL + " ActYokeTypeID=" + Convert.ToString(ival);
+                    strSQL = strSQL + " ActYokeTypeID=" + Convert.ToString(iYokeTypeID);
                     if (clsObjectClass.objclmelvoLinVeriables.bIsLowerActSizeforScotchYoke)
                     {
                         // When a previous call set the lower-size flag, only sizes whose upper
@@ -55,7 +55,7 @@ namespace MelvaRo.Classes
                 }
                 /**************************************** SCOTCH YOKE - with Spring ACT YOKE TYPE - COMPACT ****************************************/
                 else if (Convert.ToInt32(cmbActType.SelectedValue) == (int)clmelvoLinVeriables.ActuatorType.YOKE &&
-                    ival == (int)clmelvoLinVeriables.ActuatorYokeType.COMPACT)
+                    iYokeTypeID == (int)clmelvoLinVeriables.ActuatorYokeType.COMPACT)
                 {
                     // The compact yoke also returns a second set of torques (the 2CW columns),
                     // scaled by the supply in the same way as the first set.
@@ -63,7 +63,7 @@ namespace MelvaRo.Classes
                     strSQL += " FROM ActSize_L as L,ActSize_Ref as R ";
                     strSQL = strSQL + " WHERE R.ActSizeID=L.ActSizeID AND ActTypeID = " + Convert.ToString(cmbActType.SelectedValue) + " AND ";
                     strSQL = strSQL + " ActCylinderID=" + Convert.ToString(cmbActNoOfCylinders.SelectedValue) + "  AND ";
-                    strSQL = strSQL + " ActYokeTypeID=" + Convert.ToString(ival);
+                    strSQL = strSQL + " ActYokeTypeID=" + Convert.ToString(iYokeTypeID);
                     if (clsObjectClass.objclmelvoLinVeriables.bIsLowerActSizeforScotchYoke)
                     {
                         strSQL = strSQL + " AND " + dAvailableAirSupply.ToString() + ">=AvailableAirSupplyUpperLimit ";
@@ -84,7 +84,7 @@ namespace MelvaRo.Classes
                     strSQL = "SELECT  R.ActSize,R.ActSizeID,SpringTorqueStart,SpringTorqueMid,SpringTorqueEnd ,(" + dAvailableAirSupply.ToString() + " * [F1StartMidEnd]-Ls)*F2Start  as StartTorque,( " + dAvailableAirSupply.ToString() + " * [F1StartMidEnd]-(Ls+Le)/2)*F2Mid as MidTorque, (" + dAvailableAirSupply.ToString() + " * [F1StartMidEnd]-Le)*F2End as EndTorque,MaxStartValue ,MaxMIdValue ,MaxEndValue,ActSizeIdRank ,ActNotInMaf";
                     strSQL += " FROM ActSize_L as L,ActSize_Ref as R ";
                     strSQL = strSQL + " WHERE R.ActSizeID=L.ActSizeID AND ActTypeID = " + Convert.ToString(cmbActType.SelectedValue) + " AND ";
-                    strSQL = strSQL + " ActYokeTypeID=" + Convert.ToString(ival);
+                    strSQL = strSQL + " ActYokeTypeID=" + Convert.ToString(iYokeTypeID);
                     if (clsObjectClass.objclmelvoLinVeriables.bIsLowerActSizeforScotchYoke)
                     {
                         strSQL = strSQL + " AND " + dAvailableAirSupply.ToString() + ">=AvailableAirSupplyUpperLimit ";
@@ -107,7 +107,7 @@ namespace MelvaRo.Classes
 
                 /**************************************** SCOTCH YOKE - with Spring ACT YOKE TYPE - STANDARD ****************************************/
                 if (Convert.ToInt32(cmbActType.SelectedValue) == (int)clmelvoLinVeriables.ActuatorType.YOKE &&
-                    ival == (int)clmelvoLinVeriables.ActuatorYokeType.STANDARD)
+                    iYokeTypeID == (int)clmelvoLinVeriables.ActuatorYokeType.STANDARD)
                 {
                     foreach (DataRow drRow in dtTemp.Rows)
                     {
@@ -163,7 +163,7 @@ namespace MelvaRo.Classes
                 }
                 /**************************************** SCOTCH YOKE - with Spring ACT YOKE TYPE - COMPACT ****************************************/
                 if (Convert.ToInt32(cmbActType.SelectedValue) == (int)clmelvoLinVeriables.ActuatorType.YOKE &&
-                    ival == (int)clmelvoLinVeriables.ActuatorYokeType.COMPACT)
+                    iYokeTypeID == (int)clmelvoLinVeriables.ActuatorYokeType.COMPACT)
                 {
                     foreach (DataRow drRow in dtTemp.Rows)
                     {
@@ -350,7 +350,7 @@ namespace MelvaRo.Classes
                 /**************************************** END (SET RANK 14,15 FOR LARGER ACT SIZE NOT IN MANUFACTURING) ****************************************/
 
                 /**************************************** SHOW COMPACT TYPE(-C) ****************************************/
-                if (dtRetData.Rows.Count > 0 && ival != 0 && ival == (int)clmelvoLinVeriables.ActuatorYokeType.COMPACT &&
+                if (dtRetData.Rows.Count > 0 && iYokeTypeID != 0 && iYokeTypeID == (int)clmelvoLinVeriables.ActuatorYokeType.COMPACT &&
                     Convert.ToInt32(cmbActType.SelectedValue) == (int)clmelvoLinVeriables.ActuatorType.SPRINGRETURN)
                 {
                     // This reads row 0, so it runs only when a size was chosen.
@@ -376,11 +376,11 @@ namespace MelvaRo.Classes
                             // A double-acting yoke gets the -DA suffix, and compact adds -C after
                             // it. For example, size "X" becomes "X-DA-C".
                             drActSizeList["ActSize"] = dtRetData.Rows[0]["ActSize"]?.ToString() + "-DA";
-                            if (ival == (int)clmelvoLinVeriables.ActuatorYokeType.COMPACT)
+                            if (iYokeTypeID == (int)clmelvoLinVeriables.ActuatorYokeType.COMPACT)
                                 drActSizeList["ActSize"] = drActSizeList["ActSize"]?.ToString() + "-C";
 
                             drAvailableSizeWithYokeType["ActSize"] = dtRetData.Rows[0]["ActSize"]?.ToString() + "-DA";
-                            if (ival == (int)clmelvoLinVeriables.ActuatorYokeType.COMPACT)
+                            if (iYokeTypeID == (int)clmelvoLinVeriables.ActuatorYokeType.COMPACT)
                                 drAvailableSizeWithYokeType["ActSize"] = drAvailableSizeWithYokeType["ActSize"]?.ToString() + "-C";
                         }
                         else if (Convert.ToInt32(cmbActNoOfCylinders.SelectedValue) == (int)clmelvoLinVeriables.ActuatorCylinderCode.QUAD)//Quad Acting
@@ -388,11 +388,11 @@ namespace MelvaRo.Classes
                             // A quad-acting yoke gets the -DD suffix in the same way, for example
                             // "X-DD" or "X-DD-C".
                             drActSizeList["ActSize"] = dtRetData.Rows[0]["ActSize"]?.ToString() + "-DD";
-                            if (ival == (int)clmelvoLinVeriables.ActuatorYokeType.COMPACT)
+                            if (iYokeTypeID == (int)clmelvoLinVeriables.ActuatorYokeType.COMPACT)
                                 drActSizeList["ActSize"] = drActSizeList["ActSize"]?.ToString() + "-C";
 
                             drAvailableSizeWithYokeType["ActSize"] = dtRetData.Rows[0]["ActSize"]?.ToString() + "-DD"; ;
-                            if (ival == (int)clmelvoLinVeriables.ActuatorYokeType.COMPACT)
+                            if (iYokeTypeID == (int)clmelvoLinVeriables.ActuatorYokeType.COMPACT)
                                 drAvailableSizeWithYokeType["ActSize"] = drAvailableSizeWithYokeType["ActSize"]?.ToString() + "-C";
                         }
                     }
@@ -418,7 +418,7 @@ namespace MelvaRo.Classes
                 DataTable dtLowerActs = new DataTable();
                 /**************************************** SCOTCH YOKE - with Spring ACT YOKE TYPE - STANDARD ****************************************/
                 if (Convert.ToInt32(cmbActType.SelectedValue) == (int)clmelvoLinVeriables.ActuatorType.YOKE &&
-                    ival == (int)clmelvoLinVeriables.ActuatorYokeType.STANDARD)
+                    iYokeTypeID == (int)clmelvoLinVeriables.ActuatorYokeType.STANDARD)
                 {
                     // This second query looks for smaller sizes at supplies the current supply
                     // already reaches. It returns the catalogue maximum values and the upper
@@ -427,7 +427,7 @@ namespace MelvaRo.Classes
                     strSQL += " FROM ActSize_L as L,ActSize_Ref as R ";
                     strSQL = strSQL + " WHERE R.ActSizeID=L.ActSizeID AND ActTypeID = " + Convert.ToString(cmbActType.SelectedValue) + " AND ";
                     strSQL = strSQL + " ActCylinderID=" + Convert.ToString(cmbActNoOfCylinders.SelectedValue) + "  AND ";
-                    strSQL = strSQL + " ActYokeTypeID=" + Convert.ToString(ival);
+                    strSQL = strSQL + " ActYokeTypeID=" + Convert.ToString(iYokeTypeID);
                     // This filter always applies here, whatever the flag was, so only sizes whose
                     // upper supply limit is at or below the given supply are listed.
                     strSQL = strSQL + " AND " + dAvailableAirSupply.ToString() + ">=AvailableAirSupplyUpperLimit ";
@@ -496,7 +496,7 @@ namespace MelvaRo.Classes
                 }
                 /**************************************** SCOTCH YOKE - with Spring ACT YOKE TYPE - COMPACT ****************************************/
                 if (Convert.ToInt32(cmbActType.SelectedValue) == (int)clmelvoLinVeriables.ActuatorType.YOKE &&
-                    ival == (int)clmelvoLinVeriables.ActuatorYokeType.COMPACT)
+                    iYokeTypeID == (int)clmelvoLinVeriables.ActuatorYokeType.COMPACT)
                 {
                     // Same as the standard lower-size search, but with the second-direction maxima
                     // included.
@@ -504,7 +504,7 @@ namespace MelvaRo.Classes
                     strSQL += " FROM ActSize_L as L,ActSize_Ref as R ";
                     strSQL = strSQL + " WHERE R.ActSizeID=L.ActSizeID AND ActTypeID = " + Convert.ToString(cmbActType.SelectedValue) + " AND ";
                     strSQL = strSQL + " ActCylinderID=" + Convert.ToString(cmbActNoOfCylinders.SelectedValue) + "  AND ";
-                    strSQL = strSQL + " ActYokeTypeID=" + Convert.ToString(ival);
+                    strSQL = strSQL + " ActYokeTypeID=" + Convert.ToString(iYokeTypeID);
                     strSQL = strSQL + " AND " + dAvailableAirSupply.ToString() + ">=AvailableAirSupplyUpperLimit ";
                     strSQL += " Order by R.Rank ";
 
@@ -574,7 +574,7 @@ namespace MelvaRo.Classes
                     strSQL = "SELECT  R.ActSize,R.ActSizeID,SpringTorqueStart,SpringTorqueMid,SpringTorqueEnd ,(" + dAvailableAirSupply.ToString() + " * [F1StartMidEnd]-Ls)*F2Start  as StartTorque,( " + dAvailableAirSupply.ToString() + " * [F1StartMidEnd]-(Ls+Le)/2)*F2Mid as MidTorque, (" + dAvailableAirSupply.ToString() + " * [F1StartMidEnd]-Le)*F2End as EndTorque ,MaxStartValue ,MaxMIdValue ,MaxEndValue,ActSizeIdRank,AvailableAirSupplyUpperLimit";
                     strSQL += " FROM ActSize_L as L,ActSize_Ref as R ";
                     strSQL = strSQL + " WHERE R.ActSizeID=L.ActSizeID AND ActTypeID = " + Convert.ToString(cmbActType.SelectedValue) + " AND ";
-                    strSQL = strSQL + " ActYokeTypeID=" + Convert.ToString(ival);
+                    strSQL = strSQL + " ActYokeTypeID=" + Convert.ToString(iYokeTypeID);
                     if (clsObjectClass.objclmelvoLinVeriables.bIsLowerActSizeforScotchYoke)
                     {
                         strSQL = strSQL + " AND " + dAvailableAirSupply.ToString() + ">=AvailableAirSupplyUpperLimit ";

@@ -434,7 +434,7 @@ namespace MelvaRo.Classes
                     double ls1 = 0; double le1 = 0;
                     double pistonda = Convert.ToDouble(dtQualifyingSizes.Rows[iCount]["PistonDia"]);
                     double rodda = Convert.ToDouble(dtQualifyingSizes.Rows[iCount]["RodDia"]);
-                    double d = Convert.ToDouble(dtQualifyingSizes.Rows[iCount]["MomentArm"]);
+                    double dMomentArm = Convert.ToDouble(dtQualifyingSizes.Rows[iCount]["MomentArm"]);
                     // Ls and Le come only from the type 108 query. For type 107 they stay 0 and
                     // are not used.
                     if (dtQualifyingSizes.Columns.Contains("Ls")) { LS = Convert.ToDouble(dtQualifyingSizes.Rows[iCount]["Ls"]); }
@@ -442,7 +442,7 @@ namespace MelvaRo.Classes
 
                     ls1 = LS;
                     le1 = LSE;
-                    double A, ASmallPiston;
+                    double dPistonArea, dRodArea;
                     double dLoadTorqueStart = 0;
                     double dLoadTorqueMid = 0;
                     double dLoadTorqueEnd;
@@ -452,8 +452,8 @@ namespace MelvaRo.Classes
                     {
                         // Piston and rod areas from their diameters. A diameter of 100 gives π ×
                         // 100² / 4 ≈ 7854. They are the same on every pass.
-                        A = System.Math.PI * pistonda * pistonda / 4;
-                        ASmallPiston = System.Math.PI * rodda * rodda / 4;
+                        dPistonArea = System.Math.PI * pistonda * pistonda / 4;
+                        dRodArea = System.Math.PI * rodda * rodda / 4;
                         tanalpha = System.Math.Tan((I1 - 45) * (System.Math.PI / 180));
                         cosalpha = System.Math.Cos((I1 - 45) * (System.Math.PI / 180));
 
@@ -463,21 +463,21 @@ namespace MelvaRo.Classes
                         // position 103 it stays 0.
                         if (Convert.ToInt32(cmbActNoOfCylinders.SelectedValue) == (int)clmelvoLin.enum_NumberOfCylinders.Single_Cylinder && Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting)
                         {
-                            dLoadTorqueStart = dAvailableAirSupply * (A - ASmallPiston);
-                            dLoadTorqueMid = dAvailableAirSupply * A;
+                            dLoadTorqueStart = dAvailableAirSupply * (dPistonArea - dRodArea);
+                            dLoadTorqueMid = dAvailableAirSupply * dPistonArea;
                         }
                         else if (Convert.ToInt32(cmbActNoOfCylinders.SelectedValue) == (int)clmelvoLin.enum_NumberOfCylinders.Double_Cylinder && Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Double_Acting)
                         {
-                            dLoadTorqueStart = dAvailableAirSupply * (2 * A - ASmallPiston);
-                            dLoadTorqueMid = dAvailableAirSupply * (2 * A - ASmallPiston);
+                            dLoadTorqueStart = dAvailableAirSupply * (2 * dPistonArea - dRodArea);
+                            dLoadTorqueMid = dAvailableAirSupply * (2 * dPistonArea - dRodArea);
                         }
                         else if (Convert.ToInt32(cmbActFailPosition.SelectedValue) == (int)e_FailPosition.Open && Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
                         {
-                            dLoadTorqueStart = dAvailableAirSupply * (A - ASmallPiston);
+                            dLoadTorqueStart = dAvailableAirSupply * (dPistonArea - dRodArea);
                         }
                         else if (Convert.ToInt32(cmbActFailPosition.SelectedValue) == (int)e_FailPosition.Closed && Convert.ToInt32(cmbActType.SelectedValue) == (int)e_ActType.Scotch_Yoke_Pnuematic_Spring_Return)
                         {
-                            dLoadTorqueStart = dAvailableAirSupply * (A - ASmallPiston);
+                            dLoadTorqueStart = dAvailableAirSupply * (dPistonArea - dRodArea);
                         }
 
                         // Geometry factor of the yoke at this angle, with C as the yoke offset in
@@ -494,8 +494,8 @@ namespace MelvaRo.Classes
                             // Type 107 fills the two pneumatic series: the first from the start
                             // force and the second from the mid force. Both are scaled by the
                             // efficiency factor for this angle.
-                            dLoadTorqueEndVar2CW = dLoadTorqueStart * d * kkoeff * Convert.ToDouble(dtEfficiencyFactors.Rows[(I1 / 5) + 1][0]);
-                            dLoadTorqueStartVar2CW2 = dLoadTorqueMid * d * kkoeff * Convert.ToDouble(dtEfficiencyFactors.Rows[(I1 / 5) + 1][0]);
+                            dLoadTorqueEndVar2CW = dLoadTorqueStart * dMomentArm * kkoeff * Convert.ToDouble(dtEfficiencyFactors.Rows[(I1 / 5) + 1][0]);
+                            dLoadTorqueStartVar2CW2 = dLoadTorqueMid * dMomentArm * kkoeff * Convert.ToDouble(dtEfficiencyFactors.Rows[(I1 / 5) + 1][0]);
                         }
                         else
                         {
@@ -509,8 +509,8 @@ namespace MelvaRo.Classes
                             dLoadTorqueEnd = dLoadTorqueStart - LX2;
                             // Type 108 fills the spring series with the spring efficiency factor
                             // and the pneumatic series with the air efficiency factor.
-                            dLoadTorqueMidVar2CW = LX2 * d * kkoeff * Convert.ToDouble(dtEfficiencyFactors.Rows[(I1 / 5) + 1][1]);
-                            dLoadTorqueEndVar2CW = dLoadTorqueEnd * d * kkoeff * Convert.ToDouble(dtEfficiencyFactors.Rows[(I1 / 5) + 1][0]);
+                            dLoadTorqueMidVar2CW = LX2 * dMomentArm * kkoeff * Convert.ToDouble(dtEfficiencyFactors.Rows[(I1 / 5) + 1][1]);
+                            dLoadTorqueEndVar2CW = dLoadTorqueEnd * dMomentArm * kkoeff * Convert.ToDouble(dtEfficiencyFactors.Rows[(I1 / 5) + 1][0]);
                         }
 
 
