@@ -478,7 +478,7 @@ namespace MelvaRo.Classes
                     {
                     }
 
-                    if (melvoLin.ValveConfigStore.Instance().ActPressureUOM.ToString() == "psi g")
+                    if (melvoLin.ValveConfigStore.Instance().ActPressureUOM == "psi g")
                         dReqPressure = dcrReqPressure;
                     else
                     {

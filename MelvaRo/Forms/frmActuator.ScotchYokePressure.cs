@@ -125,7 +125,7 @@ namespace MelvaRo.Forms
                                         // the pressure in psi, so a bar value is converted first.
                                         // For example, 5.5 bar becomes about 79.77 psi.
                                         double dbarattopsi = 14.50377;
-                                        if (melvoLin.ValveConfigStore.Instance().ActPressureUOM.ToString() == "psi g")
+                                        if (melvoLin.ValveConfigStore.Instance().ActPressureUOM == "psi g")
                                         {
                                             ReqAirSupToActuator = dRoundOffData.ToString();
                                         }
@@ -221,7 +221,7 @@ namespace MelvaRo.Forms
                                         grpImpNote.Visible = true;
                                         LabSeatingPr.Text = "Regulate Supply Pr. to " + dRoundOffData.ToString() + " " + cboMinAirSupplyUom.Text;
                                         double dbarattopsi = 14.50377;
-                                        if (melvoLin.ValveConfigStore.Instance().ActPressureUOM.ToString() == "psi g")
+                                        if (melvoLin.ValveConfigStore.Instance().ActPressureUOM == "psi g")
                                         {
                                             ReqAirSupToActuator = dRoundOffData.ToString();
                                         }
