@@ -29,7 +29,7 @@ namespace MelvaRo.Forms
                 lblValveSeries.Text = string.Format(melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.myCultureInfo, Resource.resSizingSelValveSeries, melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.sCultureSymbol);
                 lblService.Text = string.Format(melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.myCultureInfo, Resource.resSizingSelService, melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.sCultureSymbol);
                 lblValveSize.Text = string.Format(melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.myCultureInfo, Resource.resSizingSelValveSize, melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.sCultureSymbol);
-                // Ticket #1388: Setup flange label to Face to Face
+                // Setup flange label to Face to Face
                 if (ValveConfigStore.Instance().BrandID == Convert.ToInt16(clmelvoLinVeriables.e_Brand.Calrivan))
                 {
                     // For Calrivan, series 240 to 247 use the "Face to Face" label and all other
@@ -72,10 +72,9 @@ namespace MelvaRo.Forms
         /// </summary>
         private void setReCal()
         {
-            //TFS 947 and TFS 875-- After sizing selection values get saved correctly when iscalculate and iscalculateenabled are true
+            // After sizing selection values get saved correctly when iscalculate and iscalculateenabled are true
             if(!melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_IsSavedDataLoading && !IsDataLoading)
             {
-                //TFS 1411 - RECALCULATE ACTUATOR WHEN
                 if(!chkNoServiceConditions.Checked)
                 {
                     if (ValveConfigStore.Instance().IsCalculate)
@@ -83,8 +82,7 @@ namespace MelvaRo.Forms
                         bRecalculate = true;
                         FillSizingGrid();
                         ClearDatabasevalueOfGrid();
-                        // TFS 221 and 947->Recalculate the size selection,whenever valve attribute is changed
-                        //Flow Char Issue
+                        // Recalculate the size selection,whenever valve attribute is changed
                         if (Convert.ToDouble(cboCalrivanValveSeries.SelectedValue) == 209 || //V151
                             Convert.ToDouble(cboCalrivanValveSeries.SelectedValue) == 218 || //V106
                             Convert.ToDouble(cboCalrivanValveSeries.SelectedValue) == 223 || //V95
@@ -133,13 +131,11 @@ namespace MelvaRo.Forms
             {
                 bIsSelectedIndexChanged = true;
             }
-            //code added for both combox has glitch of n/m - begin
             if (cboValveSeries.SelectedIndex == -1)
             {
                 // The cast assumes this form is hosted as an MDI child of MDIMain. Under any other
                 // parent the cast throws.
                 MDIMain objfrmMDIMain = (MDIMain)this.ParentForm;
-                //Added for Accessories update issue 13-06-2011
                 if (!isFromTemperaturePressure && !bIsCalculating)
                 {
                     objfrmMDIMain.SetImageStatus(MDIMain.EnumSetImageFor.Accessories, Convert.ToInt16(clsObjectClass.objfrmAccessories.InvalidateAccessory()));
@@ -158,7 +154,6 @@ namespace MelvaRo.Forms
                 }
                 return;
             }
-            //code added for both combox has glitch of n/m - end	 
         }
         /// <summary>
         /// Series change handler. It refills port type, trim type and body design from
@@ -204,10 +199,9 @@ namespace MelvaRo.Forms
                 // selection is treated as a change.
                 if (cboValveSeries.SelectedIndex == 0 || ValveConfigStore.Instance().ValveSeriesID == 0)
                 {
-                    //TFS 1712
                     if (ValveConfigStore.Instance().BrandID == Convert.ToInt16(clmelvoLinVeriables.e_Brand.Elsato))
                     {
-                        //TFS 1744 and 1740 - elsato - clear all stored session values of valve attributes if trim type attribute is not selected
+                        //elsato - clear all stored session values of valve attributes if trim type attribute is not selected
                         if (!isFromTemperaturePressure)
                         {
                             // When a calculation is running, the reset happens only for trim type
@@ -215,7 +209,6 @@ namespace MelvaRo.Forms
                             if (!clsObjectClass.objfrmSizingSelection.bIsCalculating || ValveConfigStore.Instance().TrimTypeID == 104)
                             {
                                 MDIMain objfrmMDIMain = (MDIMain)this.ParentForm;
-                                //Added for Actuator update issue 13-06-2011
                                 if (ValveConfigStore.Instance().BrandID == Convert.ToInt16(clmelvoLinVeriables.e_Brand.Elsato))
                                     objfrmMDIMain.SetImageStatus(MDIMain.EnumSetImageFor.Actuator, Convert.ToInt16(clsObjectClass.objfrmActuator.InValidateActuator()));
                                 // If invalidating the actuator returns 0 during a calculation, the
@@ -225,7 +218,7 @@ namespace MelvaRo.Forms
                                     clsObjectClass.objfrmActuator.bIsPrevCalculated = false;
                                 }
 
-                                //1746 - Elsato - keep always "n" to visible bowl diaphragm material when not calculated and not bowl diaphragm trim type
+                                //Elsato - keep always "n" to visible bowl diaphragm material when not calculated and not bowl diaphragm trim type
                                 if (!clsObjectClass.objfrmSizingSelection.bIsCalculating)
                                 {
                                     clsObjectClass.objfrmMaterial.clearElsaToMaterial();
@@ -327,7 +320,7 @@ namespace MelvaRo.Forms
                     objfrmMDIMain.SetImageStatus(MDIMain.EnumSetImageFor.Accessories, Convert.ToInt16(clsObjectClass.objfrmAccessories.InvalidateAccessory()));
                 }
 
-                //--TFS 947(2) if any attribute changes include sizing and trim type
+                //if any attribute changes include sizing and trim type
                 if (!melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.G_IsSavedDataLoading)
                 {
                     ValveConfigStore.Instance().IsSizingSelectionValuesChanged = true;
@@ -375,7 +368,6 @@ namespace MelvaRo.Forms
         {
             if (cboValveSize.SelectedIndex == -1 || cboValveSize.SelectedValue == null)
                 return;
-            //TFS 927 - begin
             if (!IsSetOther)
             {
                 // Custom CV values at 10% intervals exist only for the "other" size. Moving to any
@@ -405,9 +397,8 @@ namespace MelvaRo.Forms
                                 // size. Setting SelectedValue re-enters this handler, so
                                 // IsSetOther is held true until the reset is done.
                                 IsSetOther = true;
-                                //TFS 5388 - retaining the value while in second cancel
+                                //retaining the value while in second cancel
                                 cboValveSize.SelectedValue = ValveConfigStore.Instance().ValveSize;
-                                //end
                                 cboValveSize.SendToBack();
                                 txtValveSize.BringToFront();
                                 txtValveSize.BackColor = Color.FromArgb(255, 215, 150);
@@ -415,12 +406,10 @@ namespace MelvaRo.Forms
                                 txtValveSize.Text = ValveConfigStore.Instance().CustomValveSize.ToString();
                                 IsSetOther = false;
                             }
-                            //TFS 927 - end
                         }
                     }
                 }
             }
-            //TFS 1517 issue 5
             if ((ValveConfigStore.Instance().ValveSeriesID == 110 || ValveConfigStore.Instance().ValveSeriesID == 248)
                 && (Convert.ToInt32(cboValveSize.SelectedValue) == melvoLin.clmelvoLinVeriables.OtherValveSize))
             {
@@ -531,7 +520,6 @@ namespace MelvaRo.Forms
                     MDIMain objfrmMDIMain = (MDIMain)this.ParentForm;
                     objfrmMDIMain.SetImageStatus(MDIMain.EnumSetImageFor.Actuator, Convert.ToInt32(clsObjectClass.objfrmActuator.InValidateActuator()));
 
-                    //Added 1643
                     if (ValveConfigStore.Instance().ValveSeriesID == 105 || ValveConfigStore.Instance().ValveSeriesID == 106)
                         objfrmMDIMain.SetImageStatus(MDIMain.EnumSetImageFor.Matrial, Convert.ToInt32(clsObjectClass.objfrmMaterial.InvaildValvesize()));
                 }
@@ -543,7 +531,6 @@ namespace MelvaRo.Forms
                     {
                         int iSeatValueID = 0;
 
-                        //TFS 1587
                         if (ValveConfigStore.Instance().ValveSeriesID == 105 || ValveConfigStore.Instance().ValveSeriesID == 106)
                         {
                             if (cboSeatMaterial.DataSource != null)
@@ -563,7 +550,6 @@ namespace MelvaRo.Forms
                             }
                         }
                     }
-                    //TFS 1529-Added for CV Curve Issue-1 when the cboValveSeries is not null
                     if ((ValveConfigStore.Instance().ValveSeriesID == 110 || ValveConfigStore.Instance().ValveSeriesID == 248)
                         && cboValveSeries.DataSource != null && isFromValidateValveSize == false)
                     {
@@ -583,7 +569,6 @@ namespace MelvaRo.Forms
         /// </summary>
         private void cboRatingStd_SelectedIndexChanged(object sender, EventArgs e)
         {
-            //TFS 1511
             double dTemperature1 = System.Math.Round(dMINTemperatureInF, 1);
             double dTemperature2 = System.Math.Round(dMAXTemperatureInF, 1);
 
@@ -620,12 +605,10 @@ namespace MelvaRo.Forms
                     txtRatingStd.Text = "";
                 }
             }
-            //TFS 1511
             if (Convert.ToInt32(cboRatingStd.SelectedValue) == 100)
             {
                 int iOldValueId = Convert.ToInt32(cboBodyMaterial.SelectedValue);
 
-                //TFS 1753 - Query fixes
                 DataRow[] drs = dsTemperature.Tables[0].Rows.Cast<DataRow>().Where(row => row["AttributeID"].ToString() == "107").ToArray();
                 string query = " SELECT BodyMaterial,BodyMaterialId FROM BodyMaterial_ref" + (drs.Length != 0 ? ", Temperature" : "") + " WHERE BodyMaterialId IN (SELECT AttrvalueID " +
                     " FROM NonDependentAttr " +
