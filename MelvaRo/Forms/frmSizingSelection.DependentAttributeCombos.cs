@@ -423,7 +423,6 @@ namespace MelvaRo.Forms
                             sQuery += " AND ValveSizeId NOT IN (109) "; //after 1500 psi 10 inch valve not having a Class 1500 Rating
                         }
                     }
-                    //CAE1 Issue no 11
                     if ((strNameColumn == "SeatType"))
                     {
                         if (ValveConfigStore.Instance().BrandID == Convert.ToInt16(clmelvoLinVeriables.e_Brand.Calrivan))

@@ -48,7 +48,7 @@ namespace MelvaRo.Forms
                     dtDepAttr = clsObjectClass.objclsCommon.FillDataTable(sQuery, clsObjectClass.objclmelvoLinVeriables.sInputConnString);
                     String sColName = string.Empty;
 
-                    //4740 - BugFix skip flow direction none as it will cause issue while quoting BEL89 and also triples the re-ratedCv
+                    //skip flow direction none as it will cause issue while quoting BEL89 and also triples the re-ratedCv
                     if (sAttibuteColumnName == "FlowDirection" && melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt16(melvoLin.clmelvoLinVeriables.e_Brand.SPL))
                     {
                         return;

@@ -353,7 +353,7 @@ namespace MelvaRo.Forms
             try
             {
                 DataTable dtBorR = new DataTable();
-                int count = 0;         // added 23-6-2016
+                int count = 0;
                 DataTable dtBodyMaterialnew = new DataTable();
                 dtBodyMaterialnew = dtBodyMaterial.Clone();
                 DataTable dtRatingStdnew = new DataTable();
@@ -546,7 +546,7 @@ namespace MelvaRo.Forms
             {
                 pressure = objclsUnitConversions.ConvertPressureToPSIG(pressure, this.cboDesignPressCombo.SelectedValue.ToString());
                 // Rounded to a whole psi before the lookup, for example 150.6 becomes 151.
-                pressure = Math.Round(pressure, 0);        //2013-04-02
+                pressure = Math.Round(pressure, 0);
                 dt = clsSizingSelection.PopValveSizeFromDBForS19(serviceDutyID, temp, pressure, sizeID);
 
                 if (dt != null && dt.Rows.Count > 0)

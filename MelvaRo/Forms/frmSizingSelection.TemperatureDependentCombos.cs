@@ -441,7 +441,7 @@ namespace MelvaRo.Forms
                     // "0" is the fallback id to reselect when nothing was selected before.
                     string sLastSelectedID = "0";
                     if (sAttributeColName == "BodyMaterial" && cboValveSelComboBox.SelectedValue != null)
-                    {//---------Fix #2336-------------
+                    {
                         sLastSelectedID = cboValveSelComboBox.SelectedValue.ToString();
                     }
 
@@ -603,7 +603,7 @@ namespace MelvaRo.Forms
                                 }
 
                                 // The size is left untouched while service conditions are cleared.
-                                if (!bIsServiceCondCleared)// fix for #2755. // if service condition is not yet cleared then there is no need to change the Valve size here. 
+                                if (!bIsServiceCondCleared)// if service condition is not yet cleared then there is no need to change the Valve size here. 
                                 {
                                     if (melvoLin.ValveConfigStore.Instance().BrandID == System.Convert.ToInt16(melvoLin.clmelvoLinVeriables.e_Brand.Solreria))
                                     {
@@ -648,7 +648,7 @@ namespace MelvaRo.Forms
                         // The default seat material 105 is set for every series except 109 and the
                         // 110/248 combination. SetValveConfigStore must follow to save it.
                         if (sAttributeColName == "SeatMaterial" && clsObjectClass.objclmelvoLinVeriables.iValveSeriesId != 109 && !(clsObjectClass.objclmelvoLinVeriables.iValveSeriesId == 110 && melvoLin.ValveConfigStore.Instance().ValveSeriesID == 248))
-                        {//-------fix #2341---set default seat material -13% cr--for 10a/10b
+                        {//set default seat material -13% cr--for 10a/10b
                             FindInCombo(ref cboSeatMaterial, 105);// -13%Cr
 
                             SetValveConfigStore();

@@ -366,11 +366,11 @@ namespace MelvaRo.Forms
                     _sizingParameters.Z = Convert.ToDouble(pnlServiceCondition.Controls["txtTwoPhaseCompFact" + inttxtno.ToString()].Text);
                     _sizingParameters.k = Convert.ToDouble(pnlServiceCondition.Controls["txtSpecificHeat" + inttxtno.ToString()].Text);
                 }
-                //Tweak 19-01-2021 -- For Two Phase Liq+Steam
+                //For Two Phase Liq+Steam
                 _sizingParameters.WUnit = cmbUom.SelectedValue.ToString();
                 _sizingParameters.QUnit = cmbUom.SelectedValue.ToString();
             }
-            else//Tweak 19-01-2021 End
+            else
             {
                 _sizingParameters.QUnit = cboFlowRateUnit.SelectedValue.ToString();
                 _sizingParameters.WUnit = cboFlowRateUnit.SelectedValue.ToString();
@@ -410,7 +410,7 @@ namespace MelvaRo.Forms
             {
                 if (this.pnlServiceCondition.Controls["txtFlowrate" + inttxtno.ToString()].Text.Trim() != "")
                 {
-                    //Tweak 19-01-2021 -- For Two Phase Liq+Steam
+                    //For Two Phase Liq+Steam
                     if (cmbUom.Name == "cboLiqTwoPhasFlowRateUOM")
                     {
                         _sizingParameters.FlowRate_InStandardUnit = Convert.ToDouble(this.pnlServiceCondition.Controls["txtTotalFlowrate" + inttxtno.ToString()].Text);
@@ -525,7 +525,7 @@ namespace MelvaRo.Forms
                         cmbUom.SelectedValue.ToString(), "STEAMFLOW");
 
 
-            //tweak 19-01-2021 -- Steam+Liq Calculation infor
+            //Steam+Liq Calculation infor
             if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4)// Condition For Two Phase Liquid-Gas
             {
                 // An empty total flow box counts as zero liquid flow.
