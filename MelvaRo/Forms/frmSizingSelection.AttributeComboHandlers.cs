@@ -836,7 +836,7 @@ namespace MelvaRo.Forms
             {
                 // Repopulating happens only when the value differs from the stored DesignPressure,
                 // so leaving the box unchanged does not rebuild the dependent lists.
-                if (!(Convert.ToDouble(txtDesignPress.Text.ToString() == "" ? "0" : txtDesignPress.Text.ToString()) == ValveConfigStore.Instance().DesignPressure))
+                if (!(Convert.ToDouble(txtDesignPress.Text == "" ? "0" : txtDesignPress.Text) == ValveConfigStore.Instance().DesignPressure))
                 {
                     SetValveConfigStore();
                     ValveConfigStore.Instance().DesignPressure = Convert.ToDouble(txtDesignPress.Text);
@@ -922,7 +922,7 @@ namespace MelvaRo.Forms
                 ValveConfigStore.Instance().IsSizingSelectionValuesChanged = false;
             }
 
-            ValveConfigStore.Instance().DesignPressure = Convert.ToDouble(txtDesignPress.Text.ToString() == "" ? "0" : txtDesignPress.Text.ToString());
+            ValveConfigStore.Instance().DesignPressure = Convert.ToDouble(txtDesignPress.Text == "" ? "0" : txtDesignPress.Text);
 
 
 
@@ -953,7 +953,7 @@ namespace MelvaRo.Forms
                 // Partial entries "-" and "-." cannot be parsed, so both the comparison and the
                 // save skip them until more digits are typed.
                 if(txtMaxDesignTemperature.Text != "-" && txtMaxDesignTemperature.Text != "-.")
-                if (!(Convert.ToDouble(txtMaxDesignTemperature.Text.ToString() == "" ? "0" : txtMaxDesignTemperature.Text.ToString()) == ValveConfigStore.Instance().MaxTemp))
+                if (!(Convert.ToDouble(txtMaxDesignTemperature.Text == "" ? "0" : txtMaxDesignTemperature.Text) == ValveConfigStore.Instance().MaxTemp))
                 {
                     isFromTemperaturePressure = true;
                 }

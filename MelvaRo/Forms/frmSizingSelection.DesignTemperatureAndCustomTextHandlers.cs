@@ -65,7 +65,7 @@ namespace MelvaRo.Forms
             {
                 // The comparison uses the raw text in the selected unit, not the °F value, because
                 // MaxTemp is stored from the text at the end of this method.
-                if (!(Convert.ToDouble(txtMaxDesignTemperature.Text.ToString() == "" ? "0" : txtMaxDesignTemperature.Text.ToString()) == ValveConfigStore.Instance().MaxTemp))
+                if (!(Convert.ToDouble(txtMaxDesignTemperature.Text == "" ? "0" : txtMaxDesignTemperature.Text) == ValveConfigStore.Instance().MaxTemp))
                 {
                     // The store is pushed before repopulating so that PopulateValuesOnTempChange
                     // sees the new temperature.
@@ -200,7 +200,7 @@ namespace MelvaRo.Forms
                 {
                     // Only a real change against the stored DesignPressure refreshes Calrivan
                     // materials.
-                    if (!(Convert.ToDouble(txtDesignPress.Text.ToString() == "" ? "0" : txtDesignPress.Text.ToString()) == ValveConfigStore.Instance().DesignPressure))
+                    if (!(Convert.ToDouble(txtDesignPress.Text == "" ? "0" : txtDesignPress.Text) == ValveConfigStore.Instance().DesignPressure))
                     {
                         if (ValveConfigStore.Instance().BrandID == (int)clmelvoLinVeriables.e_Brand.Calrivan)
                         {
@@ -246,7 +246,7 @@ namespace MelvaRo.Forms
             if (clmelvoLinVeriables.objclmelvoLinVariables.G_IsSavedDataLoading == false)
             {
                 if (txtMinDesignTemperature.Text != "-" && txtMinDesignTemperature.Text != "-.")
-                if (!(Convert.ToDouble(txtMinDesignTemperature.Text.ToString() == "" ? "0" : txtMinDesignTemperature.Text.ToString()) == ValveConfigStore.Instance().MinTemp))
+                if (!(Convert.ToDouble(txtMinDesignTemperature.Text == "" ? "0" : txtMinDesignTemperature.Text) == ValveConfigStore.Instance().MinTemp))
                 {
                     // While this flag is set, the custom-attribute TextChanged handlers do not
                     // write to the store.
@@ -292,7 +292,7 @@ namespace MelvaRo.Forms
 
             if (clmelvoLinVeriables.objclmelvoLinVariables.G_IsSavedDataLoading == false)
             {
-                if (!(Convert.ToDouble(txtMinDesignTemperature.Text.ToString() == "" ? "0" : txtMinDesignTemperature.Text.ToString()) == ValveConfigStore.Instance().MinTemp))
+                if (!(Convert.ToDouble(txtMinDesignTemperature.Text == "" ? "0" : txtMinDesignTemperature.Text) == ValveConfigStore.Instance().MinTemp))
                 {
                     SetValveConfigStore();
                     int iMatID = 0;

@@ -105,7 +105,7 @@ namespace MelvaRo.Forms
                 }
                 else
                 {
-                    _sizingDataFromUserInput.rating = cboRating.Text.ToString();
+                    _sizingDataFromUserInput.rating = cboRating.Text;
                 }
 
 
@@ -124,7 +124,7 @@ namespace MelvaRo.Forms
                 }
                 else
                 {
-                    _sizingDataFromUserInput.bodyMaterial = cboBodyMaterial.Text.ToString();
+                    _sizingDataFromUserInput.bodyMaterial = cboBodyMaterial.Text;
                 }
 
                 if (cboBodyMaterial.SelectedValue == null)
@@ -195,7 +195,7 @@ namespace MelvaRo.Forms
                 }
                 else
                 {
-                    _sizingDataFromUserInput.rating = cboCalrivanRating.Text.ToString();
+                    _sizingDataFromUserInput.rating = cboCalrivanRating.Text;
                 }
 
                 if (cboCalrivanRating.SelectedValue == null)
@@ -213,7 +213,7 @@ namespace MelvaRo.Forms
                 }
                 else
                 {
-                    _sizingDataFromUserInput.bodyMaterial = cboCalrivanBodyMaterial.Text.ToString();
+                    _sizingDataFromUserInput.bodyMaterial = cboCalrivanBodyMaterial.Text;
 
                 }
 
@@ -264,7 +264,7 @@ namespace MelvaRo.Forms
                 }
                 else
                 {
-                        _sizingDataFromUserInput.trimType = cboFlowCharacteristics.Text.ToString();
+                        _sizingDataFromUserInput.trimType = cboFlowCharacteristics.Text;
                 }
             }
             else if (melvoLin.ValveConfigStore.Instance().BrandID == 102)
@@ -275,7 +275,7 @@ namespace MelvaRo.Forms
                 }
                 else
                 {
-                    _sizingDataFromUserInput.trimType = cboCalrivanFlowCharacteristics.Text.ToString();
+                    _sizingDataFromUserInput.trimType = cboCalrivanFlowCharacteristics.Text;
                     
                 }
             }
@@ -389,11 +389,11 @@ namespace MelvaRo.Forms
             {
                 if (cboTwoPhaseGasFluidName.SelectedValue != null)
                 {
-                    _sizingParameters.TwoPhaseGasFluidName = cboTwoPhaseGasFluidName.Text.ToString();
+                    _sizingParameters.TwoPhaseGasFluidName = cboTwoPhaseGasFluidName.Text;
                 }
                 if (cboTwoPhaseLiqFluidName.SelectedValue != null)
                 {
-                    _sizingParameters.TwoPhaseLiqFluidName = cboTwoPhaseLiqFluidName.Text.ToString();
+                    _sizingParameters.TwoPhaseLiqFluidName = cboTwoPhaseLiqFluidName.Text;
                 }
                 // The box names are built from the condition number, so txtVapourPressure1 through
                 // txtVapourPressure5 must exist in pnlServiceCondition. A missing control makes

@@ -512,7 +512,7 @@ namespace MelvaRo.Forms
                                             else if (GfTemp != 0 & !double.IsInfinity(GfTemp) & !double.IsNaN(GfTemp) & cboGasProperty.SelectedIndex == 1)
                                                 txtCritPress.Text = Math.Round(GfTemp, 4).ToString();
                                             else if (den != 0 & !double.IsInfinity(den) & !double.IsNaN(den) & cboGasProperty.SelectedIndex == 2)
-                                                txtCritPress.Text = Math.Round(objUnitconv.convertDensityFromKg3H(den, cbodensityuom.Text.ToString()), 3).ToString();
+                                                txtCritPress.Text = Math.Round(objUnitconv.convertDensityFromKg3H(den, cbodensityuom.Text), 3).ToString();
                                             else
                                                 txtCritPress.Text = string.Empty;
                                             // For gases Cv goes into the viscosity box, under the

@@ -95,7 +95,7 @@ namespace MelvaRo.Forms
                 }
                 else
                 {
-                    _sizingDataFromUserInput.rating = cboRating.Text.ToString();
+                    _sizingDataFromUserInput.rating = cboRating.Text;
                 }
                 if (cboRating.SelectedValue == null)
                 {
@@ -111,7 +111,7 @@ namespace MelvaRo.Forms
                 }
                 else
                 {
-                    _sizingDataFromUserInput.bodyMaterial = cboBodyMaterial.Text.ToString();
+                    _sizingDataFromUserInput.bodyMaterial = cboBodyMaterial.Text;
                 }
                 if (cboBodyMaterial.SelectedValue == null)
                 {
@@ -169,7 +169,7 @@ namespace MelvaRo.Forms
                 }
                 else
                 {
-                    _sizingDataFromUserInput.rating = cboCalrivanRating.Text.ToString();
+                    _sizingDataFromUserInput.rating = cboCalrivanRating.Text;
                 }
                 if (cboCalrivanRating.SelectedValue == null)
                 {
@@ -185,7 +185,7 @@ namespace MelvaRo.Forms
                 }
                 else
                 {
-                    _sizingDataFromUserInput.bodyMaterial = cboCalrivanBodyMaterial.Text.ToString();
+                    _sizingDataFromUserInput.bodyMaterial = cboCalrivanBodyMaterial.Text;
                 }
                 if (cboCalrivanBodyMaterial.SelectedValue == null)
                 {
@@ -233,7 +233,7 @@ namespace MelvaRo.Forms
                 }
                 else
                 {
-                    _sizingDataFromUserInput.trimType = cboFlowCharacteristics.Text.ToString();
+                    _sizingDataFromUserInput.trimType = cboFlowCharacteristics.Text;
                 }
             }
             else if (melvoLin.ValveConfigStore.Instance().BrandID == 102)
@@ -244,7 +244,7 @@ namespace MelvaRo.Forms
                 }
                 else
                 {
-                    _sizingDataFromUserInput.trimType = cboCalrivanFlowCharacteristics.Text.ToString();
+                    _sizingDataFromUserInput.trimType = cboCalrivanFlowCharacteristics.Text;
                 }
             }
 
@@ -323,12 +323,12 @@ namespace MelvaRo.Forms
 
             if ((cboTwoPhaseGasFluidName.SelectedValue != null))
             {
-                _sizingParameters.TwoPhaseGasFluidName = cboTwoPhaseGasFluidName.Text.ToString();
+                _sizingParameters.TwoPhaseGasFluidName = cboTwoPhaseGasFluidName.Text;
 
             }
             if ((cboTwoPhaseLiqFluidName.SelectedValue != null))
             {
-                _sizingParameters.TwoPhaseLiqFluidName = cboTwoPhaseLiqFluidName.Text.ToString();
+                _sizingParameters.TwoPhaseLiqFluidName = cboTwoPhaseLiqFluidName.Text;
             }
 
 
