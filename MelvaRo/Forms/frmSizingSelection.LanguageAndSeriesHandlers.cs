@@ -403,7 +403,7 @@ namespace MelvaRo.Forms
                                 txtValveSize.BringToFront();
                                 txtValveSize.BackColor = Color.FromArgb(255, 215, 150);
                                 txtValveSize.Focus();
-                                txtValveSize.Text = ValveConfigStore.Instance().CustomValveSize.ToString();
+                                txtValveSize.Text = ValveConfigStore.Instance().CustomValveSize;
                                 IsSetOther = false;
                             }
                         }

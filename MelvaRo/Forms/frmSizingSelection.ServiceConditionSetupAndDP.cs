@@ -425,7 +425,7 @@ namespace MelvaRo.Forms
                         // 647.04 K is used as the upper limit for water temperature, so the
                         // saturation temperature shown is capped at that value expressed in the
                         // selected temperature unit.
-                        maximumwaterTemp = objUnitconv.convertTemperatureFromDegK((double)647.04, cboInletTempUOM.SelectedValue.ToString());
+                        maximumwaterTemp = objUnitconv.convertTemperatureFromDegK(647.04, cboInletTempUOM.SelectedValue.ToString());
                         if (satTemp > maximumwaterTemp)
                         {
                             satTemp = maximumwaterTemp;
