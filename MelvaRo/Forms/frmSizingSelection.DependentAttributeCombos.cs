@@ -64,8 +64,8 @@ namespace MelvaRo.Forms
                 {
                     if (iAttributeID == 124)
                         return;
-                    if (ValveConfigStore.Instance().ValveSeriesID == 110
-                        || ValveConfigStore.Instance().ValveSeriesID == 248)
+                    if (ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_110
+                        || ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_248)
                     {
                         if (iAttributeID == 150)
                             return;
@@ -155,14 +155,14 @@ namespace MelvaRo.Forms
                         // positions.
                         sQuery = " SELECT " + strNameColumn + "+' [DN ' +" + strNameColumn + "MM + ']' ," + strIDColumn + " , Rank ";
                     }
-                    else if (strNameColumn == "Rating" && (ValveConfigStore.Instance().ValveSeriesID == 110 || ValveConfigStore.Instance().ValveSeriesID == 248))
+                    else if (strNameColumn == "Rating" && (ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_110 || ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_248))
                     {
                         // For these two series the rating list also carries the size, shut-off
                         // pressure and differential pressure from the link table. The inner join
                         // below supplies those columns.
                         sQuery = " SELECT " + strNameColumn + "PrintDesc," + strTableName + "." + strIDColumn + " , " + strTableName.Substring(0, strTableName.Length - 3) + "L.ValveSizeID, ShutOffPressPsig,DifferentialPressPsig";
                     }
-                    else if (strNameColumn == "Rating" && (ValveConfigStore.Instance().ValveSeriesID != 110 || ValveConfigStore.Instance().ValveSeriesID != 248))
+                    else if (strNameColumn == "Rating" && (ValveConfigStore.Instance().ValveSeriesID != (int)clmelvoLinVeriables.enumSeriesID.SERIES_110 || ValveConfigStore.Instance().ValveSeriesID != (int)clmelvoLinVeriables.enumSeriesID.SERIES_248))
                     {
                         sQuery = " SELECT " + strNameColumn + "PrintDesc," + strIDColumn;
                     }
@@ -185,16 +185,16 @@ namespace MelvaRo.Forms
                     }
 
 
-                    if ((strNameColumn == "Rating") && (ValveConfigStore.Instance().ValveSeriesID == 110
-                        || ValveConfigStore.Instance().ValveSeriesID == 248))
+                    if ((strNameColumn == "Rating") && (ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_110
+                        || ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_248))
                     {
                         sQuery += " INNER JOIN " + strTableName.Substring(0, strTableName.Length - 3) + "L ON " + strTableName + "." + strIDColumn + "=" + strTableName.Substring(0, strTableName.Length - 3) + "L." + strIDColumn;
 
                     }
 
-                    if (((strNameColumn == "Rating") && (ValveConfigStore.Instance().ValveSeriesID == 110)) ||
-                        ((strNameColumn == "Rating") && (ValveConfigStore.Instance().ValveSeriesID == 230)) ||
-                        ((strNameColumn == "Rating") && (ValveConfigStore.Instance().ValveSeriesID == 248)))
+                    if (((strNameColumn == "Rating") && (ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_110)) ||
+                        ((strNameColumn == "Rating") && (ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_230)) ||
+                        ((strNameColumn == "Rating") && (ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_248)))
                     {
                         // The reference table is named explicitly in these branches because the
                         // rating link table is joined in and the ID column would otherwise be
@@ -271,7 +271,7 @@ namespace MelvaRo.Forms
                                 // For series 230, rated Cv depends only on valve size, so the end
                                 // connection selection is not required here. Its value is read
                                 // from a different panel below.
-                                if (strNameColumn == "RatedCv" && ValveConfigStore.Instance().ValveSeriesID == 230 && sOperator == "EndConnection")
+                                if (strNameColumn == "RatedCv" && ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_230 && sOperator == "EndConnection")
                                 {
                                     //4000/6000 series Ratedcv values are getting based on only Valvesize (written seperate logic in table)
                                     //No need to compare with other values like EndConnection
@@ -292,7 +292,7 @@ namespace MelvaRo.Forms
                             {
                                 if (!bCheckForMinus)
                                 {
-                                    if (strNameColumn == "RatedCv" && ValveConfigStore.Instance().ValveSeriesID == 230 && sOperator == "EndConnection")
+                                    if (strNameColumn == "RatedCv" && ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_230 && sOperator == "EndConnection")
                                     {
                                         sQuery += "(" + row["AttributeIDColName"] + " = " + ((ComboBox)collapsiblePanel1.Controls.Find("cboSelCalrivan" + sOperator, true)[0]).SelectedValue.ToString() + " OR " + row["AttributeIDColName"] + "= -1 )  AND ";
                                     }
@@ -303,7 +303,7 @@ namespace MelvaRo.Forms
                                 }
                                 else
                                 {
-                                    if (strNameColumn == "RatedCv" && ValveConfigStore.Instance().ValveSeriesID == 230 && sOperator == "EndConnection")
+                                    if (strNameColumn == "RatedCv" && ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_230 && sOperator == "EndConnection")
                                     {
                                         sQuery += "(" + row["AttributeIDColName"] + " = " + ((ComboBox)collapsiblePanel1.Controls.Find("cboSelCalrivan" + sOperator, true)[0]).SelectedValue.ToString() + " )" + "AND ";
                                     }
@@ -340,7 +340,7 @@ namespace MelvaRo.Forms
                                 CalculatedCV = 0;
                         }
 
-                        if ((strNameColumn == "FlowCharacteristics") && (ValveConfigStore.Instance().ValveSeriesID != 110 && ValveConfigStore.Instance().ValveSeriesID != 248))
+                        if ((strNameColumn == "FlowCharacteristics") && (ValveConfigStore.Instance().ValveSeriesID != (int)clmelvoLinVeriables.enumSeriesID.SERIES_110 && ValveConfigStore.Instance().ValveSeriesID != (int)clmelvoLinVeriables.enumSeriesID.SERIES_248))
                         {
                             // The flow characteristic follows from the text of the selected rated
                             // Cv: V15 and Slotted map to 101, V90, V60 and trim 101 map to 102,
@@ -373,7 +373,7 @@ namespace MelvaRo.Forms
                         // types are not filtered.
                         if (clmelvoLinVeriables.objclmelvoLinVariables.G_sEmployeeType == "General User" || clmelvoLinVeriables.objclmelvoLinVariables.G_sEmployeeType == "Customer")
                         {
-                            if (!(ValveConfigStore.Instance().ValveSeriesID != 218 && ValveConfigStore.Instance().ValveSeriesID != 209 && ValveConfigStore.Instance().ValveSeriesID != 231 && ValveConfigStore.Instance().ValveSeriesID != 206 && ValveConfigStore.Instance().ValveSeriesID != 215 && ValveConfigStore.Instance().ValveSeriesID != 223 && ValveConfigStore.Instance().ValveSeriesID != 224 && ValveConfigStore.Instance().ValveSeriesID != 225 && ValveConfigStore.Instance().ValveSeriesID != 226 && ValveConfigStore.Instance().ValveSeriesID != 229 && ValveConfigStore.Instance().ValveSeriesID != 230) || ValveConfigStore.Instance().ValveSeriesID == 248)
+                            if (!(ValveConfigStore.Instance().ValveSeriesID != 218 && ValveConfigStore.Instance().ValveSeriesID != 209 && ValveConfigStore.Instance().ValveSeriesID != 231 && ValveConfigStore.Instance().ValveSeriesID != 206 && ValveConfigStore.Instance().ValveSeriesID != 215 && ValveConfigStore.Instance().ValveSeriesID != 223 && ValveConfigStore.Instance().ValveSeriesID != 224 && ValveConfigStore.Instance().ValveSeriesID != 225 && ValveConfigStore.Instance().ValveSeriesID != 226 && ValveConfigStore.Instance().ValveSeriesID != 229 && ValveConfigStore.Instance().ValveSeriesID != (int)clmelvoLinVeriables.enumSeriesID.SERIES_230) || ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_248)
                             {
                                 sQuery += " FlowCharacteristicsID IN (100,105) AND ";
                             }
@@ -436,7 +436,7 @@ namespace MelvaRo.Forms
                             }
                         }
                     }
-                    if ((strNameColumn == "Rating") && ((ValveConfigStore.Instance().ValveSeriesID == 110) || (ValveConfigStore.Instance().ValveSeriesID == 248)))
+                    if ((strNameColumn == "Rating") && ((ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_110) || (ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_248)))
                     {
                         sQuery += " AND ValveModelID = " + objclmelvoLinVeriables.iValveSeriesId.ToString();
                     }
@@ -630,8 +630,8 @@ namespace MelvaRo.Forms
                                         dtValveSize = drCboValveSize.ToTable();
 
                                         DataRow dataRow = null;
-                                        if (ValveConfigStore.Instance().ValveSeriesID == 110
-                                            || ValveConfigStore.Instance().ValveSeriesID == 248)
+                                        if (ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_110
+                                            || ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_248)
                                         {
                                             // For the "other" size, ratings fall back to a fixed
                                             // row counted from the end of the size list: the sixth
@@ -733,7 +733,7 @@ namespace MelvaRo.Forms
                         // standards and series.
                         if (!(ValveConfigStore.Instance().RatingStdID != 101 && ValveConfigStore.Instance().RatingStdID != 102 && ValveConfigStore.Instance().RatingStdID != 109 && ValveConfigStore.Instance().RatingStdID != 110 && ValveConfigStore.Instance().RatingStdID != 111) || ValveConfigStore.Instance().RatingStdID == 248)
                         {
-                            if (!(ValveConfigStore.Instance().ValveSeriesID != 225 && ValveConfigStore.Instance().ValveSeriesID != 209 && ValveConfigStore.Instance().ValveSeriesID != 218 && ValveConfigStore.Instance().ValveSeriesID != 223 && ValveConfigStore.Instance().ValveSeriesID != 224 && ValveConfigStore.Instance().ValveSeriesID != 226 && ValveConfigStore.Instance().ValveSeriesID != 231 && ValveConfigStore.Instance().ValveSeriesID != 229 && ValveConfigStore.Instance().ValveSeriesID != 232 && ValveConfigStore.Instance().ValveSeriesID != 233 && ValveConfigStore.Instance().ValveSeriesID != 234 && ValveConfigStore.Instance().ValveSeriesID != 230 && ValveConfigStore.Instance().ValveSeriesID != 248 && ValveConfigStore.Instance().ValveSeriesID != 240 && ValveConfigStore.Instance().ValveSeriesID != 241 && ValveConfigStore.Instance().ValveSeriesID != 242 && ValveConfigStore.Instance().ValveSeriesID != 243 && ValveConfigStore.Instance().ValveSeriesID != 244 && ValveConfigStore.Instance().ValveSeriesID != 245 && ValveConfigStore.Instance().ValveSeriesID != 246) || ValveConfigStore.Instance().ValveSeriesID == 247)
+                            if (!(ValveConfigStore.Instance().ValveSeriesID != 225 && ValveConfigStore.Instance().ValveSeriesID != 209 && ValveConfigStore.Instance().ValveSeriesID != 218 && ValveConfigStore.Instance().ValveSeriesID != 223 && ValveConfigStore.Instance().ValveSeriesID != 224 && ValveConfigStore.Instance().ValveSeriesID != 226 && ValveConfigStore.Instance().ValveSeriesID != 231 && ValveConfigStore.Instance().ValveSeriesID != 229 && ValveConfigStore.Instance().ValveSeriesID != 232 && ValveConfigStore.Instance().ValveSeriesID != 233 && ValveConfigStore.Instance().ValveSeriesID != 234 && ValveConfigStore.Instance().ValveSeriesID != (int)clmelvoLinVeriables.enumSeriesID.SERIES_230 && ValveConfigStore.Instance().ValveSeriesID != (int)clmelvoLinVeriables.enumSeriesID.SERIES_248 && ValveConfigStore.Instance().ValveSeriesID != 240 && ValveConfigStore.Instance().ValveSeriesID != 241 && ValveConfigStore.Instance().ValveSeriesID != 242 && ValveConfigStore.Instance().ValveSeriesID != 243 && ValveConfigStore.Instance().ValveSeriesID != 244 && ValveConfigStore.Instance().ValveSeriesID != 245 && ValveConfigStore.Instance().ValveSeriesID != 246) || ValveConfigStore.Instance().ValveSeriesID == 247)
                             {
                                 if (strNameColumn == "Rating")
                                 {
@@ -981,7 +981,7 @@ namespace MelvaRo.Forms
                             // the first listed Cv above it is selected. If none is larger, the
                             // last row is selected. Labels are split on '-', so "45-V30" yields
                             // 45.
-                            if ((ValveConfigStore.Instance().ValveSeriesID != 110 && ValveConfigStore.Instance().ValveSeriesID != 248) && ValveConfigStore.Instance().TrimTypeID == 102 && cboRatedCv.DataSource != null)
+                            if ((ValveConfigStore.Instance().ValveSeriesID != (int)clmelvoLinVeriables.enumSeriesID.SERIES_110 && ValveConfigStore.Instance().ValveSeriesID != (int)clmelvoLinVeriables.enumSeriesID.SERIES_248) && ValveConfigStore.Instance().TrimTypeID == 102 && cboRatedCv.DataSource != null)
                             {
                                 DataView dataView = new DataView();
                                 DataTable dataTable = new DataTable();
@@ -1061,7 +1061,7 @@ namespace MelvaRo.Forms
 
                         // Seat material defaults to 105 unless free text (100) is in use. For
                         // 110/248 with seat type 102 the default is 140.
-                        if (strNameColumn == "SeatMaterial" && (objclmelvoLinVeriables.iValveSeriesId != 109 && (objclmelvoLinVeriables.iValveSeriesId != 110 || ValveConfigStore.Instance().ValveSeriesID != 248)))
+                        if (strNameColumn == "SeatMaterial" && (objclmelvoLinVeriables.iValveSeriesId != 109 && (objclmelvoLinVeriables.iValveSeriesId != (int)clmelvoLinVeriables.enumSeriesID.SERIES_110 || ValveConfigStore.Instance().ValveSeriesID != (int)clmelvoLinVeriables.enumSeriesID.SERIES_248)))
                         {
                             if (Convert.ToInt32(cboSeatMaterial.SelectedValue) != 100)
                             {
@@ -1069,7 +1069,7 @@ namespace MelvaRo.Forms
                             }
                         }
 
-                        if (strNameColumn == "SeatMaterial" && ((objclmelvoLinVeriables.iValveSeriesId == 110 || ValveConfigStore.Instance().ValveSeriesID == 248) && ValveConfigStore.Instance().SeatTypeID == 102))
+                        if (strNameColumn == "SeatMaterial" && ((objclmelvoLinVeriables.iValveSeriesId == (int)clmelvoLinVeriables.enumSeriesID.SERIES_110 || ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_248) && ValveConfigStore.Instance().SeatTypeID == 102))
                         {
                             FindInCombo(ref cboSeatMaterial, 140);
                         }
@@ -1096,7 +1096,7 @@ namespace MelvaRo.Forms
                         cboCalrivanLeakageClass.SelectedIndex = 0;
                     }
 
-                    if (strNameColumn == "SeatType" && (ValveConfigStore.Instance().ValveSeriesID == 110 || ValveConfigStore.Instance().ValveSeriesID == 248))
+                    if (strNameColumn == "SeatType" && (ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_110 || ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_248))
                     {
                         if (ValveConfigStore.Instance().SeatTypeID == 101)
                         {

@@ -138,7 +138,7 @@ namespace MelvaRo.Forms
                         }
                         else
                         {
-                            if (sAttibuteColumnName == "RatedCv" && melvoLin.ValveConfigStore.Instance().ValveSeriesID == 230 && !string.IsNullOrEmpty(r["AttributeColName"].ToString()) && Convert.ToString(r["AttributeColName"]) == "EndConnection")
+                            if (sAttibuteColumnName == "RatedCv" && melvoLin.ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_230 && !string.IsNullOrEmpty(r["AttributeColName"].ToString()) && Convert.ToString(r["AttributeColName"]) == "EndConnection")
                             {
                                 if (Convert.ToInt16(((ComboBox)collapsiblePanel1.Controls.Find("cboSelCalrivan" + r["AttributeColName"].ToString(), true)[0]).SelectedValue) == 100)
                                     sQuery = sQuery + "(" + r["AttributeIDColName"] + " = " + ((ComboBox)collapsiblePanel1.Controls.Find("cboSelCalrivan" + r["AttributeColName"].ToString(), true)[0]).SelectedValue.ToString() + " ) " + "  AND ";

@@ -410,7 +410,7 @@ namespace MelvaRo.Forms
                     }
                 }
             }
-            if ((ValveConfigStore.Instance().ValveSeriesID == 110 || ValveConfigStore.Instance().ValveSeriesID == 248)
+            if ((ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_110 || ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_248)
                 && (Convert.ToInt32(cboValveSize.SelectedValue) == melvoLin.clmelvoLinVeriables.OtherValveSize))
             {
                 bool bIsSelectedIndexChanged = false;
@@ -550,12 +550,12 @@ namespace MelvaRo.Forms
                             }
                         }
                     }
-                    if ((ValveConfigStore.Instance().ValveSeriesID == 110 || ValveConfigStore.Instance().ValveSeriesID == 248)
+                    if ((ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_110 || ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_248)
                         && cboValveSeries.DataSource != null && isFromValidateValveSize == false)
                     {
                         setReCal();
                     }
-                    else if (ValveConfigStore.Instance().ValveSeriesID != 110 && ValveConfigStore.Instance().ValveSeriesID != 248)
+                    else if (ValveConfigStore.Instance().ValveSeriesID != (int)clmelvoLinVeriables.enumSeriesID.SERIES_110 && ValveConfigStore.Instance().ValveSeriesID != (int)clmelvoLinVeriables.enumSeriesID.SERIES_248)
                     {
                         setReCal();
                     }
@@ -636,7 +636,7 @@ namespace MelvaRo.Forms
             if (!bIsSelectedIndexChanged)
             {
                 // For series 110 and 248, a rating change marks the Material step status as 0.
-                if (ValveConfigStore.Instance().ValveSeriesID == 110 || ValveConfigStore.Instance().ValveSeriesID == 248)
+                if (ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_110 || ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_248)
                 {
                     MDIMain objfrmMDIMain = (MDIMain)this.ParentForm;
                     objfrmMDIMain.SetImageStatus(MDIMain.EnumSetImageFor.Matrial, 0);

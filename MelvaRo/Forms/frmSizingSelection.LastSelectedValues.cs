@@ -144,7 +144,7 @@ namespace MelvaRo.Forms
                             melvoLin.ValveConfigStore.Instance().RatingID = Convert.ToInt16(cboRating.SelectedValue);
                         }
                     }
-                    else if ((melvoLin.ValveConfigStore.Instance().ValveSeriesID == 110 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 248) && melvoLin.ValveConfigStore.Instance().RatingID == 0)
+                    else if ((melvoLin.ValveConfigStore.Instance().ValveSeriesID == (int)melvoLin.clmelvoLinVeriables.enumSeriesID.SERIES_110 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == (int)melvoLin.clmelvoLinVeriables.enumSeriesID.SERIES_248) && melvoLin.ValveConfigStore.Instance().RatingID == 0)
                     {
                         // This condition is true only when the valve size value is 113, 114 or
                         // 115. The first part is true for 113 or 114, and the second adds 115. For

@@ -96,7 +96,7 @@ namespace MelvaRo.Forms
 
 						// For series 230 and 248 with rating standard selection 100, the combo's
 						// enabled state and z-order are left as they were.
-						if (melvoLin.ValveConfigStore.Instance().ValveSeriesID == 230 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 248)
+						if (melvoLin.ValveConfigStore.Instance().ValveSeriesID == (int)melvoLin.clmelvoLinVeriables.enumSeriesID.SERIES_230 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == (int)melvoLin.clmelvoLinVeriables.enumSeriesID.SERIES_248)
 						{
 							if (cboCalrivanRating.Items.Count == 1 && brayselectedRatingTemp == 100)
 							{
@@ -169,7 +169,7 @@ namespace MelvaRo.Forms
 
                 // For series 110 and 248 with a standard other than 100, the shared RatingQuery is
                 // used, and its rows are filtered by the selected valve size further down.
-                if (melvoLin.ValveConfigStore.Instance().ValveSeriesID == 110 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 248)
+                if (melvoLin.ValveConfigStore.Instance().ValveSeriesID == (int)melvoLin.clmelvoLinVeriables.enumSeriesID.SERIES_110 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == (int)melvoLin.clmelvoLinVeriables.enumSeriesID.SERIES_248)
                 {
                     if (iRatingStd == 100)
                     {
@@ -193,7 +193,7 @@ namespace MelvaRo.Forms
 
                     DataTable dtNewTemp = new DataTable();
                     dtNewTemp = dt.Clone();
-                    if (melvoLin.ValveConfigStore.Instance().ValveSeriesID == 110 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 248)
+                    if (melvoLin.ValveConfigStore.Instance().ValveSeriesID == (int)melvoLin.clmelvoLinVeriables.enumSeriesID.SERIES_110 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == (int)melvoLin.clmelvoLinVeriables.enumSeriesID.SERIES_248)
                     {
                         foreach (DataRow row in dt.Rows)
                         {
@@ -270,7 +270,7 @@ namespace MelvaRo.Forms
                     }
                     CountForBodyMaterial = 0;
                 }
-				else if (newDataTable.Rows.Count == 1 && (melvoLin.ValveConfigStore.Instance().ValveSeriesID != 110 && melvoLin.ValveConfigStore.Instance().ValveSeriesID != 248))
+				else if (newDataTable.Rows.Count == 1 && (melvoLin.ValveConfigStore.Instance().ValveSeriesID != (int)melvoLin.clmelvoLinVeriables.enumSeriesID.SERIES_110 && melvoLin.ValveConfigStore.Instance().ValveSeriesID != (int)melvoLin.clmelvoLinVeriables.enumSeriesID.SERIES_248))
 				{
 
 					sqlstr = "SELECT RatingPrintDesc,RatingId FROM Rating_ref WHERE RatingId IN ( SELECT RatingId FROM Rating_L WHERE (ValveSizeId = " + iValveSize + " OR ValveSizeId= -1 )  AND (RatingStdId = 103 OR RatingStdId= -1 )  AND  ValveModelID =" + Convert.ToInt16(cboValveSeries.SelectedValue) + ") ORDER BY rank";
@@ -368,7 +368,7 @@ namespace MelvaRo.Forms
 				}
 				else if(dMAXTemperatureInF > 901.4)
                 {
-						if (melvoLin.ValveConfigStore.Instance().ValveSeriesID == 110 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 248)
+						if (melvoLin.ValveConfigStore.Instance().ValveSeriesID == (int)melvoLin.clmelvoLinVeriables.enumSeriesID.SERIES_110 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == (int)melvoLin.clmelvoLinVeriables.enumSeriesID.SERIES_248)
 						{
 							// Above 901.4 only the last row by rank is kept for series 110 and
 							// 248. Example: from 4 rows, Skip(3) leaves the final one. With no

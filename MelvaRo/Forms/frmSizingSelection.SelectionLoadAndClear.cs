@@ -259,7 +259,7 @@ namespace MelvaRo.Forms
                         cboCalrivanRatingStd.SelectedValue = IdValue(dr["RatingStdID"]);
                     if (dr["RatingID"].ToString() != "0" && dr["RatingID"].ToString() != null)
                         cboCalrivanRating.SelectedValue = IdValue(dr["RatingID"]);
-                    if (ValveConfigStore.Instance().ValveSeriesID == 230)
+                    if (ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_230)
                     {
                         if (Convert.ToInt32(dr["RatingID"].ToString()) == 128)
                         {
@@ -278,7 +278,7 @@ namespace MelvaRo.Forms
                     // This re-checks the row value read before the UPDATE, since dr is not
                     // refreshed. The rated Cv combo is therefore reset in the same case as the
                     // rating combo.
-                    if (ValveConfigStore.Instance().ValveSeriesID == 230)
+                    if (ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_230)
                     {
                         if (Convert.ToInt32(dr["RatingID"].ToString()) == 128)
                         {

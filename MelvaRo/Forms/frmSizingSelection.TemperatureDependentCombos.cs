@@ -326,7 +326,7 @@ namespace MelvaRo.Forms
                     }
 
                     //..remove O ring for Stem ID 9.625mm & 10mm
-                    if (melvoLin.ValveConfigStore.Instance().ValveSeriesID == 110 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 248)
+                    if (melvoLin.ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_110 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_248)
                     {
                         if (sAttributeColName == "Oring")
                         {
@@ -398,7 +398,7 @@ namespace MelvaRo.Forms
                                 melvoLin.ValveConfigStore.Instance().ValveSeriesID == 223 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 224 ||
                                 melvoLin.ValveConfigStore.Instance().ValveSeriesID == 225 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 226 ||
                                 melvoLin.ValveConfigStore.Instance().ValveSeriesID == 231 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 229 ||
-                                melvoLin.ValveConfigStore.Instance().ValveSeriesID == 230 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 248 ||
+                                melvoLin.ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_230 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_248 ||
                                 melvoLin.ValveConfigStore.Instance().ValveSeriesID == 232 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 240 ||
                                 melvoLin.ValveConfigStore.Instance().ValveSeriesID == 241 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 242 ||
                                 melvoLin.ValveConfigStore.Instance().ValveSeriesID == 243 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 244 ||
@@ -647,7 +647,7 @@ namespace MelvaRo.Forms
                     {
                         // The default seat material 105 is set for every series except 109 and the
                         // 110/248 combination. SetValveConfigStore must follow to save it.
-                        if (sAttributeColName == "SeatMaterial" && clsObjectClass.objclmelvoLinVeriables.iValveSeriesId != 109 && !(clsObjectClass.objclmelvoLinVeriables.iValveSeriesId == 110 && melvoLin.ValveConfigStore.Instance().ValveSeriesID == 248))
+                        if (sAttributeColName == "SeatMaterial" && clsObjectClass.objclmelvoLinVeriables.iValveSeriesId != 109 && !(clsObjectClass.objclmelvoLinVeriables.iValveSeriesId == (int)clmelvoLinVeriables.enumSeriesID.SERIES_110 && melvoLin.ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_248))
                         {//set default seat material -13% cr--for 10a/10b
                             FindInCombo(ref cboSeatMaterial, 105);// -13%Cr
 
@@ -666,7 +666,7 @@ namespace MelvaRo.Forms
 
                     if (melvoLin.ValveConfigStore.Instance().BrandID == System.Convert.ToInt16(melvoLin.clmelvoLinVeriables.e_Brand.Solreria))
                     {
-                        if (melvoLin.ValveConfigStore.Instance().ValveSeriesID == 110 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 248 ||
+                        if (melvoLin.ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_110 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == (int)clmelvoLinVeriables.enumSeriesID.SERIES_248 ||
                             melvoLin.ValveConfigStore.Instance().ValveSeriesID == 101 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == 102)
                         {
                             if (sAttributeColName == "BodyMaterial" && cboValveSelComboBox.Items.Count > 0)
