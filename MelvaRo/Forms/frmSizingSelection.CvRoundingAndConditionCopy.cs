@@ -166,7 +166,7 @@ namespace MelvaRo.Forms
 
 
                 //sets Z
-                if (System.Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4)
+                if (System.Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == (int)eFluidTypes.TwoPhase)
                 {
                     melvoLin.clmelvoLinVeriables.objclmelvoLinVariables.dtServiceCondition.Rows[0]["CompressFactor" + i] = _sizingParameters.Z;
                 }
@@ -344,7 +344,7 @@ namespace MelvaRo.Forms
 
 
                     // The two-phase factor is pasted only for fluid type value 4.
-                    if (System.Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4)
+                    if (System.Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == (int)eFluidTypes.TwoPhase)
                     {
                         if (!pnlServiceCondition.Controls["txtTwoPhaseCompFact" + iColumn].Enabled)
                         {

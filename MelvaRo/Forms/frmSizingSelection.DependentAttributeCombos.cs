@@ -392,7 +392,7 @@ namespace MelvaRo.Forms
 
                     // For fluid type 3, some seat materials are excluded depending on the series.
                     // Other series are not filtered.
-                    if ((strNameColumn == "SeatMaterial") && (iFluidTypeID == 3))
+                    if ((strNameColumn == "SeatMaterial") && (iFluidTypeID == (int)clmelvoLinVeriables.e_FluidType.Steam))
                     {
                         if (objclmelvoLinVeriables.iValveSeriesId == 101)
                             sQuery += " AND SeatMaterialID NOT IN(101,103,106) ";

@@ -643,7 +643,7 @@ namespace MelvaRo.Forms
         private void cboFluidType_TextChanged(object sender, EventArgs e)
         {
             if (cboFluidType.SelectedValue == null) return;
-            if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) != 4)
+            if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) != (int)eFluidTypes.TwoPhase)
             {
                 chkPulp.Enabled = true;
                 chkUseNISTFluid.Enabled = true;
@@ -687,7 +687,7 @@ namespace MelvaRo.Forms
                 pnlServiceCondition.Controls["txtCriticalPressure" + i].Text = string.Empty;
                 pnlServiceCondition.Controls["txtLiquidGF" + i].Text = string.Empty;
                 // The two-phase-only boxes are cleared only for type 4.
-                if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4)
+                if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == (int)eFluidTypes.TwoPhase)
                 {
                     pnlServiceCondition.Controls["txtTwoPhaseCompFact" + i].Text = string.Empty;
                     pnlServiceCondition.Controls["txtSpecificHeat" + i].Text = string.Empty;
@@ -713,7 +713,7 @@ namespace MelvaRo.Forms
             {
                 // With the plain fluid list, type 4 has no single fluid list. Its liquid and gas
                 // lists are filled below.
-                if (Convert.ToInt32(cboFluidType.SelectedValue.ToString())==4)
+                if (Convert.ToInt32(cboFluidType.SelectedValue.ToString())==(int)eFluidTypes.TwoPhase)
                 {
                     cboFluidName.DataSource = null;
                 }
@@ -776,7 +776,7 @@ namespace MelvaRo.Forms
                 cboTwoPhaseLiqFluidName.Visible = false;
                 cboLiqTwoPhasFlowRateUOM.Visible = false;
             }
-            else if (Convert.ToInt32(cboFluidType.SelectedValue.ToString())==4)
+            else if (Convert.ToInt32(cboFluidType.SelectedValue.ToString())==(int)eFluidTypes.TwoPhase)
             {
                 clsObjectClass.objclsSizingSelection.PopGasFlowUOMTable(ref cboFlowRateUnit);
                 clsObjectClass.objclsSizingSelection.PopLiquidFlowUOMTable(ref cboLiqTwoPhasFlowRateUOM);
@@ -804,12 +804,12 @@ namespace MelvaRo.Forms
             iFluidTypeID = Convert.ToInt16(cboFluidType.SelectedValue);
             if (cboFluidType.SelectedValue.ToString() == "1")
                 cboVapourPressUnit.Visible = true;
-            else if (Convert.ToInt32(cboFluidType.SelectedValue.ToString())==4)
+            else if (Convert.ToInt32(cboFluidType.SelectedValue.ToString())==(int)eFluidTypes.TwoPhase)
                 cboVapourPressUnit.Visible = true;
             else
                 cboVapourPressUnit.Visible = false;
             // Material and last-selection refresh is skipped for type 4.
-            if (Convert.ToInt32(cboFluidType.SelectedValue.ToString())!=4)
+            if (Convert.ToInt32(cboFluidType.SelectedValue.ToString())!=(int)eFluidTypes.TwoPhase)
             {
                 PopulateValuesOnTempChange();
                 setLastSelectedValues();
@@ -835,7 +835,7 @@ namespace MelvaRo.Forms
             clsObjectClass.objlblFlowChar.FillSecondGrid();
             // Type 4 disables pulp and NIST options. Any other type re-enables them at the start
             // of this handler.
-            if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4)
+            if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == (int)eFluidTypes.TwoPhase)
             {
                 chkPulp.Enabled = false;
                 chkUseNISTFluid.Enabled = false;

@@ -142,7 +142,7 @@ namespace MelvaRo.Forms
             clmelvoLinVeriables.objclmelvoLinVariables.dtServiceCondition.Rows[0]["OutletVelocityUnit"] = OutletVelocityUnit;
 
             // Fluid type 4 shows the two-phase notes label; every other type hides it.
-            if (Convert.ToInt32(cboFluidType.SelectedValue) == 4)
+            if (Convert.ToInt32(cboFluidType.SelectedValue) == (int)eFluidTypes.TwoPhase)
             {
                 lblTwoPhaseNotes.Enabled = true;
                 lblTwoPhaseNotes.Visible = true;

@@ -516,7 +516,7 @@ namespace MelvaRo.Forms
                             clmelvoLinVeriables.ExistCondition[iIndex - 1] = true;
                             SetDataFromUserSelectionForTwoPhase(iIndex, ref cboFlowRateUnit, ref cboTwoPhaseGasFluidName);
                             sbCal.Append("Gas Property set for molecular weight\r\n");
-                            if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4)
+                            if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == (int)eFluidTypes.TwoPhase)
                             {
                                 if (cboTwoPhaseGasSpecGravity.SelectedIndex == 0)
                                 {

@@ -65,7 +65,7 @@ namespace MelvaRo.Forms
                     clsObjectClass.objclsSizingSelection.PopLiquidFlowUOMTable(ref cboFlowRateUnit);
                 else if (cboFluidType.Text == "Steam")
                     clsObjectClass.objclsSizingSelection.PopSteamFlowUOMTable(ref cboFlowRateUnit);
-                else if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4)
+                else if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == (int)eFluidTypes.TwoPhase)
                     clsObjectClass.objclsSizingSelection.PopSteamFlowUOMTable(ref cboLiqTwoPhasFlowRateUOM);
                 else if (cboFluidType.Text == "Water")
                     clsObjectClass.objclsSizingSelection.PopWaterFlowUOMTable(ref cboFlowRateUnit);
@@ -152,7 +152,7 @@ namespace MelvaRo.Forms
                 // type value is 1, 4 or 5; any other value gets the seven-row layout with an XT
                 // row instead. The negated test reads as "value is 1 or 4", and the trailing test
                 // adds 5.
-                if (!(Convert.ToInt32(cboFluidType.SelectedValue) != 1 && Convert.ToInt32(cboFluidType.SelectedValue.ToString()) != 4) || Convert.ToInt32(cboFluidType.SelectedValue) == 5)
+                if (!(Convert.ToInt32(cboFluidType.SelectedValue) != 1 && Convert.ToInt32(cboFluidType.SelectedValue.ToString()) != (int)eFluidTypes.TwoPhase) || Convert.ToInt32(cboFluidType.SelectedValue) == 5)
                 {
                     string[] strNewArr = { "RequiredCV","RatedCv", "Travel", "SoundLVL", "FL", "CalcVelocity", "BodyVelocity", "FlowCondition"};
 

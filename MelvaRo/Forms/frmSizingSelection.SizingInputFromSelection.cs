@@ -385,7 +385,7 @@ namespace MelvaRo.Forms
             // Fluid type value 4 is the two-phase path. Vapour and critical pressures are
             // converted to the inlet pressure unit, so every pressure sent to the engine shares
             // one unit.
-            if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4)
+            if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == (int)eFluidTypes.TwoPhase)
             {
                 if (cboTwoPhaseGasFluidName.SelectedValue != null)
                 {
@@ -433,7 +433,7 @@ namespace MelvaRo.Forms
 
             // Two phase has no single fluid in cboFluidName, so fluidName and fluidID are set only
             // for other fluid types.
-            if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4)
+            if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == (int)eFluidTypes.TwoPhase)
             {
             }
 
@@ -516,9 +516,9 @@ namespace MelvaRo.Forms
             // The velocity unit is the same one used to choose the default limit above.
             _sizingDataFromUserInput.velocityUnit = OutletVelocityUnit;
 
-            if (!(Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4))
+            if (!(Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == (int)eFluidTypes.TwoPhase))
                 _sizingDataFromUserInput.densityUnit = "MW";
-            else if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4)
+            else if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == (int)eFluidTypes.TwoPhase)
                 _sizingDataFromUserInput.densityUnit = "MW";
 
             _sizingDataFromUserInput.inletPipeSize = Convert.ToDouble(lstrInletPipeSize);
@@ -581,7 +581,7 @@ namespace MelvaRo.Forms
 
 
             // FlowrateType
-            if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4)
+            if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == (int)eFluidTypes.TwoPhase)
             {
                 // A blank total flow box counts as zero liquid flow. FlowWtotal is rounded to a
                 // whole number. For example, 120.4 gas plus 30.3 liquid gives 151.

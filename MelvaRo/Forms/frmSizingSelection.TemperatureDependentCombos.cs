@@ -104,7 +104,7 @@ namespace MelvaRo.Forms
 
                     // RatingStd always excludes value 104 unless the fluid type is 3. Only the
                     // display query gets this branch.
-                    if (sAttributeColName == "RatingStd" && iFluidTypeID != 3)
+                    if (sAttributeColName == "RatingStd" && iFluidTypeID != (int)clmelvoLinVeriables.e_FluidType.Steam)
                     {
                         sQuery = sQuery + " WHERE AttributeID = " + sAttributeID + " AND ValveModelID = " + clsObjectClass.objclmelvoLinVeriables.iValveSeriesId.ToString() + "and AttrvalueID <> 104)";
                     }
@@ -409,7 +409,7 @@ namespace MelvaRo.Forms
                     }
                     else if(Convert.ToInt16(sAttributeID) == 113) //--for flow charteristics (TStat Series), only thermally sensitive material should present
                     {
-                        if (iFluidTypeID != 3)
+                        if (iFluidTypeID != (int)clmelvoLinVeriables.e_FluidType.Steam)
                         {
                             if (melvoLin.ValveConfigStore.Instance().BrandID == System.Convert.ToInt16(melvoLin.clmelvoLinVeriables.e_Brand.Solreria))
                             {

@@ -290,7 +290,7 @@ namespace MelvaRo.Forms
                 {
                     if (_sizingParameters.Velocity_Limit == 0) _sizingParameters.Velocity_Limit = 0.33;
                 }
-                else if (cboFluidType.Text.ToLower() == "water" || cboFluidType.Text.ToLower() == "liquid" || Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4)
+                else if (cboFluidType.Text.ToLower() == "water" || cboFluidType.Text.ToLower() == "liquid" || Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == (int)eFluidTypes.TwoPhase)
                 {
                     if (OutletVelocityUnit == "m/s") _sizingParameters.Velocity_Limit = 15.15; else _sizingParameters.Velocity_Limit = 50.0;
                 }
@@ -303,7 +303,7 @@ namespace MelvaRo.Forms
                     {
                         _sizingParameters.Velocity_Limit = 0.33;
                     }
-                    else if (cboFluidType.Text.ToLower() == "water" || cboFluidType.Text.ToLower() == "liquid" || Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4)
+                    else if (cboFluidType.Text.ToLower() == "water" || cboFluidType.Text.ToLower() == "liquid" || Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == (int)eFluidTypes.TwoPhase)
                     {
                         if (melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt16(melvoLin.clmelvoLinVeriables.e_Brand.Calrivan) && melvoLin.ValveConfigStore.Instance().ServiceID == 102 && melvoLin.ValveConfigStore.Instance().SelValveTypeID == 101)
                         {
@@ -350,7 +350,7 @@ namespace MelvaRo.Forms
             }
             // Fluid type ID 4 is the two-phase liquid-gas case. Vapour and critical pressures are
             // converted into the inlet pressure unit so they match P1.
-            if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4)
+            if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == (int)eFluidTypes.TwoPhase)
             {
                 _sizingParameters.Pv = PressureUnitChange(Convert.ToDouble(pnlServiceCondition.Controls["txtVapourPressure" + inttxtno.ToString()].Text), cboVapourPressUnit.SelectedValue.ToString(), cboInletPressureUnit.SelectedValue.ToString());
                 _sizingParameters.Pc = PressureUnitChange(Convert.ToDouble(pnlServiceCondition.Controls["txtCriticalPressure" + inttxtno.ToString()].Text), cboCriticalPressUom.SelectedValue.ToString(), cboInletPressureUnit.SelectedValue.ToString());
@@ -378,7 +378,7 @@ namespace MelvaRo.Forms
 
             _sizingDataFromUserInput.fluidType = cboFluidType.Text;
 
-            if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4)
+            if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == (int)eFluidTypes.TwoPhase)
             {
                 _sizingDataFromUserInput.fluidName = cmbFluidName.Text;
                 _sizingDataFromDatabase.fluidID = Convert.ToDouble(cmbFluidName.SelectedValue.ToString());
@@ -463,7 +463,7 @@ namespace MelvaRo.Forms
                 outletPipeSize = ChangeSizeFormate(cboPipeOutSize.Text);
             }
             _sizingDataFromUserInput.velocityUnit = OutletVelocityUnit;
-            if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) != 4) _sizingDataFromUserInput.densityUnit = "MW"; else if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4) _sizingDataFromUserInput.densityUnit = "MW";
+            if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) != (int)eFluidTypes.TwoPhase) _sizingDataFromUserInput.densityUnit = "MW"; else if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == (int)eFluidTypes.TwoPhase) _sizingDataFromUserInput.densityUnit = "MW";
             _sizingDataFromUserInput.inletPipeSize = Convert.ToDouble(inletPipeSize);
             _sizingDataFromUserInput.outletPipeSize = Convert.ToDouble(outletPipeSize);
 
@@ -526,7 +526,7 @@ namespace MelvaRo.Forms
 
 
             //Steam+Liq Calculation infor
-            if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == 4)// Condition For Two Phase Liquid-Gas
+            if (Convert.ToInt32(cboFluidType.SelectedValue.ToString()) == (int)eFluidTypes.TwoPhase)// Condition For Two Phase Liquid-Gas
             {
                 // An empty total flow box counts as zero liquid flow.
                 double TwoFlowrateliqMass = 0.0;
