@@ -436,7 +436,7 @@ namespace MelvaRo.Forms
 
                 // The body material list is rebound only when it changed, and the previous value
                 // is restored if CountForBodyMaterial is 1. The counter is then reset.
-                if (dtBodyMaterialnew.Rows.Count > 1 && (int)iRatingStd != (int)clmelvoLinVeriables.enumRatingStdID.CUSTOM)
+                if (dtBodyMaterialnew.Rows.Count > 1 && iRatingStd != (int)clmelvoLinVeriables.enumRatingStdID.CUSTOM)
                 {
                     #region DropBodyMaterialLogic
 
@@ -494,7 +494,7 @@ namespace MelvaRo.Forms
 
 
                 }
-                else if ((int)iRatingStd == (int)clmelvoLinVeriables.enumRatingStdID.CUSTOM)
+                else if (iRatingStd == (int)clmelvoLinVeriables.enumRatingStdID.CUSTOM)
                 {
                     DataRow[] rowsTemperatureforCustom = dsTemperature.Tables[0].Rows.Cast<DataRow>().Where(row => row["AttributeID"].ToString() == "107").ToArray();
 
