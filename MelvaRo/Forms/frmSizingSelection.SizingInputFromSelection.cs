@@ -28,13 +28,13 @@ namespace MelvaRo.Forms
             _defaultData.language = "English";
 
             // Services Condition
-            if (melvoLin.ValveConfigStore.Instance().BrandID == 101)
+            if (melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt16(melvoLin.clmelvoLinVeriables.e_Brand.Elsato))
             {
                 _sizingParameters.ServiceType = cboService.Text;
                 _sizingDataFromDatabase.ServicesID = Convert.ToDouble(cboService.SelectedValue);
             }
 
-            else if (melvoLin.ValveConfigStore.Instance().BrandID == 102)
+            else if (melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt16(melvoLin.clmelvoLinVeriables.e_Brand.Calrivan))
             {
                 _sizingParameters.ServiceType = cboCalrivanService.Text;
                 _sizingDataFromDatabase.ServicesID = Convert.ToDouble(cboCalrivanService.SelectedValue);
@@ -63,7 +63,7 @@ namespace MelvaRo.Forms
                 _sizingDataFromUserInput.valveLine = cboCalrivanValveSeries.Text;
 
 
-            if (melvoLin.ValveConfigStore.Instance().BrandID == 101)
+            if (melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt16(melvoLin.clmelvoLinVeriables.e_Brand.Elsato))
             {
                 // A combo with no selection gives ID 0, and empty text gives an empty string or
                 // size 0, so none of these reads throws on an empty combo.
@@ -155,7 +155,7 @@ namespace MelvaRo.Forms
                     _sizingDataFromDatabase.SeatTypeId = Convert.ToDouble(cboSeatType.SelectedValue);
             }
 
-            else if (melvoLin.ValveConfigStore.Instance().BrandID == 102)
+            else if (melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt16(melvoLin.clmelvoLinVeriables.e_Brand.Calrivan))
             {
                 _sizingDataFromUserInput.valveLine = cboCalrivanValveSeries.Text;
                 if (cboCalrivanValveSize.SelectedValue == null)
@@ -249,14 +249,14 @@ namespace MelvaRo.Forms
             // "Custom [DN Custom]" entry goes through this conversion.
             if (_sizingDataFromUserInput.valveSizeUnit == "mm")
             {
-                if ((melvoLin.ValveConfigStore.Instance().BrandID == 102 && cboCalrivanValveSize.Text == "Custom [DN Custom]") || (melvoLin.ValveConfigStore.Instance().BrandID == 101 && cboValveSize.Text == "Custom [DN Custom]"))
+                if ((melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt16(melvoLin.clmelvoLinVeriables.e_Brand.Calrivan) && cboCalrivanValveSize.Text == "Custom [DN Custom]") || (melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt16(melvoLin.clmelvoLinVeriables.e_Brand.Elsato) && cboValveSize.Text == "Custom [DN Custom]"))
                 {
                     _sizingDataFromUserInput.valveSize = _sizingDataFromUserInput.valveSize * 25.4;
                 }
             }
             _sizingDataFromUserInput.OdWalluom = cboOdWalluom.SelectedValue.ToString();
 
-            if (melvoLin.ValveConfigStore.Instance().BrandID == 101)
+            if (melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt16(melvoLin.clmelvoLinVeriables.e_Brand.Elsato))
             {
                 if (cboTrimType.Text == string.Empty)
                 {
@@ -267,7 +267,7 @@ namespace MelvaRo.Forms
                         _sizingDataFromUserInput.trimType = cboFlowCharacteristics.Text;
                 }
             }
-            else if (melvoLin.ValveConfigStore.Instance().BrandID == 102)
+            else if (melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt16(melvoLin.clmelvoLinVeriables.e_Brand.Calrivan))
             {
                 if (cboCalrivanFlowCharacteristics.Text == string.Empty)
                 {

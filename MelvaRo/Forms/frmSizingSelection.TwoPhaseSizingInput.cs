@@ -31,13 +31,13 @@ namespace MelvaRo.Forms
             _defaultData.language = "English";
             // 101 and 102 pick the two brands' combo sets. Any other brand leaves service, valve
             // and seat fields as they were.
-            if (melvoLin.ValveConfigStore.Instance().BrandID == 101)
+            if (melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt16(melvoLin.clmelvoLinVeriables.e_Brand.Elsato))
             {
                 _sizingParameters.ServiceType = cboService.Text;
                 _sizingDataFromDatabase.ServicesID = Convert.ToDouble(cboService.SelectedValue);
 
             }
-            else if (melvoLin.ValveConfigStore.Instance().BrandID == 102)
+            else if (melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt16(melvoLin.clmelvoLinVeriables.e_Brand.Calrivan))
             {
                 _sizingParameters.ServiceType = cboCalrivanService.Text;
                 _sizingDataFromDatabase.ServicesID = Convert.ToDouble(cboCalrivanService.SelectedValue);
@@ -63,7 +63,7 @@ namespace MelvaRo.Forms
             else if (melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt16(melvoLin.clmelvoLinVeriables.e_Brand.Calrivan))
                 _sizingDataFromUserInput.valveLine = cboCalrivanValveSeries.Text;
 
-            if (melvoLin.ValveConfigStore.Instance().BrandID == 101)
+            if (melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt16(melvoLin.clmelvoLinVeriables.e_Brand.Elsato))
             {
                 if (cboValveSize.SelectedValue == null)
                 {
@@ -138,7 +138,7 @@ namespace MelvaRo.Forms
                 else
                     _sizingDataFromDatabase.SeatTypeId = Convert.ToDouble(cboSeatType.SelectedValue);
             }
-            else if (melvoLin.ValveConfigStore.Instance().BrandID == 102)
+            else if (melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt16(melvoLin.clmelvoLinVeriables.e_Brand.Calrivan))
             {
                 _sizingDataFromUserInput.valveLine = cboCalrivanValveSeries.Text;
                 if (cboCalrivanValveSize.SelectedValue == null)
@@ -217,7 +217,7 @@ namespace MelvaRo.Forms
             // gives 50.8. The check is on the text of the active brand's combo only.
             if (_sizingDataFromUserInput.valveSizeUnit == "mm")
             {
-                if ((melvoLin.ValveConfigStore.Instance().BrandID == 102 && cboCalrivanValveSize.Text == "Custom [DN Custom]") || (melvoLin.ValveConfigStore.Instance().BrandID == 101 && cboValveSize.Text == "Custom [DN Custom]"))
+                if ((melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt16(melvoLin.clmelvoLinVeriables.e_Brand.Calrivan) && cboCalrivanValveSize.Text == "Custom [DN Custom]") || (melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt16(melvoLin.clmelvoLinVeriables.e_Brand.Elsato) && cboValveSize.Text == "Custom [DN Custom]"))
                 {
                     _sizingDataFromUserInput.valveSize = _sizingDataFromUserInput.valveSize * 25.4;
                 }
@@ -225,7 +225,7 @@ namespace MelvaRo.Forms
 
 
             _sizingDataFromUserInput.OdWalluom = cboOdWalluom.SelectedValue.ToString();
-            if (melvoLin.ValveConfigStore.Instance().BrandID == 101)
+            if (melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt16(melvoLin.clmelvoLinVeriables.e_Brand.Elsato))
             {
                 if (cboTrimType.Text == string.Empty)
                 {
@@ -236,7 +236,7 @@ namespace MelvaRo.Forms
                     _sizingDataFromUserInput.trimType = cboFlowCharacteristics.Text;
                 }
             }
-            else if (melvoLin.ValveConfigStore.Instance().BrandID == 102)
+            else if (melvoLin.ValveConfigStore.Instance().BrandID == Convert.ToInt16(melvoLin.clmelvoLinVeriables.e_Brand.Calrivan))
             {
                 if (cboCalrivanFlowCharacteristics.Text == string.Empty)
                 {
