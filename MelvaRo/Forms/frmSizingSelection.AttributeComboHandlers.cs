@@ -446,7 +446,7 @@ namespace MelvaRo.Forms
 
                     // RatingStdID 100 is the custom standard; valve-size validation from the
                     // rating row runs only for standard ratings.
-                    if (ValveConfigStore.Instance().RatingStdID != 100 && (ValveConfigStore.Instance().ValveSeriesID == (int)clsObjectClass.enGVSeries.SERIES_2500 || ValveConfigStore.Instance().ValveSeriesID == (int)clsObjectClass.enGVSeries.SERIES_869C))
+                    if (ValveConfigStore.Instance().RatingStdID != (int)clmelvoLinVeriables.enumRatingStdID.CUSTOM && (ValveConfigStore.Instance().ValveSeriesID == (int)clsObjectClass.enGVSeries.SERIES_2500 || ValveConfigStore.Instance().ValveSeriesID == (int)clsObjectClass.enGVSeries.SERIES_869C))
                     {
                         if (!IsProcessAlreadyRunning)
                         {

@@ -321,7 +321,7 @@ namespace MelvaRo.Forms
                         // For this brand, trim types 102, 101 and 103 restrict the rated Cv list
                         // to the matching port angle tags. Trim types 100 and 104 get no port
                         // angle filter.
-                        if ((strNameColumn == "RatedCv") && (ValveConfigStore.Instance().TrimTypeID != 100 && ValveConfigStore.Instance().TrimTypeID != 104))
+                        if ((strNameColumn == "RatedCv") && (ValveConfigStore.Instance().TrimTypeID != 100 && ValveConfigStore.Instance().TrimTypeID != (int)clmelvoLinVeriables.TrimType.Diaphragm))
                         {
                             if (cboSelTrimType.SelectedValue.ToString() == "102")
                                 sQuery += "  portAngle<> '-Std' AND portAngle<> '-Slotted' AND ";

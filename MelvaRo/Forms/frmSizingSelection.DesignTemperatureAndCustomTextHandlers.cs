@@ -529,7 +529,7 @@ namespace MelvaRo.Forms
                 txtOutletPressure1.Text = "0";
             }
 
-            if (clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != 103 && clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != 104)
+            if (clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != 103 && clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != (int)eCalcType.DPsizing)
             {
                 CalculateDP(1);
             }
@@ -556,7 +556,7 @@ namespace MelvaRo.Forms
                 txtOutletPressure2.Text = "0";
             }
 
-            if (clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != 103 && clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != 104)
+            if (clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != 103 && clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != (int)eCalcType.DPsizing)
             {
               CalculateDP(2);
             }
@@ -579,7 +579,7 @@ namespace MelvaRo.Forms
                 txtOutletPressure3.Text = "0";
             }
 
-            if (clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != 103 && clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != 104)
+            if (clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != 103 && clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != (int)eCalcType.DPsizing)
             {
                 CalculateDP(3);
             }
@@ -600,7 +600,7 @@ namespace MelvaRo.Forms
                 txtOutletPressure4.Text = "0";
             }
 
-            if (clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != 103 && clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != 104)
+            if (clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != 103 && clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != (int)eCalcType.DPsizing)
             {
                 CalculateDP(4);
             }
@@ -621,7 +621,7 @@ namespace MelvaRo.Forms
             {
                 txtOutletPressure5.Text = "0";
             }
-            if (clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != 103 && clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != 104)
+            if (clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != 103 && clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType != (int)eCalcType.DPsizing)
             {
                 CalculateDP(5);
             }

@@ -368,7 +368,7 @@ namespace MelvaRo.Forms
                                         SetDesigneShutoffPressTemp();
                                     }
                                 }
-                                else if (clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType == 104)
+                                else if (clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType == (int)eCalcType.DPsizing)
                                 {
                                     // In mode 104 a computed outlet pressure that reaches or
                                     // exceeds the inlet pressure typed for this condition clears

@@ -206,7 +206,7 @@ namespace MelvaRo.Forms
                         {
                             // When a calculation is running, the reset happens only for trim type
                             // 104.
-                            if (!clsObjectClass.objfrmSizingSelection.bIsCalculating || ValveConfigStore.Instance().TrimTypeID == 104)
+                            if (!clsObjectClass.objfrmSizingSelection.bIsCalculating || ValveConfigStore.Instance().TrimTypeID == (int)clmelvoLinVeriables.TrimType.Diaphragm)
                             {
                                 MDIMain objfrmMDIMain = (MDIMain)this.ParentForm;
                                 if (ValveConfigStore.Instance().BrandID == Convert.ToInt16(clmelvoLinVeriables.e_Brand.Elsato))

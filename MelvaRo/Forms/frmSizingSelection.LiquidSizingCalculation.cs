@@ -374,7 +374,7 @@ namespace MelvaRo.Forms
                                 SetDesigneShutoffPressTemp();
                             }
                         }
-                        else if (clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType == 104)
+                        else if (clmelvoLinVeriables.objclmelvoLinVariables.G_CalcType == (int)eCalcType.DPsizing)
                         {
                             //txtOutletPressureUnit
                             if (Math.Round(_sizingParameters.P2, 4) >= Convert.ToDouble(pnlServiceCondition.Controls["txtInletPressure" + i.ToString()].Text))

@@ -113,7 +113,7 @@ namespace MelvaRo.Forms
                     {
                         if (melvoLin.ValveConfigStore.Instance().BrandID == System.Convert.ToInt16(melvoLin.clmelvoLinVeriables.e_Brand.Calrivan))
                         {
-                            if (melvoLin.ValveConfigStore.Instance().SelValveTypeID == 102)
+                            if (melvoLin.ValveConfigStore.Instance().SelValveTypeID == (int)clmelvoLinVeriables.SelValveType.Butterfly)
                             {
                                 sQuery = sQuery + " WHERE AttributeID = " + sAttributeID + " AND ValveModelID = " + clsObjectClass.objclmelvoLinVeriables.iValveSeriesId.ToString() + ")";
                             }
