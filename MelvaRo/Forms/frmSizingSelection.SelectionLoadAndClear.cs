@@ -25,15 +25,15 @@ namespace MelvaRo.Forms
                 // throws on an empty result, and the outer catch then abandons the whole load
                 // and reports the error.
                 DataRow dr = ValveConfigStore.Instance().GlobalDataSet.Tables["Selection"].Select("LineItemID = " + ValveConfigStore.Instance().CurrentLineItem.ToString())[0];
-                double silicon = 0;
+                double parsedTemperature = 0;
                 // TryParse leaves 0 for blank or invalid text, so the store's MinTemp and MaxTemp
                 // become 0 rather than raising an error.
-                double.TryParse(txtMinDesignTemperature.Text.Trim(), out silicon);
-                ValveConfigStore.Instance().MinTemp = silicon;
-                silicon = 0;
-                double.TryParse(txtMaxDesignTemperature.Text.Trim(), out silicon);
-                ValveConfigStore.Instance().MaxTemp = silicon;
-                silicon = 0;
+                double.TryParse(txtMinDesignTemperature.Text.Trim(), out parsedTemperature);
+                ValveConfigStore.Instance().MinTemp = parsedTemperature;
+                parsedTemperature = 0;
+                double.TryParse(txtMaxDesignTemperature.Text.Trim(), out parsedTemperature);
+                ValveConfigStore.Instance().MaxTemp = parsedTemperature;
+                parsedTemperature = 0;
 
                 // The temperature fields are converted only when a unit is selected. The
                 // unit-converted fields keep their previous values when no unit is chosen.
@@ -66,13 +66,13 @@ namespace MelvaRo.Forms
                 {
                     dDesignPress = Convert.ToDouble(txtDesignPress.Text);
                     ValveConfigStore.Instance().DesignPressure = Math.Round(objUnitconv.convertPressureFromBarA(objUnitconv.convertPressureToBarA(Convert.ToDouble(txtDesignPress.Text == String.Empty ? "0" : txtDesignPress.Text), cboDesignPressCombo.SelectedValue.ToString()), "psi g"));
-                    silicon = 0;
+                    parsedTemperature = 0;
                 }
                 else if (txtDesignPress.Text == "0")
                 {
                     dDesignPress = Convert.ToDouble(txtDesignPress.Text);
                     ValveConfigStore.Instance().DesignPressure = 0;
-                    silicon = 0;
+                    parsedTemperature = 0;
                 }
 
                 // Shutoff pressure follows the same Psig rule as design pressure, but the else
@@ -346,9 +346,9 @@ namespace MelvaRo.Forms
                 // StatusChars is split on spaces, and its first token must be an integer. It sets
                 // the Size Selection status image in the parent MDI form.
                 DataRow drow = ValveConfigStore.Instance().GlobalDataSet.Tables["LineIndex"].Select("LineItemID = " + ValveConfigStore.Instance().CurrentLineItem.ToString())[0];
-                string q = Convert.ToString(drow["StatusChars"]);
-                string[] p = q.Split(' ');
-                m.SetImageStatus(MDIMain.EnumSetImageFor.SizeSelection, Convert.ToInt32(p[0]));
+                string statusChars = Convert.ToString(drow["StatusChars"]);
+                string[] statusTokens = statusChars.Split(' ');
+                m.SetImageStatus(MDIMain.EnumSetImageFor.SizeSelection, Convert.ToInt32(statusTokens[0]));
                 #endregion
 
                 //Add actuator values to store.
