@@ -537,7 +537,7 @@ namespace MelvaRo.Forms
         {
 
             System.Data.DataTable dt = new System.Data.DataTable();
-            bool x = false;
+            bool isAboveLimit = false;
             double F1 = 0, x1 = 0;
             double F2 = 0, x2 = 0;
             double result = 0;
@@ -576,16 +576,16 @@ namespace MelvaRo.Forms
                 strGetPressureLimit = Convert.ToString(result);
 
                 if (pressure > result)
-                    x = true;
+                    isAboveLimit = true;
                 else
-                    x = false;
+                    isAboveLimit = false;
 
             }
             catch
             {
                 throw;
             }
-            return x;
+            return isAboveLimit;
         }
 
         public DataTable ValidateValveSizeElsaTo(DataTable dataTable)

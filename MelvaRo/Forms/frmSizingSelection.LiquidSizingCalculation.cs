@@ -253,7 +253,7 @@ namespace MelvaRo.Forms
                 err.Append("createing object of clsUnitsConversion \r\n");
                 clsUnitsConversion _objunitconv = _objectContainer.clsUnitsConversion_Instance();
                 strarrGridvalues = new string[5, 15];
-                double k = 0;
+                double maxKc = 0;
                 double deltaP = 0;
                 double deltaPbyP1 = 0;
                 double cavitationIndex = 0;
@@ -395,9 +395,9 @@ namespace MelvaRo.Forms
                             }
                         }
                         // The values below track maxima across the filled conditions of this run.
-                        if (_sizingParameters.Kc > k)
+                        if (_sizingParameters.Kc > maxKc)
                         {
-                            k = _sizingParameters.Kc;
+                            maxKc = _sizingParameters.Kc;
                         }
                         // The comparison uses DeltaP converted to psi a, but the stored value is
                         // the unconverted DeltaP.
