@@ -60,7 +60,7 @@ namespace MelvaRo.Forms
                             clsGetObjectsClass objGetObj = new clsGetObjectsClass();
 
                             Sizing_CalculateThermoDynamicProperties objThermoCalc = objGetObj.clsPvCalculation_Instance();
-                            clsUnitsConversion objshow = objGetObj.clsUnitsConversion_Instance();
+                            clsUnitsConversion objUnitConverter = objGetObj.clsUnitsConversion_Instance();
                             double SatPressure = 0;
                             double VisAbsCentipoise = 0;
                             double compressabiltity = 0;
@@ -177,7 +177,7 @@ namespace MelvaRo.Forms
                                             // rounded to 4 decimals, the same rounding used for
                                             // the density box.
                                             if (cboViscosityUOM.SelectedValue != null)
-                                                dataValue = objshow.convertViscosityFromCentipoise(ViscosityTemp, cboViscosityUOM.SelectedValue.ToString(), Math.Round(GfTemp, 4));
+                                                dataValue = objUnitConverter.convertViscosityFromCentipoise(ViscosityTemp, cboViscosityUOM.SelectedValue.ToString(), Math.Round(GfTemp, 4));
                                             if (!(arrServicePara[1, txtNo - 1, 1] != -1 & ((Control)this.pnlServiceCondition).Controls["txtViscosity" + txtNo.ToString()].Text != string.Empty) | bIsFromFluidname)
                                             {
                                                 // The converted value is checked too, since a valid
@@ -186,7 +186,7 @@ namespace MelvaRo.Forms
                                                 if (ViscosityTemp != 0 & !double.IsInfinity(ViscosityTemp) & !double.IsNaN(ViscosityTemp) & !double.IsNaN(dataValue) & !double.IsInfinity(dataValue))
                                                 {
                                                     if (cboViscosityUOM.SelectedValue != null)
-                                                        dataValue = objshow.convertViscosityFromCentipoise(ViscosityTemp, cboViscosityUOM.SelectedValue.ToString(), Math.Round(GfTemp, 4));
+                                                        dataValue = objUnitConverter.convertViscosityFromCentipoise(ViscosityTemp, cboViscosityUOM.SelectedValue.ToString(), Math.Round(GfTemp, 4));
                                                     if (cboFluidType.Text == "Liquid" && cboFluidName.Text.ToLower() != melvoLin.clmelvoLinVeriables.G_sOtherDesc.ToLower())
                                                     {
                                                         arrServicePara[1, txtNo - 1, 0] = Math.Round(dataValue, 4);
@@ -366,7 +366,7 @@ namespace MelvaRo.Forms
                                                     if (ViscosityTemp != 0 & !double.IsInfinity(ViscosityTemp) & !double.IsNaN(ViscosityTemp))
                                                     {
                                                         txtViscosity.BackColor = Color.Gainsboro;
-                                                        double dValue = objshow.convertViscosityFromCentipoise(ViscosityTemp, cboViscosityUOM.SelectedValue.ToString(), Math.Round(GfTemp, 4));
+                                                        double dValue = objUnitConverter.convertViscosityFromCentipoise(ViscosityTemp, cboViscosityUOM.SelectedValue.ToString(), Math.Round(GfTemp, 4));
                                                         if (cboFluidType.Text == "Liquid")
                                                         {
                                                             arrServicePara[1, txtNo - 1, 0] = Math.Round(dValue, 4);
