@@ -605,7 +605,7 @@ namespace MelvaRo.Forms
                     txtRatingStd.Text = "";
                 }
             }
-            if (Convert.ToInt32(cboRatingStd.SelectedValue) == 100)
+            if (Convert.ToInt32(cboRatingStd.SelectedValue) == (int)clmelvoLinVeriables.enumRatingStdID.CUSTOM)
             {
                 int iOldValueId = Convert.ToInt32(cboBodyMaterial.SelectedValue);
 

@@ -171,7 +171,7 @@ namespace MelvaRo.Forms
                 // used, and its rows are filtered by the selected valve size further down.
                 if (melvoLin.ValveConfigStore.Instance().ValveSeriesID == (int)melvoLin.clmelvoLinVeriables.enumSeriesID.SERIES_110 || melvoLin.ValveConfigStore.Instance().ValveSeriesID == (int)melvoLin.clmelvoLinVeriables.enumSeriesID.SERIES_248)
                 {
-                    if (iRatingStd == 100)
+                    if (iRatingStd == (int)melvoLin.clmelvoLinVeriables.enumRatingStdID.CUSTOM)
                     {
                         sqlstr = "SELECT RatingPrintDesc,RatingId FROM Rating_ref WHERE RatingId IN ( SELECT RatingId FROM Rating_L WHERE (ValveSizeId = " + iValveSize + " OR ValveSizeId= -1 )  AND (RatingStdId = " + iRatingStd + " OR RatingStdId= -1 )  AND  ValveModelID =" + Convert.ToInt16(cboValveSeries.SelectedValue) + ") ORDER BY rank";
                     }
@@ -197,7 +197,7 @@ namespace MelvaRo.Forms
                     {
                         foreach (DataRow row in dt.Rows)
                         {
-                            if (iRatingStd == 100)
+                            if (iRatingStd == (int)melvoLin.clmelvoLinVeriables.enumRatingStdID.CUSTOM)
                             {
                                 
                                 dtNewTemp.ImportRow(row);  
