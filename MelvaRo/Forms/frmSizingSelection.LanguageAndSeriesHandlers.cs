@@ -338,7 +338,6 @@ namespace MelvaRo.Forms
                 {
                     MDIMain objfrmMDIMain = (MDIMain)this.ParentForm;
                     objfrmMDIMain.SetImageStatus(MDIMain.EnumSetImageFor.Matrial, Convert.ToInt16(clsObjectClass.objfrmMaterial.ValidateMaterial()));
-                    //1500
                     setReCal();
                     objfrmMDIMain.SetImageStatus(MDIMain.EnumSetImageFor.SizeSelection, ValidSizingSelection());
                     bIsProcessing = false;
