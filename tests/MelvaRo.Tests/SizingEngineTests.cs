@@ -197,7 +197,7 @@ namespace MelvaRo.Tests
         [Fact]
         public void TwoPhaseCvAddsThePhasesCvsTimesTheVolumeRatioCorrection()
         {
-            // The liquid and gas runs of condition 1 stored Cv 20 and 30 (frmSizingSelection.15/.16).
+            // The liquid and gas runs of condition 1 stored Cv 20 and 30 (frmSizingSelection.LiquidSizingCalculation/.GasSizingCalculation).
             clmelvoLinVeriables._SizingInputLiquidCVForTwoPhase[0] = 20;
             clmelvoLinVeriables._SizingInputGasCVForTwoPhase[0] = 30;
             Condition("Two Phase", null, 0, "", 100, 80, 60, 500, "scfh");
