@@ -1480,20 +1480,23 @@ namespace MelvaRo.Forms
 
                 if (cboIndustry.SelectedValue != null)
                 {
-                    if (cboIndustry.Text != "100")
+                    if (Convert.ToString(cboIndustry.SelectedValue) != "100")
                     {
                         Industry = Convert.ToString(cboIndustry.SelectedValue);
                         OtherIndustry = "";
+                        OtherProcess = "";
                     }
                     else
                     {
                         Industry = Convert.ToString(cboIndustry.SelectedValue);
-                        OtherIndustry = OtherIndustry.ToString();
+                        OtherIndustry = txtOtherIndustry.Text;
+                        OtherProcess = txtOtherProcess.Text;
                     }
                 }
                 else
                 {
                     OtherIndustry = "";
+                    OtherProcess = "";
                 }
             }
             catch (Exception ex)
