@@ -55,9 +55,6 @@ namespace MelvaRo.Forms
                     txtCalrivanBodyMaterial.BringToFront();
                     txtCalrivanBodyMaterial.Focus();
                     txtCalrivanBodyMaterial.BackColor = System.Drawing.Color.FromArgb(255, 215, 150);
-                    var mdi = (MDIMain)ParentForm;
-                    if (clmelvoLinVeriables.objclmelvoLinVariables.StatusChar.Substring(8, 1) != "0")
-                        mdi.SetImageStatus(MDIMain.EnumSetImageFor.Matrial, Convert.ToInt16(ValidateMaterial()));
                 }
                 else
                 {
@@ -65,6 +62,9 @@ namespace MelvaRo.Forms
                     txtCalrivanBodyMaterial.Clear();
                     cboCalrivanBodyMaterial.BringToFront();
                 }
+                var mdi = (MDIMain)ParentForm;
+                if (clmelvoLinVeriables.objclmelvoLinVariables.StatusChar.Substring(8, 1) != "0")
+                    mdi.SetImageStatus(MDIMain.EnumSetImageFor.Matrial, Convert.ToInt16(ValidateMaterial()));
             }
         }
 
