@@ -1001,8 +1001,8 @@ namespace MelvaRo.Forms
                                 dMaxDesignTempInF = objclsUnitsConverstion.ConvertTemperatureToDegF(Convert.ToDouble(objfrmSizingSelection.txtMaxDesignTemperature.Text), objfrmSizingSelection.cboDesignTempUom.SelectedValue.ToString());
                             }
                             // For the listed series, stem material resolves to 119 whether or not
-                            // the 500 to 750 band matches. The band test only affects which branch
-                            // is taken.
+                            // the 500 to 750 band matches, except in the bands above 750 that the
+                            // final else resolves by valve size.
                             if (cboCombo.Name == "cboCalrivanStemMaterial" &&
                                 ((dMaxDesignTempInF >= 500 && dMaxDesignTempInF <= 750) && (bodyMtrlId == 102 && seatTypeId == 102) ||
                                 (dMaxDesignTempInF >= 500 && dMaxDesignTempInF <= 750) && (bodyMtrlId == 101 && seatTypeId == 102)) &&
@@ -1016,6 +1016,8 @@ namespace MelvaRo.Forms
                                        ValveConfigStore.Instance().ValveSeriesID == 231))
                                 FindInCombo(ref cboCombo, 119);
                             else if (cboCombo.Name == "cboCalrivanStemMaterial" &&
+                                !((dMaxDesignTempInF > 750 && dMaxDesignTempInF <= 800) && (bodyMtrlId == 102 && seatTypeId == 102) ||
+                                (dMaxDesignTempInF > 750 && dMaxDesignTempInF <= 900) && (bodyMtrlId == 101 && seatTypeId == 102)) &&
                                 (ValveConfigStore.Instance().ValveSeriesID == 209 ||
                                        ValveConfigStore.Instance().ValveSeriesID == 218 ||
                                        ValveConfigStore.Instance().ValveSeriesID == 223 ||
