@@ -1484,7 +1484,6 @@ namespace MelvaRo.Forms
                     {
                         Industry = Convert.ToString(cboIndustry.SelectedValue);
                         OtherIndustry = "";
-                        OtherProcess = "";
                     }
                     else
                     {
@@ -1496,7 +1495,6 @@ namespace MelvaRo.Forms
                 else
                 {
                     OtherIndustry = "";
-                    OtherProcess = "";
                 }
             }
             catch (Exception ex)
