@@ -291,7 +291,13 @@ namespace MelvaRo.Forms
                         if (cboCalrivanPressRating.SelectedIndex > -1 && cboCalrivanPressRating.Enabled)
                             melvoLin.ValveConfigStore.Instance().PressRatingID = int.Parse(Convert.ToString(cboCalrivanPressRating.SelectedValue == null ? "0" : cboCalrivanPressRating.SelectedValue));
                         if (cboCalrivanFlangeConnection.SelectedIndex > -1 && cboCalrivanFlangeConnection.Enabled)
+                        {
                             melvoLin.ValveConfigStore.Instance().FlangeConnectionID = int.Parse(Convert.ToString(cboCalrivanFlangeConnection.SelectedValue == null ? "0" : cboCalrivanFlangeConnection.SelectedValue));
+                            if (melvoLin.ValveConfigStore.Instance().FlangeConnectionID == 100)
+                            {
+                                melvoLin.ValveConfigStore.Instance().CustomFlangeConnection = txtCalrivanFlangeConn.Text;
+                            }
+                        }
                         if (cboCalrivanBodyMaterial.SelectedIndex > -1 && cboCalrivanBodyMaterial.Enabled)
                         {
                             melvoLin.ValveConfigStore.Instance().BodyMaterialId = int.Parse(Convert.ToString(cboCalrivanBodyMaterial.SelectedValue == null ? "0" : cboCalrivanBodyMaterial.SelectedValue));
@@ -303,7 +309,13 @@ namespace MelvaRo.Forms
                         if (cboCalrivanFlowDirection.SelectedIndex > -1 && cboCalrivanFlowDirection.Enabled)
                             melvoLin.ValveConfigStore.Instance().FlowDirectionID = int.Parse(Convert.ToString(cboCalrivanFlowDirection.SelectedValue == null ? "0" : cboCalrivanFlowDirection.SelectedValue));
                         if (cboCalrivanExtensionBonnet.SelectedIndex > -1 && cboCalrivanExtensionBonnet.Enabled)
+                        {
                             melvoLin.ValveConfigStore.Instance().ExtensionBonnetID = int.Parse(Convert.ToString(cboCalrivanExtensionBonnet.SelectedValue == null ? "0" : cboCalrivanExtensionBonnet.SelectedValue));
+                            if (melvoLin.ValveConfigStore.Instance().ExtensionBonnetID == 100)
+                            {
+                                melvoLin.ValveConfigStore.Instance().CustomExtBonnet = txtCalrivanExtBonnet.Text;
+                            }
+                        }
                         if (cboCalrivanValveMountingCode.SelectedIndex > -1 && cboCalrivanValveMountingCode.Enabled)
                             melvoLin.ValveConfigStore.Instance().ValveMountingCodeID = int.Parse(Convert.ToString(cboCalrivanValveMountingCode.SelectedValue == null ? "0" : cboCalrivanValveMountingCode.SelectedValue));
                         // Unlike the other combos, this end connection is copied whenever

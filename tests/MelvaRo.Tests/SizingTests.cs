@@ -82,6 +82,29 @@ namespace MelvaRo.Tests
         }
 
         [Fact]
+        public void CustomBonnetAndFlangeTypeTextsStayWithTheItem()
+        {
+            string sPath = NewProjectFile();
+            Run(() =>
+            {
+                frmSizingSelection fs = NewButterfly(sPath);
+                Get<ComboBox>(fs, "cboCalrivanExtensionBonnet").SelectedValue = 100;
+                Get<TextBox>(fs, "txtCalrivanExtBonnet").Text = "Cryo 300";
+                Get<ComboBox>(fs, "cboCalrivanFlangeConnection").SelectedValue = 100;
+                Get<TextBox>(fs, "txtCalrivanFlangeConn").Text = "Special";
+                Get<ComboBox>(fs, "cboCalrivanPainting").SelectedValue = 102;
+                // A new design pressure refills the lists and puts the custom texts back from the store.
+                Type(fs, "txtDesignPress", "150");
+                Assert.Equal("Cryo 300", Text(fs, "txtCalrivanExtBonnet"));
+                Assert.Equal("Special", Text(fs, "txtCalrivanFlangeConn"));
+                Call(clsObjectClass.objMDIMain, "save_Project_Info_ToolStripMenuItem_Click", null, EventArgs.Empty);
+                Start(sPath);
+                Assert.Equal("Cryo 300", Text(clsObjectClass.objfrmSizingSelection, "txtCalrivanExtBonnet"));
+                Stop();
+            });
+        }
+
+        [Fact]
         public void LiquidSizingOfTwoConditionsIsSavedWithTheItem()
         {
             string sPath = NewProjectFile();
