@@ -153,8 +153,10 @@ namespace MelvaRo.Forms
                         if (cboFlowCharacteristics.SelectedIndex > -1 && cboFlowCharacteristics.Enabled)
                         {
                             melvoLin.ValveConfigStore.Instance().FlowCharacteristicID = int.Parse(Convert.ToString(cboFlowCharacteristics.SelectedValue == null ? "0" : cboFlowCharacteristics.SelectedValue));
+                            if (melvoLin.ValveConfigStore.Instance().FlowCharacteristicID == 100)
+                                melvoLin.ValveConfigStore.Instance().CustomFlowCharacteristic = txtFlowCharacteristics.Text;
                         }
-                        else if (cboFlowCharacteristics.SelectedIndex == -1 && cboFlowCharacteristics.Text != "")
+                        else if (cboFlowCharacteristics.SelectedIndex == -1 && txtFlowCharacteristics.Text != "")
                         {
                             melvoLin.ValveConfigStore.Instance().CustomFlowCharacteristic = txtFlowCharacteristics.Text;
 
