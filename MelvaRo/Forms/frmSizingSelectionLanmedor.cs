@@ -379,8 +379,8 @@ namespace MelvaRo.Forms
                     melvoLin.ValveConfigStore.Instance().MaxTemp = dblMinTemp;
                     dblMinTemp = 0;
                     // Design pressure is converted the same way as shut-off pressure. An empty
-                    // value leaves DesignPressure unchanged, and a value already in Psig also
-                    // leaves it unchanged, because no branch handles that case.
+                    // value leaves DesignPressure unchanged, and a value already in Psig (or 0) is
+                    // stored as it is.
                     if (txtDesignPress.Text != string.Empty && txtDesignPress.Text != "0" && cboDesignPressCombo.Text != "Psig")
                     {
                         dDesignPress = System.Convert.ToDouble(txtDesignPress.Text);
@@ -388,10 +388,10 @@ namespace MelvaRo.Forms
 
                         dblMinTemp = 0;
                     }
-                    else if (txtDesignPress.Text == "0")
+                    else if (txtDesignPress.Text != string.Empty)
                     {
                         dDesignPress = System.Convert.ToDouble(txtDesignPress.Text);
-                        melvoLin.ValveConfigStore.Instance().DesignPressure = 0;
+                        melvoLin.ValveConfigStore.Instance().DesignPressure = dDesignPress;
                         dblMinTemp = 0;
                     }
                     if (txtShutOffPress.Text != string.Empty && txtShutOffPress.Text != "0" && cboInletPressureUnit.Text != "Psig")
