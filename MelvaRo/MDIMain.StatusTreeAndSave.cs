@@ -397,7 +397,7 @@ namespace MelvaRo
 
         // Store members whose names differ from the project columns they are saved in.
         static readonly string[,] arrStoreNames = {
-            { "ValveModelID", "ValveSeriesID" }, { "ValveSizeID", "ValveSize" }, { "EndConnectionID", "EndConnID" },
+            { "ValveModelID", "ValveSeriesID" }, { "ValveSizeID", "ValveSize" }, { "EndConnectionID", "EndConnID" }, { "CustomFlangeConn", "CustomFlangeConnection" },
             { "FlowCharacteristicsID", "FlowCharacteristicID" }, { "EquipmentLocation", "EquipmentLocationID" },
             { "AreaClassification", "AreaClassificationID" }, { "CustomAreaClassification", "CustomAreaClassifcation" },
             // Actuator

@@ -100,6 +100,7 @@ namespace MelvaRo.Tests
                 Call(clsObjectClass.objMDIMain, "save_Project_Info_ToolStripMenuItem_Click", null, EventArgs.Empty);
                 Start(sPath);
                 Assert.Equal("Cryo 300", Text(clsObjectClass.objfrmSizingSelection, "txtCalrivanExtBonnet"));
+                Assert.Equal("Special", Text(clsObjectClass.objfrmSizingSelection, "txtCalrivanFlangeConn"));
                 Stop();
             });
         }
