@@ -100,11 +100,15 @@ namespace MelvaRo.Forms
 					{
 						// With no basic torque there is nothing to size against. Resetting to
 						// index 0 raises this handler again, and that nested call clears the
-						// fields before this one returns.
+						// fields before this one releases the guard and returns.
 						if ((txtValveTorque.Text == string.Empty))
 						{
 							frmMsgBox.Show("Enter Basic Torque", frmMsgBox.Buttons.OK, frmMsgBox.Icons.Error);
 							cboActuatorType.SelectedIndex = 0;
+							if (bFlagForPickSetting == false)
+							{
+								bformdataloading = false;
+							}
 							return;
 						}
 						// These warnings fire only when bPoponceValue is false. The zero-torque
