@@ -216,14 +216,15 @@ namespace MelvaRo.Classes
                         // stops at i = 2 (80), giving lower 60, higher 80 and count 2.
                         if (Convert.ToDouble(strAirSupply[i]) >= psiSupply && psiSupply <= dNextAirSupply)
                         {
-                            // When the supply equals the first entry, lower and higher are both 40
-                            // and the air supply difference is 0.
+                            // When the supply equals the first entry, lower is 40 and higher is 60,
+                            // the second column pair the query reads, and the air supply difference
+                            // is 0.
                             if (i == 0)
                                 lowerAirSupply = Convert.ToDouble(strAirSupply[i]);
                             else
                                 lowerAirSupply = Convert.ToDouble(strAirSupply[i - 1]);
 
-                            higherAirSupply = Convert.ToDouble(strAirSupply[i]);
+                            higherAirSupply = Convert.ToDouble(strAirSupply[i == 0 ? 1 : i]);
 
                             break;
                         }
@@ -265,7 +266,7 @@ namespace MelvaRo.Classes
                             else
                                 lowerAirSupply = Convert.ToDouble(strAirSupply_bar[i - 1]);
 
-                            higherAirSupply = Convert.ToDouble(strAirSupply_bar[i]);
+                            higherAirSupply = Convert.ToDouble(strAirSupply_bar[i == 0 ? 1 : i]);
 
                             break;
                         }
@@ -429,8 +430,8 @@ namespace MelvaRo.Classes
                     dAirSupplyDiff = psiSupply - lowerAirSupply;
                     dActuatorStartDiff = dStartPsi2 - dStartPsi1;
                     dActuatorEndDiff = dEndPsi2 - dEndPsi1;
-                    // This is 0 when the supply sits on the first listed pressure. The checks then
-                    // use the first column values directly.
+                    // When the supply sits on the first listed pressure the air supply difference
+                    // is 0, and the interpolation gives the first column values.
                     NextAirSupplyDiff = higherAirSupply - lowerAirSupply;
                     dInterpolatedStart = ((dActuatorStartDiff / NextAirSupplyDiff) * dAirSupplyDiff) +
                         dStartPsi1;

@@ -127,6 +127,11 @@ namespace MelvaRo.Tests
                 Pick(fa, "cboFailPosition", 102);
                 Assert.Equal(new[] { "2080", "2080", "1872", "RP-250", "4" }, new[] { "txtValveTorque", "txtRPBTOReqTorqueWithSF",
                     "txtRPETCReqTorqueWithSF", "cboActuatorSize", "cboNoOfSpring" }.Select(c => Text(fa, c)));
+
+                // At 40 psig, the first listed supply, the air torques are RP-250's 40 psig ones.
+                Type(fa, "txtAvailableAirSupply", "40");
+                Assert.Equal(new[] { "RP-250", "4", "6520", "3500" }, new[] { "cboActuatorSize", "cboNoOfSpring",
+                    "txtRPBTOAvailActTorque", "txtRPETOAvailActTorque" }.Select(c => Text(fa, c)));
                 Stop();
             });
         }
