@@ -363,8 +363,8 @@ namespace MelvaRo.Classes
             Boolean IsSizeFound = false;
             dsActuator.Tables.Add(clsObjectClass.objclsCommon.FillDataTable(sQuery, clsObjectClass.objclmelvoLinVeriables.sInputConnString));
             // Rows are checked in the order the database returns them, and the loop stops at the
-            // first match.
-            if (dsActuator.Tables[0].Rows.Count > 0)
+            // first match. A supply outside the listed pressures found no bracket and checks none.
+            if (dsActuator.Tables[0].Rows.Count > 0 && higherAirSupply > 0)
             {
                 for (int i = 0; i <= dsActuator.Tables[0].Rows.Count - 1; i++)
                 {

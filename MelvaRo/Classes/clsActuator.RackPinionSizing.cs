@@ -10,7 +10,7 @@ namespace MelvaRo.Classes
 		/// <summary>
 		/// Returns the Num_Springs value of the first row whose ratings meet every required torque.
 		/// If no row meets them, it returns the value of the last row checked. If the query returns
-		/// no rows, it returns an empty string.
+		/// no rows, or the supply is outside the listed pressures, it returns an empty string.
 		/// </summary>
 		public string PopActSpringForRP(double dAirSupply, ComboBox cmbActType)
 		{
@@ -34,7 +34,8 @@ namespace MelvaRo.Classes
 			double dNextPressColumn = 0;
 			DataTable dtTemp = new DataTable();
 
-			// If the supply is outside the table range, both bounds stay 0 and i stays 0.
+			// If the supply is outside the table range, both bounds stay 0 and i stays 0, and no
+			// row is checked.
 			if(clmelvoLinVeriables.ActTorqueUnit == "lbs-in")
 			{
 				if(dAirSupply >= 40 && dAirSupply <= 120)
@@ -190,7 +191,7 @@ namespace MelvaRo.Classes
 			// wins. Any change to the query's ordering changes the result.
 			ds.Tables.Add(clsObjectClass.objclsCommon.FillDataTable(sQuery, clsObjectClass.objclmelvoLinVeriables.sInputConnString));
 
-			if(ds.Tables[0].Rows.Count > 0)
+			if(ds.Tables[0].Rows.Count > 0 && dHighPressBound > 0)
 			{
 				for(int j = 0;j <= ds.Tables[0].Rows.Count - 1;j++)
 				{
@@ -423,8 +424,8 @@ namespace MelvaRo.Classes
 		/// <summary>
 		/// Returns the ActSize_mm value of the first row whose ratings meet every required torque.
 		/// If no row meets them, it returns the value of the last row checked. If the query returns
-		/// no rows, it returns an empty string. The bound search, column choice, interpolation and
-		/// checks match PopActSpringForRP.
+		/// no rows, or the supply is outside the listed pressures, it returns an empty string. The
+		/// bound search, column choice, interpolation and checks match PopActSpringForRP.
 		/// </summary>
 		public string PopActSizeForRP(double dAirSupply, ComboBox cmbActType)
 		{
@@ -585,7 +586,7 @@ namespace MelvaRo.Classes
 
 			ds.Tables.Add(clsObjectClass.objclsCommon.FillDataTable(sQuery, clsObjectClass.objclmelvoLinVeriables.sInputConnString));
 
-			if(ds.Tables[0].Rows.Count > 0)
+			if(ds.Tables[0].Rows.Count > 0 && dHighPressBound > 0)
 			{
 				for(int j = 0;j <= ds.Tables[0].Rows.Count - 1;j++)
 				{
