@@ -2529,8 +2529,8 @@ namespace SSizing
                 }
 
                 // The 60 factors cancel, so VSonic = sqrt(gc * k * R * T) in ft/s with gc = 32.17.
-                _sizingParameters.VSonic = (60 * Math.Sqrt(32.17 * _sizingParameters.k * Mw * T2)) / 60;
-                _sizingParameters.InletMach = _sizingParameters.InletVelocity / ((60 * Math.Sqrt(32.17 * _sizingParameters.k * Mw * _sizingParameters.Temperature_InStandardUnit)) / 60);
+                _sizingParameters.VSonic = (60 * Math.Sqrt(32.17 * _sizingParameters.k * Mw * objUnitsConversion.convertTemperatureFromDegK(T2, "deg r"))) / 60;
+                _sizingParameters.InletMach = _sizingParameters.InletVelocity / ((60 * Math.Sqrt(32.17 * _sizingParameters.k * Mw * t2_R)) / 60);
                 _sizingParameters.BodyMach = _sizingParameters.BodyVelocity / _sizingParameters.VSonic;
                 _sizingParameters.OutletMach = _sizingParameters.OutletVelocity / _sizingParameters.VSonic;
 
