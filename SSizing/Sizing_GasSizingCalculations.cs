@@ -2542,11 +2542,12 @@ namespace SSizing
 
                     Q2 = 2.827433388230814 * (_sizingParameters.VSonic * 60) * Math.Pow(_sizingParameters.OutletPipeID_IN, 2) / (9.6 * c2);
                     double newP2 = p1 / Math.Pow(Q2 / v1, _sizingParameters.k);
-                    double convertPressure1 = objUnitsConversion.convertPressureToBarA(newP2, "MPa a");
+                    double convertPressure1 = objUnitsConversion.convertPressureToBarA(newP2, "psi a");
 
                     // Reruns only when not called from the orifice path and when the new P2 is
                     // below P1. Because this recursion re-enters Calculate_Velocities, repeated
-                    // calls stop only when one of these conditions fails.
+                    // calls stop when one of these conditions fails or when the rerun's outlet
+                    // velocity, 0.9 of the previous sonic speed, is not above 0.9 of the new one.
                     if (!IsFromOrifice && convertPressure1 < _sizingParameters.P1_InStandardUnit && newP2 != -99999)
                     {
                         _sizingParameters.P2_InStandardUnit = objUnitsConversion.convertPressureToBarA(newP2, "psi a");
