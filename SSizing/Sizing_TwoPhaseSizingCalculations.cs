@@ -415,11 +415,11 @@ namespace SSizing
                
                 // Speed of sound sqrt(gc * k * R * T), with gc = 32.17 lbm·ft/(lbf·s²). The
                 // multiply and divide by 60 cancel out.
-                _sizingParameters.VSonic = 60 * Math.Sqrt(32.17 * _sizingParameters.k * Mm * Ta) / 60;//Refer VSonic_Outlet calculation in Goto->Closed Valve Trim Selection
+                _sizingParameters.VSonic = 60 * Math.Sqrt(32.17 * _sizingParameters.k * Mm * Ma) / 60;//Refer VSonic_Outlet calculation in Goto->Closed Valve Trim Selection
                 
                 // The inlet sound speed is computed inline instead of being stored, so VSonic
                 // keeps the outlet value used by BodyMach and OutletMach.
-                _sizingParameters.InletMach = _sizingParameters.InletVelocity / (60 * Math.Sqrt(32.17 * _sizingParameters.k * Mm * _sizingParameters.Temperature_InStandardUnit) / 60);
+                _sizingParameters.InletMach = _sizingParameters.InletVelocity / (60 * Math.Sqrt(32.17 * _sizingParameters.k * Mm * T1) / 60);
                 _sizingParameters.BodyMach = (_sizingParameters.BodyVelocity) / (_sizingParameters.VSonic);
                 _sizingParameters.OutletMach = _sizingParameters.OutletVelocity / _sizingParameters.VSonic;
             }

@@ -244,6 +244,35 @@ namespace MelvaRo.Tests
         }
 
         [Fact]
+        public void TwoPhaseMostlyGasTakesTheSonicVelocityOfTheGas()
+        {
+            Condition("Two Phase", null, 0, "", 100, 80, 60, 50000, "scfh");
+            ui.pressureUnit = ui.vaporPressureUnit = "psi a";
+            ui.temperatureUnit = "deg F";
+            db.flowType = engine.clsGetLiquidDataFromDatabase_Instance().GetFlowType_FromDatabase("gpm", "STEAMFLOW");
+            sp.TwoPhaseLiqFluidName = "Water";
+            sp.TwoPhaseGasFluidName = "Air";
+            sp.QUnit = sp.FlowWliqUnit = "gpm";
+            sp.FlowWgasUnit = "scfh";
+            sp.FlowWgas = 50000;
+            sp.FlowWliq = 1;
+            sp.FlowWtotal = 50001;
+            sp.Pv = 0.26;
+            sp.Pc = 3200;
+            sp.Gf = 1;
+            sp.Gg = sp.Mw = 28.97;
+            sp.Z = 1;
+            sp.k = 1.4;
+            sp.IsMolecularWeightAvail = true;
+            engine.clsTwoPhaseSizingCalculations_Instance().CalculateSizingParameters(ref ui, ref db, ref sp, ref dd, 0);
+            // 50000 scfh of air outweighs 1 gpm of water. R = 1545.4/28.97 = 53.345 ft lbf/lb R; 60 F = 519.76 R and the
+            // outlet T2 = 519.76*(80/100)^(0.4/1.4) = 487.7 R: sonic sqrt(32.17*1.4*R*T2) = 1082.4 ft/s, at the inlet 1117.5 ft/s.
+            Assert.Equal(2, sp.DominantFluid);
+            Assert.Equal(1082.4, sp.VSonic, 1);
+            Assert.Equal(sp.InletVelocity / 1117.5, sp.InletMach, 4);
+        }
+
+        [Fact]
         public void CustomPipeScheduleIsReportedAndTheTypedDimensionsUsed()
         {
             Condition("Liquid", "Water", 38, "", 10, 9, 20, 100, "m3/h");
