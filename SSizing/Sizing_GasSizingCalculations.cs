@@ -2540,7 +2540,7 @@ namespace SSizing
                 {
                     _sizingParameters.IsBackPressure = true;
 
-                    Q2 = 2.827433388230814 * (_sizingParameters.VSonic * 60) * Math.Pow(_sizingParameters.OutletPipeID_IN, 2) / (9.6 * c2);
+                    Q2 = 2.827433388230814 * (_sizingParameters.VSonic * 60) * Math.Pow(_sizingParameters.OutletPipeDia_InInch, 2) / (9.6 * c2);
                     double newP2 = p1 / Math.Pow(Q2 / v1, _sizingParameters.k);
                     double convertPressure1 = objUnitsConversion.convertPressureToBarA(newP2, "psi a");
 

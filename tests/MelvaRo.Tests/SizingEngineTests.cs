@@ -189,14 +189,14 @@ namespace MelvaRo.Tests
             Condition("Gas", "Air", 21, "", 10, 2, 20, 40000, "kg/h");
             TypedGas(28.97, 1.4, 1);
             engine.clsGasSizingCalculations_Instance().CalculateSizingParameters(ref ui, ref db, ref sp, ref dd, false);
-            // Air, 10 -> 2 bar a, 293.2 K (527.76 R), 40000 kg/h = 88185 lb/h in the 4" line (4.026" inside), R = 1545.4/28.97
-            // = 53.345 ft lbf/lb R: v1 = 16.0185/11.884 = 1.3479 ft3/lb, v2 = v1*(10/2)^(1/1.4) = 4.2551 ft3/lb, T2 = 144*29.008*v2/R
-            // = 333.2 R, sonic sqrt(32.17*1.4*R*T2) = 894.7 ft/s; the outlet 3.0558*88185*v2/(4^2*60) = 1194 ft/s is above 0.9
-            // of it, so P2 is raised to where v2 = 0.9*894.7*60*pi*4.026^2/(9.6*88185) = 2.906 ft3/lb: P2 = 145.04/(2.906/1.3479)^1.4
-            // = 49.47 psia = 3.411 bar a, and the outlet is rerun there: T2 = 388.1 R, sonic 965.6 ft/s, Mach 0.9*894.7/965.6.
-            Assert.Equal(3.411, sp.P2, 3);
-            Assert.Equal(965.6, sp.VSonic, 1);
-            Assert.Equal(0.834, sp.OutletMach, 3);
+            // Air, 10 -> 2 bar a, 293.2 K (527.76 R), 40000 kg/h = 88185 lb/h in the 4" line, R = 1545.4/28.97 = 53.345 ft lbf/lb R:
+            // v1 = 16.0185/11.884 = 1.3479 ft3/lb, v2 = v1*(10/2)^(1/1.4) = 4.2551 ft3/lb, T2 = 144*29.008*v2/R = 333.2 R, sonic
+            // sqrt(32.17*1.4*R*T2) = 894.7 ft/s; the outlet 3.0558*88185*v2/(4^2*60) = 1194 ft/s is above 0.9 of it, so P2 is
+            // raised to where v2 = 0.9*894.7*60*4^2/(3.0558*88185) = 2.869 ft3/lb: P2 = 145.04/(2.869/1.3479)^1.4 = 50.38 psia
+            // = 3.473 bar a, and the outlet is rerun there: T2 = 390.1 R, sonic 968.1 ft/s, Mach 0.9*894.7/968.1.
+            Assert.Equal(3.473, sp.P2, 3);
+            Assert.Equal(968.1, sp.VSonic, 1);
+            Assert.Equal(0.832, sp.OutletMach, 3);
             // Inlet 3.0558*88185*1.3479/(4^2*60) = 378.3 ft/s against sqrt(32.17*1.4*R*527.76) = 1126.0 ft/s.
             Assert.Equal(0.336, sp.InletMach, 3);
         }
