@@ -289,9 +289,6 @@ namespace MelvaRo.Forms
 
         private void cboApplication_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // This sets the selection to 33 every time, whatever the user picked, before the Other
-            // test and the save below.
-            this.cboApplication.SelectedValue = 33;
             // Only the Other description shows and enables the free-text box. Any other choice
             // hides it and clears its text, so no stale custom name is saved.
             if (cboApplication.Text == melvoLin.clmelvoLinVeriables.G_sOtherDesc)

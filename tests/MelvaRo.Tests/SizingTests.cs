@@ -112,6 +112,8 @@ namespace MelvaRo.Tests
             Run(() =>
             {
                 frmSizingSelection fs = NewButterfly(sPath);
+                Get<ComboBox>(fs, "cboApplication").SelectedValue = 103;
+                Assert.Equal("Flow Control", Text(fs, "cboApplication"));
                 Condition(fs, 1, "100", "100", "75", "60");
                 Condition(fs, 2, "50", "100", "90", "60");
                 Calculate(fs);
@@ -135,6 +137,7 @@ namespace MelvaRo.Tests
                 fs = clsObjectClass.objfrmSizingSelection;
                 Assert.Equal("50", Text(fs, "txtFlowrate2"));
                 Assert.Equal("100", Text(fs, "txtShutOffPress"));
+                Assert.Equal("Flow Control", Text(fs, "cboApplication"));
                 Assert.Equal(230, Convert.ToInt32(fs.cboCalrivanValveSeries.SelectedValue));
                 // The second item shows and computes as saved: 200 sqrt(0.9993 / 25) = 40.
                 objMain.tvw_ProjInfo.SelectedNode = objMain.tvw_ProjInfo.Nodes[0].Nodes[1];
@@ -147,6 +150,7 @@ namespace MelvaRo.Tests
             Assert.Equal(20.0, Convert.ToDouble(dt.Rows[0]["UnCorrectCVSC1"]));
             Assert.Equal(15.8, Convert.ToDouble(dt.Rows[0]["UnCorrectCVSC2"]));
             Assert.Equal(DBNull.Value, dt.Rows[0]["FlowRateSC3"]);
+            Assert.Equal(103, Convert.ToInt32(dt.Rows[0]["ApplicationID"]));
         }
 
         [Fact]
