@@ -551,13 +551,6 @@ namespace MelvaRo.Forms
                 {
                     this.pnlServiceCondition.Controls["txtViscosity" + i.ToString()].ForeColor = Color.Black;
                 }
-                if (this.cboFluidType.SelectedValue != null)
-                {
-                    // While two-phase is selected, the type is switched to 1 before the fluid data
-                    // is reset. That assignment re-enters this handler as a nested call.
-                    if (Convert.ToInt32(this.cboFluidType.SelectedValue.ToString()) == (int)clmelvoLinVeriables.e_FluidType.TwoPhase)
-                        this.cboFluidType.SelectedValue = 1;
-                }
                 for (byte i = 0; i < 5; i++)
                 {
                     for (byte j = 0; j < 15; j++)
