@@ -289,6 +289,10 @@ namespace MelvaRo.Forms
 
         private void cboApplication_SelectedIndexChanged(object sender, EventArgs e)
         {
+            // With no application selected the entry falls back to 33 (Other), which loading a
+            // saved item reads back; a user's pick is kept.
+            if (this.cboApplication.SelectedValue == null)
+                this.cboApplication.SelectedValue = 33;
             // Only the Other description shows and enables the free-text box. Any other choice
             // hides it and clears its text, so no stale custom name is saved.
             if (cboApplication.Text == melvoLin.clmelvoLinVeriables.G_sOtherDesc)
