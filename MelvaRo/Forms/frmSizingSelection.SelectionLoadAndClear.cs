@@ -59,19 +59,18 @@ namespace MelvaRo.Forms
                     }
                 }
 
-                // A pressure already entered in Psig is not converted and the store keeps its
-                // earlier DesignPressure. Other units go through bar absolute to psi gauge and are
-                // rounded to a whole number.
+                // A pressure already entered in Psig (or 0) is stored as it is. Other units go
+                // through bar absolute to psi gauge and are rounded to a whole number.
                 if (txtDesignPress.Text != String.Empty && txtDesignPress.Text != "0" && cboDesignPressCombo.Text != "Psig")
                 {
                     dDesignPress = Convert.ToDouble(txtDesignPress.Text);
                     ValveConfigStore.Instance().DesignPressure = Math.Round(objUnitconv.convertPressureFromBarA(objUnitconv.convertPressureToBarA(Convert.ToDouble(txtDesignPress.Text == String.Empty ? "0" : txtDesignPress.Text), cboDesignPressCombo.SelectedValue.ToString()), "psi g"));
                     parsedTemperature = 0;
                 }
-                else if (txtDesignPress.Text == "0")
+                else if (txtDesignPress.Text != String.Empty)
                 {
                     dDesignPress = Convert.ToDouble(txtDesignPress.Text);
-                    ValveConfigStore.Instance().DesignPressure = 0;
+                    ValveConfigStore.Instance().DesignPressure = dDesignPress;
                     parsedTemperature = 0;
                 }
 
