@@ -185,15 +185,17 @@ namespace SSizing
                         Double T = 0;
                         Double DV = 0;
                         DV = clmelvoLinVeriables.VBPX(ref temp_P_tbp, ref T);
-                        _density = (1.0 / DV);
+                        if (DV == -99999)
+                            _density = DV;
+                        else
+                            _density = (1.0 / DV);
                     }
                     else
                     {
                         _density = clmelvoLinVeriables.DBPT(ref temp_P_tbp, ref finalTemperature);
                     }
-                    // Only the exact sentinel -99999 is mapped to NaN. When the 1/DV path meets
-                    // that sentinel, its result is not the sentinel, so it is only divided by
-                    // 1000.
+                    // Only the exact sentinel -99999 is mapped to NaN; the 1/DV path passes the
+                    // sentinel on uninverted.
                     if (_density == -99999)
                         _density = Double.NaN;
                     else

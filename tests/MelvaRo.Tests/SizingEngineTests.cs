@@ -88,6 +88,10 @@ namespace MelvaRo.Tests
             Assert.Equal(42.48, Pc, 2);
             Assert.Equal(0.500, Gf, 3);
             Assert.Equal(0.104, viscosity, 3);
+            // Water at 250 bar a is above its critical pressure, so a saturated temperature has no
+            // saturated volume: no density (NaN), which the screen shows as an empty box.
+            engine.clsPvCalculation_Instance().Calculate_ThermoDynamicProperties("Water", 38, "deg C", "bar a", 5, 250, 370, ref Pv, ref Pc, ref Gf, ref viscosity, true);
+            Assert.True(double.IsNaN(Gf));
         }
 
         [Fact]
