@@ -62,8 +62,8 @@ namespace SSizing
                 double lnpr = 0;
                 double lnPr = 0;
                 // Fluid id 39 skips the acentric-factor lookup, so Acentric_factor, Tc and
-                // cp_CvRatio stay 0 and Pc keeps the caller's value; its vapour pressure comes
-                // from the PBT branch below instead.
+                // cp_CvRatio stay 0 and Pc keeps the caller's value; its vapour pressure and
+                // density come from the steam-table branches below instead.
                 if (_fluidId != 39)
                     objclsGetLiquidDataFromDatabase.GetAcentricFactor_FromDatabase(_fluidId, ref Acentric_factor, ref Pc, ref Tc, ref cp_CvRatio);
 
@@ -172,10 +172,10 @@ namespace SSizing
                 }
 
                 double tb = 0;
-                // For fluid 38, saturation is judged by comparing whole degrees K with the boiling
-                // temperature TBP at P1. At saturation, or when isSat is set, the density is the
-                // inverse of the VBPX volume; otherwise it comes from DBPT at P1 and T.
-                if (_fluidId == 38)
+                // For fluids 38 and 39, saturation is judged by comparing whole degrees K with the
+                // boiling temperature TBP at P1. At saturation, or when isSat is set, the density
+                // is the inverse of the VBPX volume; otherwise it comes from DBPT at P1 and T.
+                if (_fluidId == 38 || _fluidId == 39)
                 {
                     Double P_TBP = objclsUnitsConversion.convertPressureToBarA(P1, pressureUnit);
                     double temp_P_tbp = objclsUnitsConversion.convertPressureFromBarA(P_TBP, "MPa a");

@@ -92,6 +92,9 @@ namespace MelvaRo.Tests
             // saturated volume: no density (NaN), which the screen shows as an empty box.
             engine.clsPvCalculation_Instance().Calculate_ThermoDynamicProperties("Water", 38, "deg C", "bar a", 5, 250, 370, ref Pv, ref Pc, ref Gf, ref viscosity, true);
             Assert.True(double.IsNaN(Gf));
+            // Steam (39) takes its density from the steam tables as water does: IF97 at 1 MPa, 523.2 K, 4.296 kg/m3.
+            engine.clsPvCalculation_Instance().Calculate_ThermoDynamicProperties("Steam", 39, "deg C", "bar a", 3, 10, 250, ref Pv, ref Pc, ref Gf, ref viscosity, false);
+            Assert.Equal(0.0043, Gf, 4);
         }
 
         [Fact]
