@@ -1982,7 +1982,7 @@ namespace SSizing
                 {
                 }
 
-                Fl = Fl4;
+                Fl = ratedCV;
                 if (T2 == 0)
                 {
                     T2 = T1 * (Math.Pow((P2Pa / P1Pa), ((k - 1) / k)));

@@ -180,6 +180,18 @@ namespace MelvaRo.Tests
         }
 
         [Fact]
+        public void MultistageNoiseTakesTheLastStageFromTheGivenCoefficients()
+        {
+            double M2, Mo, SL, MseatDia, SLInitial;
+            // Air 10 -> 4 bar a, 5000 kg/h through cage type 110, Cv 45 of rated 100, a 4" schedule 40 outlet (m): the last
+            // stage takes Cn = rated Cv, Pn = sqrt((P1*C/(1.155*Cn))^2 + P2^2) = 558 kPa, regime I, LpAe,1m 80.5 dB(A).
+            new Sizing_Aerodynamic_IEC_2010_11().AerodynamicNoise_MultiStage_IEC60534_8_3(1, 0.9, 248, 0, "Series 248", 0, 0, 0, 0, "", "150", 11.88, 4.75, 0.9,
+                101325, 1e6, 4e5, 5000 / 3600.0, 293.15, 1.4, 28.97, 0.1143, 0.00602, "40", 45, 100, 101.6, 0.1016, 0.1016, 0.1023, 0.1023, "in", 0, 0,
+                out M2, out Mo, out SL, 2, out MseatDia, out SLInitial, 0.3, 105, 0, 0, 2, 110, 101, 0, 343, 1, 1, "Max");
+            Assert.Equal(80.5, SL, 1);
+        }
+
+        [Fact]
         public void ChokedGasTakesTheTerminalPressureRatio()
         {
             Condition("Gas", "Air", 21, "", 10, 4, 20, 5000, "kg/h");
