@@ -1546,9 +1546,9 @@ namespace SSizing
                     
                 }
 
-                // Fl is taken from Fl4, and no branch here sets Fl4, so Fl is 0. Every division by
-                // Fl below depends on that value.
-                Fl = Fl4;
+                // Fl is the last-stage flow coefficient Cn, taken as the rated Cv. Every division
+                // by Fl below depends on that value.
+                Fl = ratedCV;
                 // Only an exact 0 triggers the isentropic estimate of T2 and the recomputed outlet
                 // density. The single-stage variants also treat -99999 as "not given".
                 if (T2 == 0)
