@@ -627,8 +627,9 @@ namespace SSizing
                 OutPressureArr[StagesCount] = P2Pa;
 
                 FnL = SeatRingArr[1];
-                // K2 is never assigned and stays 0, so 1 / K2 is positive infinity and Fd becomes
-                // infinity; every later term that uses Fd (Dj, N1) inherits it.
+                // K2 is the number of equal holes of the multi-hole trim, N0 = 1 / Fd^2 from the
+                // caller's Fd, so Fd = 1 / sqrt(N0) keeps that value for Dj and N1.
+                K2 = 1 / Math.Pow(Fd, 2);
                 Fd = Math.Sqrt(1 / K2);
 
                 // The stage arrays are indexed from 1 and sized for up to 5 stages, so

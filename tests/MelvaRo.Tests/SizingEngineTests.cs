@@ -189,6 +189,12 @@ namespace MelvaRo.Tests
                 101325, 1e6, 4e5, 5000 / 3600.0, 293.15, 1.4, 28.97, 0.1143, 0.00602, "40", 45, 100, 101.6, 0.1016, 0.1016, 0.1023, 0.1023, "in", 0, 0,
                 out M2, out Mo, out SL, 2, out MseatDia, out SLInitial, 0.3, 105, 0, 0, 2, 110, 101, 0, 343, 1, 1, "Max");
             Assert.Equal(80.5, SL, 1);
+            // Water 10 -> 6 bar a, 100 m3/h, Cv 60, FL 0.9, a 4" schedule 40 outlet (mm), cage type 110 (none of the
+            // staged cages 103-107, whose per-stage seat rings the method is not given); Fd 0.3 stands for a
+            // multi-hole trim of 1/Fd^2 = 11.1 holes, so the jet diameter is 0.0046*0.3*sqrt(60*0.9) = 10.1 mm.
+            double Lp = new Sizing_Hydrodynamic_IEC_2015_09().Calculate_HydrodynamicNoiseISAMultiStage_IEC60534_2015_09(0, 100, 1, 998, 998, 0.9, 2340, 1e6,
+                6e5, 114.3, 114.3, 6.02, 60, 100, 101.6, 102.3, 102.3, 0, 0, 2, 0.3, 110, 1);
+            Assert.Equal(59.8, Lp, 1);
         }
 
         [Fact]
