@@ -996,7 +996,7 @@ namespace melvoLin
                 sQuery = @" SELECT OrderCode FROM OrderCode_ref WHERE ValveModelID=" + valveModelID
                                      + @" AND (BallID=" + ValveConfigStore.Instance().BallID
                                      + @" AND BallSteamID=" + ValveConfigStore.Instance().BallSteamID + @") ";
-                sValue = GetQueryValue(sQuery, clmelvoLinVeriables.objclmelvoLinVariables.sInputConnString).ToString();
+                sValue = Convert.ToString(GetQueryValue(sQuery, clmelvoLinVeriables.objclmelvoLinVariables.sInputConnString));
             }
 
             return sValue;

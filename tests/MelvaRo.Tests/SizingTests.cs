@@ -77,6 +77,10 @@ namespace MelvaRo.Tests
                 Type(fs, "txtDesignPress", "300");
                 Assert.Equal("ANSI B16 300", Text(fs, "cboRatingStd") + " " + Text(fs, "cboRating"));
                 Assert.StartsWith("7000S-03-RF-C-T-", fs.txtOrderCode.Text);
+                // A choice without an OrderCode_ref row ("Other" ball) gives "#".
+                Call(clsObjectClass.objMDIMain, "TopicBar_LinkClick_1", null, new C1TopicBarClickEventArgs(Get<C1TopicBar>(clsObjectClass.objMDIMain, "TopicBar").Pages[1].Links[3]));
+                Get<ComboBox>(clsObjectClass.objfrmMaterial, "cboBall").SelectedValue = 100;
+                Assert.Equal("#", fs.txtOrderCode.Text.Split('-')[6]);
                 Stop();
             });
         }
