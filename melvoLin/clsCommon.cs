@@ -1039,7 +1039,7 @@ namespace melvoLin
                 {
                     sQuery = @" SELECT OrderCode FROM OrderCode_ref WHERE ValveModelID=" + valveModelID
                                                + @" AND " + sAttributeNameID + "= " + Convert.ToInt16(cmbBox.SelectedValue);
-                    string sOrd = GetQueryValue(sQuery, clmelvoLinVeriables.objclmelvoLinVariables.sInputConnString).ToString();
+                    string sOrd = Convert.ToString(GetQueryValue(sQuery, clmelvoLinVeriables.objclmelvoLinVariables.sInputConnString));
                     Value[(Convert.ToInt16(clmelvoLinVeriables.OrderCode.BodyMaterialID))] = sOrd == "" ? "#" : sOrd;
 
                 }
@@ -1071,7 +1071,7 @@ namespace melvoLin
                                               + @" AND " + sAttributeNameID + "= " + Convert.ToInt16(cmbBox.SelectedValue);
                     try
                     {
-                        string sOrd = GetQueryValue(sQuery, clmelvoLinVeriables.objclmelvoLinVariables.sInputConnString).ToString();
+                        string sOrd = Convert.ToString(GetQueryValue(sQuery, clmelvoLinVeriables.objclmelvoLinVariables.sInputConnString));
                         Value[(Convert.ToInt16(clmelvoLinVeriables.OrderCode.BodySealsID))] = sOrd == "" ? "#" : sOrd;
                     }
                     catch
@@ -1097,7 +1097,7 @@ namespace melvoLin
                         sQuery = @" SELECT OrderCode FROM OrderCode_ref WHERE ValveModelID=" + valveModelID
                                                                        + @" AND " + sAttributeNameID + "= " + Convert.ToInt16(cmbBox.SelectedValue);
                     }
-                    string sOrd = GetQueryValue(sQuery, clmelvoLinVeriables.objclmelvoLinVariables.sInputConnString).ToString();
+                    string sOrd = Convert.ToString(GetQueryValue(sQuery, clmelvoLinVeriables.objclmelvoLinVariables.sInputConnString));
                     if (valveModelID == 107 || valveModelID == 108 || valveModelID == 109)
                     {
                         // On models 107–109, end connection 105 is valid only when the service
@@ -1118,14 +1118,14 @@ namespace melvoLin
                 {
                     sQuery = @" SELECT OrderCode FROM OrderCode_ref WHERE ValveModelID=" + valveModelID
                                                + @" AND " + sAttributeNameID + "= " + Convert.ToInt16(cmbBox.SelectedValue);
-                    string sOrd = GetQueryValue(sQuery, clmelvoLinVeriables.objclmelvoLinVariables.sInputConnString).ToString();
+                    string sOrd = Convert.ToString(GetQueryValue(sQuery, clmelvoLinVeriables.objclmelvoLinVariables.sInputConnString));
                     Value[(Convert.ToInt16(clmelvoLinVeriables.OrderCode.SeatMaterialID))] = sOrd == "" ? "#" : sOrd;
                 }
                 else if (sAttributeNameID == "ValveSizeID")
                 {
                     sQuery = @" SELECT OrderCode FROM OrderCode_ref WHERE ValveModelID=" + valveModelID
                                               + @" AND " + sAttributeNameID + "= " + Convert.ToInt16(cmbBox.SelectedValue);
-                    string sOrd = GetQueryValue(sQuery, clmelvoLinVeriables.objclmelvoLinVariables.sInputConnString).ToString();
+                    string sOrd = Convert.ToString(GetQueryValue(sQuery, clmelvoLinVeriables.objclmelvoLinVariables.sInputConnString));
 
                     Value[(Convert.ToInt16(clmelvoLinVeriables.OrderCode.ValveSizeID))] = sOrd == "" ? "#" : sOrd;
                 }

@@ -77,10 +77,14 @@ namespace MelvaRo.Tests
                 Type(fs, "txtDesignPress", "300");
                 Assert.Equal("ANSI B16 300", Text(fs, "cboRatingStd") + " " + Text(fs, "cboRating"));
                 Assert.StartsWith("7000S-03-RF-C-T-", fs.txtOrderCode.Text);
-                // A choice without an OrderCode_ref row ("Other" ball) gives "#".
+                // A choice without an OrderCode_ref row ("Other" ball or seals, a body material of 8000S) gives "#".
                 Call(clsObjectClass.objMDIMain, "TopicBar_LinkClick_1", null, new C1TopicBarClickEventArgs(Get<C1TopicBar>(clsObjectClass.objMDIMain, "TopicBar").Pages[1].Links[3]));
                 Get<ComboBox>(clsObjectClass.objfrmMaterial, "cboBall").SelectedValue = 100;
                 Assert.Equal("#", fs.txtOrderCode.Text.Split('-')[6]);
+                Get<ComboBox>(clsObjectClass.objfrmMaterial, "cboBodySeals").SelectedValue = 100;
+                Assert.Equal("#", fs.txtOrderCode.Text.Split('-')[5]);
+                clsObjectClass.objclsCommon.GenOrderCode(fs.cboBodyMaterial, 106, "BodyMaterialID");
+                Assert.StartsWith("8000S-03-RF-#-T-", clmelvoLinVeriables.objclmelvoLinVariables.sOrderCode);
                 Stop();
             });
         }
