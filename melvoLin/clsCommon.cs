@@ -440,6 +440,7 @@ namespace melvoLin
             // A fresh command is created and set to null afterwards. Exceptions are not caught
             // here and reach the caller.
             cmd = new OleDbCommand(sql);
+            objOledbCon = GetConnection();
             if (objOledbCon.State == System.Data.ConnectionState.Open)
                 objOledbCon.Close();
             objOledbCon.ConnectionString = conString;

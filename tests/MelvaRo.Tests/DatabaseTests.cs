@@ -53,6 +53,14 @@ namespace MelvaRo.Tests
         }
 
         [Fact]
+        public void InsertRecordOnAFreshInstanceAddsTheRow()
+        {
+            string mydoc = Copy("Default.mdb", "Default.mdb");
+            new clsCommon().InsertRecord("INSERT INTO Customer_Info (CustomerID, CustomerName) VALUES (7, 'Acme')", mydoc);
+            Assert.Single(common.FillDataTable("SELECT CustomerID FROM Customer_Info", mydoc).Rows);
+        }
+
+        [Fact]
         public void TopTakesTheNearestRowInOrder()
         {
             string input = Copy("Calrivan.mdb", "Calrivan.mdb");
