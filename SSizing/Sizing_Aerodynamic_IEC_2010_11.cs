@@ -2008,14 +2008,8 @@ namespace SSizing
                 P1 = Pn;
                 #endregion
                 #region Step 5: get sizes
-                if (cageTypeID == 110)
-                {
-                    d = InletDensity * (Pn / P1Pa);
-                }
-                if (cageTypeID == 110)
-                {
-                    Dj = 0.0046 * Fd * Math.Sqrt(Fl * FL);
-                }
+                d = InletDensity * (Pn / P1Pa);
+                Dj = 0.0046 * Fd * Math.Sqrt(Fl * FL);
                 #endregion
                 #region Calculate and export data
                 Calculate_PressureRatios(P1, P2Pa, Flp, Fp, k, out X, out Pvc, out Xvcc, out Xc, out Alpha, out XB, out XCE);

@@ -189,6 +189,11 @@ namespace MelvaRo.Tests
                 101325, 1e6, 4e5, 5000 / 3600.0, 293.15, 1.4, 28.97, 0.1143, 0.00602, "40", 45, 100, 101.6, 0.1016, 0.1016, 0.1023, 0.1023, "in", 0, 0,
                 out M2, out Mo, out SL, 2, out MseatDia, out SLInitial, 0.3, 105, 0, 0, 2, 110, 101, 0, 343, 1, 1, "Max");
             Assert.Equal(80.5, SL, 1);
+            // A multistage cage other than 110 (105, three stages) has the same last stage: same density and jet, same level.
+            new Sizing_Aerodynamic_IEC_2010_11().AerodynamicNoise_MultiStage_IEC60534_8_3(1, 0.9, 248, 0, "Series 248", 0, 0, 0, 0, "", "150", 11.88, 4.75, 0.9,
+                101325, 1e6, 4e5, 5000 / 3600.0, 293.15, 1.4, 28.97, 0.1143, 0.00602, "40", 45, 100, 101.6, 0.1016, 0.1016, 0.1023, 0.1023, "in", 0, 0,
+                out M2, out Mo, out SL, 2, out MseatDia, out SLInitial, 0.3, 105, 0, 0, 2, 105, 101, 0, 343, 1, 1, "Max");
+            Assert.Equal(80.5, SL, 1);
             // Water 10 -> 6 bar a, 100 m3/h, Cv 60, FL 0.9, a 4" schedule 40 outlet (mm), cage type 110 (none of the
             // staged cages 103-107, whose per-stage seat rings the method is not given); Fd 0.3 stands for a
             // multi-hole trim of 1/Fd^2 = 11.1 holes, so the jet diameter is 0.0046*0.3*sqrt(60*0.9) = 10.1 mm.
