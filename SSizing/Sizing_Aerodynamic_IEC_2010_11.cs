@@ -1606,20 +1606,12 @@ namespace SSizing
                 #endregion
 
                 #region Step 5: Getting dimensions
-                if (cageTypeID == 110)
-                {
-                    // The last-stage density is scaled from the inlet density by Pn / P1Pa. For
-                    // any cage type other than 110, d stays 0, and each regime then divides by it.
-                    d = InletDensity * (Pn / P1Pa);
-                }
+                // The last-stage density is scaled from the inlet density by Pn / P1Pa, for every
+                // cage type.
+                d = InletDensity * (Pn / P1Pa);
 
-                if (cageTypeID == 110)
-                {
-                    // The jet diameter uses Fl * FL instead of the Cv-based form, and only for
-                    // cage type 110. For any other cage type, Dj stays 0, and the peak frequency
-                    // divides by it.
-                    Dj = 0.0046 * Fd * Math.Sqrt(Fl * FL);
-                }
+                // The jet diameter uses the last-stage Fl * FL instead of the Cv-based form.
+                Dj = 0.0046 * Fd * Math.Sqrt(Fl * FL);
                 #endregion
 
                 #region Calculate and export data
@@ -1636,8 +1628,8 @@ namespace SSizing
                 ExportData(++iRowIndex, "XB", "1 - (1 / Alpha) * ((1 / k)^(k / (k - 1)))", XB);
                 ExportData(++iRowIndex, "XCE", "1 - (1 / (22 * Alpha))", XCE);
                 ExportData(++iRowIndex, "Pvc", "Pn * (1 - (X / (((Flp / Fp)^2))))", Pvc);
-                // The formula text written here is the standard one. For cage type 110, Dj is
-                // actually computed from Fl * FL.
+                // The formula text written here is the standard one. Dj is actually computed from
+                // Fl * FL.
                 ExportData(++iRowIndex, "Dj", "(0.0046 * Fd) * Sqrt(calculatedCv * (Flp / Fp))", Dj);
 
                 if (X <= Xc)
