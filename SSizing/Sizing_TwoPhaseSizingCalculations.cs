@@ -1189,7 +1189,9 @@ namespace SSizing
 
                 Xtp = (Xt / (Math.Pow(Fp, 2))) * ((0.00214 * (Math.Pow(ValveInletDia, 4))) / ((Xt * Ki * (Math.Pow(Cv, 2))) + (0.00214 * (Math.Pow(ValveInletDia, 4)))));
 
-                X = k / 1.4 * Math.Round(Xtp, 2) * P1;
+                // Drop ratio (P1 - P2) / P1 times Fm, as on the first pass, capped at the choked
+                // ratio Fk * Xtp.
+                X = Math.Min((P1 - P2) / P1 * Fm, k / 1.4 * Math.Round(Xtp, 2));
             }
             catch (Exception err)
             {

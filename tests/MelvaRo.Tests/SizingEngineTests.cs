@@ -303,6 +303,18 @@ namespace MelvaRo.Tests
         }
 
         [Fact]
+        public void TwoPhaseLaterPassesKeepXAsTheDropRatio()
+        {
+            Sizing_TwoPhaseSizingCalculations tp = engine.clsTwoPhaseSizingCalculations_Instance();
+            double X = 0, Xtp = 0;
+            tp.Calculate_Xtp(10, 8, 100, 0, 100, 0.9, 1, 1, 1.4, 0.7, ref X, ref Xtp);
+            // xT = 0.84*0.9^2 = 0.6804 = xTP (Ki 0, Fp 1); x = (10 - 8)/10 = 0.2, below Fk*xTP;
+            // Y = 1 - 0.2/(3*0.6804) = 0.902.
+            Assert.Equal(0.2, X, 4);
+            Assert.Equal(0.902, tp.Calculate_Y(X, Xtp, 1.4), 3);
+        }
+
+        [Fact]
         public void CustomPipeScheduleIsReportedAndTheTypedDimensionsUsed()
         {
             Condition("Liquid", "Water", 38, "", 10, 9, 20, 100, "m3/h");
