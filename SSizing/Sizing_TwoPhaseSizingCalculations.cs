@@ -1373,7 +1373,9 @@ namespace SSizing
                     volumeLiq = objUnitsConversion.convertFlowRateFromKgh(flowTotal - flowGas, "gpm", InletDensity);
                     volumeGas_Inlet = objUnitsConversion.convertFlowRateFromKgh(flowGas, "gpm", InletDensity);
                     specVolume_Inlet = objUnitsConversion.convertSpecVolFromMetric(Gg, "ft3/lb");
-                    specVolume_Outlet = objUnitsConversion.convertSpecVolFromMetric(specVolume_Inlet / Math.Pow((P1_Inpsi / P2_Inpsi), 1 / k), "ft3/lb");
+                    // The inlet value is already converted. It divides the gas flow below, so over
+                    // (P1 / P2)^(1 / k) it raises the outlet gas velocity by that factor.
+                    specVolume_Outlet = specVolume_Inlet / Math.Pow((P1_Inpsi / P2_Inpsi), 1 / k);
 
                     Inlet_Liqvelocity = 0.1247 * (volumeLiq / Gf);
                     Inlet_Gasvelocity = 0.1247 * ((volumeGas_Inlet) / specVolume_Inlet);

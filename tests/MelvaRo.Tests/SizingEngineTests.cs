@@ -315,6 +315,15 @@ namespace MelvaRo.Tests
         }
 
         [Fact]
+        public void TwoPhaseOutletGasVelocityRisesWithTheExpansion()
+        {
+            double vIn = 0, vBody = 0, vOut = 0;
+            engine.clsTwoPhaseSizingCalculations_Instance().Calc_LiquidVelocities(1000, 1000, 0, 1.4, 200, 100, 10, 4, 4, 0.075, 1, "ft/s", ref vIn, ref vBody, ref vOut, 4);
+            // All gas, same bore in and out: the outlet velocity is the inlet one times (200/100)^(1/1.4) = 1.6407.
+            Assert.Equal(Math.Pow(2, 1 / 1.4), vOut / vIn, 4);
+        }
+
+        [Fact]
         public void CustomPipeScheduleIsReportedAndTheTypedDimensionsUsed()
         {
             Condition("Liquid", "Water", 38, "", 10, 9, 20, 100, "m3/h");
