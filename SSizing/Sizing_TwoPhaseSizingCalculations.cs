@@ -584,7 +584,7 @@ namespace SSizing
                             {
                                 _sizingParameters.DeltaPMax = Calculate_DeltaPMax(_sizingParameters.Ff, _sizingParameters.P1_InStandardUnit, _sizingParameters.Pv_InStandardUnit, _sizingParameters.FL);
                             }
-                            _sizingParameters.X = ((_sizingParameters.P1 - _sizingParameters.P2) / _sizingParameters.P1) * _sizingParameters.Fm;
+                            _sizingParameters.X = ((_sizingParameters.P1_InStandardUnit - _sizingParameters.P2_InStandardUnit) / _sizingParameters.P1_InStandardUnit) * _sizingParameters.Fm;
                             _sizingParameters.Fk = _sizingParameters.k / 1.4;
 
 

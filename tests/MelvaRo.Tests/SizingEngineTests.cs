@@ -315,6 +315,22 @@ namespace MelvaRo.Tests
         }
 
         [Fact]
+        public void TwoPhaseFirstPassTakesXFromAbsolutePressures()
+        {
+            // 10 and 8 bar g are 11.013 and 9.013 bar a: x = 2/11.013 = 0.1816.
+            Condition("Two Phase", null, 0, "", 10, 8, 20, 10, "m3/h");
+            ui.pressureUnit = ui.vaporPressureUnit = "bar g";
+            sp.FlowWgas = sp.FlowWliq = sp.FlowWtotal = 10;
+            sp.FlowWgasUnit = sp.FlowWliqUnit = "m3/h";
+            sp.Gf = 1;
+            sp.Gg = 1.2;
+            sp.k = 1.4;
+            sp.Z = 1;
+            engine.clsTwoPhaseSizingCalculations_Instance().CalculateSizingParameters_OLD(ref ui, ref db, ref sp, ref dd);
+            Assert.Equal(0.1816, sp.X, 4);
+        }
+
+        [Fact]
         public void TwoPhaseOutletGasVelocityRisesWithTheExpansion()
         {
             double vIn = 0, vBody = 0, vOut = 0;
