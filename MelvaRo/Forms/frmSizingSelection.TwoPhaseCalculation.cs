@@ -338,7 +338,7 @@ namespace MelvaRo.Forms
                         double dblConvertedOutletPress = objUnitconv.ConvertPressure(_sizingParameters.P2, cboInletPressureUnit.SelectedValue.ToString(), "psig");
                         clmelvoLinVeriables._SizingInputOutLetPressForTwoPhase[bConditionCount - 1] = Math.Round(dblConvertedOutletPress, 3);
                         clmelvoLinVeriables._SizingInputGasVolumetricFlowForTwoPhase[bConditionCount - 1] = Math.Round(dblGasFlowrate, 3);
-                        clmelvoLinVeriables._SizingInputActualGasFlowInletValveForTwoPhase[bConditionCount - 1] = Math.Round(_sizingParameters.Cv, 3);
+                        clmelvoLinVeriables._SizingInputActualGasFlowInletValveForTwoPhase[bConditionCount - 1] = Math.Round(objUnitconv.convertGasFlowRateFromKgh(objUnitconv.convertGasFlowRateToKgh(Convert.ToDouble(pnlServiceCondition.Controls["txtFlowrate" + bConditionCount].Text), cboFlowRateUnit.SelectedValue.ToString(), density, dblInletTemp, dblInletPressure, _sizingParameters.Z), "acfh", density, dblInletTemp, dblInletPressure, _sizingParameters.Z), 3);
                         clmelvoLinVeriables._SizingInputGasVolumeRatioForTwoPhase[bConditionCount - 1] = Math.Round(_sizingParameters.Vr, 6);
                         clmelvoLinVeriables._SizingInputLiquidMassFlowRateForTwoPhase[bConditionCount - 1] = Math.Round(dblLiquidFlow, 3);
                         clmelvoLinVeriables._SizingInputXsizingGasForTwoPhase[bConditionCount - 1] = Math.Round(_sizingParameters.dPByP1_TwoPhase, 3);

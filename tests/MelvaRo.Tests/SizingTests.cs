@@ -252,6 +252,9 @@ namespace MelvaRo.Tests
                 Type(fs, "txtTotalFlowrate1", "100");
                 Condition(fs, 1, "10000", "100", "80", "60");
                 Calculate(fs);
+                // The actual gas flow at the inlet saved with the item: 10000 scfh (14.73 psia,
+                // 60 deg F) at 114.7 psia and 60 deg F is 10000 x 14.73 / 114.7 = 1284 acfh.
+                Assert.InRange(Convert.ToDouble(clmelvoLinVeriables.objclmelvoLinVariables.dtServiceCondition.Rows[0]["TwoPhaseActGasPhaseFlowInletVal"].ToString().Split(',')[0]), 1270, 1300);
                 DialogActions.Enqueue(frm =>
                 {
                     C1.Win.C1TrueDBGrid.C1TrueDBGrid grd = Get<C1.Win.C1TrueDBGrid.C1TrueDBGrid>(frm, "grdSizingDetails");
