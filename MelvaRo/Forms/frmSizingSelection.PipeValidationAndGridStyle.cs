@@ -414,6 +414,11 @@ namespace MelvaRo.Forms
         }
 
         /// <summary>
+        /// The velocity limit each column's row 5 cell last applied, for its row 6 cell.
+        /// </summary>
+        private double[] dVelocityLimit = new double[5];
+
+        /// <summary>
         /// Runs once per painted cell. The loop over columns 0 to 4 acts only where e.Col equals i,
         /// so each call styles at most one cell in rows 0, 2, 3, 5, 6 or 7.
         /// </summary>
@@ -677,6 +682,8 @@ namespace MelvaRo.Forms
                                         btnWarning.Enabled = true;
                                     }
                                 }
+                                // Row 6 of this column is checked against the limit kept here.
+                                dVelocityLimit[i] = _sizingParameters.Velocity_Limit;
                             }
                         }
                     }
@@ -698,10 +705,10 @@ namespace MelvaRo.Forms
                                     }
                                     else
                                     {
-                                        // Row 6 reuses Velocity_Limit as the row 5 cell of the
-                                        // same column last set it, so its result depends on row 5
-                                        // being styled first.
-                                        if (Convert.ToDouble(grdSizing[6, i].ToString()) >= _sizingParameters.Velocity_Limit)
+                                        // Row 6 takes the limit that the row 5 cell of the same
+                                        // column last kept, so its result depends on row 5 being
+                                        // styled first.
+                                        if (Convert.ToDouble(grdSizing[6, i].ToString()) >= dVelocityLimit[i])
                                         {
                                             e.CellStyle.BackColor = Color.Red;
                                             e.CellStyle.ForeColor = Color.White;
@@ -719,7 +726,7 @@ namespace MelvaRo.Forms
                                     }
                                     else
                                     {
-                                        if (Convert.ToDouble(grdSizing[6, i].ToString()) >= _sizingParameters.Velocity_Limit)
+                                        if (Convert.ToDouble(grdSizing[6, i].ToString()) >= dVelocityLimit[i])
                                         {
                                             e.CellStyle.BackColor = Color.Red;
                                             e.CellStyle.ForeColor = Color.White;

@@ -395,6 +395,30 @@ namespace MelvaRo.Tests
         }
 
         [Fact]
+        public void BodyVelocityIsFlaggedAgainstTheLimitOfItsOwnCondition()
+        {
+            Run(() =>
+            {
+                frmSizingSelection fs = NewButterfly(NewProjectFile());
+                Condition(fs, 1, "800", "100", "90", "60");
+                Condition(fs, 2, "300", "100", "20", "60");
+                Calculate(fs);
+                // Condition 2 cavitates (limit 30 ft/s), condition 1 does not (50 ft/s): painted
+                // row by row, condition 1's body velocity of 36.3 ft/s stays unflagged.
+                Assert.Equal("Cavitation", fs.grdSizing[7, 1].ToString());
+                Assert.Equal(36.3, Grid(fs, 6, 0), 1);
+                C1.Win.C1TrueDBGrid.Style style = null;
+                foreach (int[] cell in new[] { new[] { 5, 0 }, new[] { 5, 1 }, new[] { 6, 0 } })
+                {
+                    style = new C1.Win.C1TrueDBGrid.Style();
+                    Call(fs, "grdSizing_FetchCellStyle", fs.grdSizing, new C1.Win.C1TrueDBGrid.FetchCellStyleEventArgs(cell[0], cell[1], style));
+                }
+                Assert.NotEqual(System.Drawing.Color.Red, style.BackColor);
+                Stop();
+            });
+        }
+
+        [Fact]
         public void ActuatorLinkAfterTheLineItemSizingLinkShowsTheActuator()
         {
             Run(() =>
