@@ -941,6 +941,15 @@ namespace MelvaRo.Forms
                     sCustomMarketSeg = "";
                     otherLocation = "";
                     otherCountry = "";
+                    Notes = "";
+                    Industry = "";
+                    Process = "";
+                    OtherIndustry = "";
+                    OtherProcess = "";
+                    MarketSegment = 0;
+                    Country = 0;
+                    CustomarName = "";
+                    CustomerID = 0;
                     
                     dtpAwardDate.Value = DateTime.Today;
                     dtpBidClosingDate.Value = DateTime.Today;
