@@ -2492,10 +2492,8 @@ namespace SSizing
                 p2 = objUnitsConversion.convertPressureFromBarA(_sizingParameters.P2_InStandardUnit, "psi a");
 
                 Mw = rg / _sizingParameters.Mw;
-                // This overwrites rho1 in the shared parameters with a converted value, so later
-                // readers of rho1 see the converted figure.
-                _sizingParameters.rho1 = objUnitsConversion.convertSpecVolToMetric(_sizingParameters.rho1, "ft3/lb");
-                v1 = 1 / _sizingParameters.rho1;
+                // rho1 is converted from kg/m3 to lb/ft3 for v1 only; the shared rho1 stays in kg/m3.
+                v1 = 1 / objUnitsConversion.convertSpecVolToMetric(_sizingParameters.rho1, "ft3/lb");
                 // Outlet specific volume assumes isentropic expansion: v2 = v1 * (P1/P2)^(1/k).
                 Q2 = v1 * Math.Pow(p1 / p2, 1 / _sizingParameters.k);
 

@@ -229,6 +229,8 @@ namespace MelvaRo.Tests
             Assert.Equal(0.832, sp.OutletMach, 3);
             // Inlet 3.0558*88185*1.3479/(4^2*60) = 378.3 ft/s against sqrt(32.17*1.4*R*527.76) = 1126.0 ft/s.
             Assert.Equal(0.336, sp.InletMach, 3);
+            // The inlet density is still the 11.884 kg/m3 of the inlet state, not a figure scaled by 1/16.0185.
+            Assert.Equal(11.884, sp.rho1, 3);
         }
 
         [Fact]
