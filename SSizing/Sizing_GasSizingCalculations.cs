@@ -232,9 +232,9 @@ namespace SSizing
 
                 // The limit is stored as a fraction of sonic velocity (0.33 is set in
                 // SetDataFromDatabase). It is scaled to a velocity for the comparison only, then
-                // restored.
+                // restored. Only the steam velocities are converted to m/s; gas ones stay in ft/s.
                 double tvel = _sizingParameters.Velocity_Limit;
-                if (_sizingDataFromUserInput.velocityUnit == "m/s")
+                if (_sizingDataFromUserInput.velocityUnit == "m/s" && _sizingDataFromUserInput.fluidName.ToLower() == "steam")
                 {
                     _sizingParameters.Velocity_Limit = objUnitsConversion.convertVelocityToMetric(_sizingParameters.Velocity_Limit * _sizingParameters.VSonic, "ft/s");
                 }

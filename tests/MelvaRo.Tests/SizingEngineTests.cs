@@ -234,6 +234,18 @@ namespace MelvaRo.Tests
         }
 
         [Fact]
+        public void GasVelocityLimitIsComparedInTheVelocitiesUnit()
+        {
+            Condition("Gas", "Air", 21, "", 10, 8, 20, 20000, "kg/h");
+            TypedGas(28.97, 1.4, 1);
+            engine.clsGasSizingCalculations_Instance().CalculateSizingParameters(ref ui, ref db, ref sp, ref dd, false);
+            // Gas velocities are in ft/s: v2 = 1.3479*(10/8)^(1/1.4) = 1.5810 ft3/lb, outlet 3.0558*44092*1.5810/(4^2*60)
+            // = 221.9 ft/s, under 0.33 of sonic (T2 = 495.2 R, 1090.7 ft/s) = 359.9 ft/s, though above its 109.7 in m/s.
+            Assert.Equal(221.9, sp.OutletVelocity, 1);
+            Assert.False(sp.IsVelocityExceed);
+        }
+
+        [Fact]
         public void SteamCvTakesItsDensityFromTheSteamTables()
         {
             Condition("Steam", "Steam", 39, "", 10, 8, 250, 5000, "kg/h");
