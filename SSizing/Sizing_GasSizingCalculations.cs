@@ -1502,7 +1502,7 @@ namespace SSizing
                     rho1 = objUnitsConversion.convertGasFlowRateToth(_sizingParameters.W == 0 ? _sizingParameters.Q : _sizingParameters.W, FlowUOM, Gg, T1, _sizingParameters.P1_InStandardUnit, _sizingParameters.Z);
                 }
                 else if (DensityUOM == "G" && (FlowUOM == "scfh" || FlowUOM == "scfd" || FlowUOM == "scfm" || FlowUOM == "acfh" || FlowUOM == "acfm" || FlowUOM == "MM scfd" || FlowUOM == "m3/h" || FlowUOM == "Nm3/h" || FlowUOM == "sm3/h"))
-                    rho1 = objUnitsConversion.convertGasFlowRateToth(_sizingParameters.W == 0 ? _sizingParameters.Q : _sizingParameters.W, FlowUOM, Gg, T1, _sizingParameters.P1_InStandardUnit, _sizingParameters.Z);
+                    rho1 = objUnitsConversion.convertGasFlowRateToth(_sizingParameters.W == 0 ? _sizingParameters.Q : _sizingParameters.W, FlowUOM, _sizingParameters.Gg, T1, _sizingParameters.P1_InStandardUnit, _sizingParameters.Z);
 
                 if (_sizingParameters.IsSpecificGravityAvail)
                 {

@@ -246,6 +246,22 @@ namespace MelvaRo.Tests
         }
 
         [Fact]
+        public void GasOutletPressureSolveBySpecificGravityTakesTheGravity()
+        {
+            Condition("Gas", "Air", 21, "", 20, 0, 20, 100000, "scfh");
+            sp.IsSpecificGravityAvail = true;
+            sp.Gg = sp.Z = 1;
+            sp.k = 1.4;
+            ui.densityUnit = "G";
+            ui.calculationType = "P2";
+            sp.Cv = 15;
+            engine.clsGasSizingCalculations_Instance().CalculateSizingParameters(ref ui, ref db, ref sp, ref dd, false);
+            // 100000 scfh at SG 1 = 3.46 t/h; the outlet pressure equation Cv = W*sqrt(293*Z/(x*28.97*SG))/(Fp*P1*Y*0.0948),
+            // Y = 1 - x/(3*Fk*0.84*FL^2), gives x = 0.2045 for Cv 15: P2 = 20*(1 - 0.2045) = 15.9 bar a.
+            Assert.Equal(15.9, sp.P2, 1);
+        }
+
+        [Fact]
         public void SteamCvTakesItsDensityFromTheSteamTables()
         {
             Condition("Steam", "Steam", 39, "", 10, 8, 250, 5000, "kg/h");
