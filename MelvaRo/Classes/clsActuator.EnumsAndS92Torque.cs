@@ -1,6 +1,7 @@
 #region NameSpaces
 using System;
 using System.Data;
+using System.Globalization;
 using System.Windows.Forms;
 using melvoLin;
 using SSizing;
@@ -253,20 +254,20 @@ namespace MelvaRo.Classes
                     {
                         if (count == (strAirSupply_bar.Length - 1))
                         {
-                            dNextAirSupply = Convert.ToDouble(strAirSupply_bar[i]);
+                            dNextAirSupply = Convert.ToDouble(strAirSupply_bar[i], CultureInfo.InvariantCulture);
                         }
                         else
                         {
-                            dNextAirSupply = Convert.ToDouble(strAirSupply_bar[i + 1]);
+                            dNextAirSupply = Convert.ToDouble(strAirSupply_bar[i + 1], CultureInfo.InvariantCulture);
                         }
-                        if (Convert.ToDouble(strAirSupply_bar[i]) >= psiSupply && psiSupply <= dNextAirSupply)
+                        if (Convert.ToDouble(strAirSupply_bar[i], CultureInfo.InvariantCulture) >= psiSupply && psiSupply <= dNextAirSupply)
                         {
                             if (i == 0)
-                                lowerAirSupply = Convert.ToDouble(strAirSupply_bar[i]);
+                                lowerAirSupply = Convert.ToDouble(strAirSupply_bar[i], CultureInfo.InvariantCulture);
                             else
-                                lowerAirSupply = Convert.ToDouble(strAirSupply_bar[i - 1]);
+                                lowerAirSupply = Convert.ToDouble(strAirSupply_bar[i - 1], CultureInfo.InvariantCulture);
 
-                            higherAirSupply = Convert.ToDouble(strAirSupply_bar[i == 0 ? 1 : i]);
+                            higherAirSupply = Convert.ToDouble(strAirSupply_bar[i == 0 ? 1 : i], CultureInfo.InvariantCulture);
 
                             break;
                         }

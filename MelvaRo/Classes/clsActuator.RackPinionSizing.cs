@@ -2,6 +2,7 @@ namespace MelvaRo.Classes
 {
 	using System;
 	using System.Data;
+	using System.Globalization;
 	using System.Windows.Forms;
 	using melvoLin;
 
@@ -86,20 +87,20 @@ namespace MelvaRo.Classes
 					{
 						if(i == pressColumns_Bar.Length - 1)
 						{
-							dNextPressColumn = Convert.ToDouble(pressColumns_Bar[j]);
+							dNextPressColumn = Convert.ToDouble(pressColumns_Bar[j], CultureInfo.InvariantCulture);
 						}
 						else
 						{
-							dNextPressColumn = Convert.ToDouble(pressColumns_Bar[j + 1]);
+							dNextPressColumn = Convert.ToDouble(pressColumns_Bar[j + 1], CultureInfo.InvariantCulture);
 						}
 
-						if(Convert.ToDouble(pressColumns_Bar[j]) >= dSupply && dSupply <= dNextPressColumn)
+						if(Convert.ToDouble(pressColumns_Bar[j], CultureInfo.InvariantCulture) >= dSupply && dSupply <= dNextPressColumn)
 						{
 							if(j == 0)
-								dLowPressBound = Convert.ToDouble(pressColumns_Bar[j]);
+								dLowPressBound = Convert.ToDouble(pressColumns_Bar[j], CultureInfo.InvariantCulture);
 							else
-								dLowPressBound = Convert.ToDouble(pressColumns_Bar[j - 1]);
-							dHighPressBound = Convert.ToDouble(pressColumns_Bar[j]);
+								dLowPressBound = Convert.ToDouble(pressColumns_Bar[j - 1], CultureInfo.InvariantCulture);
+							dHighPressBound = Convert.ToDouble(pressColumns_Bar[j], CultureInfo.InvariantCulture);
 							break;
 						}
 						i++;
@@ -489,20 +490,20 @@ namespace MelvaRo.Classes
 					{
 						if(i == pressColumns_Bar.Length - 1)
 						{
-							dNextPressColumn = Convert.ToDouble(pressColumns_Bar[j]);
+							dNextPressColumn = Convert.ToDouble(pressColumns_Bar[j], CultureInfo.InvariantCulture);
 						}
 						else
 						{
-							dNextPressColumn = Convert.ToDouble(pressColumns_Bar[j + 1]);
+							dNextPressColumn = Convert.ToDouble(pressColumns_Bar[j + 1], CultureInfo.InvariantCulture);
 						}
 
-						if(Convert.ToDouble(pressColumns_Bar[j]) >= dSupply && dSupply <= dNextPressColumn)
+						if(Convert.ToDouble(pressColumns_Bar[j], CultureInfo.InvariantCulture) >= dSupply && dSupply <= dNextPressColumn)
 						{
 							if(j == 0)
-								dLowPressBound = Convert.ToDouble(pressColumns_Bar[j]);
+								dLowPressBound = Convert.ToDouble(pressColumns_Bar[j], CultureInfo.InvariantCulture);
 							else
-								dLowPressBound = Convert.ToDouble(pressColumns_Bar[j - 1]);
-							dHighPressBound = Convert.ToDouble(pressColumns_Bar[j]);
+								dLowPressBound = Convert.ToDouble(pressColumns_Bar[j - 1], CultureInfo.InvariantCulture);
+							dHighPressBound = Convert.ToDouble(pressColumns_Bar[j], CultureInfo.InvariantCulture);
 							break;
 						}
 						i++;

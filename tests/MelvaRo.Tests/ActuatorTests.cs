@@ -184,6 +184,23 @@ namespace MelvaRo.Tests
         }
 
         [Fact]
+        public void NmDoubleActing_UnderACommaLocale_IsSizedAsUnderAPoint()
+        {
+            Run(() =>
+            {
+                frmActuator fa = ShowActuator(StartWithValve(NewProjectFile()));
+                Pick(fa, "cboActTorqueUnit", 102);
+                // The bar brackets (2.8 ... 8.3) read as 28 ... 83 under a comma locale.
+                System.Globalization.CultureInfo ci = System.Threading.Thread.CurrentThread.CurrentCulture;
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                Pick(fa, "cboActuatorType", 105);
+                System.Threading.Thread.CurrentThread.CurrentCulture = ci;
+                Assert.Equal(new[] { "RP-100", "169" }, new[] { "cboActuatorSize", "txtAvailableActTorque" }.Select(c => Text(fa, c)));
+                Stop();
+            });
+        }
+
+        [Fact]
         public void ScotchYoke_SupplyAboveMop_IsReducedToMop()
         {
             Run(() =>
