@@ -646,9 +646,7 @@ namespace MelvaRo.Forms
                             ivalue = melvoLin.ValveConfigStore.Instance().EnclosureID_Pstnr;
                             break;
                         case "CertificationID_Pstnr":
-                            // This case reads EnclosureID_Pstnr, the same value as the
-                            // EnclosureID_Pstnr case above.
-                            ivalue = melvoLin.ValveConfigStore.Instance().EnclosureID_Pstnr;
+                            ivalue = melvoLin.ValveConfigStore.Instance().CertificationID_Pstnr;
                             break;
                         case "MfgandModelID_Slnd":
                             ivalue = melvoLin.ValveConfigStore.Instance().MfgAndModelID_Slnd;

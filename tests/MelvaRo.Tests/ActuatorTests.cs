@@ -281,6 +281,11 @@ namespace MelvaRo.Tests
                 tab.SelectedIndex = 1;
                 Assert.Contains(" Please Enter Values in blank fields.", Messages);
                 Assert.Equal(0, tab.SelectedIndex);
+
+                // An option that depends on the positioner's certification is filtered on it.
+                ValveConfigStore.Instance().EnclosureID_Pstnr = 102;
+                ValveConfigStore.Instance().CertificationID_Pstnr = 101;
+                Assert.Equal("101", Call(fc, "GetEffAttributeValue", "CertificationID", "Pstnr"));
                 Stop();
             });
         }
